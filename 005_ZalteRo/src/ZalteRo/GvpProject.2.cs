@@ -1,0 +1,8 @@
+namespace ZalteRo
+{
+    public class GvpProject
+    {
+        public string ZoneGuid { get; set; }
+        public string ZoneName { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace ZalteRo
+{
+    public class GvpProject
+    {
+        public string ZoneName { get; set; }
+        public string ZoneGuid { get; set; }
+
+    }
+}
