@@ -1,5 +1,6 @@
 using System;
 using Shared.SimpleControl;
+using R = Shared.SimpleControl.R;
 
 namespace Shared
 {

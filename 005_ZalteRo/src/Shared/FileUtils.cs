@@ -164,7 +164,7 @@ namespace Shared
 				// result.
 				try
 				{
-					ZalteRo.UploadProjectInfoToClound.WriteIntoFile(jsonString, fileName);
+					writeIntoCloudFile(jsonString, fileName);
 				}
 				catch
 				{
@@ -178,6 +178,18 @@ namespace Shared
 			return ret;
 		}
 
+
+		/// <summary>
+		/// The local cloud copy as UploadProjectInfoToClound.WriteIntoFile keeps it (that class
+		/// stands above this assembly): each upload appends one JSON line to CloudAData\fileName
+		/// beside the program.
+		/// </summary>
+		private static void writeIntoCloudFile(string value, string fileName)
+		{
+			string folderPath = Application.StartupPath + "\\CloudAData";
+			Directory.CreateDirectory(folderPath);
+			File.AppendAllText(folderPath + "\\" + fileName, value + Environment.NewLine);
+		}
 
 		public static bool SendJsonString(YIPanel common, string strIP)
 		{

@@ -1,6 +1,7 @@
 using System;
 using System.Text;
 using Shared.SimpleControl;
+using R = Shared.SimpleControl.R;
 
 namespace Shared
 {
