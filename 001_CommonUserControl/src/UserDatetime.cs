@@ -159,9 +159,8 @@ namespace CommonUserControl
 
         private void FrmTmp_SureEvent(DateTime dateTime)
         {
-            // The CurrentDateTime assignment below raises SureEvent again because isLoad is false
-            // here, so handlers run twice per chosen date.
-            if (SureEvent != null) SureEvent(dateTime);//触发内部事件
+            // The CurrentDateTime assignment raises SureEvent (isLoad is false here), once per
+            // chosen date.
             CurrentDateTime = dateTime;
         }
         #endregion
