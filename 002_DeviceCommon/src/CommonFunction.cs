@@ -17,7 +17,7 @@ using System.Windows.Forms;
 
 namespace DeviceCommon
 {
-    public class CommonFunction
+    public partial class CommonFunction
     {
         /// <summary>
         /// 字符串转换为字节数组
