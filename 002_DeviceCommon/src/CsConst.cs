@@ -179,9 +179,25 @@ namespace DeviceCommon
         /// 云端接口地址头(以 / 结尾)；接口地址在首次使用时由它拼成，须在此之前设置
         /// </summary>
         public static string strCloudApiHostHead = "https://region-gateway.cloud.example/";
+        /// <summary>
+        /// 云端错误码定义(本地数据库 CloundErrorCodeDefine 表)
+        /// </summary>
+        public static List<CloundErrorCodeDefine> myCloundErrorCodeDefine = new List<CloundErrorCodeDefine>();
         #endregion
 
         #region 设备类型表
+        /// <summary>
+        /// 设备类型表(本地数据库 defDeviceType 表)
+        /// </summary>
+        public static List<DeviceTypeList> myDeviceTypeLists = new List<DeviceTypeList>();
+        /// <summary>
+        /// 离线设备类型表(本地数据库 OFFLineDeviceTypeList 表)
+        /// </summary>
+        public static List<OffLineDeviceType> myOffLineDeviceList = new List<OffLineDeviceType>();
+        /// <summary>
+        /// 按键功能类型表(本地数据库 defKeyFunType 表)
+        /// </summary>
+        public static List<TargetControlType> TargetControlTypeList = new List<TargetControlType>();
         /// <summary>
         /// 无线设备类型
         /// </summary>
