@@ -339,6 +339,17 @@ namespace DeviceCommon
             }
             return isValid;
         }
+
+        /// <summary>
+        /// 两帧之间的等待(毫秒)；设备读默认配置或离线添加时不走总线(见 HDLUDP.AddBufToSndList)，不等待
+        /// </summary>
+        public static void TimeBetwnNext(int intTime, DeviceBasic device = null)
+        {
+            if (device != null && (device.isReadDefaultConfig || device.DeviceAddType == CommonEnum.DeviceAddType.OffLineAdd))
+                return;
+            if (intTime > 0)
+                System.Threading.Thread.Sleep(intTime);
+        }
     }
     /// <summary>
     /// Process-wide settings and lookup tables shared by all forms.

@@ -37,6 +37,16 @@ namespace DeviceCommon
 
 
         /// <summary>
+        /// 字节数组转换为字符串(去掉末尾的 0)
+        /// </summary>
+        public static string Byte2String(byte[] InBytes)
+        {
+            if (InBytes == null)
+                return "";
+            return System.Text.Encoding.Default.GetString(InBytes).TrimEnd('\0');
+        }
+
+        /// <summary>
         /// 拷贝备注到发送缓过区
         /// </summary>
         /// <param name="RemarkBuffer"></param>

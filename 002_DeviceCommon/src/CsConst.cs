@@ -58,6 +58,7 @@ namespace DeviceCommon
             Local,
             MQTT,
             CustomMQTT,
+            SSL,
         }
         /// <summary>
         /// 当前远程连接方式

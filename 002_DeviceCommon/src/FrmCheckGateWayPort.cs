@@ -41,6 +41,12 @@ namespace DeviceCommon
 			InitializeComponent();
 		}
 
+		public FrmCheckGateWayPort(Form owner)
+			: this()
+		{
+			Owner = owner;
+		}
+
 		public FrmCheckGateWayPort(int port)
 		{
 			InitializeComponent();
@@ -171,7 +177,7 @@ namespace DeviceCommon
 
 					// The socket is reopened and the dialog closed only if every kill succeeded.
 					// Any exception leaves the form open with the remaining rows.
-					KNXUDP.IniTheSocket(true);
+					HDLUDP.IniTheSocket(Owner);
 
 					Close();
 				}

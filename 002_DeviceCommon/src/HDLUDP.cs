@@ -130,8 +130,14 @@ namespace DeviceCommon
         private static RowSocket row;
         [DllImport("crc.dll", EntryPoint = "Check_crc", CallingConvention = CallingConvention.Cdecl)]
         public static extern int Check_crc(byte[] ptr, int len);
-        [DllImport("crc.dll", EntryPoint = "Pack_crc", CallingConvention = CallingConvention.Cdecl)]
-        public static extern int Pack_crc(byte[] ptr, int len);
+        /// <summary>
+        /// 计算 ptr[0..len-1] 的校验码，写到 ptr[len](高)、ptr[len+1](低)；原由 crc.dll 提供
+        /// </summary>
+        public static int Pack_crc(byte[] ptr, int len)
+        {
+            Shared.CRC.ConCRC(ref ptr, 0, len);
+            return ptr[len] * 256 + ptr[len + 1];
+        }
 
         /// <summary>
         /// 是否正在MQTT的KNX心跳回复
@@ -1667,7 +1673,7 @@ namespace DeviceCommon
                 CommonUserControl.FrmHint dialog = new CommonUserControl.FrmHint(myLanguageList[5].CurrentDisplay, DialogResult.OK);
                 dialog.ShowDialog();
 
-                FrmCheckUDP frm = new FrmCheckUDP(FrmProcess);
+                FrmCheckGateWayPort frm = new FrmCheckGateWayPort(FrmProcess);
                 frm.checkUDPPort();
 
                 if (frm.dgvPro.RowCount > 0)
