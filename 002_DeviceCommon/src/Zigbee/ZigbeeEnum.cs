@@ -1,4 +1,3 @@
-using Device.QuickConfig;
 using Newtonsoft.Json;
 using System.ComponentModel;
 
