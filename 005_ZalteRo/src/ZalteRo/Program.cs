@@ -1,0 +1,77 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Windows.Forms;
+
+namespace ZalteRo
+{
+    static class Program
+    {
+        /// <summary>
+        /// 应用程序的主入口点。
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            // Visual styles and text rendering have to be set before any window is created.
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            LoadSettings();
+            Application.Run(new frmMain());
+        }
+
+        /// <summary>
+        /// 程序文件所在的文件夹(ini 等数据文件随程序放在这里)
+        /// </summary>
+        public static string ProgramFolder
+        {
+            get { return Path.GetDirectoryName(typeof(Program).Assembly.Location); }
+        }
+
+        /// <summary>
+        /// 设置文件 ini\Default.ini
+        /// </summary>
+        public static string DefaultIniPath
+        {
+            get { return ProgramFolder + "\\ini\\Default.ini"; }
+        }
+
+        /// <summary>
+        /// 语言文本文件: 0 英文, 1 中文 (与主界面语言菜单 Eng/Chn 的 Tag 相同)
+        /// </summary>
+        public static string LanguageIniPath(int languageId)
+        {
+            return ProgramFolder + (languageId == 1 ? "\\ini\\Chn.ini" : "\\ini\\Eng.ini");
+        }
+
+        /// <summary>
+        /// 读取设置与语言文本，建立收发用的对象；frmMain 打开前调用
+        /// </summary>
+        public static void LoadSettings()
+        {
+            IniFile iniFile = new IniFile(DefaultIniPath);
+
+            CsConst.iLanguageId = Convert.ToByte(iniFile.IniReadValue("LanguageID", "Value", "0"));
+            CsConst.mstrINIDefault = new IniFile(LanguageIniPath(CsConst.iLanguageId));
+
+            CsConst.isNeedVerify = Convert.ToInt32(iniFile.IniReadValue("HKVerifyUpdateFW", "isNeedVerify", "1"));
+            CsConst.isOfficialServer = Convert.ToInt32(iniFile.IniReadValue("Remote", "isOfficialServer", "1"));
+
+            // 本机地址(收发所绑定的网卡)，没有或已无效时取第一个有效地址
+            CommonFunction.getNetworkDeviceIPs();
+            CsConst.myLocalIP = iniFile.IniReadValue("ProgramMode", "IP", "");
+            if (CommonHelper.mstrActiveIPs.Count == 0)
+                CsConst.myLocalIP = "127.0.0.1";
+            else if (CsConst.myLocalIP != "127.0.0.1" && !CommonHelper.mstrActiveIPs.Contains(CsConst.myLocalIP))
+                CsConst.myLocalIP = CommonHelper.mstrActiveIPs[0];
+            CommonHelper.myLocalIP = CsConst.myLocalIP;
+
+            // 总线数据发往的地址，默认为广播地址
+            CsConst.myDestIP = iniFile.IniReadValue("ProgramMode", "DestIP", CsConst.myDestIP);
+
+            CsConst.MyEditMode = 1;
+            CsConst.myOnlines = new List<DevOnLine>();
+            CsConst.mySends = new HDLUDP();
+        }
+    }
+}

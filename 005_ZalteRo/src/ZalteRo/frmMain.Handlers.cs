@@ -1,0 +1,330 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace ZalteRo
+{
+    /// <summary>
+    /// 菜单与在线列表的处理：设计器挂接、但第一版中没有写出的处理
+    /// </summary>
+    internal partial class frmMain : Form
+    {
+        /// <summary>
+        /// 像本窗体其他菜单一样打开窗体：已打开的提到前面，否则新建并显示。
+        /// 这个窗体类还不在本版本的程序中时告诉用户，不做别的。
+        /// </summary>
+        private void ShowFormIfInBuild(string formName, params object[] args)
+        {
+            foreach (Form form in Application.OpenForms)
+            {
+                if (form.Name == formName)
+                {
+                    form.TopMost = true;
+                    form.WindowState = FormWindowState.Normal;
+                    form.Activate();
+                    form.TopMost = false;
+                    return;
+                }
+            }
+
+            Type type = typeof(frmMain).Assembly.GetType("ZalteRo." + formName);
+            if (type == null)
+            {
+                MessageBox.Show(formName + ": not in this build yet.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            Form frm = (Form)Activator.CreateInstance(type, args);
+            frm.Show();
+        }
+
+        /// <summary>
+        /// 菜单的功能还不在本版本的程序中：告诉用户，不做别的
+        /// </summary>
+        private void ShowNotInBuild(object sender)
+        {
+            string name = (sender is ToolStripItem) ? ((ToolStripItem)sender).Text : (sender as Control)?.Name;
+            MessageBox.Show(name + ": not in this build yet.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        #region 在线列表
+
+        /// <summary>
+        /// 右键按下时先选中该行，使右键菜单作用于这个设备
+        /// </summary>
+        private void dgOnline_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Right && e.RowIndex >= 0 && e.RowIndex < dgOnline.RowCount)
+            {
+                dgOnline.ClearSelection();
+                dgOnline.Rows[e.RowIndex].Selected = true;
+                dgOnline.CurrentCell = dgOnline[e.ColumnIndex >= 0 ? e.ColumnIndex : 2, e.RowIndex];
+            }
+        }
+
+        /// <summary>
+        /// 从在线列表删除选中的设备
+        /// </summary>
+        private void DeleteOneDevice_Click(object sender, EventArgs e)
+        {
+            if (dgOnline.CurrentRow == null)
+                return;
+            int intDIndex = Convert.ToInt32(dgOnline[9, dgOnline.CurrentRow.Index].Value.ToString());
+            CsConst.myOnlines.RemoveAll(p => p.intDIndex == intDIndex);
+            dgOnline.Rows.RemoveAt(dgOnline.CurrentRow.Index);
+            ShowDeviceCount();
+        }
+
+        /// <summary>
+        /// 从在线列表删除全部设备
+        /// </summary>
+        private void DelAll_Click(object sender, EventArgs e)
+        {
+            DeleteAllDevice();
+        }
+
+        #endregion
+
+        #region 帮助
+
+        private void tbHelp_Click(object sender, EventArgs e)
+        {
+            toolStripMenuItem9.Visible = tsmAuto.Visible;
+        }
+
+        private void aboutZalteRoToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            System.Reflection.AssemblyName name = typeof(frmMain).Assembly.GetName();
+            MessageBox.Show(name.Name + " " + name.Version, tsmH1.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        #endregion
+
+        #region 打开其他窗体
+
+        private void tsmHotel_Click(object sender, EventArgs e)
+        {
+            ShowFormIfInBuild("FrmHotelList");
+        }
+
+        private void tsmLoadtest_Click(object sender, EventArgs e)
+        {
+            ShowFormIfInBuild("FrmLoadTest");
+        }
+
+        private void tsmClound_Click(object sender, EventArgs e)
+        {
+            ShowFormIfInBuild("FrmLoginCloud");
+        }
+
+        private void targetsCreateToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowFormIfInBuild("FrmEasyDesign");
+        }
+
+        private void tsmGlobelScenes_Click(object sender, EventArgs e)
+        {
+            ShowFormIfInBuild("FrmGloableScene");
+        }
+
+        private void tsmAutoAddress_Click(object sender, EventArgs e)
+        {
+            ShowFormIfInBuild("FrmAddDeviceByPressButton");
+        }
+
+        #endregion
+
+        #region 还不在本版本中的功能
+
+        private void ADV1_Click(object sender, EventArgs e)
+        {
+            ShowNotInBuild(sender);
+        }
+
+        private void ADV3_Click(object sender, EventArgs e)
+        {
+            ShowNotInBuild(sender);
+        }
+
+        private void CmdTest_Click(object sender, EventArgs e)
+        {
+            ShowNotInBuild(sender);
+        }
+
+        private void DlpImage_Click(object sender, EventArgs e)
+        {
+            ShowNotInBuild(sender);
+        }
+
+        private void autoReadVersionToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowNotInBuild(sender);
+        }
+
+        private void autoUpgradeToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowNotInBuild(sender);
+        }
+
+        private void controllerToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowNotInBuild(sender);
+        }
+
+        private void dgOnline_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            ShowNotInBuild(sender);
+        }
+
+        private void ftmFind_Click(object sender, EventArgs e)
+        {
+            ShowNotInBuild(sender);
+        }
+
+        private void iRLearnerToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowNotInBuild(sender);
+        }
+
+        private void qCToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowNotInBuild(sender);
+        }
+
+        private void tbFast_Click(object sender, EventArgs e)
+        {
+            ShowNotInBuild(sender);
+        }
+
+        private void tbOption_Click(object sender, EventArgs e)
+        {
+            ShowNotInBuild(sender);
+        }
+
+        private void tbUpload_Click(object sender, EventArgs e)
+        {
+            ShowNotInBuild(sender);
+        }
+
+        private void testToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowNotInBuild(sender);
+        }
+
+        private void toolColorDLP_Click(object sender, EventArgs e)
+        {
+            ShowNotInBuild(sender);
+        }
+
+        private void toolStripButton1_Click(object sender, EventArgs e)
+        {
+            ShowNotInBuild(sender);
+        }
+
+        private void tsbExport_Click(object sender, EventArgs e)
+        {
+            ShowNotInBuild(sender);
+        }
+
+        private void tsbMAC_Click(object sender, EventArgs e)
+        {
+            ShowNotInBuild(sender);
+        }
+
+        private void tsm1_Click(object sender, EventArgs e)
+        {
+            ShowNotInBuild(sender);
+        }
+
+        private void tsm2_Click(object sender, EventArgs e)
+        {
+            ShowNotInBuild(sender);
+        }
+
+        private void tsm3_Click(object sender, EventArgs e)
+        {
+            ShowNotInBuild(sender);
+        }
+
+        private void tsmCheckMac_Click(object sender, EventArgs e)
+        {
+            ShowNotInBuild(sender);
+        }
+
+        private void tsmCheck_Click(object sender, EventArgs e)
+        {
+            ShowNotInBuild(sender);
+        }
+
+        private void tsmExport_Click(object sender, EventArgs e)
+        {
+            ShowNotInBuild(sender);
+        }
+
+        private void tsmHardware1_Click(object sender, EventArgs e)
+        {
+            ShowNotInBuild(sender);
+        }
+
+        private void tsmHotel1_Click(object sender, EventArgs e)
+        {
+            ShowNotInBuild(sender);
+        }
+
+        private void tsmHotel2_Click(object sender, EventArgs e)
+        {
+            ShowNotInBuild(sender);
+        }
+
+        private void tsmImport_Click(object sender, EventArgs e)
+        {
+            ShowNotInBuild(sender);
+        }
+
+        private void tsmInitialization_Click(object sender, EventArgs e)
+        {
+            ShowNotInBuild(sender);
+        }
+
+        private void tsmRJ45_Click(object sender, EventArgs e)
+        {
+            ShowNotInBuild(sender);
+        }
+
+        private void tsmRaw_Click(object sender, EventArgs e)
+        {
+            ShowNotInBuild(sender);
+        }
+
+        private void tsmSerial_Click(object sender, EventArgs e)
+        {
+            ShowNotInBuild(sender);
+        }
+
+        private void tsmSignal_Click(object sender, EventArgs e)
+        {
+            ShowNotInBuild(sender);
+        }
+
+        private void tsmTestLife_Click(object sender, EventArgs e)
+        {
+            ShowNotInBuild(sender);
+        }
+
+        private void tsmUpload_Click(object sender, EventArgs e)
+        {
+            ShowNotInBuild(sender);
+        }
+
+        private void tsmVersion_Click(object sender, EventArgs e)
+        {
+            ShowNotInBuild(sender);
+        }
+
+        private void upgradeDeviceToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowNotInBuild(sender);
+        }
+
+        #endregion
+    }
+}
