@@ -1,0 +1,174 @@
+// Stand-in for one device on the building-automation UDP bus (no device can be had here). It
+// keeps, per command the program reads with, the data it answers, and follows the rules the
+// program's own read and write code implies:
+//   - every command X is answered by X + 1 (0x2090 by 0x209D), to the sender of X;
+//   - a read X with payload K (K names what is read, e.g. a channel) is answered by K followed by
+//     the data kept for (X, K); data never written reads as zeros;
+//   - a write is the read command + 2 (read 0x000E / write 0x0010 for the remark, 0xF016 / 0xF018,
+//     ...): X + 2 with payload K followed by data overwrites the data kept for (X, K) and is answered
+//     by X + 3 with 0xF8 (done) followed by K, so a later read X with K returns what was written;
+//   - the remark is the data of the search/remark read 0x000E: 20 bytes, answered by 0x000F from
+//     this device's subnet id, device id and device type.
+// A frame sent to subnet 255, device 255 reaches every device and is only ever read.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+
+namespace BusDevice
+{
+    public class StandInDevice
+    {
+        public const int CMD_ReadRemark = 0x000E;
+        public const int RemarkLength = 20;
+        public const byte Done = 0xF8;
+
+        class Kept
+        {
+            public byte[] Key;
+            public byte[] Data;
+        }
+
+        readonly object sync = new object();
+        readonly Dictionary<int, List<Kept>> kept = new Dictionary<int, List<Kept>>();
+
+        public byte SubnetID { get; private set; }
+        public byte DeviceID { get; private set; }
+        public int DeviceType { get; private set; }
+
+        public StandInDevice(byte subnetID, byte deviceID, int deviceType, string remark)
+        {
+            SubnetID = subnetID;
+            DeviceID = deviceID;
+            DeviceType = deviceType;
+            byte[] name = new byte[RemarkLength];
+            byte[] text = Encoding.Default.GetBytes(remark ?? "");
+            Array.Copy(text, name, Math.Min(text.Length, RemarkLength));
+            Keep(CMD_ReadRemark, new byte[0], name);
+        }
+
+        /// <summary>
+        /// Sets the data this device answers to read command readCommand with payload key.
+        /// </summary>
+        public void Keep(int readCommand, byte[] key, byte[] data)
+        {
+            lock (sync)
+            {
+                Kept k = Find(readCommand, key);
+                if (k == null)
+                {
+                    k = new Kept { Key = key };
+                    if (!kept.ContainsKey(readCommand))
+                        kept[readCommand] = new List<Kept>();
+                    kept[readCommand].Add(k);
+                }
+                k.Data = data;
+            }
+        }
+
+        public string Remark
+        {
+            get
+            {
+                lock (sync)
+                {
+                    byte[] name = Find(CMD_ReadRemark, new byte[0]).Data;
+                    int len = Array.IndexOf(name, (byte)0);
+                    return Encoding.Default.GetString(name, 0, len < 0 ? name.Length : len);
+                }
+            }
+        }
+
+        public bool IsAddressedBy(BusFrame request)
+        {
+            return (request.TargetSubnetID == SubnetID && request.TargetDeviceID == DeviceID)
+                || (request.TargetSubnetID == 0xFF && request.TargetDeviceID == 0xFF);
+        }
+
+        /// <summary>
+        /// The answer to request, sent back to the request's source address.
+        /// </summary>
+        public BusFrame Answer(BusFrame request)
+        {
+            bool isBroadcast = request.TargetSubnetID == 0xFF && request.TargetDeviceID == 0xFF;
+            int command = request.Command;
+            byte[] payload = request.Payload;
+            byte[] answer;
+            lock (sync)
+            {
+                Kept written = isBroadcast ? null : FindWritten(command - 2, payload);
+                if (written != null)
+                {
+                    byte[] data = payload.Skip(written.Key.Length).ToArray();
+                    // Kept data longer than the write keeps its tail, as a device's memory would.
+                    if (written.Data != null && written.Data.Length > data.Length)
+                        data = data.Concat(written.Data.Skip(data.Length)).ToArray();
+                    written.Data = data;
+                    answer = new byte[] { Done }.Concat(written.Key).ToArray();
+                }
+                else
+                {
+                    Kept read = Find(command, payload);
+                    if (read == null)
+                    {
+                        read = new Kept { Key = payload, Data = new byte[Math.Max(0, BusFrame.MaxShortPayload - payload.Length)] };
+                        if (!kept.ContainsKey(command))
+                            kept[command] = new List<Kept>();
+                        kept[command].Add(read);
+                    }
+                    answer = read.Key.Concat(read.Data).ToArray();
+                }
+            }
+            BusFrame f = new BusFrame();
+            f.SourceSubnetID = SubnetID;
+            f.SourceDeviceID = DeviceID;
+            f.SourceDeviceType = DeviceType;
+            f.Command = AnswerCommand(command);
+            f.TargetSubnetID = request.SourceSubnetID;
+            f.TargetDeviceID = request.SourceDeviceID;
+            f.Payload = answer;
+            f.IsLong = request.IsLong;
+            return f;
+        }
+
+        /// <summary>
+        /// The command the program waits for after sending command (HDLUDP.AddBufToSndList).
+        /// </summary>
+        public static int AnswerCommand(int command)
+        {
+            if (command == 0x2090)
+                return 0x209D;
+            return (command + 1) & 0xFFFF;
+        }
+
+        Kept Find(int readCommand, byte[] key)
+        {
+            List<Kept> list;
+            if (!kept.TryGetValue(readCommand, out list))
+                return null;
+            return list.FirstOrDefault(k => k.Key.SequenceEqual(key));
+        }
+
+        /// <summary>
+        /// The data a write of readCommand's data replaces: kept data of readCommand whose key the
+        /// payload starts with and goes beyond (the longest such key).
+        /// </summary>
+        Kept FindWritten(int readCommand, byte[] payload)
+        {
+            List<Kept> list;
+            if (!kept.TryGetValue(readCommand, out list))
+                return null;
+            Kept found = list.Where(k => payload.Length > k.Key.Length && payload.Take(k.Key.Length).SequenceEqual(k.Key))
+                .OrderByDescending(k => k.Key.Length).FirstOrDefault();
+            if (found != null || list.Count == 0)
+                return found;
+            // Another key of the same length as the kept ones (e.g. a channel not read yet).
+            int keyLength = list[0].Key.Length;
+            if (list.Any(k => k.Key.Length != keyLength) || payload.Length <= keyLength)
+                return null;
+            found = new Kept { Key = payload.Take(keyLength).ToArray() };
+            list.Add(found);
+            return found;
+        }
+    }
+}
