@@ -233,6 +233,14 @@ namespace DeviceCommon
         }
 
         /// <summary>
+        /// 型号与描述：[0] 型号，[1] 型号描述
+        /// </summary>
+        public static string[] GetDisplayInformationFromPublicModeGroup(int DeviceType)
+        {
+            return new string[] { GetDeviceModel(DeviceType), GetDeviceDescribe(DeviceType) };
+        }
+
+        /// <summary>
         /// Returns false for an unknown type. A null catalogue throws, as above.
         /// </summary>
         public static bool GetDeviceIsSurpportUpgrade(int DeviceType)
