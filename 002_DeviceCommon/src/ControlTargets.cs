@@ -1,10 +1,4 @@
 using CommonUserControl;
-using CommunicationCommonClass;
-using CsharpRENVETOBallade.RENVETO_Buspro_SetUp;
-using CsharpRENVETOBallade.RENVETO_Buspro_SetUp.Encryption;
-using CsharpRENVETOBallade.RENVETO_Buspro_SetUp.SmartControl;
-using CsharpRENVETOBallade.RENVETO_Buspro_SetUp.Upgrade;
-using ExceptionProcess;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -13,8 +7,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using static CsharpRENVETOBallade.RENVETO_Buspro_SetUp.RENVETOBusproProtocal.DeviceObjects.Panel;
-using static CsharpRENVETOBallade.RENVETO_Buspro_SetUp.RENVETOBusproProtocal.DeviceObjects.Panel.DLP;
 
 namespace DeviceCommon
 {
