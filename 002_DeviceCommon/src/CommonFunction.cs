@@ -47,6 +47,40 @@ namespace DeviceCommon
         }
 
         /// <summary>
+        /// 取第 index 位(0 起)，返回 0 或 1
+        /// </summary>
+        public static int GetBit(int value, int index)
+        {
+            return (value >> index) & 1;
+        }
+
+        /// <summary>
+        /// 置第 index 位为 1
+        /// </summary>
+        public static int SetBit(int value, int index)
+        {
+            return value | (1 << index);
+        }
+
+        public static byte SetBit(byte value, int index)
+        {
+            return (byte)SetBit((int)value, index);
+        }
+
+        /// <summary>
+        /// 清第 index 位为 0
+        /// </summary>
+        public static int ClearBit(int value, int index)
+        {
+            return value & ~(1 << index);
+        }
+
+        public static byte ClearBit(byte value, int index)
+        {
+            return (byte)ClearBit((int)value, index);
+        }
+
+        /// <summary>
         /// 拷贝备注到发送缓过区
         /// </summary>
         /// <param name="RemarkBuffer"></param>
