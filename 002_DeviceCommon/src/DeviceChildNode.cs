@@ -1,5 +1,4 @@
 using CommonUserControl;
-using myMessageBox;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

@@ -12,7 +12,6 @@ using NPOI.SS.Util;
 using NPOI.SS.UserModel;
 using NPOI.SS.Converter;
 using NPOI.HSSF.Util;
-using myMessageBox;
 using System.Messaging;
 using DBUtility;
 using System.Data.SqlClient;
