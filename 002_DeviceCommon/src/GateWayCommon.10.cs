@@ -1,5 +1,4 @@
 using CommonUserControl;
-using SmarthomeHandler;
 using System;
 using System.Linq;
 using System.Net.Sockets;

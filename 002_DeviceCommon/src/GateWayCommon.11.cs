@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using System.Net.Sockets;
-using HDLUDP;
+using static DeviceCommon.HDLUDP;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Windows.Forms;
@@ -11,7 +11,6 @@ using myCustonForm;
 using Newtonsoft.Json;
 using System.IO;
 using SplashForm;
-using NPOI.HSSF.UserModel;
 using Shared;
 using System.Net.NetworkInformation;
 using System.Xml.Linq;
@@ -20,14 +19,10 @@ using static System.Collections.Specialized.BitVector32;
 using static DeviceCommon.GateWayCommon;
 using System.Runtime.InteropServices;
 using static SplashForm.MyFormSplash;
-using NPOI.SS.Formula.Functions;
 using System.Data.Odbc;
 using System.Data;
-using NPOI.HPSF;
 using System.Security.Policy;
 using MQTTnet;
-using static Shared.DeviceFirstFloorFloor;
-using static DeviceCommon.GateWayDriverconfig;
 using System.Data.SqlClient;
 
 namespace DeviceCommon

@@ -1,5 +1,4 @@
-using CommonEnum;
-using CommonFileUseFunction;
+using static DeviceCommon.CommonEnum;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -8,7 +7,6 @@ using System.Linq;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 using CommonUserControl;
-using DUIBase;
 using Newtonsoft.Json;
 
 

@@ -3,7 +3,6 @@ using System.Linq;
 
 using CommonUserControl;
 using System.Windows.Forms;
-using DeviceTool;
 using Newtonsoft.Json;
 using Shared;
 using MQTTnet;

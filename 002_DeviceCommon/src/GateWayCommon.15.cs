@@ -4,9 +4,8 @@ using Newtonsoft.Json;
 
 namespace DeviceCommon
 {
-    [Serializable]
     // 从DeviceBasic派生，此类表示公共逻辑
-    public class GateWayCommon : DeviceBasic
+    public partial class GateWayCommon : DeviceBasic
     {
         /// <summary>
         /// Builds a device OID as the prefix "020101", then the time part that

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using CommonUserControl;
-using Shared.CommonUserControl;
 using Newtonsoft.Json.Linq;
 
 namespace DeviceCommon

@@ -1,6 +1,6 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
-using Shared.Common;
+using static Shared.Common;
 using System;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;

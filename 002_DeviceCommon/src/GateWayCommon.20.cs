@@ -8,7 +8,7 @@ namespace DeviceCommon
 
     using LogServiceSdk;
     using Newtonsoft.Json;
-    using UploadProjectInfoToClound;
+    using static DeviceCommon.UploadProjectInfoToClound;
 
     public partial class GateWayCommon : DeviceBasic
     {

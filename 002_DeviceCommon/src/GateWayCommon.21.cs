@@ -2,9 +2,6 @@ using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Linq;
-using DeviceCommon.QtModelObj;
-using MyCustomControl;
-using MyCustonForm;
 
 namespace DeviceCommon
 {

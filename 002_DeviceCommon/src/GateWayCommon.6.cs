@@ -1,16 +1,12 @@
 using System.Collections.Generic;
 using System.Linq;
-using ModbusTcp;
 using System.Windows.Forms;
 using System.Data;
 using System;
-using WinFormControlLibray;
 using Newtonsoft.Json;
 using System.Diagnostics;
-using FormAppTest;
 using System.Net.Sockets;
 using Shared;
-using FireSday;
 using myCustonForm;
 using CommonUserControl;
 using LogServiceSdk;

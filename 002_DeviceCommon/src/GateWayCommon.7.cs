@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net.Sockets;
-using UploadProjectInfoToClound;
+using static DeviceCommon.UploadProjectInfoToClound;
 using static CommonUserControl.SearchMode;
 
 namespace DeviceCommon

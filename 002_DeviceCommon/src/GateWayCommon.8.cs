@@ -10,9 +10,8 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using CommonUserControl;
-using ZalteRo_V3;
 using Newtonsoft.Json;
-using static ZalteRo_V3.UploadProjectInfoToClound;
+using static DeviceCommon.UploadProjectInfoToClound;
 
 namespace DeviceCommon
 {

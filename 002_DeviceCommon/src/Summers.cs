@@ -4,22 +4,11 @@ using System.Linq;
 using System.Runtime.Serialization.Json;
 using System.Windows.Forms;
 using CommonUserControl;
-using OperationAccessManager;
 using System.Net.Sockets;
-using NPOI.HSSF.UserModel;
-using NPOI.XSSF.UserModel;
-using NPOI.SS.Util;
-using NPOI.SS.UserModel;
-using NPOI.SS.Converter;
-using NPOI.HSSF.Util;
-using System.Messaging;
-using DBUtility;
 using System.Data.SqlClient;
 using LogService;
-using System.Data.SQLite;
 using System.Diagnostics.Eventing.Reader;
 using Newtonsoft.Json;
-using HelpLibrary;
 
 namespace DeviceCommon
 {

@@ -1,7 +1,5 @@
-using CloundStruct;
-using DataBaseInfo;
+using static DeviceCommon.CloundStruct;
 using Newtonsoft.Json;
-using normevel.HttpHlper;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,9 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using GateWayCommon;
+using static DeviceCommon.GateWayCommon;
 using Newtonsoft.Json;
-using Company;
 using CommonUserControl;
 
 namespace DeviceCommon

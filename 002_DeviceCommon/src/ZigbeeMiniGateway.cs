@@ -1,4 +1,4 @@
-using GateWayCommon;
+using static DeviceCommon.GateWayCommon;
 using MQTTnet;
 using MQTTnet.Client;
 using Newtonsoft.Json;
@@ -9,7 +9,7 @@ using System.IO.Ports;
 using System.Linq;
 using System.Text;
 using System.Web.Security;
-using static DeviceCommon.CommonFuntion;
+using static DeviceCommon.CommonFunction;
 
 namespace DeviceCommon
 {
