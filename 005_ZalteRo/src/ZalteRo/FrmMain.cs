@@ -7,8 +7,6 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using ZalteRo.COM.RENVETO.Buspro.Shortcut.DAO;
-using ZalteRo.PublicClasses.报警器;
 using Microsoft.Win32;
 
 namespace ZalteRo
@@ -998,17 +996,6 @@ namespace ZalteRo
             {
             }
         }
-
-        #region Dispose
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-        #endregion
 
     }
 

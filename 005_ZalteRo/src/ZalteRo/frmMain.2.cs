@@ -8,7 +8,6 @@ namespace ZalteRo
         /// Static, so all frmMain instances share these four workers.
         /// </summary>
         private static System.ComponentModel.BackgroundWorker SearchDevicesMAC;
-        private static System.ComponentModel.BackgroundWorker SearchDevicesVersion;
         private static System.ComponentModel.BackgroundWorker AutoReadDeviceMAC;
         private static System.ComponentModel.BackgroundWorker Test2F08BackgroundWorker;
 
