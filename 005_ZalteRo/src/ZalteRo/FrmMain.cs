@@ -764,8 +764,8 @@ namespace ZalteRo
                             break;
                         }
 
-                if (IPmoduleDeviceTypeList.HDLIPModuleDeviceTypeLists.Contains(wdDeviceTypeCurrentSelected) ||
-                    GatewayADeviceTypesList.RENVETOGatewayADeviceTypeLists.Contains(wdDeviceTypeCurrentSelected)
+                if (GatewayDeviceTypeList.HDLIPModuleDeviceTypeLists.Contains(wdDeviceTypeCurrentSelected) ||
+                    LinkGateWayDeviceTypeList.RENVETOLinkGateWayDeviceTypeList.Contains(wdDeviceTypeCurrentSelected)
                     || HotelMixModuleDeviceType.HDLRCUWithMqtt2DeviceTypeList.Contains(wdDeviceTypeCurrentSelected) ||
                     _2ndRCUDeviceTpyeList.RENVETO2ndRCUModuleDeviceTypeListsMQTT2.Contains(wdDeviceTypeCurrentSelected))
                     tsmUploadDeviceToClound.Visible = true;
