@@ -23,7 +23,7 @@ using static CommonUserControl.ControlCommonCscont;
 
 namespace DeviceCommon
 {
-    public class HDLUDP
+    public partial class HDLUDP
     {
         #region MQTT变量
 

@@ -71,7 +71,7 @@ namespace ZalteRo
 
             CsConst.MyEditMode = 1;
             CsConst.myOnlines = new List<DevOnLine>();
-            CsConst.mySends = new HDLUDP();
+            CsConst.mySends = new RENVETOSend();
         }
     }
 }
