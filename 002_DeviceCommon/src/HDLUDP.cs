@@ -2699,5 +2699,59 @@ namespace DeviceCommon
             }
             return bytesFinaData;
         }
+
+        #region 程序(CsConst.mySends)使用的发送方式
+        /// <summary>
+        /// 发送目标端口(即 CsConst.myDesPort)
+        /// </summary>
+        public static int ConstPort
+        {
+            get { return CsConst.myDesPort; }
+            set { CsConst.myDesPort = value; }
+        }
+
+        /// <summary>
+        /// 两帧之间的等待(毫秒)
+        /// </summary>
+        public static void TimeBetwnNext(int intTime)
+        {
+            CommonFunction.TimeBetwnNext(intTime);
+        }
+
+        public static byte[] StringToByte(string InString)
+        {
+            return CommonFunction.StringToByte(InString);
+        }
+
+        /// <summary>
+        /// 打包发送并按需等待回复：回复要匹配的参数取自 CsConst.isCheckF5orF8、IsCheckParam1..4、bytParam1..4，
+        /// 收到的回复(整包)放在 CsConst.myReceiveTmp.myRevBuf。blnShow 与 intDeviceType 在发送队列中没有对应，不使用。
+        /// </summary>
+        public bool AddBufToSndList(byte[] dataPack, int command, byte DesSubID, byte DesDevID, bool blnIsbig, bool blnShow = false, bool isReSend = false, bool isWireless = false, string strIP = "", int intDeviceType = 0)
+        {
+            byte[] buf = dataPack;
+            bool isCheckParam1 = CsConst.IsCheckParam1 || CsConst.IsCheckParam1andParam3;
+            bool isCheckParam3 = CsConst.IsCheckParam3 || CsConst.IsCheckParam1andParam3;
+            bool result = AddBufToSndList(ref buf, command, DesSubID, DesDevID, blnIsbig, isReSend, isWireless, false, strIP ?? "", null, false,
+                CsConst.isCheckF5orF8, isCheckParam1, CsConst.IsCheckParam2, isCheckParam3, CsConst.IsCheckParam4, false,
+                CsConst.bytParam1, CsConst.bytParam2, CsConst.bytParam3, CsConst.bytParam4, 0);
+            if (result && isReSend && buf != null)
+                CsConst.myReceiveTmp.myRevBuf = buf;
+            return result;
+        }
+
+        /// <summary>
+        /// 直接发送已打包的数据到 ip(端口为 ConstPort)
+        /// </summary>
+        public void SendBufToRemote(byte[] buf, string ip)
+        {
+            SendBufToRemote(buf, ip, ConstPort, false);
+        }
+
+        public void SendBufToRemote(byte[] buf, string ip, int port)
+        {
+            SendBufToRemote(buf, ip, port, false);
+        }
+        #endregion
     }
 }
