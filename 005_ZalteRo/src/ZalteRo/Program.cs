@@ -71,7 +71,6 @@ namespace ZalteRo
 
             CsConst.MyEditMode = 1;
             CsConst.myOnlines = new List<DevOnLine>();
-            CsConst.mySends = new RENVETOSend();
         }
     }
 }
