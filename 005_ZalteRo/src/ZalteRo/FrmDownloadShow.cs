@@ -1,0 +1,157 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace ZalteRo
+{
+    /// <summary>
+    /// 读写设备的进度窗体：显示后在后台线程里做一件事，做完自己关闭。
+    /// 挂了任务事件(TaskEvent、TaskEvent3、TaskEvent4、TaskEvent5)时执行调用者的任务(用构造时给的参数)；
+    /// 没有挂任务时按 CsConst.MyUPload2DownLists 逐个读写设备：CsConst.MyUpload2Down 为 0 时从设备读取(下载)，否则写入设备(上传)，
+    /// 读写用设备类自己的下载/上传函数(见 FrmDownloadShow.Devices.cs)。
+    /// 后台线程放在 CsConst.calculationWorker，设备类用它报告进度。
+    /// </summary>
+    public partial class FrmDownloadShow : Form
+    {
+        public delegate void BoolTaskDelegate();
+        public delegate void ObjectTaskDelegate(object MyObj);
+        public delegate void TaskDelegate4(byte SubnetID, byte DeviceID, byte PageID, int DeviceType);
+        public delegate void TaskDelegate5(byte ZoneID, byte SceneID, Panel myPanel);
+
+        public event BoolTaskDelegate TaskEvent;
+        public event ObjectTaskDelegate TaskEvent3;
+        public event TaskDelegate4 TaskEvent4;
+        public event TaskDelegate5 TaskEvent5;
+
+        private ProgressBar pbProcess;
+        private Label lbTip;
+        private BackgroundWorker worker;
+
+        private object MyObj;
+        private byte bytParam1;
+        private byte bytParam2;
+        private byte bytParam3;
+        private int intParam4;
+        private Panel myPanel;
+
+        /// <summary>
+        /// 上一次读写成功的设备数和总数
+        /// </summary>
+        public int SucceededCount { get; private set; }
+        public int TotalCount { get; private set; }
+
+        public FrmDownloadShow()
+        {
+            InitializeComponent();
+        }
+
+        public FrmDownloadShow(object obj) : this()
+        {
+            MyObj = obj;
+        }
+
+        public FrmDownloadShow(byte SubnetID, byte DeviceID, byte PageID, int DeviceType) : this()
+        {
+            bytParam1 = SubnetID;
+            bytParam2 = DeviceID;
+            bytParam3 = PageID;
+            intParam4 = DeviceType;
+        }
+
+        public FrmDownloadShow(byte ZoneID, byte SceneID, Panel panel) : this()
+        {
+            bytParam1 = ZoneID;
+            bytParam2 = SceneID;
+            myPanel = panel;
+        }
+
+        private void InitializeComponent()
+        {
+            this.pbProcess = new ProgressBar();
+            this.lbTip = new Label();
+            this.worker = new BackgroundWorker();
+            this.SuspendLayout();
+            this.lbTip.Location = new Point(12, 10);
+            this.lbTip.Size = new Size(360, 20);
+            this.lbTip.Name = "lbTip";
+            this.pbProcess.Location = new Point(12, 36);
+            this.pbProcess.Size = new Size(360, 22);
+            this.pbProcess.Minimum = 0;
+            this.pbProcess.Maximum = 100;
+            this.pbProcess.Name = "pbProcess";
+            this.worker.WorkerReportsProgress = true;
+            this.worker.DoWork += new DoWorkEventHandler(worker_DoWork);
+            this.worker.ProgressChanged += new ProgressChangedEventHandler(worker_ProgressChanged);
+            this.worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(worker_RunWorkerCompleted);
+            this.ClientSize = new Size(384, 70);
+            this.Controls.Add(this.lbTip);
+            this.Controls.Add(this.pbProcess);
+            this.FormBorderStyle = FormBorderStyle.FixedDialog;
+            this.ControlBox = false;
+            this.ShowInTaskbar = false;
+            this.StartPosition = FormStartPosition.CenterParent;
+            this.Name = "FrmDownloadShow";
+            this.Shown += new EventHandler(FrmDownloadShow_Shown);
+            this.ResumeLayout(false);
+        }
+
+        private void FrmDownloadShow_Shown(object sender, EventArgs e)
+        {
+            CsConst.calculationWorker = worker;
+            worker.RunWorkerAsync();
+        }
+
+        private void worker_DoWork(object sender, DoWorkEventArgs e)
+        {
+            if (TaskEvent != null) TaskEvent();
+            else if (TaskEvent3 != null) TaskEvent3(MyObj);
+            else if (TaskEvent4 != null) TaskEvent4(bytParam1, bytParam2, bytParam3, intParam4);
+            else if (TaskEvent5 != null) TaskEvent5(bytParam1, bytParam2, myPanel);
+            else RunUpload2DownLists();
+        }
+
+        /// <summary>
+        /// 逐个读写 CsConst.MyUPload2DownLists 里的设备，做完清空列表
+        /// </summary>
+        public void RunUpload2DownLists()
+        {
+            byte[][] jobs = CsConst.MyUPload2DownLists.ToArray();
+            CsConst.MyUPload2DownLists.Clear();
+            TotalCount = jobs.Length;
+            SucceededCount = 0;
+            foreach (byte[] cmd in jobs)
+            {
+                if (cmd == null || cmd.Length < 7) continue;
+                bool isDone = false;
+                ShowTip(cmd[0].ToString() + "-" + cmd[1].ToString());
+                DownloadOrUploadOneDevice(cmd, CsConst.MyUpload2Down == 0, ref isDone);
+                if (isDone) SucceededCount++;
+            }
+        }
+
+        /// <summary>
+        /// 读(isDownload)或写一个设备：cmd 是 MyUPload2DownLists 的一项；成功时 isDone 为 true
+        /// </summary>
+        partial void DownloadOrUploadOneDevice(byte[] cmd, bool isDownload, ref bool isDone);
+
+        private void ShowTip(string strTip)
+        {
+            if (!IsHandleCreated) return;
+            if (lbTip.InvokeRequired) lbTip.BeginInvoke(new Action(() => lbTip.Text = strTip));
+            else lbTip.Text = strTip;
+        }
+
+        private void worker_ProgressChanged(object sender, ProgressChangedEventArgs e)
+        {
+            pbProcess.Value = Math.Max(pbProcess.Minimum, Math.Min(pbProcess.Maximum, e.ProgressPercentage));
+        }
+
+        private void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (CsConst.calculationWorker == worker) CsConst.calculationWorker = null;
+            if (e.Error != null) System.Diagnostics.Debug.WriteLine(e.Error.ToString());
+            this.Close();
+        }
+    }
+}
