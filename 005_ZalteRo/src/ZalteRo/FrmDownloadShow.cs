@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace ZalteRo
@@ -9,7 +10,7 @@ namespace ZalteRo
     /// 读写设备的进度窗体：显示后在后台线程里做一件事，做完自己关闭。
     /// 挂了任务事件(TaskEvent、TaskEvent3、TaskEvent4、TaskEvent5)时执行调用者的任务(用构造时给的参数)；
     /// 没有挂任务时按 CsConst.MyUPload2DownLists 逐个读写设备：CsConst.MyUpload2Down 为 0 时从设备读取(下载)，否则写入设备(上传)，
-    /// 读写用设备类自己的下载/上传函数(见 FrmDownloadShow.Devices.cs)。
+    /// 读写用设备类自己的下载/上传函数(每类设备一个文件，见 FrmDownloadShow.Devices.cs)。
     /// 后台线程放在 CsConst.calculationWorker，设备类用它报告进度。
     /// </summary>
     public partial class FrmDownloadShow : Form
@@ -112,6 +113,41 @@ namespace ZalteRo
         }
 
         /// <summary>
+        /// 读写列表里的一项：cmd 是 子网ID、设备ID、类型高位、类型低位、页、DIndex高位、DIndex低位，之后是 num1、num2、num3(可以没有)；
+        /// 设备名取在线列表里同一 DIndex 的(没有时为 "子网-设备\")，设备对象取打开过的(RENVETOSysPF.GetPublicDevice)
+        /// </summary>
+        public class DeviceJob
+        {
+            public byte SubnetID;
+            public byte DeviceID;
+            public int DeviceType;
+            public int ActivePage;
+            public int DIndex;
+            public byte num1;
+            public byte num2;
+            public byte num3;
+            public string DevName;
+            public object Device;
+            public bool isDownload;
+
+            public DeviceJob(byte[] cmd, bool isDownload)
+            {
+                SubnetID = cmd[0];
+                DeviceID = cmd[1];
+                DeviceType = cmd[2] * 256 + cmd[3];
+                ActivePage = cmd[4];
+                DIndex = cmd[5] * 256 + cmd[6];
+                if (cmd.Length > 7) num1 = cmd[7];
+                if (cmd.Length > 8) num2 = cmd[8];
+                if (cmd.Length > 9) num3 = cmd[9];
+                DevOnLine online = CsConst.myOnlines.FirstOrDefault(p => p.intDIndex == DIndex);
+                DevName = online != null && !string.IsNullOrEmpty(online.DevName) ? online.DevName : SubnetID.ToString() + "-" + DeviceID.ToString() + "\\";
+                Device = RENVETOSysPF.GetPublicDevice(DIndex);
+                this.isDownload = isDownload;
+            }
+        }
+
+        /// <summary>
         /// 逐个读写 CsConst.MyUPload2DownLists 里的设备，做完清空列表
         /// </summary>
         public void RunUpload2DownLists()
@@ -123,17 +159,23 @@ namespace ZalteRo
             foreach (byte[] cmd in jobs)
             {
                 if (cmd == null || cmd.Length < 7) continue;
+                DeviceJob job = new DeviceJob(cmd, CsConst.MyUpload2Down == 0);
+                ShowTip(job.DevName);
+                bool isKnown = false;
                 bool isDone = false;
-                ShowTip(cmd[0].ToString() + "-" + cmd[1].ToString());
-                DownloadOrUploadOneDevice(cmd, CsConst.MyUpload2Down == 0, ref isDone);
+                DownloadOrUploadLightingAndSensorDevice(job, ref isKnown, ref isDone);
+                if (!isKnown) DownloadOrUploadHotelDevice(job, ref isKnown, ref isDone);
+                if (!isKnown) DownloadOrUploadGatewayDevice(job, ref isKnown, ref isDone);
                 if (isDone) SucceededCount++;
             }
         }
 
         /// <summary>
-        /// 读(isDownload)或写一个设备：cmd 是 MyUPload2DownLists 的一项；成功时 isDone 为 true
+        /// 每一类设备在自己的文件里实现：认得 job.Device 时(isKnown)用设备类自己的下载(读)或上传(写)函数，成功时 isDone
         /// </summary>
-        partial void DownloadOrUploadOneDevice(byte[] cmd, bool isDownload, ref bool isDone);
+        partial void DownloadOrUploadLightingAndSensorDevice(DeviceJob job, ref bool isKnown, ref bool isDone);
+        partial void DownloadOrUploadHotelDevice(DeviceJob job, ref bool isKnown, ref bool isDone);
+        partial void DownloadOrUploadGatewayDevice(DeviceJob job, ref bool isKnown, ref bool isDone);
 
         private void ShowTip(string strTip)
         {

@@ -5,7 +5,7 @@ using System.Linq;
 namespace ZalteRo
 {
     /// <summary>
-    /// 程序的公共函数：位操作、备注、时间戳和签名(交给 002 的 CommonFunction)，设备备注和MAC的读写(总线)，打开过的设备
+    /// 程序的公共函数：位操作、备注、时间戳和签名(交给 002 的 CommonFunction)，设备备注和MAC的读写(总线)
     /// </summary>
     public static partial class RENVETOSysPF
     {
@@ -116,36 +116,5 @@ namespace ZalteRo
         }
         #endregion
 
-        #region 打开过的设备
-        /// <summary>
-        /// 打开过(读过或离线备份过)的设备对象，按 DIndex；FrmDownloadShow 按读写列表里的 DIndex 在这里找设备
-        /// </summary>
-        public static Dictionary<int, object> myPublicDevices = new Dictionary<int, object>();
-
-        /// <summary>
-        /// 设备对象放进公共设备里(isReplace 时同一 DIndex 的旧对象被换掉)
-        /// </summary>
-        public static void AddBackupsBufferToPublicDevices(object oDevice, string strDevName, int DIndex, bool isReplace, bool bParam2, bool bParam3, int intDeviceType)
-        {
-            if (oDevice == null) return;
-            lock (myPublicDevices)
-            {
-                if (isReplace || !myPublicDevices.ContainsKey(DIndex))
-                    myPublicDevices[DIndex] = oDevice;
-            }
-        }
-
-        /// <summary>
-        /// 按 DIndex 找打开过的设备对象，没有时为 null
-        /// </summary>
-        public static object GetPublicDevice(int DIndex)
-        {
-            lock (myPublicDevices)
-            {
-                object oDevice;
-                return myPublicDevices.TryGetValue(DIndex, out oDevice) ? oDevice : null;
-            }
-        }
-        #endregion
     }
 }
