@@ -3,15 +3,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Net.Sockets;
-using BushproServerLib;
 using System.Timers;
-using ZalteRo.Entity;
-using BLL;
-using NPOI.HSSF.UserModel;
-using NPOI.SS.UserModel;
-using BusCommandHelper;
 using System.Drawing;
-using DAL_SQLite;
 using System.Diagnostics;
 
 namespace ZalteRo

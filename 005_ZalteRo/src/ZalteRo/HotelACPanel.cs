@@ -1,4 +1,3 @@
-using NPOI.SS.UserModel;
 using System;
 using System.Collections.Generic;
 using System.Linq;

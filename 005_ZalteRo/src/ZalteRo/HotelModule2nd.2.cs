@@ -5,7 +5,7 @@ using ValdaRix;
 
 namespace ZalteRo
 {
-    public partial class HotelModule2nd : HdlDeviceBackupAndRestore
+    public partial class HotelModule2nd : RenvetoDeviceBackupAndRestore
     {
         #region  RCU模块
 

@@ -1,11 +1,10 @@
 using System;
 using System.Collections.Generic;
-using AutoMapper;
 
 namespace ZalteRo
 {
     [Serializable]
-    public partial class HotelModule2nd : HdlDeviceBackupAndRestore
+    public partial class HotelModule2nd : RenvetoDeviceBackupAndRestore
     {
         /// <summary>
         /// Marked Serializable, so every field is saved with the module, and a field type that

@@ -6,10 +6,6 @@ namespace ZalteRo
 {
   public partial class _2ndACUc : System.Windows.Forms.UserControl
   {
-    public bool isLoading = false;
-    public HotelModule2nd oHotelModule2nd;
-    public int iIndex;
-    public DataGridView dgv;
     private Panel pnlACBasic;
     private Panel pnl21;
     private Panel pnl22;
@@ -58,25 +54,17 @@ namespace ZalteRo
     private Label label10;
     private Label label11;
     private Panel panel5;
-    private NumericUpDown numSwitchDelay41;
     private Label label14;
-    private NumericUpDown numWindSpeedOnDelay41;
     private Label label15;
     private Label label16;
     private Panel panel6;
-    private ComboBox cbColdValve41;
     private Label label17;
-    private ComboBox cbHotValve41;
     private Label label18;
-    private ComboBox cbLS41;
-    private ComboBox cbMS41;
-    private ComboBox cbHS41;
     private Label label20;
     private Label label21;
     private Label label22;
     private Label label23;
     private Panel panel7;
-    private NumericUpDown numSwitchDelay42;
     private Label label19;
     private NumericUpDown numWindSpeedOnDelay42;
     private Label label24;
@@ -88,11 +76,7 @@ namespace ZalteRo
     private Label label32;
     private ComboBox cbHotValveClose42;
     private Label label33;
-    private ComboBox cbColdValveOpen42;
     private Label label26;
-    private ComboBox cbLS42;
-    private ComboBox cbMS42;
-    private ComboBox cbHS42;
     private Label label28;
     private Label label29;
     private Label label30;

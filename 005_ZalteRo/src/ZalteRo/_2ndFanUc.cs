@@ -1,4 +1,3 @@
-using RENVETOSignalFunLib;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

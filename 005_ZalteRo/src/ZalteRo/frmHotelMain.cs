@@ -8,14 +8,6 @@ using System.Xml;
 using System.Xml.Linq;
 using System.Linq;
 using System.IO;
-using NPOI.HSSF.Util;
-using NPOI.HSSF.UserModel;
-using RENVETOHotel.HotelModule;
-using RENVETOHotel.Tool;
-using RENVETOHotel.HotelLogic;
-using RENVETOHotel.HotelException;
-using RENVETOHotel.HotelConfig;
-using ZalteRo.Language;
 using Newtonsoft.Json;
 namespace ZalteRo
 {

@@ -4,11 +4,6 @@ using System.Windows.Forms;
 using System.IO.Ports;
 using System.Management;
 using System.Linq;
-using RENVETOSystem;
-using NewDrawB;
-using NPOI.HSSF.UserModel;
-using NPOI.XSSF.UserModel;
-using NPOI.SS.UserModel;
 using Newtonsoft.Json;
 using System.Xml.Serialization;
 

@@ -1,4 +1,3 @@
-using ZalteRo.CommonLogic;
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -11,7 +10,6 @@ namespace ZalteRo
 
         #region Variable Definition
 
-        public static int iCurrentFixedLogic;
 
 
         #endregion Variable Definition

@@ -1,7 +1,5 @@
-using EntityInfo;
 using System.Collections.Concurrent;
 using System.Device.Location;
-using System.ServiceModel;
 using System.Windows.Forms;
 
 namespace ZalteRo

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using ZalteRo.Module.RCU_NoLogic.Common;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using ValdaRix;
@@ -11,8 +10,6 @@ namespace ZalteRo
 {
     public partial class frmHotelRCU2nd : Form
     {
-        public static int iCurrentFixedLogic = 0;
-
         private void RgLogicList_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             try
