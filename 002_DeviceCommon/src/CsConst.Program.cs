@@ -39,6 +39,14 @@ namespace DeviceCommon
         #endregion
 
         #region 版本与模式
+        /// <summary>
+        /// 软件名称与版本，显示在窗体标题上(程序启动时设置)
+        /// </summary>
+        public static string softwareverson = "";
+        /// <summary>
+        /// 打开其他窗体时是否一直显示选择项目的窗体
+        /// </summary>
+        public static bool isAllwaysShowChooseProject = false;
         public static bool isBraroren = false;
         public static bool isIndia = false;
         /// <summary>

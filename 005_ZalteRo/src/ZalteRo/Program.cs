@@ -69,6 +69,8 @@ namespace ZalteRo
             // 总线数据发往的地址，默认为广播地址
             CsConst.myDestIP = iniFile.IniReadValue("ProgramMode", "DestIP", CsConst.myDestIP);
 
+            System.Reflection.AssemblyName assemblyName = typeof(Program).Assembly.GetName();
+            CsConst.softwareverson = assemblyName.Name + " " + assemblyName.Version;
             CsConst.MyEditMode = 1;
             CsConst.myOnlines = new List<DevOnLine>();
         }

@@ -61,5 +61,15 @@ namespace ZalteRo.Properties {
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Byte[] (the program's window icon, an .ico file).
+        /// </summary>
+        internal static byte[] FormIcon {
+            get {
+                object obj = ResourceManager.GetObject("FormIcon", resourceCulture);
+                return ((byte[])(obj));
+            }
+        }
     }
 }
