@@ -59,8 +59,8 @@ namespace ZalteRo
                     if (File.Exists(saveFileDialog1.FileName))
                         File.Delete(saveFileDialog1.FileName);
                     CsConst.MyUpload2Down = 18;
-                    var frmDownloadShow = new FrmDownloadShow();
-                    frmDownloadShow.ShowDialog();
+                    var frmDownloadShow = (Form)NewIfInBuild("FrmDownloadShow");
+                    frmDownloadShow?.ShowDialog();
                 }
             }
             catch
@@ -82,7 +82,7 @@ namespace ZalteRo
             foreach (Form form in Application.OpenForms)
                 if ((form as Form).Name == "FrmSearchRJ45")
                 {
-                    if ((form as FrmSearchRJ45).isLoaDataFromProject)
+                    if ((bool)form.GetType().GetField("isLoaDataFromProject").GetValue(form))
                     {
                         form.TopMost = true;
                         form.WindowState = FormWindowState.Normal;
@@ -98,14 +98,15 @@ namespace ZalteRo
 
             if (!isFind)
             {
-                var fRJ45 = new FrmSearchRJ45(true);
-                fRJ45.Show();
+                var fRJ45 = (Form)NewIfInBuild("FrmSearchRJ45", true);
+                fRJ45?.Show();
             }
         }
 
         private void tsbOffline3_Click(object sender, EventArgs e)
         {
-            var frmSceneInfo = new FrmSetSceneInfo();
+            var frmSceneInfo = (Form)NewIfInBuild("FrmSetSceneInfo");
+            if (frmSceneInfo == null) return;
             var frmborder = new FrmBorder(frmSceneInfo);
             RENVETOSysPF.AutoScale(frmborder);
             frmborder.ShowDialog();
@@ -113,7 +114,8 @@ namespace ZalteRo
 
         private void tsbOffline4_Click(object sender, EventArgs e)
         {
-            var frm = new UserButtonCommon();
+            var frm = (UserControl)NewIfInBuild("UserButtonCommon");
+            if (frm == null) return;
             var frmborder = new FrmBorder(frm);
             RENVETOSysPF.AutoScale(frmborder);
             frmborder.ShowDialog();
@@ -164,7 +166,8 @@ namespace ZalteRo
                     }
 
                 var isShowProgressBar = true;
-                var frm = new FrmProcess(CsConst.DgvMain, strIP, strMac, bytSub, bytDev, isShowProgressBar);
+                var frm = (Form)NewIfInBuild("FrmProcess", CsConst.DgvMain, strIP, strMac, bytSub, bytDev, isShowProgressBar);
+                if (frm == null) return;
                 frm.ShowDialog();
                 if (CsConst.isSetHotelMode && !isWrite2ndRCUWhenReadParam)
                 {
@@ -251,8 +254,8 @@ namespace ZalteRo
                 var isFUnded = RENVETOSysPF.IsAlreadyOpenedForm("frmEncry");
                 if (!isFUnded)
                 {
-                    var frm = new frmEncry(HdludpEncrypt.IsLockWholeSystem);
-                    frm.Show();
+                    var frm = (Form)NewIfInBuild("frmEncry", HdludpEncrypt.IsLockWholeSystem);
+                    frm?.Show();
                 }
             }
             catch (Exception)
@@ -263,8 +266,8 @@ namespace ZalteRo
 
         private void tsmRENVETOUpload_Click(object sender, EventArgs e)
         {
-            var frmLoigoin = new frmLogin();
-            frmLoigoin.Show();
+            var frmLoigoin = (Form)NewIfInBuild("frmLogin");
+            frmLoigoin?.Show();
         }
 
         private void hKUpdateToolStripMenuItem_CheckedChanged(object sender, EventArgs e)
@@ -300,8 +303,8 @@ namespace ZalteRo
                 var isFUnded = RENVETOSysPF.IsAlreadyOpenedStandardForm("frmFangZeIc");
                 if (!isFUnded)
                 {
-                    var frm = new frmFangZeIc();
-                    frm.Show();
+                    var frm = (Form)NewIfInBuild("frmFangZeIc");
+                    frm?.Show();
                 }
             }
             catch
@@ -316,7 +319,8 @@ namespace ZalteRo
             var isFUnded = RENVETOSysPF.IsAlreadyOpenedForm("frmGateWayAList");
             if (!isFUnded)
             {
-                var frmConfig = new frmGateWayAList();
+                var frmConfig = (Form)NewIfInBuild("frmGateWayAList");
+                if (frmConfig == null) return;
                 var frmBorder = new FrmBorder(frmConfig);
                 frmBorder.SetPicMain("Link Gateway Lists");
                 frmBorder.Show();
@@ -343,8 +347,8 @@ namespace ZalteRo
 
                 if (existed)
                 {
-                    var frmService = new frmServers();
-                    frmService.Show();
+                    var frmService = (Form)NewIfInBuild("frmServers");
+                    frmService?.Show();
                 }
             }
             catch
@@ -372,8 +376,8 @@ namespace ZalteRo
 
                 if (existed)
                 {
-                    var frm2 = new frmOpcTable();
-                    frm2.Show();
+                    var frm2 = (Form)NewIfInBuild("frmOpcTable");
+                    frm2?.Show();
                 }
             }
             catch
@@ -401,8 +405,8 @@ namespace ZalteRo
 
                 if (existed)
                 {
-                    var frmQC = new frmQCUpgrade();
-                    frmQC.Show();
+                    var frmQC = (Form)NewIfInBuild("frmQCUpgrade");
+                    frmQC?.Show();
                 }
             }
             catch
@@ -453,7 +457,8 @@ namespace ZalteRo
                     break;
                 }
 
-            var frmProjectManager = new frmProjectManager(device);
+            var frmProjectManager = (Form)NewIfInBuild("frmProjectManager", device);
+            if (frmProjectManager == null) return;
             frmProjectManager.ShowDialog();
             if (frmProjectManager.DialogResult == DialogResult.OK)
                 if (IotEdit.myProjects.projects != null && IotEdit.myProjects.projects.Count > 0)
@@ -511,7 +516,8 @@ namespace ZalteRo
 
         private void upgradeEnviroRawToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            var frmsysupyraw = new frmSysUpgradeRaw();
+            var frmsysupyraw = (Form)NewIfInBuild("frmSysUpgradeRaw");
+            if (frmsysupyraw == null) return;
             var frmborder = new FrmBorder(frmsysupyraw);
             frmborder.Show();
         }
@@ -564,8 +570,8 @@ namespace ZalteRo
             var isFUnded = RENVETOSysPF.IsAlreadyOpenedForm("ProjectList");
             if (!isFUnded)
             {
-                var projectList = new ProjectList(0, 1);
-                projectList.Show();
+                var projectList = (Form)NewIfInBuild("ProjectList", 0, 1);
+                projectList?.Show();
             }
         }
 
@@ -574,8 +580,8 @@ namespace ZalteRo
             var isFUnded = RENVETOSysPF.IsAlreadyOpenedForm("frmTestE548");
             if (!isFUnded)
             {
-                var frmtest = new frmTestE548();
-                frmtest.Show();
+                var frmtest = (Form)NewIfInBuild("frmTestE548");
+                frmtest?.Show();
             }
         }
 
@@ -865,8 +871,8 @@ namespace ZalteRo
             var isFUnded = RENVETOSysPF.IsAlreadyOpenedForm("frmWifiIr");
             if (!isFUnded)
             {
-                var frmir = new frmWifiIr();
-                frmir.Show();
+                var frmir = (Form)NewIfInBuild("frmWifiIr");
+                frmir?.Show();
             }
         }
 
@@ -988,8 +994,8 @@ namespace ZalteRo
 
                 if (existed)
                 {
-                    var frmQC = new frmQCOTAUpgrade();
-                    frmQC.Show();
+                    var frmQC = (Form)NewIfInBuild("frmQCOTAUpgrade");
+                    frmQC?.Show();
                 }
             }
             catch

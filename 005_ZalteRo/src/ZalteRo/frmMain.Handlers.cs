@@ -10,31 +10,30 @@ namespace ZalteRo
     internal partial class frmMain : Form
     {
         /// <summary>
-        /// 像本窗体其他菜单一样打开窗体：已打开的提到前面，否则新建并显示。
-        /// 这个窗体类还不在本版本的程序中时告诉用户，不做别的。
+        /// 新建本版本程序中的类(窗体或控件)的对象。
+        /// 这个类还不在本版本的程序中时告诉用户，返回 null。
+        /// </summary>
+        private static object NewIfInBuild(string className, params object[] args)
+        {
+            Type type = typeof(frmMain).Assembly.GetType("ZalteRo." + className);
+            if (type == null)
+            {
+                MessageBox.Show(className + ": not in this build yet.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return null;
+            }
+            return Activator.CreateInstance(type, args);
+        }
+
+        /// <summary>
+        /// 像本窗体其他菜单一样打开窗体：已打开的提到前面，否则新建并显示
         /// </summary>
         private void ShowFormIfInBuild(string formName, params object[] args)
         {
-            foreach (Form form in Application.OpenForms)
-            {
-                if (form.Name == formName)
-                {
-                    form.TopMost = true;
-                    form.WindowState = FormWindowState.Normal;
-                    form.Activate();
-                    form.TopMost = false;
-                    return;
-                }
-            }
-
-            Type type = typeof(frmMain).Assembly.GetType("ZalteRo." + formName);
-            if (type == null)
-            {
-                MessageBox.Show(formName + ": not in this build yet.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            if (RENVETOSysPF.IsAlreadyOpenedForm(formName))
                 return;
-            }
-            Form frm = (Form)Activator.CreateInstance(type, args);
-            frm.Show();
+            Form frm = (Form)NewIfInBuild(formName, args);
+            if (frm != null)
+                frm.Show();
         }
 
         /// <summary>
