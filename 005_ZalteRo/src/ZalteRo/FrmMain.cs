@@ -146,7 +146,7 @@ namespace ZalteRo
                         strMac = CsConst.myOnlines[i].MAC;
                         bytSub = CsConst.myOnlines[i].bytSub;
                         bytDev = CsConst.myOnlines[i].bytDev;
-                        isWrite2ndRCUWhenReadParam = (_2ndRCUDeviceTpyeList.RENVETO2ndRCUModuleDeviceTypeLists
+                        isWrite2ndRCUWhenReadParam = (((int[])GetStaticIfInBuild("_2ndRCUDeviceTpyeList", "RENVETO2ndRCUModuleDeviceTypeLists") ?? new int[0])
                             .Contains(CsConst.myOnlines[i].DeviceType) || CsConst.myOnlines[i].DeviceType == 4613 ||
                                                       CsConst.myOnlines[i].DeviceType == 4622);
                         break;
@@ -211,7 +211,7 @@ namespace ZalteRo
         {
             var mac = "1C.13.80.77.EF.AC.61.81";
 
-            var string1 = RenvetoMqttG2.GetKeyByMacFromCloud(mac.Replace(".", ""), "ir.module");
+            var string1 = InvokeIfInBuild("RenvetoMqttG2", "GetKeyByMacFromCloud", mac.Replace(".", ""), "ir.module");
         }
 
         private void tspOffline_Click(object sender, EventArgs e)
@@ -224,7 +224,8 @@ namespace ZalteRo
             {
                 var fileName = "deviceList.json";
 
-                var jsonString = JsonDeviceJson.ConvertorRenvetoDeviceListToAdGateway();
+                var jsonString = (string)InvokeIfInBuild("JsonDeviceJson", "ConvertorRenvetoDeviceListToAdGateway");
+                if (jsonString == null) return;
 
                 var dig = new FolderBrowserDialog();
                 dig.ShowDialog();
@@ -254,7 +255,7 @@ namespace ZalteRo
                 var isFUnded = RENVETOSysPF.IsAlreadyOpenedForm("frmEncry");
                 if (!isFUnded)
                 {
-                    var frm = (Form)NewIfInBuild("frmEncry", HdludpEncrypt.IsLockWholeSystem);
+                    var frm = (Form)NewIfInBuild("frmEncry", GetStaticIfInBuild("HdludpEncrypt", "IsLockWholeSystem"));
                     frm?.Show();
                 }
             }
@@ -460,10 +461,11 @@ namespace ZalteRo
             var frmProjectManager = (Form)NewIfInBuild("frmProjectManager", device);
             if (frmProjectManager == null) return;
             frmProjectManager.ShowDialog();
+            dynamic myProjects = GetStaticIfInBuild("IotEdit", "myProjects");
             if (frmProjectManager.DialogResult == DialogResult.OK)
-                if (IotEdit.myProjects.projects != null && IotEdit.myProjects.projects.Count > 0)
+                if (myProjects != null && myProjects.projects != null && myProjects.projects.Count > 0)
                 {
-                    CsConst.myOnlines = IotEdit.myProjects.projects[IotEdit.myProjects.activeId].devices;
+                    CsConst.myOnlines = myProjects.projects[myProjects.activeId].devices;
                     UpdateDataGridViewOfOnlineDevice();
                 }
         }
@@ -535,27 +537,27 @@ namespace ZalteRo
                 if (CsConst.isOfficialServer == 0)
                 {
                     CsConst.bIsTestCloud = true;
-                    RenvetoMqttG2.sTestRegionServerURL = "https://test-region.cloud.example";
-                    RenvetoMqtt.NewMqttGetRegionByAccountURL =
-                        "https://test-region.cloud.example/smart-footstone/region/regionByAccount";
-                    RenvetoMqttG2.APP_KEY = "<APP_KEY_TEST>";
-                    RenvetoMqttG2.SECRET_KEY = "<SECRET_KEY_TEST>";
+                    SetStaticIfInBuild("RenvetoMqttG2", "sTestRegionServerURL", "https://test-region.cloud.example");
+                    SetStaticIfInBuild("RenvetoMqtt", "NewMqttGetRegionByAccountURL",
+                        "https://test-region.cloud.example/smart-footstone/region/regionByAccount");
+                    SetStaticIfInBuild("RenvetoMqttG2", "APP_KEY", "<APP_KEY_TEST>");
+                    SetStaticIfInBuild("RenvetoMqttG2", "SECRET_KEY", "<SECRET_KEY_TEST>");
                 }
                 else if (CsConst.isOfficialServer == 1)
                 {
                     CsConst.bIsTestCloud = false;
-                    RenvetoMqttG2.sTestRegionServerURL = "https://region-gateway.cloud.example";
-                    RenvetoMqtt.NewMqttGetRegionByAccountURL =
-                        "https://nearest.cloud.example/smart-footstone/region/regionByUserAccount";
+                    SetStaticIfInBuild("RenvetoMqttG2", "sTestRegionServerURL", "https://region-gateway.cloud.example");
+                    SetStaticIfInBuild("RenvetoMqtt", "NewMqttGetRegionByAccountURL",
+                        "https://nearest.cloud.example/smart-footstone/region/regionByUserAccount");
                     if (CsConst.isIndia)
                     {
-                        RenvetoMqttG2.APP_KEY = "<APP_KEY_INDIA>";
-                        RenvetoMqttG2.SECRET_KEY = "<SECRET_KEY_INDIA>";
+                        SetStaticIfInBuild("RenvetoMqttG2", "APP_KEY", "<APP_KEY_INDIA>");
+                        SetStaticIfInBuild("RenvetoMqttG2", "SECRET_KEY", "<SECRET_KEY_INDIA>");
                     }
                     else
                     {
-                        RenvetoMqttG2.APP_KEY = "<APP_KEY>";
-                        RenvetoMqttG2.SECRET_KEY = "<SECRET_KEY>";
+                        SetStaticIfInBuild("RenvetoMqttG2", "APP_KEY", "<APP_KEY>");
+                        SetStaticIfInBuild("RenvetoMqttG2", "SECRET_KEY", "<SECRET_KEY>");
                     }
                 }
             }
@@ -773,7 +775,7 @@ namespace ZalteRo
                 if (GatewayDeviceTypeList.HDLIPModuleDeviceTypeLists.Contains(wdDeviceTypeCurrentSelected) ||
                     LinkGateWayDeviceTypeList.RENVETOLinkGateWayDeviceTypeList.Contains(wdDeviceTypeCurrentSelected)
                     || HotelMixModuleDeviceType.HDLRCUWithMqtt2DeviceTypeList.Contains(wdDeviceTypeCurrentSelected) ||
-                    _2ndRCUDeviceTpyeList.RENVETO2ndRCUModuleDeviceTypeListsMQTT2.Contains(wdDeviceTypeCurrentSelected))
+                    ((int[])GetStaticIfInBuild("_2ndRCUDeviceTpyeList", "RENVETO2ndRCUModuleDeviceTypeListsMQTT2") ?? new int[0]).Contains(wdDeviceTypeCurrentSelected))
                     tsmUploadDeviceToClound.Visible = true;
                 else
                     tsmUploadDeviceToClound.Visible = false;
@@ -795,7 +797,8 @@ namespace ZalteRo
             var extension = Path.GetExtension(filepath);
             if (!string.IsNullOrEmpty(extension))
             {
-                var dt = ExcelUtility.ExcelToDataTable(filepath, false);
+                var dt = (DataTable)InvokeIfInBuild("ExcelUtility", "ExcelToDataTable", filepath, false);
+                if (dt == null) return;
                 CsConst.mySnMacSecret = new List<CsConst.SNMACSECRET>();
                 for (var i = 0; i < dt.Rows.Count; i++)
                 {
@@ -933,7 +936,7 @@ namespace ZalteRo
                 }
             }
 
-            string versionDescription = RenvetoUdpPublicFunctions.ReadDeviceBaseVersion(bytSub, bytDev, strIP);
+            string versionDescription = (string)InvokeIfInBuild("RenvetoUdpPublicFunctions", "ReadDeviceBaseVersion", bytSub, bytDev, strIP) ?? "";
             if (versionDescription != "")
             {
                 MessageBox.Show(versionDescription);
@@ -965,7 +968,7 @@ namespace ZalteRo
                     }
                 }
 
-                if (NormalPanelDeviceTypeList.NormalButtonPanelSatinSeriesWithBaseVersion.Contains(type) || type == 444)
+                if (((int[])GetStaticIfInBuild("NormalPanelDeviceTypeList", "NormalButtonPanelSatinSeriesWithBaseVersion") ?? new int[0]).Contains(type) || type == 444)
                 {
                     tsmReadPanelBaseVersion.Visible = true;
                 }

@@ -25,6 +25,56 @@ namespace ZalteRo
         }
 
         /// <summary>
+        /// 调用本版本程序中的类的静态方法。
+        /// 这个类或方法还不在本版本的程序中时告诉用户，返回 null。
+        /// </summary>
+        private static object InvokeIfInBuild(string className, string methodName, params object[] args)
+        {
+            Type type = typeof(frmMain).Assembly.GetType("ZalteRo." + className);
+            System.Reflection.MethodInfo method = (type == null) ? null : type.GetMethod(methodName, args.Select(a => a.GetType()).ToArray());
+            if (method == null)
+            {
+                MessageBox.Show(className + "." + methodName + ": not in this build yet.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return null;
+            }
+            return method.Invoke(null, args);
+        }
+
+        /// <summary>
+        /// 本版本程序中的类的静态字段或属性的值；这个类还不在本版本中时为 null
+        /// </summary>
+        private static object GetStaticIfInBuild(string className, string memberName)
+        {
+            Type type = typeof(frmMain).Assembly.GetType("ZalteRo." + className);
+            if (type == null)
+                return null;
+            System.Reflection.FieldInfo field = type.GetField(memberName);
+            if (field != null)
+                return field.GetValue(null);
+            System.Reflection.PropertyInfo property = type.GetProperty(memberName);
+            return (property == null) ? null : property.GetValue(null, null);
+        }
+
+        /// <summary>
+        /// 设置本版本程序中的类的静态字段或属性；这个类还不在本版本中时没有要设置的
+        /// </summary>
+        private static void SetStaticIfInBuild(string className, string memberName, object value)
+        {
+            Type type = typeof(frmMain).Assembly.GetType("ZalteRo." + className);
+            if (type == null)
+                return;
+            System.Reflection.FieldInfo field = type.GetField(memberName);
+            if (field != null)
+            {
+                field.SetValue(null, value);
+                return;
+            }
+            System.Reflection.PropertyInfo property = type.GetProperty(memberName);
+            if (property != null)
+                property.SetValue(null, value, null);
+        }
+
+        /// <summary>
         /// 像本窗体其他菜单一样打开窗体：已打开的提到前面，否则新建并显示
         /// </summary>
         private void ShowFormIfInBuild(string formName, params object[] args)

@@ -225,6 +225,9 @@ namespace ZalteRo
         {
             BackgroundWorker worker = (BackgroundWorker)sender;
             List<DevOnLine> devices = new List<DevOnLine>(CsConst.myOnlines);
+            // 读硬件信息的总线函数(与 frmQCUpgrade 所用的相同)
+            Type functions = typeof(frmMain).Assembly.GetType("ZalteRo.RenvetoUdpPublicFunctions");
+            System.Reflection.MethodInfo readHardware = (functions == null) ? null : functions.GetMethod("ReadDeviceHardwareInformation");
             for (int i = 0; i < devices.Count; i++)
             {
                 if (worker.CancellationPending)
@@ -233,7 +236,9 @@ namespace ZalteRo
                     return;
                 }
                 DevOnLine device = devices[i];
-                device.strHardware = RenvetoUdpPublicFunctions.ReadDeviceHardwareInformation(device.bytSub, device.bytDev, false, false, device.strIP);
+                if (readHardware == null)
+                    throw new NotSupportedException("RenvetoUdpPublicFunctions.ReadDeviceHardwareInformation: not in this build yet.");
+                device.strHardware = (string)readHardware.Invoke(null, new object[] { device.bytSub, device.bytDev, false, false, device.strIP });
                 worker.ReportProgress((i + 1) * 100 / devices.Count, device);
             }
         }
@@ -253,6 +258,8 @@ namespace ZalteRo
         {
             isAutoReadHardware = false;
             tlbHint.Text = "";
+            if (e.Error != null)
+                MessageBox.Show(e.Error.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         #endregion
