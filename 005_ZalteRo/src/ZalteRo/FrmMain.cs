@@ -818,7 +818,7 @@ namespace ZalteRo
         private void calculationWorker_DoWork2(object sender, DoWorkEventArgs e)
         {
             CsConst.MyEnterProjectWay = 9;
-            CsConst.mySends.ConnectToTCPSSL("192.168.31.61");
+            HDLUDP.ConnectToTCPSSL("192.168.31.61");
         }
 
         private void calculationWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
