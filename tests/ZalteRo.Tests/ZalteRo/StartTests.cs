@@ -47,6 +47,8 @@ namespace ZalteRo.Tests.ZalteRo
             {
                 using (var socket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp))
                 {
+                    // Mono shares UDP ports unless the socket asks for the port alone.
+                    socket.ExclusiveAddressUse = true;
                     socket.Bind(new IPEndPoint(IPAddress.Parse(ip), 6000));
                     return true;
                 }
