@@ -45,7 +45,6 @@ namespace ZalteRo
                 hKUpdateToolStripMenuItem.Checked = (CsConst.isNeedVerify == 1);
                 officialServerToolStripMenuItem.Checked = (CsConst.isOfficialServer == 1);
                 tspIP.Text = CsConst.myLocalIP;
-                tlslModeValue.Text = CsConst.MyEditMode.ToString();
 
                 // 建立总线的收发
                 HDLUDP.IniTheSocket(this);
