@@ -82,8 +82,10 @@ namespace ZalteRo
 
         private void frmMain_FormClosed(object sender, FormClosedEventArgs e)
         {
-            // 关闭总线的收发
+            // 关闭总线的收发及远程连接
             HDLUDP.CloseTheSocket();
+            HDLUDP.CloseKnxSocket();
+            HDLUDP.CloaseMqtt();
         }
 
         #endregion
