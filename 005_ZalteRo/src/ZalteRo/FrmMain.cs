@@ -59,8 +59,8 @@ namespace ZalteRo
                     if (File.Exists(saveFileDialog1.FileName))
                         File.Delete(saveFileDialog1.FileName);
                     CsConst.MyUpload2Down = 18;
-                    var frmDownloadShow = new FrmDownloadShow();
-                    frmDownloadShow.ShowDialog();
+                    var frmDownloadShow = (Form)NewIfInBuild("FrmDownloadShow");
+                    frmDownloadShow?.ShowDialog();
                 }
             }
             catch
@@ -82,7 +82,7 @@ namespace ZalteRo
             foreach (Form form in Application.OpenForms)
                 if ((form as Form).Name == "FrmSearchRJ45")
                 {
-                    if ((form as FrmSearchRJ45).isLoaDataFromProject)
+                    if ((bool)form.GetType().GetField("isLoaDataFromProject").GetValue(form))
                     {
                         form.TopMost = true;
                         form.WindowState = FormWindowState.Normal;
@@ -98,14 +98,15 @@ namespace ZalteRo
 
             if (!isFind)
             {
-                var fRJ45 = new FrmSearchRJ45(true);
-                fRJ45.Show();
+                var fRJ45 = (Form)NewIfInBuild("FrmSearchRJ45", true);
+                fRJ45?.Show();
             }
         }
 
         private void tsbOffline3_Click(object sender, EventArgs e)
         {
-            var frmSceneInfo = new FrmSetSceneInfo();
+            var frmSceneInfo = (Form)NewIfInBuild("FrmSetSceneInfo");
+            if (frmSceneInfo == null) return;
             var frmborder = new FrmBorder(frmSceneInfo);
             RENVETOSysPF.AutoScale(frmborder);
             frmborder.ShowDialog();
@@ -113,7 +114,8 @@ namespace ZalteRo
 
         private void tsbOffline4_Click(object sender, EventArgs e)
         {
-            var frm = new UserButtonCommon();
+            var frm = (UserControl)NewIfInBuild("UserButtonCommon");
+            if (frm == null) return;
             var frmborder = new FrmBorder(frm);
             RENVETOSysPF.AutoScale(frmborder);
             frmborder.ShowDialog();
@@ -144,7 +146,7 @@ namespace ZalteRo
                         strMac = CsConst.myOnlines[i].MAC;
                         bytSub = CsConst.myOnlines[i].bytSub;
                         bytDev = CsConst.myOnlines[i].bytDev;
-                        isWrite2ndRCUWhenReadParam = (_2ndRCUDeviceTpyeList.RENVETO2ndRCUModuleDeviceTypeLists
+                        isWrite2ndRCUWhenReadParam = (((int[])GetStaticIfInBuild("_2ndRCUDeviceTpyeList", "RENVETO2ndRCUModuleDeviceTypeLists") ?? new int[0])
                             .Contains(CsConst.myOnlines[i].DeviceType) || CsConst.myOnlines[i].DeviceType == 4613 ||
                                                       CsConst.myOnlines[i].DeviceType == 4622);
                         break;
@@ -164,7 +166,8 @@ namespace ZalteRo
                     }
 
                 var isShowProgressBar = true;
-                var frm = new FrmProcess(CsConst.DgvMain, strIP, strMac, bytSub, bytDev, isShowProgressBar);
+                var frm = (Form)NewIfInBuild("FrmProcess", CsConst.DgvMain, strIP, strMac, bytSub, bytDev, isShowProgressBar);
+                if (frm == null) return;
                 frm.ShowDialog();
                 if (CsConst.isSetHotelMode && !isWrite2ndRCUWhenReadParam)
                 {
@@ -208,7 +211,7 @@ namespace ZalteRo
         {
             var mac = "1C.13.80.77.EF.AC.61.81";
 
-            var string1 = RenvetoMqttG2.GetKeyByMacFromCloud(mac.Replace(".", ""), "ir.module");
+            var string1 = InvokeIfInBuild("RenvetoMqttG2", "GetKeyByMacFromCloud", mac.Replace(".", ""), "ir.module");
         }
 
         private void tspOffline_Click(object sender, EventArgs e)
@@ -221,7 +224,8 @@ namespace ZalteRo
             {
                 var fileName = "deviceList.json";
 
-                var jsonString = JsonDeviceJson.ConvertorRenvetoDeviceListToAdGateway();
+                var jsonString = (string)InvokeIfInBuild("JsonDeviceJson", "ConvertorRenvetoDeviceListToAdGateway");
+                if (jsonString == null) return;
 
                 var dig = new FolderBrowserDialog();
                 dig.ShowDialog();
@@ -251,8 +255,8 @@ namespace ZalteRo
                 var isFUnded = RENVETOSysPF.IsAlreadyOpenedForm("frmEncry");
                 if (!isFUnded)
                 {
-                    var frm = new frmEncry(HdludpEncrypt.IsLockWholeSystem);
-                    frm.Show();
+                    var frm = (Form)NewIfInBuild("frmEncry", GetStaticIfInBuild("HdludpEncrypt", "IsLockWholeSystem"));
+                    frm?.Show();
                 }
             }
             catch (Exception)
@@ -263,8 +267,8 @@ namespace ZalteRo
 
         private void tsmRENVETOUpload_Click(object sender, EventArgs e)
         {
-            var frmLoigoin = new frmLogin();
-            frmLoigoin.Show();
+            var frmLoigoin = (Form)NewIfInBuild("frmLogin");
+            frmLoigoin?.Show();
         }
 
         private void hKUpdateToolStripMenuItem_CheckedChanged(object sender, EventArgs e)
@@ -300,8 +304,8 @@ namespace ZalteRo
                 var isFUnded = RENVETOSysPF.IsAlreadyOpenedStandardForm("frmFangZeIc");
                 if (!isFUnded)
                 {
-                    var frm = new frmFangZeIc();
-                    frm.Show();
+                    var frm = (Form)NewIfInBuild("frmFangZeIc");
+                    frm?.Show();
                 }
             }
             catch
@@ -316,7 +320,8 @@ namespace ZalteRo
             var isFUnded = RENVETOSysPF.IsAlreadyOpenedForm("frmGateWayAList");
             if (!isFUnded)
             {
-                var frmConfig = new frmGateWayAList();
+                var frmConfig = (Form)NewIfInBuild("frmGateWayAList");
+                if (frmConfig == null) return;
                 var frmBorder = new FrmBorder(frmConfig);
                 frmBorder.SetPicMain("Link Gateway Lists");
                 frmBorder.Show();
@@ -343,8 +348,8 @@ namespace ZalteRo
 
                 if (existed)
                 {
-                    var frmService = new frmServers();
-                    frmService.Show();
+                    var frmService = (Form)NewIfInBuild("frmServers");
+                    frmService?.Show();
                 }
             }
             catch
@@ -372,8 +377,8 @@ namespace ZalteRo
 
                 if (existed)
                 {
-                    var frm2 = new frmOpcTable();
-                    frm2.Show();
+                    var frm2 = (Form)NewIfInBuild("frmOpcTable");
+                    frm2?.Show();
                 }
             }
             catch
@@ -401,8 +406,8 @@ namespace ZalteRo
 
                 if (existed)
                 {
-                    var frmQC = new frmQCUpgrade();
-                    frmQC.Show();
+                    var frmQC = (Form)NewIfInBuild("frmQCUpgrade");
+                    frmQC?.Show();
                 }
             }
             catch
@@ -453,12 +458,14 @@ namespace ZalteRo
                     break;
                 }
 
-            var frmProjectManager = new frmProjectManager(device);
+            var frmProjectManager = (Form)NewIfInBuild("frmProjectManager", device);
+            if (frmProjectManager == null) return;
             frmProjectManager.ShowDialog();
+            dynamic myProjects = GetStaticIfInBuild("IotEdit", "myProjects");
             if (frmProjectManager.DialogResult == DialogResult.OK)
-                if (IotEdit.myProjects.projects != null && IotEdit.myProjects.projects.Count > 0)
+                if (myProjects != null && myProjects.projects != null && myProjects.projects.Count > 0)
                 {
-                    CsConst.myOnlines = IotEdit.myProjects.projects[IotEdit.myProjects.activeId].devices;
+                    CsConst.myOnlines = myProjects.projects[myProjects.activeId].devices;
                     UpdateDataGridViewOfOnlineDevice();
                 }
         }
@@ -511,7 +518,8 @@ namespace ZalteRo
 
         private void upgradeEnviroRawToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            var frmsysupyraw = new frmSysUpgradeRaw();
+            var frmsysupyraw = (Form)NewIfInBuild("frmSysUpgradeRaw");
+            if (frmsysupyraw == null) return;
             var frmborder = new FrmBorder(frmsysupyraw);
             frmborder.Show();
         }
@@ -529,27 +537,27 @@ namespace ZalteRo
                 if (CsConst.isOfficialServer == 0)
                 {
                     CsConst.bIsTestCloud = true;
-                    RenvetoMqttG2.sTestRegionServerURL = "https://test-region.cloud.example";
-                    RenvetoMqtt.NewMqttGetRegionByAccountURL =
-                        "https://test-region.cloud.example/smart-footstone/region/regionByAccount";
-                    RenvetoMqttG2.APP_KEY = "<APP_KEY_TEST>";
-                    RenvetoMqttG2.SECRET_KEY = "<SECRET_KEY_TEST>";
+                    SetStaticIfInBuild("RenvetoMqttG2", "sTestRegionServerURL", "https://test-region.cloud.example");
+                    SetStaticIfInBuild("RenvetoMqtt", "NewMqttGetRegionByAccountURL",
+                        "https://test-region.cloud.example/smart-footstone/region/regionByAccount");
+                    SetStaticIfInBuild("RenvetoMqttG2", "APP_KEY", "<APP_KEY_TEST>");
+                    SetStaticIfInBuild("RenvetoMqttG2", "SECRET_KEY", "<SECRET_KEY_TEST>");
                 }
                 else if (CsConst.isOfficialServer == 1)
                 {
                     CsConst.bIsTestCloud = false;
-                    RenvetoMqttG2.sTestRegionServerURL = "https://region-gateway.cloud.example";
-                    RenvetoMqtt.NewMqttGetRegionByAccountURL =
-                        "https://nearest.cloud.example/smart-footstone/region/regionByUserAccount";
+                    SetStaticIfInBuild("RenvetoMqttG2", "sTestRegionServerURL", "https://region-gateway.cloud.example");
+                    SetStaticIfInBuild("RenvetoMqtt", "NewMqttGetRegionByAccountURL",
+                        "https://nearest.cloud.example/smart-footstone/region/regionByUserAccount");
                     if (CsConst.isIndia)
                     {
-                        RenvetoMqttG2.APP_KEY = "<APP_KEY_INDIA>";
-                        RenvetoMqttG2.SECRET_KEY = "<SECRET_KEY_INDIA>";
+                        SetStaticIfInBuild("RenvetoMqttG2", "APP_KEY", "<APP_KEY_INDIA>");
+                        SetStaticIfInBuild("RenvetoMqttG2", "SECRET_KEY", "<SECRET_KEY_INDIA>");
                     }
                     else
                     {
-                        RenvetoMqttG2.APP_KEY = "<APP_KEY>";
-                        RenvetoMqttG2.SECRET_KEY = "<SECRET_KEY>";
+                        SetStaticIfInBuild("RenvetoMqttG2", "APP_KEY", "<APP_KEY>");
+                        SetStaticIfInBuild("RenvetoMqttG2", "SECRET_KEY", "<SECRET_KEY>");
                     }
                 }
             }
@@ -564,8 +572,8 @@ namespace ZalteRo
             var isFUnded = RENVETOSysPF.IsAlreadyOpenedForm("ProjectList");
             if (!isFUnded)
             {
-                var projectList = new ProjectList(0, 1);
-                projectList.Show();
+                var projectList = (Form)NewIfInBuild("ProjectList", 0, 1);
+                projectList?.Show();
             }
         }
 
@@ -574,8 +582,8 @@ namespace ZalteRo
             var isFUnded = RENVETOSysPF.IsAlreadyOpenedForm("frmTestE548");
             if (!isFUnded)
             {
-                var frmtest = new frmTestE548();
-                frmtest.Show();
+                var frmtest = (Form)NewIfInBuild("frmTestE548");
+                frmtest?.Show();
             }
         }
 
@@ -767,7 +775,7 @@ namespace ZalteRo
                 if (GatewayDeviceTypeList.HDLIPModuleDeviceTypeLists.Contains(wdDeviceTypeCurrentSelected) ||
                     LinkGateWayDeviceTypeList.RENVETOLinkGateWayDeviceTypeList.Contains(wdDeviceTypeCurrentSelected)
                     || HotelMixModuleDeviceType.HDLRCUWithMqtt2DeviceTypeList.Contains(wdDeviceTypeCurrentSelected) ||
-                    _2ndRCUDeviceTpyeList.RENVETO2ndRCUModuleDeviceTypeListsMQTT2.Contains(wdDeviceTypeCurrentSelected))
+                    ((int[])GetStaticIfInBuild("_2ndRCUDeviceTpyeList", "RENVETO2ndRCUModuleDeviceTypeListsMQTT2") ?? new int[0]).Contains(wdDeviceTypeCurrentSelected))
                     tsmUploadDeviceToClound.Visible = true;
                 else
                     tsmUploadDeviceToClound.Visible = false;
@@ -789,7 +797,8 @@ namespace ZalteRo
             var extension = Path.GetExtension(filepath);
             if (!string.IsNullOrEmpty(extension))
             {
-                var dt = ExcelUtility.ExcelToDataTable(filepath, false);
+                var dt = (DataTable)InvokeIfInBuild("ExcelUtility", "ExcelToDataTable", filepath, false);
+                if (dt == null) return;
                 CsConst.mySnMacSecret = new List<CsConst.SNMACSECRET>();
                 for (var i = 0; i < dt.Rows.Count; i++)
                 {
@@ -809,7 +818,7 @@ namespace ZalteRo
         private void calculationWorker_DoWork2(object sender, DoWorkEventArgs e)
         {
             CsConst.MyEnterProjectWay = 9;
-            CsConst.mySends.ConnectToTCPSSL("192.168.31.61");
+            HDLUDP.ConnectToTCPSSL("192.168.31.61");
         }
 
         private void calculationWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -865,8 +874,8 @@ namespace ZalteRo
             var isFUnded = RENVETOSysPF.IsAlreadyOpenedForm("frmWifiIr");
             if (!isFUnded)
             {
-                var frmir = new frmWifiIr();
-                frmir.Show();
+                var frmir = (Form)NewIfInBuild("frmWifiIr");
+                frmir?.Show();
             }
         }
 
@@ -927,7 +936,7 @@ namespace ZalteRo
                 }
             }
 
-            string versionDescription = RenvetoUdpPublicFunctions.ReadDeviceBaseVersion(bytSub, bytDev, strIP);
+            string versionDescription = (string)InvokeIfInBuild("RenvetoUdpPublicFunctions", "ReadDeviceBaseVersion", bytSub, bytDev, strIP) ?? "";
             if (versionDescription != "")
             {
                 MessageBox.Show(versionDescription);
@@ -959,7 +968,7 @@ namespace ZalteRo
                     }
                 }
 
-                if (NormalPanelDeviceTypeList.NormalButtonPanelSatinSeriesWithBaseVersion.Contains(type) || type == 444)
+                if (((int[])GetStaticIfInBuild("NormalPanelDeviceTypeList", "NormalButtonPanelSatinSeriesWithBaseVersion") ?? new int[0]).Contains(type) || type == 444)
                 {
                     tsmReadPanelBaseVersion.Visible = true;
                 }
@@ -988,8 +997,8 @@ namespace ZalteRo
 
                 if (existed)
                 {
-                    var frmQC = new frmQCOTAUpgrade();
-                    frmQC.Show();
+                    var frmQC = (Form)NewIfInBuild("frmQCOTAUpgrade");
+                    frmQC?.Show();
                 }
             }
             catch
