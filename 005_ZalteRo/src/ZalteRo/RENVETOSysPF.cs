@@ -68,22 +68,6 @@ namespace ZalteRo
         }
 
         /// <summary>
-        /// 无边框窗体：按住鼠标左键时窗体随鼠标移动(在 MouseDown 中调用)
-        /// </summary>
-        public static void MoveForm(Form form)
-        {
-            Point startCursor = Cursor.Position;
-            Point startLocation = form.Location;
-            while (Control.MouseButtons == MouseButtons.Left)
-            {
-                Point cursor = Cursor.Position;
-                form.Location = new Point(startLocation.X + cursor.X - startCursor.X, startLocation.Y + cursor.Y - startCursor.Y);
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(10);
-            }
-        }
-
-        /// <summary>
         /// 程序窗体的图标(.ico)，每次返回新的流
         /// </summary>
         public static Stream GetFormIcon()
