@@ -285,11 +285,11 @@ namespace ZalteRo
                 if (isAGw)
                 {
                     // For gateway rows, column 12 holds device_mac, which is the key into
-                    // CsConst.myAGatewayList.
+                    // GateWay.myAGatewayList.
                     string macc = dgvResult.Rows[e.RowIndex].Cells[12].Value.ToString();
-                    for (int k = 0; k < CsConst.myAGatewayList.Count; k++)
+                    for (int k = 0; k < GateWay.myAGatewayList.Count; k++)
                         {
-                            GateWay gw = CsConst.myAGatewayList[k];
+                            GateWay gw = GateWay.myAGatewayList[k];
                            if (gw.objects.device_mac == macc)
                             {
                                 Form frmTmp = new Form();
@@ -599,54 +599,54 @@ namespace ZalteRo
                 GWs = jSearializer.Deserialize<GateWay>(sReceiveJson);
                 if (GWs != null && GWs.objects != null)
                 {
-                    GateWay gw = CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac);
+                    GateWay gw = GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac);
                     if (gw != null)
                     {
-                        CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.device_model = GWs.objects.device_model;
-                        CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.dns1 = GWs.objects.dns1;
-                        CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.dns2 = GWs.objects.dns2;
-                        CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.hw_version = GWs.objects.hw_version;
-                        CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.netmask = GWs.objects.netmask;
-                        CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.device_name = GWs.objects.device_name;//设备名称
-                        CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.server_addr = GWs.objects.server_addr;
-                        CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.fw_version = GWs.objects.fw_version;
-                        CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.ip_gateway = GWs.objects.ip_gateway;
-                        CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.ip_mac = GWs.objects.ip_mac;
-                        CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.dhcp = GWs.objects.dhcp;
-                        CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.remote = GWs.objects.remote;
-                        CsConst.myAGatewayList.Find(p => p.objects.device_mac == GWs.objects.device_mac).objects.gatewayId = GWs.objects.gatewayId;
-                        CsConst.myAGatewayList.Find(p => p.objects.device_mac == GWs.objects.device_mac).objects.ip_address = GWs.objects.ip_address;
+                        GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.device_model = GWs.objects.device_model;
+                        GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.dns1 = GWs.objects.dns1;
+                        GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.dns2 = GWs.objects.dns2;
+                        GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.hw_version = GWs.objects.hw_version;
+                        GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.netmask = GWs.objects.netmask;
+                        GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.device_name = GWs.objects.device_name;//设备名称
+                        GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.server_addr = GWs.objects.server_addr;
+                        GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.fw_version = GWs.objects.fw_version;
+                        GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.ip_gateway = GWs.objects.ip_gateway;
+                        GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.ip_mac = GWs.objects.ip_mac;
+                        GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.dhcp = GWs.objects.dhcp;
+                        GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.remote = GWs.objects.remote;
+                        GateWay.myAGatewayList.Find(p => p.objects.device_mac == GWs.objects.device_mac).objects.gatewayId = GWs.objects.gatewayId;
+                        GateWay.myAGatewayList.Find(p => p.objects.device_mac == GWs.objects.device_mac).objects.ip_address = GWs.objects.ip_address;
 
                         // A reply without gatewayType keeps the stored value; every other field
                         // listed above is overwritten even when null.
                         if (GWs.objects.gatewayType != null)
                         {
-                            CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.gatewayType = GWs.objects.gatewayType;
+                            GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.gatewayType = GWs.objects.gatewayType;
                         }
                         // Brings every known gateway into the grid, not only the one in this
                         // reply. Rows are matched on the MAC in column 12.
-                        for (int i = 0; i < CsConst.myAGatewayList.Count; i++)
+                        for (int i = 0; i < GateWay.myAGatewayList.Count; i++)
                         {
                             bool hasGw = false;
                             for (int j = 0; j < dgvResult.Rows.Count; j++)
                             {
                                 string macDg = dgvResult.Rows[j].Cells[12].Value.ToString();
-                                if (CsConst.myAGatewayList[i].objects.device_mac == macDg)
+                                if (GateWay.myAGatewayList[i].objects.device_mac == macDg)
                                 {
                                     //改此设备dgv里的值
-                                    dgvResult.Rows[j].Cells[3].Value = CsConst.myAGatewayList[i].objects.device_name;
-                                    dgvResult.Rows[j].Cells[8].Value = CsConst.myAGatewayList[i].objects.device_model;
-                                    dgvResult.Rows[j].Cells[5].Value = CsConst.myAGatewayList[i].objects.ip_gateway;
-                                    dgvResult.Rows[j].Cells[4].Value = CsConst.myAGatewayList[i].objects.ip_address;
-                                    dgvResult.Rows[j].Cells[6].Value = CsConst.myAGatewayList[i].objects.netmask;
-                                    dgvResult.Rows[j].Cells[7].Value = CsConst.myAGatewayList[i].objects.ip_mac;
+                                    dgvResult.Rows[j].Cells[3].Value = GateWay.myAGatewayList[i].objects.device_name;
+                                    dgvResult.Rows[j].Cells[8].Value = GateWay.myAGatewayList[i].objects.device_model;
+                                    dgvResult.Rows[j].Cells[5].Value = GateWay.myAGatewayList[i].objects.ip_gateway;
+                                    dgvResult.Rows[j].Cells[4].Value = GateWay.myAGatewayList[i].objects.ip_address;
+                                    dgvResult.Rows[j].Cells[6].Value = GateWay.myAGatewayList[i].objects.netmask;
+                                    dgvResult.Rows[j].Cells[7].Value = GateWay.myAGatewayList[i].objects.ip_mac;
                                     hasGw = true;
                                     break;
                                 }
                             }
                             if (!hasGw)
                             {
-                                Object[] CellValue = { dgvResult.Rows.Count + 1, null, null, CsConst.myAGatewayList[i].objects.device_name, CsConst.myAGatewayList[i].objects.ip_address, CsConst.myAGatewayList[i].objects.ip_gateway, CsConst.myAGatewayList[i].objects.netmask, CsConst.myAGatewayList[i].objects.ip_mac, CsConst.myAGatewayList[i].objects.device_model, CsConst.myAGatewayList[i].objects.device_model, null, null, CsConst.myAGatewayList[i].objects.device_mac, false };
+                                Object[] CellValue = { dgvResult.Rows.Count + 1, null, null, GateWay.myAGatewayList[i].objects.device_name, GateWay.myAGatewayList[i].objects.ip_address, GateWay.myAGatewayList[i].objects.ip_gateway, GateWay.myAGatewayList[i].objects.netmask, GateWay.myAGatewayList[i].objects.ip_mac, GateWay.myAGatewayList[i].objects.device_model, GateWay.myAGatewayList[i].objects.device_model, null, null, GateWay.myAGatewayList[i].objects.device_mac, false };
                                 dgvResult.Rows.Add(CellValue);
                             }
                         }
@@ -675,10 +675,10 @@ namespace ZalteRo
                 {
                     // Gateways are keyed by device_mac. A new one gets a 1-based DIndex equal to
                     // the list count plus one, so the third gateway found gets 3.
-                    if (CsConst.myAGatewayList.Where(P => P.objects.device_mac == GWs.objects.device_mac).Count() <= 0)
+                    if (GateWay.myAGatewayList.Where(P => P.objects.device_mac == GWs.objects.device_mac).Count() <= 0)
                     {
-                        GWs.DIndex = CsConst.myAGatewayList.Count + 1;
-                        CsConst.myAGatewayList.Add(GWs);
+                        GWs.DIndex = GateWay.myAGatewayList.Count + 1;
+                        GateWay.myAGatewayList.Add(GWs);
                         addRow(GWs);
                     }
                     else
@@ -686,7 +686,7 @@ namespace ZalteRo
                         // A known gateway has its whole objects block replaced by the latest
                         // reply. Its grid row is updated in place, or added again if the grid was
                         // cleared since.
-                        CsConst.myAGatewayList.Find(p => p.objects.device_mac == GWs.objects.device_mac).objects = GWs.objects;
+                        GateWay.myAGatewayList.Find(p => p.objects.device_mac == GWs.objects.device_mac).objects = GWs.objects;
                         bool hasGw = false;
                         for (int j = 0; j < dgvResult.Rows.Count; j++)
                         {
@@ -706,7 +706,7 @@ namespace ZalteRo
                         }
                         if (!hasGw)
                         {
-                            addRow(CsConst.myAGatewayList.Find(p => p.objects.device_mac == GWs.objects.device_mac));
+                            addRow(GateWay.myAGatewayList.Find(p => p.objects.device_mac == GWs.objects.device_mac));
                         }
                     }
                 }

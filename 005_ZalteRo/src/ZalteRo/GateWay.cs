@@ -213,6 +213,11 @@ namespace ZalteRo
         public gateWayOid objects { get; set; }
 
         public static bool isThisGatewayLocalEncrypt = false;
+        /// <summary>
+        /// 搜索到的 IP 网关(GateWay 是程序的类，不能放在 DeviceCommon 的 CsConst 里)
+        /// </summary>
+        public static List<GateWay> myAGatewayList = new List<GateWay>();
+        public static List<GateWay> myRenvetoGateway = new List<GateWay>();
 
         #region - 变量定义 -
         private static byte[] m_ReceiverByte = new byte[307200];        // 接收缓冲区
@@ -1593,7 +1598,7 @@ namespace ZalteRo
         {
             CsConst.isThisComputerSearchAGateway = true;
             CsConst.MyBlnCapture = false;
-            CsConst.myRenvetoGateway = new List<GateWay>();
+            GateWay.myRenvetoGateway = new List<GateWay>();
             try
             {
 
@@ -1745,11 +1750,11 @@ namespace ZalteRo
 
                     spacesInfo.time_stamp = RENVETOSysPF.ConvertDateTimeLong13().ToString();
                     spacesInfo.id = getMessageID();
-                    if (CsConst.myAGatewayList != null)
+                    if (GateWay.myAGatewayList != null)
                     {
-                        if (CsConst.myAGatewayList.Find(P => P.objects.device_mac == sDeviceMac) != null)
+                        if (GateWay.myAGatewayList.Find(P => P.objects.device_mac == sDeviceMac) != null)
                         {
-                            GateWay GW = CsConst.myAGatewayList.Find(p => p.objects.device_mac == sDeviceMac);
+                            GateWay GW = GateWay.myAGatewayList.Find(p => p.objects.device_mac == sDeviceMac);
                             spacesInfo.gateway = new GatewayAiPlus();
                             spacesInfo.gateway.deviceType = 0xef00;
                             spacesInfo.gateway.hwInfo = new HwInfo();
@@ -3300,7 +3305,7 @@ namespace ZalteRo
                         isGetRemote = true;
                         if (remotetmp != null && remotetmp.objects != null)
                         {
-                            GateWay GWtmp = CsConst.myAGatewayList.Find(P =>
+                            GateWay GWtmp = GateWay.myAGatewayList.Find(P =>
                                 P.objects.device_mac == sTopicId || P.objects.gatewayId == sTopicId);
                             if (GWtmp != null)
                             {
@@ -4252,7 +4257,7 @@ namespace ZalteRo
                             isGetRemote = true;
                             if (remotetmp != null && remotetmp.objects != null)
                             {
-                                GateWay GWtmp = CsConst.myAGatewayList.Find(P =>
+                                GateWay GWtmp = GateWay.myAGatewayList.Find(P =>
                                     P.objects.device_mac == sTopicId || P.objects.gatewayId == sTopicId);
                                 if (GWtmp != null)
                                 {
@@ -5548,30 +5553,30 @@ namespace ZalteRo
                 GWs = js.Deserialize<GateWay>(sReceiveJson);
                 if (GWs != null && GWs.objects != null)
                 {
-                    GateWay GWtemp = CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac);
+                    GateWay GWtemp = GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac);
                     if (GWtemp != null)
                     {
 
-                        CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.device_model = GWs.objects.device_model;
-                        CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.dns1 = GWs.objects.dns1;
-                        CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.dns2 = GWs.objects.dns2;
-                        CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.hw_version = GWs.objects.hw_version;
-                        CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.netmask = GWs.objects.netmask;
-                        CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.device_name = GWs.objects.device_name;
-                        CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.server_addr = GWs.objects.server_addr;
-                        CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.fw_version = GWs.objects.fw_version;
-                        CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.ip_gateway = GWs.objects.ip_gateway;
-                        CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.ip_mac = GWs.objects.ip_mac;
-                        CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.dhcp = GWs.objects.dhcp;
-                        CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.remote = GWs.objects.remote;
-                        CsConst.myAGatewayList.Find(p => p.objects.device_mac == GWs.objects.device_mac).objects.gatewayId = GWs.objects.gatewayId;
-                        CsConst.myAGatewayList.Find(p => p.objects.device_mac == GWs.objects.device_mac).objects.ip_address = GWs.objects.ip_address;
+                        GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.device_model = GWs.objects.device_model;
+                        GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.dns1 = GWs.objects.dns1;
+                        GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.dns2 = GWs.objects.dns2;
+                        GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.hw_version = GWs.objects.hw_version;
+                        GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.netmask = GWs.objects.netmask;
+                        GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.device_name = GWs.objects.device_name;
+                        GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.server_addr = GWs.objects.server_addr;
+                        GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.fw_version = GWs.objects.fw_version;
+                        GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.ip_gateway = GWs.objects.ip_gateway;
+                        GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.ip_mac = GWs.objects.ip_mac;
+                        GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.dhcp = GWs.objects.dhcp;
+                        GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.remote = GWs.objects.remote;
+                        GateWay.myAGatewayList.Find(p => p.objects.device_mac == GWs.objects.device_mac).objects.gatewayId = GWs.objects.gatewayId;
+                        GateWay.myAGatewayList.Find(p => p.objects.device_mac == GWs.objects.device_mac).objects.ip_address = GWs.objects.ip_address;
                         if (GWs.objects.gatewayType != null)
                         {
-                            CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.gatewayType = GWs.objects.gatewayType;
+                            GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.gatewayType = GWs.objects.gatewayType;
 
                         }
-                        CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.IsSetSecret = GWs.objects.IsSetSecret;
+                        GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.IsSetSecret = GWs.objects.IsSetSecret;
 
 
 

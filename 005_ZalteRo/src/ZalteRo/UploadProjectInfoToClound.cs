@@ -491,20 +491,20 @@ namespace ZalteRo
                     AddRoomStructTmpZ.timestamp = RenvetoMqttG2.GetTimestampInt();
                     AddRoomStructTmpZ.sign = RENVETOSysPF.GetLoginSign(AddRoomStructTmpZ);
 
-                    for (int i = 0; i < CsConst.myAGatewayList.Count; i++)
+                    for (int i = 0; i < GateWay.myAGatewayList.Count; i++)
                     {
                         // MACs are compared case-insensitively, so "aa:bb" matches "AA:BB". Only
                         // the first match is used, because of the break at the end of this block.
-                        if ((CsConst.myAGatewayList[i].objects != null)&&(CsConst.myAGatewayList[i].objects.device_mac.ToUpper() == CurrentSelectGateWay.mac.ToUpper()))
+                        if ((GateWay.myAGatewayList[i].objects != null)&&(GateWay.myAGatewayList[i].objects.device_mac.ToUpper() == CurrentSelectGateWay.mac.ToUpper()))
 						{
                             /***解析当前网关的设备***/
                             while(true)
 							{
-                                if ((CsConst.myAGatewayList[i].OidLists != null) && (CsConst.myAGatewayList[i].OidLists.objects != null) && (CsConst.myAGatewayList[i].OidLists.objects.Count > 0))
+                                if ((GateWay.myAGatewayList[i].OidLists != null) && (GateWay.myAGatewayList[i].OidLists.objects != null) && (GateWay.myAGatewayList[i].OidLists.objects.Count > 0))
                                 {
-                                    for (int j = 0; j < CsConst.myAGatewayList[i].OidLists.objects.Count; j++)
+                                    for (int j = 0; j < GateWay.myAGatewayList[i].OidLists.objects.Count; j++)
                                     {
-                                        GateWay.oidObject oidObjectTmp = CsConst.myAGatewayList[i].OidLists.objects[j];
+                                        GateWay.oidObject oidObjectTmp = GateWay.myAGatewayList[i].OidLists.objects[j];
                                         AddDeviceItemStruct AddDeviceItemStructTmp = new AddDeviceItemStruct();
                                         // Every device is tagged with the "bus" protocol type, the
                                         // same value the plain device branch uses.
@@ -522,9 +522,9 @@ namespace ZalteRo
                                 }
                                 else
                                 {
-                                    CsConst.myAGatewayList[i].ReadOidDeviceList();
+                                    GateWay.myAGatewayList[i].ReadOidDeviceList();
                                     HDLUDP.TimeBetwnNext(2000);
-                                    if ((CsConst.myAGatewayList[i].OidLists != null) && (CsConst.myAGatewayList[i].OidLists.objects != null) && (CsConst.myAGatewayList[i].OidLists.objects.Count > 0))
+                                    if ((GateWay.myAGatewayList[i].OidLists != null) && (GateWay.myAGatewayList[i].OidLists.objects != null) && (GateWay.myAGatewayList[i].OidLists.objects.Count > 0))
                                     {
                                         continue;
                                     }
@@ -536,11 +536,11 @@ namespace ZalteRo
                             /***解析当前网关的功能通道 使用的是搜索到的功能通道类型***/
                             while (true)
 							{
-                                if ((CsConst.myAGatewayList[i].SidLists != null) && (CsConst.myAGatewayList[i].SidLists.objects != null) && (CsConst.myAGatewayList[i].SidLists.objects.Count > 0))
+                                if ((GateWay.myAGatewayList[i].SidLists != null) && (GateWay.myAGatewayList[i].SidLists.objects != null) && (GateWay.myAGatewayList[i].SidLists.objects.Count > 0))
                                 {
-                                    for (int j = 0; j < CsConst.myAGatewayList[i].SidLists.objects.Count; j++)
+                                    for (int j = 0; j < GateWay.myAGatewayList[i].SidLists.objects.Count; j++)
                                     {
-                                        GateWay.sidObject sidObjectTmp = CsConst.myAGatewayList[i].SidLists.objects[j];
+                                        GateWay.sidObject sidObjectTmp = GateWay.myAGatewayList[i].SidLists.objects[j];
                                         // The uids list is rebuilt on each upload. These objects
                                         // are the gateway's own cached entries, so rebuilding it
                                         // stops room links from piling up over repeated uploads.
@@ -549,20 +549,20 @@ namespace ZalteRo
                                         // gateway reported.
                                         sidObjectTmp.online = "true";           /***根据目前实际运行来看，所有设备都扫描完成，就会返回这个字段为false***/
 
-                                        if (CsConst.myAGatewayList[i].myHomeBindList != null)
+                                        if (GateWay.myAGatewayList[i].myHomeBindList != null)
                                         {
-                                            if (CsConst.myAGatewayList[i].myHomeBindList.objects != null)
+                                            if (GateWay.myAGatewayList[i].myHomeBindList.objects != null)
                                             {
-                                                for (int k = 0; k < CsConst.myAGatewayList[i].myHomeBindList.objects.Count; k++)
+                                                for (int k = 0; k < GateWay.myAGatewayList[i].myHomeBindList.objects.Count; k++)
                                                 {
-                                                    if (CsConst.myAGatewayList[i].myHomeBindList.objects[k].functions != null)
+                                                    if (GateWay.myAGatewayList[i].myHomeBindList.objects[k].functions != null)
                                                     {
                                                         // A channel is linked to every bound space whose
                                                         // function list contains its sid, so one channel can
                                                         // carry several room uids.
-                                                        if (CsConst.myAGatewayList[i].myHomeBindList.objects[k].functions.Find(p => p.sid == sidObjectTmp.sid) != null)
+                                                        if (GateWay.myAGatewayList[i].myHomeBindList.objects[k].functions.Find(p => p.sid == sidObjectTmp.sid) != null)
                                                         {
-                                                            sidObjectTmp.uids.Add(CsConst.myAGatewayList[i].myHomeBindList.objects[k].uid);
+                                                            sidObjectTmp.uids.Add(GateWay.myAGatewayList[i].myHomeBindList.objects[k].uid);
                                                         }
                                                     }
                                                 }
@@ -575,9 +575,9 @@ namespace ZalteRo
                                 }
                                 else
                                 {
-                                    CsConst.myAGatewayList[i].ReadSidDeviceList();
+                                    GateWay.myAGatewayList[i].ReadSidDeviceList();
                                     HDLUDP.TimeBetwnNext(2000);
-                                    if ((CsConst.myAGatewayList[i].SidLists != null) && (CsConst.myAGatewayList[i].SidLists.objects != null) && (CsConst.myAGatewayList[i].SidLists.objects.Count > 0))
+                                    if ((GateWay.myAGatewayList[i].SidLists != null) && (GateWay.myAGatewayList[i].SidLists.objects != null) && (GateWay.myAGatewayList[i].SidLists.objects.Count > 0))
                                     {
                                         continue;
                                     }
@@ -593,15 +593,15 @@ namespace ZalteRo
                             while (true)
                             {
                                 bool blnReadAgain = false;
-                                if ((CsConst.myAGatewayList[i].SidLists != null) && (CsConst.myAGatewayList[i].SidLists.objects != null) && (CsConst.myAGatewayList[i].SidLists.objects.Count > 0))
+                                if ((GateWay.myAGatewayList[i].SidLists != null) && (GateWay.myAGatewayList[i].SidLists.objects != null) && (GateWay.myAGatewayList[i].SidLists.objects.Count > 0))
                                 {
-                                    for (int j = 0; j < CsConst.myAGatewayList[i].SidLists.objects.Count; j++)
+                                    for (int j = 0; j < GateWay.myAGatewayList[i].SidLists.objects.Count; j++)
                                     {
-                                        if ((CsConst.myAGatewayList[i].SidLists.objects[j].attributes == null)||(CsConst.myAGatewayList[i].SidLists.objects[j].attributes.Count == 0))
+                                        if ((GateWay.myAGatewayList[i].SidLists.objects[j].attributes == null)||(GateWay.myAGatewayList[i].SidLists.objects[j].attributes.Count == 0))
                                         {
-                                            CsConst.myAGatewayList[i].getFunctionAttributeWithSid(CsConst.myAGatewayList[i].SidLists.objects[j].sid);
+                                            GateWay.myAGatewayList[i].getFunctionAttributeWithSid(GateWay.myAGatewayList[i].SidLists.objects[j].sid);
                                             HDLUDP.TimeBetwnNext(200);
-                                            if ((CsConst.myAGatewayList[i].SidLists.objects[j].attributes == null) || (CsConst.myAGatewayList[i].SidLists.objects[j].attributes.Count == 0))
+                                            if ((GateWay.myAGatewayList[i].SidLists.objects[j].attributes == null) || (GateWay.myAGatewayList[i].SidLists.objects[j].attributes.Count == 0))
                                             {
                                                 blnReadAgain = true;
                                                 break;
@@ -612,9 +612,9 @@ namespace ZalteRo
                                             // Attributes are copied onto the uploaded entry with
                                             // the same sid. A sid that is not in the upload list
                                             // is skipped.
-                                            if (AddFunctionTmpV.devices.Find(p => p.sid == CsConst.myAGatewayList[i].SidLists.objects[j].sid) != null)
+                                            if (AddFunctionTmpV.devices.Find(p => p.sid == GateWay.myAGatewayList[i].SidLists.objects[j].sid) != null)
                                             {
-                                                AddFunctionTmpV.devices.Find(p => p.sid == CsConst.myAGatewayList[i].SidLists.objects[j].sid).attributes = CsConst.myAGatewayList[i].SidLists.objects[j].attributes;
+                                                AddFunctionTmpV.devices.Find(p => p.sid == GateWay.myAGatewayList[i].SidLists.objects[j].sid).attributes = GateWay.myAGatewayList[i].SidLists.objects[j].attributes;
                                             }
                                         }
                                     }
@@ -631,11 +631,11 @@ namespace ZalteRo
                             /***解析当前网关的场景***/
                             while (true)
 							{
-                                if ((CsConst.myAGatewayList[i].SceneLists != null) && (CsConst.myAGatewayList[i].SceneLists.objects != null) && (CsConst.myAGatewayList[i].SceneLists.objects.Count > 0))
+                                if ((GateWay.myAGatewayList[i].SceneLists != null) && (GateWay.myAGatewayList[i].SceneLists.objects != null) && (GateWay.myAGatewayList[i].SceneLists.objects.Count > 0))
                                 {
-                                    for (int j = 0; j < CsConst.myAGatewayList[i].SceneLists.objects.Count; j++)
+                                    for (int j = 0; j < GateWay.myAGatewayList[i].SceneLists.objects.Count; j++)
                                     {
-                                        GateWay.sceneObj sceneObjectTmp = CsConst.myAGatewayList[i].SceneLists.objects[j];
+                                        GateWay.sceneObj sceneObjectTmp = GateWay.myAGatewayList[i].SceneLists.objects[j];
                                         // Each scene is stamped with the cloud gateway id so the
                                         // server can link it to this gateway.
                                         sceneObjectTmp.gatewayId = GateWayID;
@@ -644,9 +644,9 @@ namespace ZalteRo
                                 }
                                 else
                                 {
-                                    CsConst.myAGatewayList[i].ReadSceneListWithTopic();
+                                    GateWay.myAGatewayList[i].ReadSceneListWithTopic();
                                     HDLUDP.TimeBetwnNext(2000);
-                                    if ((CsConst.myAGatewayList[i].SceneLists != null) && (CsConst.myAGatewayList[i].SceneLists.objects != null) && (CsConst.myAGatewayList[i].SceneLists.objects.Count > 0))
+                                    if ((GateWay.myAGatewayList[i].SceneLists != null) && (GateWay.myAGatewayList[i].SceneLists.objects != null) && (GateWay.myAGatewayList[i].SceneLists.objects.Count > 0))
                                     {
                                         continue;
                                     }
@@ -660,15 +660,15 @@ namespace ZalteRo
                             while (true)
                             {
                                 bool blnReadAgain = false;
-                                if ((CsConst.myAGatewayList[i].SceneLists != null) && (CsConst.myAGatewayList[i].SceneLists.objects != null) && (CsConst.myAGatewayList[i].SceneLists.objects.Count > 0))
+                                if ((GateWay.myAGatewayList[i].SceneLists != null) && (GateWay.myAGatewayList[i].SceneLists.objects != null) && (GateWay.myAGatewayList[i].SceneLists.objects.Count > 0))
                                 {
-                                    for (int j = 0; j < CsConst.myAGatewayList[i].SceneLists.objects.Count; j++)
+                                    for (int j = 0; j < GateWay.myAGatewayList[i].SceneLists.objects.Count; j++)
                                     {
-                                        if (CsConst.myAGatewayList[i].SceneLists.objects[j].functions == null)
+                                        if (GateWay.myAGatewayList[i].SceneLists.objects[j].functions == null)
                                         {
-                                            CsConst.myAGatewayList[i].readOneSceneTargetWithSid(CsConst.myAGatewayList[i].SceneLists.objects[j].sid);
+                                            GateWay.myAGatewayList[i].readOneSceneTargetWithSid(GateWay.myAGatewayList[i].SceneLists.objects[j].sid);
                                             HDLUDP.TimeBetwnNext(200);
-                                            if (CsConst.myAGatewayList[i].SceneLists.objects[j].functions == null)
+                                            if (GateWay.myAGatewayList[i].SceneLists.objects[j].functions == null)
                                             {
                                                 blnReadAgain = true;
                                                 break;
@@ -676,9 +676,9 @@ namespace ZalteRo
                                         }
                                         else
                                         {
-                                            if(AddSceneTmp.scenes.Find(p=>p.sid == CsConst.myAGatewayList[i].SceneLists.objects[j].sid)!=null)
+                                            if(AddSceneTmp.scenes.Find(p=>p.sid == GateWay.myAGatewayList[i].SceneLists.objects[j].sid)!=null)
                                             {
-                                                AddSceneTmp.scenes.Find(p => p.sid == CsConst.myAGatewayList[i].SceneLists.objects[j].sid).functions = CsConst.myAGatewayList[i].SceneLists.objects[j].functions;
+                                                AddSceneTmp.scenes.Find(p => p.sid == GateWay.myAGatewayList[i].SceneLists.objects[j].sid).functions = GateWay.myAGatewayList[i].SceneLists.objects[j].functions;
                                             }
                                         }
                                     }
@@ -694,23 +694,23 @@ namespace ZalteRo
                             /***解析当前网关的逻辑***/
                             while (true)
 							{
-                                if ((CsConst.myAGatewayList[i].LogicResponse != null) && (CsConst.myAGatewayList[i].LogicResponse.objects != null) && (CsConst.myAGatewayList[i].LogicResponse.objects.Count > 0))
+                                if ((GateWay.myAGatewayList[i].LogicResponse != null) && (GateWay.myAGatewayList[i].LogicResponse.objects != null) && (GateWay.myAGatewayList[i].LogicResponse.objects.Count > 0))
                                 {
-                                    for (int j = 0; j < CsConst.myAGatewayList[i].LogicResponse.objects.Count; j++)
+                                    for (int j = 0; j < GateWay.myAGatewayList[i].LogicResponse.objects.Count; j++)
                                     {
                                         // Logic entries without relation data are requested once
                                         // each, with a 300 ms wait. The entries are added whether
                                         // or not the reply arrived.
-                                        if (CsConst.myAGatewayList[i].LogicResponse.objects[j].relation == null)
+                                        if (GateWay.myAGatewayList[i].LogicResponse.objects[j].relation == null)
                                         {
                                             /***如果相关条件为空，则读取条件***/
-                                            CsConst.myAGatewayList[i].ReadSingleLogicbySid(CsConst.myAGatewayList[i].LogicResponse.objects[j].sid);
+                                            GateWay.myAGatewayList[i].ReadSingleLogicbySid(GateWay.myAGatewayList[i].LogicResponse.objects[j].sid);
                                             HDLUDP.TimeBetwnNext(300);
                                         }
                                     }
-                                    for (int j = 0; j < CsConst.myAGatewayList[i].LogicResponse.objects.Count; j++)
+                                    for (int j = 0; j < GateWay.myAGatewayList[i].LogicResponse.objects.Count; j++)
                                     {
-                                        GateWay.LogicObject LogicObjectTmp = CsConst.myAGatewayList[i].LogicResponse.objects[j];
+                                        GateWay.LogicObject LogicObjectTmp = GateWay.myAGatewayList[i].LogicResponse.objects[j];
                                         // Each logic entry is stamped with the cloud gateway id,
                                         // the same as the scenes.
                                         LogicObjectTmp.gatewayId = GateWayID;
@@ -719,9 +719,9 @@ namespace ZalteRo
                                 }
                                 else
                                 {
-                                    CsConst.myAGatewayList[i].ReadLogicList();
+                                    GateWay.myAGatewayList[i].ReadLogicList();
                                     HDLUDP.TimeBetwnNext(2000);
-                                    if ((CsConst.myAGatewayList[i].LogicResponse != null) && (CsConst.myAGatewayList[i].LogicResponse.objects != null) && (CsConst.myAGatewayList[i].LogicResponse.objects.Count > 0))
+                                    if ((GateWay.myAGatewayList[i].LogicResponse != null) && (GateWay.myAGatewayList[i].LogicResponse.objects != null) && (GateWay.myAGatewayList[i].LogicResponse.objects.Count > 0))
                                     {
                                         continue;
                                     }
@@ -731,17 +731,17 @@ namespace ZalteRo
                             
 
                             /***解析当前网关的房间***/
-                            if ((CsConst.myAGatewayList[i].spacesInfo != null)&&(CsConst.myAGatewayList[i].spacesInfo.objects != null)&&(CsConst.myAGatewayList[i].spacesInfo.objects.Count > 0))
+                            if ((GateWay.myAGatewayList[i].spacesInfo != null)&&(GateWay.myAGatewayList[i].spacesInfo.objects != null)&&(GateWay.myAGatewayList[i].spacesInfo.objects.Count > 0))
 							{
                                 #region *******空间信息转添加房间JSON********
                                 // Only the first space without a parent is used as the root. Other
                                 // root spaces, and anything below the third level, are not sent.
                                 // For example, root B1 → floor F1 → room R1 uploads F1 with no
                                 // parent and R1 with parent F1. B1 itself is not uploaded.
-                                GateWay.Spaces TopSpacesRoom = CsConst.myAGatewayList[i].spacesInfo.objects.Where(p => ((p.parentId == null) || (p.parentId.Trim() == ""))).FirstOrDefault();      //***先找出最高级房间(楼层或楼栋)
+                                GateWay.Spaces TopSpacesRoom = GateWay.myAGatewayList[i].spacesInfo.objects.Where(p => ((p.parentId == null) || (p.parentId.Trim() == ""))).FirstOrDefault();      //***先找出最高级房间(楼层或楼栋)
                                 if (TopSpacesRoom != null)
 								{
-                                    List<GateWay.Spaces> SecondLevelList = CsConst.myAGatewayList[i].spacesInfo.objects.Where(p => ((p.parentId != null) && (p.parentId.Trim() != "") && (p.parentId == TopSpacesRoom.uid))).ToList();      //***存在二级树***/
+                                    List<GateWay.Spaces> SecondLevelList = GateWay.myAGatewayList[i].spacesInfo.objects.Where(p => ((p.parentId != null) && (p.parentId.Trim() != "") && (p.parentId == TopSpacesRoom.uid))).ToList();      //***存在二级树***/
                                     if (SecondLevelList != null)
 									{
                                         if (SecondLevelList.Count > 0)
@@ -758,7 +758,7 @@ namespace ZalteRo
                                                 AddRoomItemStructTmp.uid = SecondCouteTmp.uid;
                                                 AddRoomStructTmpZ.rooms.Add(AddRoomItemStructTmp);
 
-                                                List<GateWay.Spaces> ThreeLevelList = CsConst.myAGatewayList[i].spacesInfo.objects.Where(p => ((p.parentId != null) && (p.parentId.Trim() != "") && (p.parentId == AddRoomItemStructTmp.uid))).ToList();      //***存在三级树***/
+                                                List<GateWay.Spaces> ThreeLevelList = GateWay.myAGatewayList[i].spacesInfo.objects.Where(p => ((p.parentId != null) && (p.parentId.Trim() != "") && (p.parentId == AddRoomItemStructTmp.uid))).ToList();      //***存在三级树***/
                                                 if (ThreeLevelList != null)
                                                 {
                                                     if (ThreeLevelList.Count > 0)

@@ -11,7 +11,7 @@ using System.Windows.Forms;
 namespace ZalteRo
 {
     /// <summary>
-    /// Lists gateways found on the local network. CsConst.myAGatewayList is the shared cache, and
+    /// Lists gateways found on the local network. GateWay.myAGatewayList is the shared cache, and
     /// the grid shows it. Each row holds its GateWay object in cell 4.
     /// </summary>
     public class frmGateWayAList : Form
@@ -69,13 +69,13 @@ namespace ZalteRo
             WYR_GatewayDelegateEvent.P2PGetGatewayInfo += WYR_GatewayDelegateEvent_P2PGetGatewayInfo;
             WYR_GatewayDelegateEvent.P2PReadGarewayRemote += WYR_GatewayDelegateEvent_P2PReadGarewayRemote;
             dgvGatewayAList.Rows.Clear();
-            if (CsConst.myAGatewayList != null)
+            if (GateWay.myAGatewayList != null)
             {
-                for (int i = 0; i < CsConst.myAGatewayList.Count; i++)
+                for (int i = 0; i < GateWay.myAGatewayList.Count; i++)
                 {
-                    addRow(CsConst.myAGatewayList[i]);
+                    addRow(GateWay.myAGatewayList[i]);
                 }
-                if (CsConst.myAGatewayList.Count == 0)
+                if (GateWay.myAGatewayList.Count == 0)
                 {
                     SearchDeviceWithAProtocal();
                 }
@@ -193,16 +193,16 @@ namespace ZalteRo
                     // Matched by gatewayId, not MAC, so this only lands on an entry whose
                     // gatewayId is already set, for example by the info reply. Only the cached
                     // list changes; the grid is left as is.
-                    GateWay oneGateway = CsConst.myAGatewayList.Find(P => P.objects.gatewayId == sGwid);
+                    GateWay oneGateway = GateWay.myAGatewayList.Find(P => P.objects.gatewayId == sGwid);
                     if (oneGateway != null)
                     {
-                        CsConst.myAGatewayList.Find(P => P.objects.gatewayId == sGwid).objects.group_name = GWs.objects.group_name;
-                        CsConst.myAGatewayList.Find(P => P.objects.gatewayId == sGwid).objects.project_name = GWs.objects.project_name; ;
-                        CsConst.myAGatewayList.Find(P => P.objects.gatewayId == sGwid).objects.user_account = GWs.objects.user_account;
-                        CsConst.myAGatewayList.Find(P => P.objects.gatewayId == sGwid).objects.homeId = GWs.objects.homeId;
-                        CsConst.myAGatewayList.Find(P => P.objects.gatewayId == sGwid).objects.device_model = GWs.objects.device_model;
-                        CsConst.myAGatewayList.Find(P => P.objects.gatewayId == sGwid).objects.server_addr = GWs.objects.server_addr;
-                        CsConst.myAGatewayList.Find(P => P.objects.gatewayId == sGwid).objects.connected = GWs.objects.connected;
+                        GateWay.myAGatewayList.Find(P => P.objects.gatewayId == sGwid).objects.group_name = GWs.objects.group_name;
+                        GateWay.myAGatewayList.Find(P => P.objects.gatewayId == sGwid).objects.project_name = GWs.objects.project_name; ;
+                        GateWay.myAGatewayList.Find(P => P.objects.gatewayId == sGwid).objects.user_account = GWs.objects.user_account;
+                        GateWay.myAGatewayList.Find(P => P.objects.gatewayId == sGwid).objects.homeId = GWs.objects.homeId;
+                        GateWay.myAGatewayList.Find(P => P.objects.gatewayId == sGwid).objects.device_model = GWs.objects.device_model;
+                        GateWay.myAGatewayList.Find(P => P.objects.gatewayId == sGwid).objects.server_addr = GWs.objects.server_addr;
+                        GateWay.myAGatewayList.Find(P => P.objects.gatewayId == sGwid).objects.connected = GWs.objects.connected;
                     }
                 }
             }
@@ -302,12 +302,12 @@ namespace ZalteRo
                 GWs = json.Deserialize<GateWay>(sReceiveJson);
                 if (GWs != null && GWs.objects != null)
                 {
-                    if (CsConst.myAGatewayList.Where(P => P.objects.device_mac == GWs.objects.device_mac).Count() <= 0) //综合判断没有此网关
+                    if (GateWay.myAGatewayList.Where(P => P.objects.device_mac == GWs.objects.device_mac).Count() <= 0) //综合判断没有此网关
                     {
                         // DIndex is 1-based and follows arrival order: with two cached gateways,
                         // the next new MAC gets 3. The cached list is keyed by MAC only.
-                        GWs.DIndex = CsConst.myAGatewayList.Count + 1;
-                        CsConst.myAGatewayList.Add(GWs);
+                        GWs.DIndex = GateWay.myAGatewayList.Count + 1;
+                        GateWay.myAGatewayList.Add(GWs);
                         gatewayMachineCodes.Add(GWs.objects.device_mac);
                         string sOneGW = string.Format("{0}-{1}", GWs.objects.device_model, GWs.objects.device_mac); 
                         addRow(GWs);
@@ -317,7 +317,7 @@ namespace ZalteRo
                         // Replaces the whole objects instance, so fields that only the info and
                         // remote replies fill stay empty until those replies come in again. The
                         // cached entry keeps its own GateWay wrapper and DIndex.
-                        CsConst.myAGatewayList.Find(p => p.objects.device_mac == GWs.objects.device_mac).objects = GWs.objects;
+                        GateWay.myAGatewayList.Find(p => p.objects.device_mac == GWs.objects.device_mac).objects = GWs.objects;
                         bool hasRow = false;
                         for (int i = 0; i < dgvGatewayAList.Rows.Count; i++)
                         {
@@ -339,7 +339,7 @@ namespace ZalteRo
                         {
                             // Reached after bu1_Click has cleared the grid but not the cached
                             // list. A rediscovered gateway comes back with its original DIndex.
-                            addRow(CsConst.myAGatewayList.Find(p => p.objects.device_mac == GWs.objects.device_mac));
+                            addRow(GateWay.myAGatewayList.Find(p => p.objects.device_mac == GWs.objects.device_mac));
                         }
                     }
                 }
@@ -367,44 +367,44 @@ namespace ZalteRo
                 GWs = json.Deserialize<GateWay>(sReceiveJson);
                 if (GWs != null && GWs.objects != null)
                 {
-                    GateWay EN = CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac);
+                    GateWay EN = GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac);
                     if (EN != null)
                     {
-                        CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.device_model = GWs.objects.device_model;
-                        CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.dns1 = GWs.objects.dns1;
-                        CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.dns2 = GWs.objects.dns2;
-                        CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.hw_version = GWs.objects.hw_version;
-                        CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.netmask = GWs.objects.netmask;
-                        CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.device_name = GWs.objects.device_name;
-                        CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.server_addr = GWs.objects.server_addr;
-                        CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.fw_version = GWs.objects.fw_version;
-                        CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.ip_gateway = GWs.objects.ip_gateway;
-                        CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.ip_mac = GWs.objects.ip_mac;
-                        CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.dhcp = GWs.objects.dhcp;
-                        CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.remote = GWs.objects.remote;
-                        CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.project_name = GWs.objects.project_name;
-                        CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.master = GWs.objects.master;
-                        CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.IsSetSecret = GWs.objects.IsSetSecret;
-                        CsConst.myAGatewayList.Find(p => p.objects.device_mac == GWs.objects.device_mac).objects.gatewayId = GWs.objects.gatewayId;
-                        CsConst.myAGatewayList.Find(p => p.objects.device_mac == GWs.objects.device_mac).objects.ip_address = GWs.objects.ip_address;
+                        GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.device_model = GWs.objects.device_model;
+                        GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.dns1 = GWs.objects.dns1;
+                        GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.dns2 = GWs.objects.dns2;
+                        GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.hw_version = GWs.objects.hw_version;
+                        GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.netmask = GWs.objects.netmask;
+                        GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.device_name = GWs.objects.device_name;
+                        GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.server_addr = GWs.objects.server_addr;
+                        GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.fw_version = GWs.objects.fw_version;
+                        GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.ip_gateway = GWs.objects.ip_gateway;
+                        GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.ip_mac = GWs.objects.ip_mac;
+                        GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.dhcp = GWs.objects.dhcp;
+                        GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.remote = GWs.objects.remote;
+                        GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.project_name = GWs.objects.project_name;
+                        GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.master = GWs.objects.master;
+                        GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.IsSetSecret = GWs.objects.IsSetSecret;
+                        GateWay.myAGatewayList.Find(p => p.objects.device_mac == GWs.objects.device_mac).objects.gatewayId = GWs.objects.gatewayId;
+                        GateWay.myAGatewayList.Find(p => p.objects.device_mac == GWs.objects.device_mac).objects.ip_address = GWs.objects.ip_address;
                         // gatewayType is overwritten only when the reply carries one, so an
                         // earlier value survives.
                         if (GWs.objects.gatewayType != null)
                         {
-                            CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.gatewayType = GWs.objects.gatewayType;
+                            GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.gatewayType = GWs.objects.gatewayType;
                         }
                         if (GWs.objects.isLocalEncrypt != null)
                         {
-                            CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.isLocalEncrypt = GWs.objects.local_encrypt;
+                            GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.isLocalEncrypt = GWs.objects.local_encrypt;
                         }
                     }
 
                     // gatewayId was copied into the cached entry above, so the remote request
                     // carries the id that P2PReadGarewayRemote later matches on. The request is
                     // sent only when Convert.ToBoolean reads remote as true.
-                    if (CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.remote != null)
+                    if (GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.remote != null)
                     {
-                        if (Convert.ToBoolean(CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.remote))
+                        if (Convert.ToBoolean(GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.remote))
                         {
                             GateWay.TopicObj sGetGwRemote = new GateWay.TopicObj();
                             GateWay GWRemote = new GateWay();
@@ -413,8 +413,8 @@ namespace ZalteRo
                             GWRemote.objects = new GateWay.gateWayOid();
                             GWRemote.objects.gatewayId = GWs.objects.gatewayId;
                             GWRemote.objects.device_mac = GWs.objects.device_mac;
-                            GWRemote.objects.ip_address = CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.ip_address;
-                            GWRemote.objects.gatewayId = CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.gatewayId;
+                            GWRemote.objects.ip_address = GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.ip_address;
+                            GWRemote.objects.gatewayId = GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.gatewayId;
                             GWRemote.FinalTcpSendArray(sGetGwRemote, GateWay.getGatewayRemoteTopic, false);
                             HDLUDP.TimeBetwnNext(250);
                         }
@@ -430,7 +430,7 @@ namespace ZalteRo
 
         /// <summary>
         /// Runs on the worker thread started by btnSearch_Click. Only the grid is cleared;
-        /// CsConst.myAGatewayList keeps earlier gateways, and the search handler puts them back
+        /// GateWay.myAGatewayList keeps earlier gateways, and the search handler puts them back
         /// when they answer.
         /// </summary>
         void bu1_Click() //开始搜索
@@ -501,11 +501,11 @@ namespace ZalteRo
                             bool isHasOpenedForm = HDLSysPF.IsAlreadyOpenedForm("frmGatewayA");
                             if (!isHasOpenedForm)
                             {
-                                if (CsConst.myAGatewayList != null)
+                                if (GateWay.myAGatewayList != null)
                                 {
-                                    if (CsConst.myAGatewayList.Find(P => P.objects.device_mac == sSelectedGatewayMac) != null)
+                                    if (GateWay.myAGatewayList.Find(P => P.objects.device_mac == sSelectedGatewayMac) != null)
                                     {
-                                        frmGatewayA frmTmp = new frmGatewayA(CsConst.myAGatewayList.Find(P => P.objects.device_mac == sSelectedGatewayMac), 4599, (int)dgvGatewayAList.Rows[dgvGatewayAList.CurrentRow.Index].Cells[5].Value,true); 
+                                        frmGatewayA frmTmp = new frmGatewayA(GateWay.myAGatewayList.Find(P => P.objects.device_mac == sSelectedGatewayMac), 4599, (int)dgvGatewayAList.Rows[dgvGatewayAList.CurrentRow.Index].Cells[5].Value,true); 
                                         FrmBorder frmTest = new FrmBorder(frmTmp);
                                         frmTest.SetPicMain(dgvGatewayAList.Rows[dgvGatewayAList.CurrentRow.Index].Cells[3].Value.ToString());
                                         frmTmp.FormClosed += new FormClosedEventHandler(frmTmp_FormClosed);
@@ -694,23 +694,23 @@ namespace ZalteRo
                 string newVersion = "";
                 bool isSlaverOnline = false;
                 GateWay whichOneGw = new GateWay();
-                for (int i = 0; i < CsConst.myAGatewayList.Count; i++)
+                for (int i = 0; i < GateWay.myAGatewayList.Count; i++)
                 {
-                    if (CsConst.myAGatewayList[i].objects.master == "true")
+                    if (GateWay.myAGatewayList[i].objects.master == "true")
                     {
-                        if (CsConst.myAGatewayList[i].objects.slaver_list != null)
+                        if (GateWay.myAGatewayList[i].objects.slaver_list != null)
                         {
-                            for (int j = 0; j < CsConst.myAGatewayList[i].objects.slaver_list.Count; j++)
+                            for (int j = 0; j < GateWay.myAGatewayList[i].objects.slaver_list.Count; j++)
                             {
-                                if (CsConst.myAGatewayList[i].objects.slaver_list[j].oid == whichOid)
+                                if (GateWay.myAGatewayList[i].objects.slaver_list[j].oid == whichOid)
                                 {
-                                    homeIdFind = CsConst.myAGatewayList[i].objects.homeId;
+                                    homeIdFind = GateWay.myAGatewayList[i].objects.homeId;
                                     isFoundMaster = true;
-                                    if (CsConst.myAGatewayList[i].objects.slaver_list[j].device_online.ToUpper() == "TRUE")
+                                    if (GateWay.myAGatewayList[i].objects.slaver_list[j].device_online.ToUpper() == "TRUE")
                                     {
                                         isSlaverOnline = true;
                                     }
-                                    whichOneGw = CsConst.myAGatewayList[i];
+                                    whichOneGw = GateWay.myAGatewayList[i];
                                     break;
                                 }
                             }

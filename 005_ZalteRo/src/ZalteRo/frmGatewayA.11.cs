@@ -343,13 +343,13 @@ namespace ZalteRo
         {
             try
             {
-                if (CsConst.myAGatewayList != null)
+                if (GateWay.myAGatewayList != null)
                 {
-                    for (int i = 0; i < CsConst.myAGatewayList.Count; i++)
+                    for (int i = 0; i < GateWay.myAGatewayList.Count; i++)
                     {
-                        if (CsConst.myAGatewayList[i].objects.device_mac == myGateway.objects.device_mac)
+                        if (GateWay.myAGatewayList[i].objects.device_mac == myGateway.objects.device_mac)
                         {
-                            CsConst.myAGatewayList[i] = myGateway;
+                            GateWay.myAGatewayList[i] = myGateway;
                             // Only the first entry with this MAC is replaced.
                             break;
                         }
@@ -361,13 +361,13 @@ namespace ZalteRo
                     {
                         for (int i = 0; i < IotEdit.myProjects.projects.Count; i++)
                         {
-                            if (CsConst.myAGatewayList != null)
+                            if (GateWay.myAGatewayList != null)
                             {
-                                for (int j = 0; j < CsConst.myAGatewayList.Count; j++)
+                                for (int j = 0; j < GateWay.myAGatewayList.Count; j++)
                                 {
-                                    if (IotEdit.myProjects.projects[i].homeId == CsConst.myAGatewayList[j].objects.homeId)
+                                    if (IotEdit.myProjects.projects[i].homeId == GateWay.myAGatewayList[j].objects.homeId)
                                     {
-                                        IotEdit.myProjects.projects[i].gateway = CsConst.myAGatewayList[j];
+                                        IotEdit.myProjects.projects[i].gateway = GateWay.myAGatewayList[j];
                                         // The first gateway with a matching homeId wins for each
                                         // project.
                                         break;

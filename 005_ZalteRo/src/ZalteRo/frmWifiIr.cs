@@ -447,7 +447,7 @@ namespace ZalteRo
                 {
                     return;
                 }
-                GateWay remoteGateway = CsConst.myAGatewayList.Find(P => P.objects.gatewayId == sGwid);
+                GateWay remoteGateway = GateWay.myAGatewayList.Find(P => P.objects.gatewayId == sGwid);
                 if (remoteGateway != null)
                 {
                     remoteGateway.objects.group_name = Gresults.objects.group_name;
@@ -478,11 +478,11 @@ namespace ZalteRo
                 if (GWs == null || GWs.objects == null) return;
                 // Gateways are deduplicated by MAC, so a gateway that changes IP updates its
                 // existing entry and grid row.
-                if (CsConst.myAGatewayList.Where(P => P.objects.device_mac == GWs.objects.device_mac).Count() <= 0)
+                if (GateWay.myAGatewayList.Where(P => P.objects.device_mac == GWs.objects.device_mac).Count() <= 0)
                 {
                     // DIndex is 1-based in discovery order, so the third new gateway gets 3.
-                    GWs.DIndex = CsConst.myAGatewayList.Count + 1;
-                    CsConst.myAGatewayList.Add(GWs);
+                    GWs.DIndex = GateWay.myAGatewayList.Count + 1;
+                    GateWay.myAGatewayList.Add(GWs);
                     string _mac = string.Format("{0}-{1}", GWs.objects.device_model, GWs.objects.device_mac);
                     // When the gateway reports no gatewayId, its MAC is used in the topic instead.
                     if (GWs.objects.gatewayId == null || GWs.objects.gatewayId == "")
@@ -496,7 +496,7 @@ namespace ZalteRo
                 }
                 else
                 {
-                    CsConst.myAGatewayList.Find(p => p.objects.device_mac == GWs.objects.device_mac).objects = GWs.objects;
+                    GateWay.myAGatewayList.Find(p => p.objects.device_mac == GWs.objects.device_mac).objects = GWs.objects;
                     if (GWs.objects.gatewayId == null || GWs.objects.gatewayId == "")
                         GetGateWayInfoP2P(GWs.objects.ip_address, GWs.objects.device_mac, GWs.objects.device_mac);
                     else
@@ -640,39 +640,39 @@ namespace ZalteRo
                     return;
                 }
                 //赋值常用信息到 触摸屏对象;
-                if(CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac) != null)
+                if(GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac) != null)
                 {
-                    CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.device_model = GWs.objects.device_model;
-                    CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.dns1 = GWs.objects.dns1;
-                    CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.dns2 = GWs.objects.dns2;
-                    CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.hw_version = GWs.objects.hw_version;
-                    CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.netmask = GWs.objects.netmask;
-                    CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.device_name = GWs.objects.device_name;
-                    CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.server_addr = GWs.objects.server_addr;
-                    CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.fw_version = GWs.objects.fw_version;
-                    CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.ip_gateway = GWs.objects.ip_gateway;
-                    CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.ip_mac = GWs.objects.ip_mac;
-                    CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.dhcp = GWs.objects.dhcp;
-                    CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.remote = GWs.objects.remote;
-                    CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.project_name = GWs.objects.project_name;
-                    CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.master = GWs.objects.master;
-                    CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.gatewayId = GWs.objects.gatewayId;
-                    CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.ip_address = GWs.objects.ip_address;
+                    GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.device_model = GWs.objects.device_model;
+                    GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.dns1 = GWs.objects.dns1;
+                    GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.dns2 = GWs.objects.dns2;
+                    GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.hw_version = GWs.objects.hw_version;
+                    GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.netmask = GWs.objects.netmask;
+                    GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.device_name = GWs.objects.device_name;
+                    GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.server_addr = GWs.objects.server_addr;
+                    GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.fw_version = GWs.objects.fw_version;
+                    GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.ip_gateway = GWs.objects.ip_gateway;
+                    GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.ip_mac = GWs.objects.ip_mac;
+                    GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.dhcp = GWs.objects.dhcp;
+                    GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.remote = GWs.objects.remote;
+                    GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.project_name = GWs.objects.project_name;
+                    GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.master = GWs.objects.master;
+                    GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.gatewayId = GWs.objects.gatewayId;
+                    GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.ip_address = GWs.objects.ip_address;
                     if (GWs.objects.gatewayType != null)
                     {
-                        CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.gatewayType = GWs.objects.gatewayType;
+                        GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.gatewayType = GWs.objects.gatewayType;
                     }
                     if (GWs.objects.isLocalEncrypt != null)
                     {
-                        CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.isLocalEncrypt = GWs.objects.isLocalEncrypt;
+                        GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.isLocalEncrypt = GWs.objects.isLocalEncrypt;
                     }
 
                     // When the gateway reports remote as true, a remote-info request goes out over
                     // TCP. The reply reaches P2PReadGarewayRemote, which looks up the gateway by
                     // gatewayId.
-                    if (CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.remote != null)
+                    if (GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.remote != null)
                     {
-                        if (Convert.ToBoolean(CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.remote))
+                        if (Convert.ToBoolean(GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.remote))
                         {
                             GateWay.TopicObj getGateway = new GateWay.TopicObj();
                             GateWay GWs1 = new GateWay();
@@ -682,8 +682,8 @@ namespace ZalteRo
                             GWs1.objects = new GateWay.gateWayOid();
                             GWs1.objects.gatewayId = GWs.objects.gatewayId;
                             GWs1.objects.device_mac = GWs.objects.device_mac;
-                            GWs1.objects.ip_address = CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.ip_address;
-                            GWs1.objects.gatewayId = CsConst.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.gatewayId;
+                            GWs1.objects.ip_address = GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.ip_address;
+                            GWs1.objects.gatewayId = GateWay.myAGatewayList.Find(P => P.objects.device_mac == GWs.objects.device_mac).objects.gatewayId;
 
                             GWs1.FinalTcpSendArray(getGateway, GateWay.getGatewayRemoteTopic, false);
                             //延时                        
@@ -815,7 +815,7 @@ namespace ZalteRo
         {
             dgvGatewayAList.Rows.Clear();
             CsConst.isThisComputerSearchAGateway = true;
-            CsConst.myAGatewayList = new List<GateWay>();
+            GateWay.myAGatewayList = new List<GateWay>();
             SearchDeviceWithAProtocal();
             btnSearch.Enabled = false;
             HDLUDP.TimeBetwnNext(500);
@@ -840,7 +840,7 @@ namespace ZalteRo
         public void SearchDeviceWithAProtocal()
         {
             CsConst.MyBlnCapture = false;
-            CsConst.myRenvetoGateway = new List<GateWay>();
+            GateWay.myRenvetoGateway = new List<GateWay>();
             try
             {
                 DateTime st2 = DateTime.Now;
