@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using ZalteRo;
 
 namespace DeviceCommon
@@ -10,17 +9,6 @@ namespace DeviceCommon
     /// </summary>
     public static partial class CsConst
     {
-        #region 读写进度与备份恢复
-        /// <summary>
-        /// 正在运行的读写任务，设备类用它 ReportProgress 报告进度
-        /// </summary>
-        public static BackgroundWorker calculationWorker;
-        /// <summary>
-        /// 正在把备份写回设备：所有项都写，不只是改过的
-        /// </summary>
-        public static bool isRestore = false;
-        #endregion
-
         #region 网络模块(IP 模块搜索)
         /// <summary>
         /// 搜索到的 IP 模块
