@@ -5029,7 +5029,7 @@ namespace ZalteRo
                     string testPingStr = "000101";
                     long timeStamp = RENVETOSysPF.ConvertDateTimeLong(); //得到时间戳
                     string stimeStamp = "";
-                    RENVETOSysPF.ConvertIntToByteArray(timeStamp, ref stimeStamp);
+                    ConvertIntToByteArray(timeStamp, ref stimeStamp);
 
                     sOidTmp = testPingStr + stimeStamp;
                     sOidTmp += "07";
