@@ -5,7 +5,7 @@ using System.Linq;
 namespace ZalteRo
 {
     /// <summary>
-    /// 程序的公共函数：位操作、备注、时间戳和签名(交给 002 的 CommonFunction)，设备备注和MAC的读写(总线)
+    /// 程序的公共函数：位操作、备注、时间戳和签名(交给 002 的 CommonFunction)，目标类型编号(交给 002 的 ControlTargets)，设备备注和MAC的读写(总线)
     /// </summary>
     public static partial class RENVETOSysPF
     {
@@ -33,6 +33,24 @@ namespace ZalteRo
         public static byte ClearBit(byte value, int index)
         {
             return CommonFunction.ClearBit(value, index);
+        }
+        #endregion
+
+        #region 目标类型的两种编号
+        /// <summary>
+        /// 设备里存的紧凑类型(0、1、2 ...)对应的控制类型编号(85、86、88 ...)，见 ControlTargets.ChangeTypeAsPanelType
+        /// </summary>
+        public static byte GetIDAccordinglyRightControlType(byte bytType)
+        {
+            return ControlTargets.ChangeTypeAsPanelType(bytType);
+        }
+
+        /// <summary>
+        /// 控制类型编号对应的设备里存的紧凑类型(GetIDAccordinglyRightControlType 的反过程)
+        /// </summary>
+        public static byte GetValueAfterChangeType(byte value)
+        {
+            return ControlTargets.GetValueAfterChangeType(value);
         }
         #endregion
 
