@@ -9,7 +9,7 @@ namespace ZalteRo
     /// <summary>
     /// 读写设备的进度窗体：显示后在后台线程里做一件事，做完自己关闭。
     /// 挂了任务事件(TaskEvent、TaskEvent3、TaskEvent4、TaskEvent5)时执行调用者的任务(用构造时给的参数)；
-    /// 没有挂任务时按 CsConst.MyUPload2DownLists 逐个读写设备：CsConst.MyUpload2Down 为 0 时从设备读取(下载)，否则写入设备(上传)，
+    /// 没有挂任务时按 CsConst.MyUPload2DownLists 逐个读写设备：CsConst.MyUpload2Down 为 0 时从设备读取(下载)，为 1 时写入设备(上传)，其它值是别的做法(RunOtherMode)，
     /// 读写用设备类自己的下载/上传函数(每类设备一个文件，见 FrmDownloadShow.Devices.cs)。
     /// 后台线程放在 CsConst.calculationWorker，设备类用它报告进度。
     /// </summary>
@@ -109,7 +109,13 @@ namespace ZalteRo
             else if (TaskEvent3 != null) TaskEvent3(MyObj);
             else if (TaskEvent4 != null) TaskEvent4(bytParam1, bytParam2, bytParam3, intParam4);
             else if (TaskEvent5 != null) TaskEvent5(bytParam1, bytParam2, myPanel);
-            else RunUpload2DownLists();
+            else if (CsConst.MyUpload2Down == 0 || CsConst.MyUpload2Down == 1) RunUpload2DownLists();
+            else
+            {
+                bool isKnown = false;
+                RunOtherMode(CsConst.MyUpload2Down, ref isKnown);
+                CsConst.MyUPload2DownLists.Clear();
+            }
         }
 
         /// <summary>
@@ -169,6 +175,13 @@ namespace ZalteRo
                 if (isDone) SucceededCount++;
             }
         }
+
+        /// <summary>
+        /// CsConst.MyUpload2Down 不是 0(读)、1(写) 时的其它做法，各自的文件里实现(认得 bytMode 时 isKnown)：
+        /// 4/5 读/写按键的目标(列表项是各窗体自己的格式，读到的目标放进 CsConst.TargetsBuf)，3 面板图片，12 网关文件，
+        /// 0x11 酒店主机的网络设置，18、19 等；没有实现的做法什么也不做，列表清空
+        /// </summary>
+        partial void RunOtherMode(byte bytMode, ref bool isKnown);
 
         /// <summary>
         /// 每一类设备在自己的文件里实现：认得 job.Device 时(isKnown)用设备类自己的下载(读)或上传(写)函数，成功时 isDone
