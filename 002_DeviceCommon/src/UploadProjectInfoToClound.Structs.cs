@@ -38,5 +38,18 @@ namespace DeviceCommon
             public int min { get; set; }
             public string data_type { get; set; }
         }
+    
+        /// <summary>Reply of the file upload: data.url is where the uploaded file now lies.</summary>
+        public class UploadFileRespone
+        {
+            public int code { get; set; }
+            public UploadFileData data { get; set; }
+            public string message { get; set; }
+        }
+
+        public class UploadFileData
+        {
+            public string url { get; set; }
+        }
     }
 }
