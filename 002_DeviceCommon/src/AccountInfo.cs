@@ -19,5 +19,7 @@ namespace DeviceCommon
         public string altevo_token { get; set; }
         public string refresh_token { get; set; }
         public long expires_in { get; set; }
+        /// <summary>The account's homes (cloud projects) as last downloaded.</summary>
+        public List<UploadProjectInfoToClound.AddProjectRespone> MyCloundProjectList { get; set; } = new List<UploadProjectInfoToClound.AddProjectRespone>();
     }
 }
