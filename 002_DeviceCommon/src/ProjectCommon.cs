@@ -1032,4 +1032,78 @@ namespace DeviceCommon
             return myProject;
         }
     }
+
+    /// <summary>
+    /// A company's project: a community (building site) or a template with its houses
+    /// (ProjectStructList) and monitoring projects (GVPList). Stored in projectTable (see
+    /// CommonFunction.InsertProjectInfo) and in the .studioproj file at ProjectSavePath.
+    /// </summary>
+    [Serializable]
+    public class CompanyProject
+    {
+        public Guid CompanyProjectGuid { get; set; } = Guid.NewGuid();
+        public CompanyProjectTypeEnum myCompanyProjectTypeEnum { get; set; }
+        public long userId { get; set; }
+        public long companyId { get; set; }
+        public string communityCode { get; set; }
+        public long communityId { get; set; }
+        public string communityName { get; set; }
+        public string debugStatus { get; set; }
+        public string protocolType { get; set; }
+        public string projectType { get; set; }
+        public CompanyProjectLocation location { get; set; } = new CompanyProjectLocation();
+        public string address { get; set; }
+        public DateTime LastAutoSaveTime { get; set; }
+        public DateTime LastSysCloudTime { get; set; }
+        public DateTime LastModifyTime { get; set; }
+        public long uploadDeviceTime { get; set; }
+        public bool IsUploadCloud { get; set; }
+        public string dataUploadSource { get; set; }
+        /// <summary>Houses of the cloud project (ids as the cloud lists them).</summary>
+        public List<long> houseIds { get; set; } = new List<long>();
+        public bool isSecondaryCommissioning { get; set; }
+        #region 模板
+        public long templateId { get; set; }
+        public long templateConfigId { get; set; }
+        public string configUrl { get; set; }
+        public string templateVisiable { get; set; }
+        public string appSource { get; set; }
+        public long tenantId { get; set; }
+        public long sourceUserId { get; set; }
+        public string sourceUserName { get; set; }
+        public string createTime { get; set; }
+        #endregion
+        public List<ProjectStruct> ProjectStructList { get; set; } = new List<ProjectStruct>();
+        public List<GVP> GVPList { get; set; } = new List<GVP>();
+        public BuildingStruct myBuildingStruct { get; set; } = new BuildingStruct();
+        public string ProjectSavePath { get; set; }
+        /// <summary>Copy of the project file taken before each save (same name, .projbackup).</summary>
+        [JsonIgnore]
+        public string strBackUPPath
+        {
+            get { return System.IO.Path.Combine(System.IO.Path.GetDirectoryName(ProjectSavePath), System.IO.Path.GetFileNameWithoutExtension(ProjectSavePath) + ".projbackup"); }
+        }
+        [JsonIgnore]
+        public bool isSavingFile { get; set; }
+        [JsonIgnore]
+        public bool isLoadedFileFromLocal { get; set; }
+        [JsonIgnore]
+        public bool isProjectExitInAccess { get; set; }
+        [JsonIgnore]
+        public bool isGetedHouseList { get; set; }
+        /// <summary>Houses the cloud listed for this project in the last pass.</summary>
+        [JsonIgnore]
+        public List<UploadProjectInfoToClound.CloundProjectStruct> houseIdsFormAlteVo { get; set; } = new List<UploadProjectInfoToClound.CloundProjectStruct>();
+    }
+
+    [Serializable]
+    public class CompanyProjectLocation
+    {
+        public string nationCode { get; set; }
+        public string nationName { get; set; }
+        public string provinceCode { get; set; }
+        public string provinceName { get; set; }
+        public string cityCode { get; set; }
+        public string cityName { get; set; }
+    }
 }
