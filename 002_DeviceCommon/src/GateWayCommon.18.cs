@@ -14,6 +14,83 @@ namespace DeviceCommon
     {
         public partial class LogicObject : FunctionBasic
         { //对于网关的一个逻辑对象
+            private string _enable = "";
+            private string _sid;
+            private string _name;
+            private string _relation;
+            private string _delay;
+            private string _output_delay;
+            private bool _isUnAllowUploadToOnpro;
+            public CycleObj cycle = new CycleObj();
+            public ObservableCollection<LogicInput> input = new ObservableCollection<LogicInput>();
+            public ObservableCollection<LogicOutput> output = new ObservableCollection<LogicOutput>();
+
+            public LogicObject()
+            {
+                // Edits of the cycle, an input or an output are reported as a change of this
+                // logic, the same way LogicInput reports its conditions.
+                cycle.PropertyChanged += Logic_PropertyChanged;
+                input.CollectionChanged += Logic_CollectionChanged;
+                output.CollectionChanged += Logic_CollectionChanged;
+            }
+            private void Logic_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
+            {
+                if (e.Action == NotifyCollectionChangedAction.Add)
+                {
+                    foreach (var item in e.NewItems)
+                    {
+                        if (item is INotifyPropertyChanged)
+                            (item as INotifyPropertyChanged).PropertyChanged += Logic_PropertyChanged;
+                    }
+                }
+                NotifyPropertyChanged(this, "LogicInfo");
+            }
+            private void Logic_PropertyChanged(object sender, PropertyChangedEventArgs e)
+            {
+                NotifyPropertyChanged(this, "LogicInfo");
+            }
+            public string enable//可用
+            {
+                get { return _enable; }
+                set { _enable = value; NotifyPropertyChanged(this, "LogicInfo_Enable"); }
+            }
+            public string sid
+            {
+                get { return _sid; }
+                set { _sid = value; NotifyPropertyChanged(this, "LogicInfo"); }
+            }
+            public string name
+            {
+                get { return _name; }
+                set { _name = value; NotifyPropertyChanged(this, "LogicInfo"); }
+            }
+            public string relation//广播触发给其他网关执行使用
+            {
+                get { return _relation; }
+                set { _relation = value; NotifyPropertyChanged(this, "LogicInfo"); }
+            }
+            public string delay
+            {
+                get { return _delay; }
+                set { _delay = value; NotifyPropertyChanged(this, "LogicInfo"); }
+            }
+            public string output_delay
+            {
+                get { return _output_delay; }
+                set { _output_delay = value; NotifyPropertyChanged(this, "LogicInfo"); }
+            }
+            /// <summary>Edited since the last save to the gateway.</summary>
+            [JsonIgnore]
+            public bool isSaveInfo { get; set; }
+            /// <summary>Added here and not yet on the gateway.</summary>
+            [JsonIgnore]
+            public bool isAndNewLogic { get; set; }
+            /// <summary>Enable changed since the last save.</summary>
+            [JsonIgnore]
+            public bool isSaveLogicEnable { get; set; }
+            /// <summary>To be deleted from the gateway at the next save.</summary>
+            [JsonIgnore]
+            public bool isDeleteLogic { get; set; }
             public bool isUnAllowUploadToOnpro
             {
                 get
@@ -427,6 +504,35 @@ namespace DeviceCommon
             }
         }
         [Serializable()]
+        public class logicResponse : UploadProjectInfoToClound.TopicObj//用于读取或设置逻辑的集合
+        {//一个逻辑组结构(包含多个对象)
+            public ObservableCollection<LogicObject> objects = new ObservableCollection<LogicObject>();
+            public logicResponse()
+            {
+                objects.CollectionChanged += LogicResponse_CollectionChanged;
+            }
+            private void LogicResponse_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
+            {
+                if (e.Action == NotifyCollectionChangedAction.Add)
+                {
+                    foreach (var item in e.NewItems)
+                    {
+                        if ((item != null) && (item is LogicObject))
+                        {
+                            (item as LogicObject).PropertyChanged += LogicResponse_PropertyChanged1;
+                        }
+                    }
+                }
+                NotifyPropertyChanged("");
+            }
+
+            private void LogicResponse_PropertyChanged1(object obj, object propervalue, string propertyname)
+            {
+                NotifyPropertyChanged(propervalue, "objects_" + propertyname);
+            }
+        }
+
+        [Serializable()]
         public class securityLists : UploadProjectInfoToClound.TopicObj//用于读取或设置安防组件的集合
         {//集合
             public ObservableCollection<SecurityObject> objects = new ObservableCollection<SecurityObject>();
@@ -465,6 +571,9 @@ namespace DeviceCommon
         {
             private string _status = "enable";
             private string _type = "";
+            /// <summary>Bypass inputs changed since the last save.</summary>
+            [JsonIgnore]
+            public bool isSaveSecurityBypass { get; set; }
 
             public string status
             {
