@@ -80,16 +80,12 @@ namespace DeviceCommon
                 set { _output_delay = value; NotifyPropertyChanged(this, "LogicInfo"); }
             }
             /// <summary>Edited since the last save to the gateway.</summary>
-            [JsonIgnore]
             public bool isSaveInfo { get; set; }
             /// <summary>Added here and not yet on the gateway.</summary>
-            [JsonIgnore]
             public bool isAndNewLogic { get; set; }
             /// <summary>Enable changed since the last save.</summary>
-            [JsonIgnore]
             public bool isSaveLogicEnable { get; set; }
             /// <summary>To be deleted from the gateway at the next save.</summary>
-            [JsonIgnore]
             public bool isDeleteLogic { get; set; }
             public bool isUnAllowUploadToOnpro
             {
@@ -572,7 +568,6 @@ namespace DeviceCommon
             private string _status = "enable";
             private string _type = "";
             /// <summary>Bypass inputs changed since the last save.</summary>
-            [JsonIgnore]
             public bool isSaveSecurityBypass { get; set; }
 
             public string status

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using Newtonsoft.Json;
 
 namespace DeviceCommon
@@ -14,7 +15,6 @@ namespace DeviceCommon
         {
             public List<HomeBind> objects { get; set; } = new List<HomeBind>();
             /// <summary>Bindings changed since the last save to the gateway.</summary>
-            [JsonIgnore]
             public bool isSaveBind { get; set; }
         }
         [Serializable]
@@ -42,6 +42,53 @@ namespace DeviceCommon
         public class SidS
         {
             public string sid;
+        }
+        #endregion
+
+        #region 群控
+        /// <summary>The gateway's group-control list (read reply and the edited copy).</summary>
+        [Serializable]
+        public class GroupControlStruct : UploadProjectInfoToClound.TopicObj
+        {
+            public ObservableCollection<GroupControlObjectStructWhitFlag> objects = new ObservableCollection<GroupControlObjectStructWhitFlag>();
+            public GroupControlStruct()
+            {
+                objects.CollectionChanged += (sender, e) => NotifyPropertyChanged("objects");
+            }
+        }
+        /// <summary>One control group with its edit flags (new, edited, to delete).</summary>
+        [Serializable]
+        public class GroupControlObjectStructWhitFlag : GroupControlObjectStruct
+        {
+            public bool isNewAdd { get; set; }
+            public bool isSave { get; set; }
+            public bool isDelete { get; set; }
+        }
+        /// <summary>One control group as sent to the gateway: its sid, name, type, member sids and rooms.</summary>
+        [Serializable]
+        public class GroupControlObjectStruct
+        {
+            public string sid { get; set; }
+            public string name { get; set; }
+            public string type { get; set; }
+            public List<GroupControlSidsStruct> sids { get; set; } = new List<GroupControlSidsStruct>();
+            public List<string> uids { get; set; } = new List<string>();
+        }
+        [Serializable]
+        public class GroupControlSidsStruct
+        {
+            public string sid { get; set; }
+            public string spk { get; set; }
+        }
+        [Serializable]
+        public class GroupControlStructForUpload : UploadProjectInfoToClound.TopicObj
+        {
+            public List<GroupControlObjectStruct> objects = new List<GroupControlObjectStruct>();
+        }
+        [Serializable]
+        public class GroupControlStructForDelete : UploadProjectInfoToClound.TopicObj
+        {
+            public List<SidS> objects = new List<SidS>();
         }
         #endregion
     }
