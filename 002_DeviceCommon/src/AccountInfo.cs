@@ -8,7 +8,7 @@ namespace DeviceCommon
     /// isSignIned set is the signed-in account whose Token goes with every cloud request.
     /// </summary>
     [Serializable]
-    public class AccountInfo
+    public partial class AccountInfo
     {
         public string Account { get; set; }
         public string Password { get; set; }

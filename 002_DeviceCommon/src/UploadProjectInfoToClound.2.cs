@@ -126,9 +126,9 @@ namespace DeviceCommon
             valuePair.Add("client_id", "YOUR_CLIENT_ID");
             valuePair.Add("client_secret", "YOUR_CLIENT_SECRET");
             valuePair.Add("auth_type", auth_type.ToString());
-            // The grant type follows auth_type. Both common and sms use the password grant, and
+            // The grant type follows auth_type. Both pwd and sms use the password grant, and
             // uuid renews with the stored refresh token. Any other value sends no grant_type.
-            if (auth_type == AlteVoLogicauth_type.common || auth_type == AlteVoLogicauth_type.sms)
+            if (auth_type == AlteVoLogicauth_type.pwd || auth_type == AlteVoLogicauth_type.sms)
             {
                 valuePair.Add("grant_type", "password");
                 valuePair.Add("password", "YOUR_PASSWORD");

@@ -1,3 +1,7 @@
+using System.Collections.Generic;
+using Newtonsoft.Json;
+using static DeviceCommon.GateWayCommon;
+
 namespace DeviceCommon
 {
     public partial class UploadProjectInfoToClound
@@ -482,5 +486,27 @@ namespace DeviceCommon
         #endregion
 
         #endregion
+    }
+
+    public partial class AccountInfo
+    {
+        /// <summary>
+        /// Refreshes the account's home list (MyCloundProjectList) from the cloud. The list is
+        /// replaced only when the cloud answers; with isShowMessage a refused request shows the
+        /// cloud's message.
+        /// </summary>
+        public static void DownloadProjectListFromClound(AccountInfo AccountInfoTmp, bool isShowMessage)
+        {
+            CloundStruct.CloundReceiveDataNew rsp = UploadProjectInfoToClound.GetAccountHomeList(AccountInfoTmp);
+            if (rsp.code == 0)
+            {
+                List<UploadProjectInfoToClound.AddProjectRespone> homes = rsp.data == null ? null : JsonConvert.DeserializeObject<List<UploadProjectInfoToClound.AddProjectRespone>>(JsonConvert.SerializeObject(rsp.data));
+                AccountInfoTmp.MyCloundProjectList = homes ?? new List<UploadProjectInfoToClound.AddProjectRespone>();
+            }
+            else if (isShowMessage)
+            {
+                System.Windows.Forms.MessageBox.Show(rsp.message);
+            }
+        }
     }
 }

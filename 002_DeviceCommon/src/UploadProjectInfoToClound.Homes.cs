@@ -55,18 +55,7 @@ namespace DeviceCommon
         [Serializable]
         public class GetRoomListRespone
         {
-            public List<GetRoomListRoomStruct> list = new List<GetRoomListRoomStruct>();
-        }
-        [Serializable]
-        public class GetRoomListRoomStruct
-        {
-            public long roomId { get; set; }
-            public string roomName { get; set; }
-            public string roomImage { get; set; }
-            public string roomFullName { get; set; }
-            public string uid { get; set; }             /***最多16字节***/
-            public string roomType { get; set; }
-            public string parentId { get; set; }
+            public List<AddRoomItemStruct> list = new List<AddRoomItemStruct>();
         }
         [Serializable]
         public class AddRoomItemStruct
