@@ -637,6 +637,19 @@ namespace DeviceCommon
             return repobj;
         }
         #endregion 云服务授权请求
-        
-    }
+        [Serializable]
+        public class SaveBuriedPointStruct : SignAutograph
+        {
+            public long loginTime { get; set; }
+            public long softwareCloseTime { get; set; }
+            public long softwareOpenTime { get; set; }
+            public List<BuriedPointUserInfo> userOperation { get; set; } = new List<BuriedPointUserInfo>();
+        }
+        [Serializable]
+        public class GetBuriedPointListResponeStruct
+        {
+            public List<SaveBuriedPointStruct> list { get; set; } = new List<SaveBuriedPointStruct>();
+            public int totalPage { get; set; }
+        }
+}
 }

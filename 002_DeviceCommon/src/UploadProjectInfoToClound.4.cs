@@ -674,5 +674,11 @@ namespace DeviceCommon
                 return GetGatewayListRespone;
             }
         }
-    }
+        [Serializable]
+        public class GetCompanyProjectRespone
+        {
+            public List<CompanyProject> list { get; set; } = new List<CompanyProject>();
+            public int totalPage { get; set; }
+        }
+}
 }

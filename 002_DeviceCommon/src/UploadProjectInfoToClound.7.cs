@@ -429,9 +429,13 @@ namespace DeviceCommon
         {
             pwd = 0, sms = 1, uuid = 2
         }
-
-
-
-    }  //end cs file class
+        [Serializable]
+        public class HotelCredentialsObj
+        {
+            public string credentialsType { get; set; }
+            public long homeId { get; set; }
+            public List<UniqueCodesObj> uniqueCodes { get; set; } = new List<UniqueCodesObj>();
+        }
+}  //end cs file class
 
 }   //end dll

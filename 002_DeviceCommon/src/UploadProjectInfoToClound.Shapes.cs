@@ -201,12 +201,6 @@ namespace DeviceCommon
             public string mac { get; set; }
         }
         [Serializable]
-        public class GetBuriedPointListResponeStruct
-        {
-            public List<SaveBuriedPointStruct> list { get; set; } = new List<SaveBuriedPointStruct>();
-            public int totalPage { get; set; }
-        }
-        [Serializable]
         public class GetBuriedPointListStruct : SignAutograph
         {
             public int pageNo { get; set; }
@@ -248,12 +242,6 @@ namespace DeviceCommon
             public string communityCode { get; set; }
             public int pageNo { get; set; }
             public int pageSize { get; set; }
-        }
-        [Serializable]
-        public class GetCompanyProjectRespone
-        {
-            public List<CompanyProject> list { get; set; } = new List<CompanyProject>();
-            public int totalPage { get; set; }
         }
         [Serializable]
         public class GetCompanyProjectStrcut : SignAutograph
@@ -446,13 +434,6 @@ namespace DeviceCommon
             public string zoneType { get; set; }
         }
         [Serializable]
-        public class HotelCredentialsObj
-        {
-            public string credentialsType { get; set; }
-            public long homeId { get; set; }
-            public List<UniqueCodesObj> uniqueCodes { get; set; } = new List<UniqueCodesObj>();
-        }
-        [Serializable]
         public class HotelCredentialsUnbindObj : SignAutograph
         {
             public long homeId { get; set; }
@@ -477,14 +458,6 @@ namespace DeviceCommon
             public string configName { get; set; }
             public string imageContent { get; set; }
             public long templateConfigId { get; set; }
-        }
-        [Serializable]
-        public class SaveBuriedPointStruct : SignAutograph
-        {
-            public long loginTime { get; set; }
-            public long softwareCloseTime { get; set; }
-            public long softwareOpenTime { get; set; }
-            public List<BuriedPointUserInfo> userOperation { get; set; } = new List<BuriedPointUserInfo>();
         }
         [Serializable]
         public class SendUserEmailCaptchaStruct : SignAutograph
