@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using CommonUserControl;
+using DeviceCommon;
 using Xunit;
 using static CommonUserControl.DataModule;
 
@@ -9,10 +10,15 @@ namespace ZalteRo.Tests.DeviceCommon
 {
     public class DataModuleTests
     {
+        private static void UseNewDatabase()
+        {
+            DataModule.strDataBasePath = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
+        }
+
         [Fact]
         public void QueuedInsertAndParameterUpdateAreReadBackBySearch()
         {
-            DataModule.strDataBasePath = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
+            UseNewDatabase();
             string guid = Guid.NewGuid().ToString();
             LocalDataOperateList.Add(new LocalDataOperate
             {
@@ -40,6 +46,28 @@ namespace ZalteRo.Tests.DeviceCommon
 
             Assert.Single(search.list);
             Assert.Equal("{'a':1}", search.list[0][3]);
+        }
+
+        [Fact]
+        public void DeviceTypeCatalogueIsLoadedFromTheLocalDatabase()
+        {
+            UseNewDatabase();
+            SearchDataFunction(new LocalDataOperate
+            {
+                localDataOperateTypeTmp = LocalDataOperateType.Insert,
+                tableName = "defDeviceType",
+                operateName = new List<string> { "DeviceType", "Model", "ModelEng", "MaxValue", "SupportUpgrade" },
+                operateObjType = new List<operateObjType> { operateObjType.Int, operateObjType.String, operateObjType.String, operateObjType.Int, operateObjType.Boolean },
+                operateObj = new List<object[]> { new object[] { 613, "型号", "Model-613", 24, true } }
+            });
+            ControlCommonCscont.LanguageID = 0;
+
+            DeviceTypeList.LoadDeviceTypeListFromDatabaseToPublicClass();
+
+            Assert.Equal("Model-613", DeviceTypeList.GetDeviceModel(613));
+            Assert.Equal(24, DeviceTypeList.GetMaxValueFromPublicModeGroup(613));
+            Assert.True(DeviceTypeList.GetDeviceIsSurpportUpgrade(613));
+            Assert.Equal(0, DeviceTypeList.GetMaxValueFromPublicModeGroup(614));
         }
     }
 }
