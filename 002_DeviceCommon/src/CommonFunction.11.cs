@@ -1,6 +1,6 @@
 using CommonUserControl;
-using ControlTargets;
-using GateWayCommon;
+using static DeviceCommon.ControlTargets;
+using static DeviceCommon.GateWayCommon;
 using System;
 using System.Linq;
 

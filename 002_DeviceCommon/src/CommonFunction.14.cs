@@ -4,8 +4,7 @@ using System.Linq;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 using CommonUserControl;
-using DeviceCommon.LogCenterProtocol;
-using GateWayCommon;
+using static DeviceCommon.GateWayCommon;
 using myCustonForm;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
@@ -14,8 +13,6 @@ using NPOI.XSSF.UserModel;
 using Shared;
 using System.Net.Sockets;
 using System.Runtime.CompilerServices;
-using YLInterface;
-using MqttCommLib;
 
 
 namespace DeviceCommon

@@ -7,7 +7,7 @@ using System.Security.Cryptography;
 using System.Windows.Forms;
 
 using CommonUserControl;
-using CommonEnum;
+using static DeviceCommon.CommonEnum;
 
 namespace DeviceCommon
 {

@@ -3,11 +3,10 @@ using System.Linq;
 using System.Net.Sockets;
 using System.Web;
 using System.IO.Compression;
-using ControlTargets;
-using CommonEnum;
+using static DeviceCommon.ControlTargets;
+using static DeviceCommon.CommonEnum;
 using CommonUserControl;
-using CommonUserControl.DeviceManagement;
-using GateWayCommon;
+using static DeviceCommon.GateWayCommon;
 
 namespace DeviceCommon
 {

@@ -1,17 +1,10 @@
 using CommonUserControl;
 using static CommonUserControl.DataModule;
-using DeviceCommon.GPRSProject;
-using DeviceConfig;
 using DeviceConvert;
-using DeviceMessagePage;
-using DeviceMessagePage.DeviceCommandData;
 using myCustonForm;
-using myTools;
-using myTools.CommunityInfo;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
 using Shared;
-using Shared.Enums;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ProjectCommon;
+using static DeviceCommon.ProjectCommon;
 
 using myCustonForm;
 

@@ -10,7 +10,6 @@ using System.Net.Sockets;
 using CommonUserControl;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using LORMEZA;
 
 using NPOI.HSSF.Util;
 using NPOI.XSSF.Util;

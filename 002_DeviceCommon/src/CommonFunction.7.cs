@@ -1,5 +1,5 @@
 using DeviceCommon;
-using GateWayCommon;
+using static DeviceCommon.GateWayCommon;
 using CommonUserControl;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;

@@ -1,6 +1,5 @@
 #region NAMESPACE
 
-using DeviceCommon.TCP;
 using NPOI.HSSF.Record;
 using NPOI.HSSF.Record.Chart;
 using System;
