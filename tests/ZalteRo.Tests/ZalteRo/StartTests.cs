@@ -1,4 +1,6 @@
+using System;
 using System.Linq;
+using System.Reflection;
 using System.Net;
 using System.Net.Sockets;
 using System.Windows.Forms;
@@ -20,7 +22,7 @@ namespace ZalteRo.Tests.ZalteRo
 
             string title = null, helpMenu = null;
             int gridColumns = 0;
-            bool portTakenWhileOpen = false;
+            bool socketOpenWhileShown = false;
             var frm = new frmMain();
             frm.Shown += (s, e) =>
             {
@@ -28,7 +30,7 @@ namespace ZalteRo.Tests.ZalteRo
                 var toolStrip = (ToolStrip)frm.Controls.Find("toolStrip1", true).Single();
                 helpMenu = toolStrip.Items["tbHelp"].Text;
                 gridColumns = ((DataGridView)frm.Controls.Find("dgOnline", true).Single()).ColumnCount;
-                portTakenWhileOpen = !CanBind(CsConst.myLocalIP);
+                socketOpenWhileShown = IsOpenOnPort6000(BusSocket());
                 frm.Close();
             };
             Application.Run(frm);
@@ -36,24 +38,56 @@ namespace ZalteRo.Tests.ZalteRo
             Assert.Equal("ZalteRo", title);
             Assert.Equal("Help", helpMenu);
             Assert.Equal(15, gridColumns);
-            Assert.True(portTakenWhileOpen);
+            Assert.True(socketOpenWhileShown, "bus socket up while the window is shown");
             Assert.True(frm.IsDisposed);
-            Assert.True(CanBind(CsConst.myLocalIP));
+            Assert.False(IsOpenOnPort6000(BusSocket()), "bus socket closed with the window");
         }
 
-        private static bool CanBind(string ip)
+        /// <summary>
+        /// The language menu (Eng/Chn) reloads the main window's texts from the other language file
+        /// and keeps the choice in ini\Default.ini for the next start.
+        /// </summary>
+        [Fact]
+        public void LanguageMenuSwitchesTextsAndKeepsTheChoice()
+        {
+            global::ZalteRo.Program.LoadSettings();
+            var settings = new global::CommonUserControl.IniFile(global::ZalteRo.Program.DefaultIniPath);
+            string chinese = null, english = null, saved = null;
+            var frm = new frmMain();
+            frm.Shown += (s, e) =>
+            {
+                var toolStrip = (ToolStrip)frm.Controls.Find("toolStrip1", true).Single();
+                var language = (ToolStripDropDownItem)toolStrip.Items["tsbLanguage"];
+                language.DropDownItems["Chn"].PerformClick();
+                chinese = toolStrip.Items["tbHelp"].Text;
+                saved = settings.IniReadValue("LanguageID", "Value", "");
+                language.DropDownItems["Eng"].PerformClick();
+                english = toolStrip.Items["tbHelp"].Text;
+                frm.Close();
+            };
+            Application.Run(frm);
+
+            Assert.Equal("帮助", chinese);
+            Assert.Equal("1", saved);
+            Assert.Equal("Help", english);
+            Assert.Equal("0", settings.IniReadValue("LanguageID", "Value", ""));
+        }
+
+        /// <summary>
+        /// The socket the bus data is sent and received on (HDLUDP's own)
+        /// </summary>
+        private static Socket BusSocket()
+        {
+            return (Socket)typeof(HDLUDP).GetField("hjSocket", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+        }
+
+        private static bool IsOpenOnPort6000(Socket socket)
         {
             try
             {
-                using (var socket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp))
-                {
-                    // Mono shares UDP ports unless the socket asks for the port alone.
-                    socket.ExclusiveAddressUse = true;
-                    socket.Bind(new IPEndPoint(IPAddress.Parse(ip), 6000));
-                    return true;
-                }
+                return socket != null && ((IPEndPoint)socket.LocalEndPoint).Port == 6000;
             }
-            catch (SocketException)
+            catch (ObjectDisposedException)
             {
                 return false;
             }
