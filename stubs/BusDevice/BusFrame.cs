@@ -10,7 +10,8 @@
 //   23,24  target subnet id, device id
 //   short frame: payload from 25, then 2 CRC bytes over bytes 16 .. end of payload
 //   long frame:  payload length (2 bytes, high first) at 25, payload from 27, no CRC
-// The CRC is the one the program's CommonFunction.PackCRCNew computes, written high byte first.
+// The CRC is the one the program puts on a short frame (Shared.CRC.ConCRC, used by Target.SendBytes
+// and HDLUDP.Pack_crc), written high byte first.
 using System;
 using System.Net;
 using System.Text;
@@ -23,11 +24,6 @@ namespace BusDevice
 
         static readonly byte[] Miracle = Encoding.ASCII.GetBytes("HDLMIRACLE");
 
-        static readonly ushort[] PackCRCTab = new ushort[]
-        {
-            0xe1ce, 0x1021, 0x3063, 0xc18c, 0x50a5, 0xa14a, 0x70E7, 0x8108, 0x60c6, 0x9129, 0x4084, 0xb16b, 0x2042, 0xd1ad, 0xf1EF, 0x0000,
-        };
-
         public byte SourceSubnetID;
         public byte SourceDeviceID;
         public int SourceDeviceType;
@@ -38,22 +34,25 @@ namespace BusDevice
         public bool IsLong;
 
         /// <summary>
-        /// The CRC over count bytes of buf from start, as CommonFunction.PackCRCNew computes it.
+        /// The check code over count bytes of buf from start, as the program computes it for a
+        /// short frame (Shared.CRC.ConCRC, which HDLUDP.Pack_crc uses): CRC-16, polynomial 0x1021,
+        /// start value 0, bits high first.
         /// </summary>
         public static ushort PackCRC(byte[] buf, int start, int count)
         {
-            ushort usCRC = 0;
-            ushort Tmp = 0;
-            for (int t = start; t < start + count; t++)
+            ushort crc = 0x0000;
+            for (int i = start; i < start + count; i++)
             {
-                Tmp = (ushort)((usCRC & 0xf000) >> 12);
-                usCRC <<= 4;
-                usCRC ^= PackCRCTab[Tmp ^ (buf[t] & 0x0f)];
-                Tmp = (ushort)((usCRC & 0xf000) >> 12);
-                usCRC <<= 4;
-                usCRC ^= PackCRCTab[Tmp ^ ((buf[t] & 0xf0) >> 4)];
+                crc ^= (ushort)(buf[i] << 8);
+                for (int j = 0; j < 8; j++)
+                {
+                    if ((crc & 0x8000) != 0)
+                        crc = (ushort)((crc << 1) ^ 0x1021);
+                    else
+                        crc = (ushort)(crc << 1);
+                }
             }
-            return usCRC;
+            return crc;
         }
 
         /// <summary>

@@ -6,7 +6,8 @@
 //     the data kept for (X, K); data never written reads as zeros;
 //   - a write is the read command + 2 (read 0x000E / write 0x0010 for the remark, 0xF016 / 0xF018,
 //     ...): X + 2 with payload K followed by data overwrites the data kept for (X, K) and is answered
-//     by X + 3 with 0xF8 (done) followed by K, so a later read X with K returns what was written;
+//     by X + 3 with K followed by 0xF8 (done; the program takes 0xF5 as failed), so a later read X
+//     with K returns what was written;
 //   - the remark is the data of the search/remark read 0x000E: 20 bytes, answered by 0x000F from
 //     this device's subnet id, device id and device type.
 // A frame sent to subnet 255, device 255 reaches every device and is only ever read.
@@ -104,7 +105,7 @@ namespace BusDevice
                     if (written.Data != null && written.Data.Length > data.Length)
                         data = data.Concat(written.Data.Skip(data.Length)).ToArray();
                     written.Data = data;
-                    answer = new byte[] { Done }.Concat(written.Key).ToArray();
+                    answer = written.Key.Concat(new byte[] { Done }).ToArray();
                 }
                 else
                 {
