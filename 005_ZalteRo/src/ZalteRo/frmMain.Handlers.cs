@@ -91,7 +91,7 @@ namespace ZalteRo
         /// </summary>
         private void ShowNotInBuild(object sender)
         {
-            string name = (sender is ToolStripItem) ? ((ToolStripItem)sender).Text : (sender as Control)?.Name;
+            string name = (sender is ToolStripItem && ((ToolStripItem)sender).Text != "") ? ((ToolStripItem)sender).Text : (sender as ToolStripItem)?.Name ?? (sender as Control)?.Name;
             MessageBox.Show(name + ": not in this build yet.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
