@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("ZalteRo.Tests")]
+
 namespace ZalteRo
 {
     static class Program
@@ -69,9 +71,10 @@ namespace ZalteRo
             // 总线数据发往的地址，默认为广播地址
             CsConst.myDestIP = iniFile.IniReadValue("ProgramMode", "DestIP", CsConst.myDestIP);
 
+            System.Reflection.AssemblyName assemblyName = typeof(Program).Assembly.GetName();
+            CsConst.softwareverson = assemblyName.Name + " " + assemblyName.Version;
             CsConst.MyEditMode = 1;
             CsConst.myOnlines = new List<DevOnLine>();
-            CsConst.mySends = new HDLUDP();
         }
     }
 }
