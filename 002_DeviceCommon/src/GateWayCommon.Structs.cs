@@ -91,5 +91,58 @@ namespace DeviceCommon
             public List<SidS> objects = new List<SidS>();
         }
         #endregion
+
+        #region 定位/初始化
+        // Joined from the program's gateway class (005 GateWay); RestoreFactory from its callers.
+        [Serializable]
+        public class PositioningDeviceInfo : UploadProjectInfoToClound.TopicObj
+        {
+            public PositioningDevice objects { get; set; }
+        }
+
+        [Serializable]
+        public class PositioningDevice
+        {
+            public string device_mac { get; set; }
+            public int duration_time { get; set; }
+        }
+
+        [Serializable]
+        public class ResetDevice : UploadProjectInfoToClound.TopicObj
+        {
+            public ResetDeviceInfo objects;
+        }
+
+        [Serializable]
+        public class ResetDeviceInfo
+        {
+            public string device_mac;
+        }
+
+        [Serializable]
+        public class ResetDeviceWithSecret : UploadProjectInfoToClound.TopicObj
+        {
+            public MacWithSecret objects;
+        }
+
+        [Serializable]
+        public class MacWithSecret : ResetDeviceInfo
+        {
+            public string secret { get; set; }
+        }
+
+        /// <summary>Initialisation request that also restores the factory settings.</summary>
+        [Serializable]
+        public class RestoreFactorySetting : UploadProjectInfoToClound.TopicObj
+        {
+            public RestoreFactory objects;
+        }
+
+        [Serializable]
+        public class RestoreFactory : ResetDeviceInfo
+        {
+            public string reset_factory;
+        }
+        #endregion
     }
 }
