@@ -279,7 +279,7 @@ namespace ZalteRo
                 {
                     CsConst.isBackUp = true;
                     DownloadInfoFrmDeviceToBuf(this.Devname, intDeviceType, 0, 0, 0);
-                    HDLSysPF.AddBackupsBufferToPublicDevices(this, this.Devname, this.DIndex, true, false, false, intDeviceType);
+                    RENVETOSysPF.AddBackupsBufferToPublicDevices(this, this.Devname, this.DIndex, true, false, false, intDeviceType);
                 }
             }
         }
@@ -842,7 +842,7 @@ namespace ZalteRo
             #region 同步设备备注
             if (CsConst.isRestore)
             {
-                if (HDLSysPF.ModifyDeviceMainRemark(tSubnetID, tDeviceID, DevRev, intDeviceType, DevicestrIP))
+                if (RENVETOSysPF.ModifyDeviceMainRemark(tSubnetID, tDeviceID, DevRev, intDeviceType, DevicestrIP))
                 {
                     HDLUDP.TimeBetwnNext(20);
                 }

@@ -43,7 +43,7 @@ namespace ZalteRo
             {
                 // In restore mode the device remark is written first, and a failure here aborts
                 // the whole upload before any configuration is sent.
-                if (HDLSysPF.ModifyDeviceMainRemark(bytSubID, bytDevID, RGB, iDeviceType, DevicestrIP))
+                if (RENVETOSysPF.ModifyDeviceMainRemark(bytSubID, bytDevID, RGB, iDeviceType, DevicestrIP))
                 {
                     // Pause between bus frames so the device can finish handling the previous
                     // write.
@@ -169,7 +169,7 @@ namespace ZalteRo
                                     valsRemark = HDLUDP.StringToByte(Acs[i].Remark);
                                 }
 
-                                HDLSysPF.CopyRemarkBufferToSendBuffer(valsRemark, vals, 4);
+                                RENVETOSysPF.CopyRemarkBufferToSendBuffer(valsRemark, vals, 4);
                                 //四管制
                                 if (Acs[i].iDeviceSmallType == 1)
                                 {
@@ -341,7 +341,7 @@ namespace ZalteRo
                                     valsRemark = HDLUDP.StringToByte(Fans[i].Remark);
                                 }
 
-                                HDLSysPF.CopyRemarkBufferToSendBuffer(valsRemark, vals, 4);
+                                RENVETOSysPF.CopyRemarkBufferToSendBuffer(valsRemark, vals, 4);
                                 // This replaces the 24-byte array allocated above. Fan frames are
                                 // always 29 bytes long.
                                 vals1 = new byte[29];
@@ -392,7 +392,7 @@ namespace ZalteRo
                                     valsRemark = HDLUDP.StringToByte(Curtains[i].Remark);
                                 }
 
-                                HDLSysPF.CopyRemarkBufferToSendBuffer(valsRemark, vals, 4);
+                                RENVETOSysPF.CopyRemarkBufferToSendBuffer(valsRemark, vals, 4);
                                 // Any other small type leaves vals1 at 24 bytes, holding only the
                                 // header.
                                 if (Curtains[i].iDeviceSmallType == 1)
@@ -462,7 +462,7 @@ namespace ZalteRo
                                     valsRemark = HDLUDP.StringToByte(DimmersAndRelays[i].Remark);
                                 }
 
-                                HDLSysPF.CopyRemarkBufferToSendBuffer(valsRemark, vals, 4);
+                                RENVETOSysPF.CopyRemarkBufferToSendBuffer(valsRemark, vals, 4);
                                 if (DimmersAndRelays[i].iDeviceSmallType == 1)
                                 {
                                     vals1 = new byte[27];
@@ -545,7 +545,7 @@ namespace ZalteRo
                                     valsRemark = HDLUDP.StringToByte(PIRSensors[i].Remark);
                                 }
 
-                                HDLSysPF.CopyRemarkBufferToSendBuffer(valsRemark, vals, 4);
+                                RENVETOSysPF.CopyRemarkBufferToSendBuffer(valsRemark, vals, 4);
                                 if (PIRSensors[i].iDeviceSmallType == 1)
                                 {
                                     vals1 = new byte[26];
@@ -598,7 +598,7 @@ namespace ZalteRo
                                 valsRemark = HDLUDP.StringToByte(Doorsensor.Remark);
                             }
 
-                            HDLSysPF.CopyRemarkBufferToSendBuffer(valsRemark, vals, 4);
+                            RENVETOSysPF.CopyRemarkBufferToSendBuffer(valsRemark, vals, 4);
                             vals1 = new byte[26];
                             Array.Copy(vals, 0, vals1, 0, vals.Length);
                             vals1[24] = Doorsensor.DrycontactNo;
@@ -809,7 +809,7 @@ namespace ZalteRo
                             {
                                 valsRemark = HDLUDP.StringToByte(CardReader.Remark);
                             }
-                            HDLSysPF.CopyRemarkBufferToSendBuffer(valsRemark, vals, 4);
+                            RENVETOSysPF.CopyRemarkBufferToSendBuffer(valsRemark, vals, 4);
                             if (CardReader.iDeviceSmallType == 1)
                             {
                                 vals1 = new byte[25];
@@ -881,7 +881,7 @@ namespace ZalteRo
                                     valsRemark = HDLUDP.StringToByte(Fhs[i].Remark);
                                 }
 
-                                HDLSysPF.CopyRemarkBufferToSendBuffer(valsRemark, vals, 4);
+                                RENVETOSysPF.CopyRemarkBufferToSendBuffer(valsRemark, vals, 4);
                                 if (Fhs[i].iDeviceSmallType == 1)
                                 {
                                     vals1 = new byte[32];
@@ -964,7 +964,7 @@ namespace ZalteRo
                         valsRemark = HDLUDP.StringToByte(Doorbell.Remark);
                     }
 
-                    HDLSysPF.CopyRemarkBufferToSendBuffer(valsRemark, vals, 4);
+                    RENVETOSysPF.CopyRemarkBufferToSendBuffer(valsRemark, vals, 4);
                     vals1 = new byte[26];
                     Array.Copy(vals, 0, vals1, 0, vals.Length);
                     vals1[24] = Doorbell.CloseDelay;
@@ -1188,7 +1188,7 @@ namespace ZalteRo
                                 combine = HDLUDP.StringToByte(key.Remark);
                             }
 
-                            HDLSysPF.CopyRemarkBufferToSendBuffer(combine, snddat, 2);
+                            RENVETOSysPF.CopyRemarkBufferToSendBuffer(combine, snddat, 2);
                             snddat[22] = key.InputOrOutputType;
 
                             CsConst.IsCheckParam2 = true;

@@ -232,7 +232,7 @@ namespace ZalteRo
                 GateWay.TopicObj sGetDevice = new GateWay.TopicObj();
                 GateWay GWs = new GateWay();
                 sGetDevice.id = GWs.getMessageID();
-                sGetDevice.time_stamp = HDLSysPF.ConvertDateTimeLong13().ToString();
+                sGetDevice.time_stamp = RENVETOSysPF.ConvertDateTimeLong13().ToString();
                 // Ignore leaves null properties out of the JSON instead of sending them as null.
                 JsonSerializerSettings js = new JsonSerializerSettings() { NullValueHandling = NullValueHandling.Ignore };
                 string content = JsonConvert.SerializeObject(sGetDevice, Newtonsoft.Json.Formatting.None, js);
@@ -269,7 +269,7 @@ namespace ZalteRo
                 GateWay.GetGatewayInfo sGetDevice = new GateWay.GetGatewayInfo();
                 GateWay GWs = new GateWay();
                 sGetDevice.id = GWs.getMessageID();
-                sGetDevice.time_stamp = HDLSysPF.ConvertDateTimeLong13().ToString();
+                sGetDevice.time_stamp = RENVETOSysPF.ConvertDateTimeLong13().ToString();
                 sGetDevice.objects = new GateWay.DeviceMacObj();
                 sGetDevice.objects.device_mac = strMac;
 
@@ -409,7 +409,7 @@ namespace ZalteRo
                             GateWay.TopicObj sGetGwRemote = new GateWay.TopicObj();
                             GateWay GWRemote = new GateWay();
                             sGetGwRemote.id = GWRemote.getMessageID();
-                            sGetGwRemote.time_stamp = HDLSysPF.ConvertDateTimeLong13().ToString();
+                            sGetGwRemote.time_stamp = RENVETOSysPF.ConvertDateTimeLong13().ToString();
                             GWRemote.objects = new GateWay.gateWayOid();
                             GWRemote.objects.gatewayId = GWs.objects.gatewayId;
                             GWRemote.objects.device_mac = GWs.objects.device_mac;
@@ -498,7 +498,7 @@ namespace ZalteRo
                         {
                             sSelectedGatewayMac = dgvGatewayAList.Rows[e.RowIndex].Cells[3].Value.ToString();
                             // Only one frmGatewayA is opened at a time.
-                            bool isHasOpenedForm = HDLSysPF.IsAlreadyOpenedForm("frmGatewayA");
+                            bool isHasOpenedForm = RENVETOSysPF.IsAlreadyOpenedForm("frmGatewayA");
                             if (!isHasOpenedForm)
                             {
                                 if (CsConst.myAGatewayList != null)
@@ -528,7 +528,7 @@ namespace ZalteRo
                     // Reached when the two addresses split into different numbers of parts. The
                     // window is then built from the row's GateWay object with -1, -1 and false.
                     sSelectedGatewayMac = dgvGatewayAList.Rows[e.RowIndex].Cells[3].Value.ToString();
-                    bool isHasOpenedForm = HDLSysPF.IsAlreadyOpenedForm("frmGatewayA");
+                    bool isHasOpenedForm = RENVETOSysPF.IsAlreadyOpenedForm("frmGatewayA");
                     if (!isHasOpenedForm)
                     {
                         frmGatewayA frmTmp = new frmGatewayA(((GateWay)dgvGatewayAList.Rows[dgvGatewayAList.CurrentRow.Index].Cells[4].Value),-1,-1,false);                       
@@ -564,7 +564,7 @@ namespace ZalteRo
         {
             try
             {
-                bool isHasOpenedForm = HDLSysPF.IsAlreadyOpenedForm("frmGatewayA");
+                bool isHasOpenedForm = RENVETOSysPF.IsAlreadyOpenedForm("frmGatewayA");
                 if (!isHasOpenedForm)
                 {
                     frmGatewayA frmTmp = new frmGatewayA();
@@ -596,7 +596,7 @@ namespace ZalteRo
                 {
                     GateWay.PositioningDeviceInfo DeviceModificationAddressInfo = new GateWay.PositioningDeviceInfo();
                     DeviceModificationAddressInfo.id = tmpG.getMessageID();
-                    DeviceModificationAddressInfo.time_stamp = HDLSysPF.ConvertDateTimeLong13().ToString();
+                    DeviceModificationAddressInfo.time_stamp = RENVETOSysPF.ConvertDateTimeLong13().ToString();
                     DeviceModificationAddressInfo.objects = new GateWay.PositioningDevice();
                     DeviceModificationAddressInfo.objects.device_mac = tmpG.objects.device_mac;
                     DeviceModificationAddressInfo.objects.duration_time = 10;
@@ -736,7 +736,7 @@ namespace ZalteRo
                             deviceObj.timestamp = HdlMqttG2.GetTimestampInt();
                             // GetLoginSign receives the object with hardwareModel, appKey and
                             // timestamp already set, so keep it after those assignments.
-                            deviceObj.sign = HDLSysPF.GetLoginSign(deviceObj);
+                            deviceObj.sign = RENVETOSysPF.GetLoginSign(deviceObj);
                             JsonSerializerSettings js = new JsonSerializerSettings() { NullValueHandling = NullValueHandling.Ignore };
                             string content = JsonConvert.SerializeObject(deviceObj, Formatting.None, js);
                             string result = content.ToString();

@@ -677,7 +677,7 @@ namespace ZalteRo
             //设置或解除房间绑定
             myGateway.myAddDeviceDBToGWDriverAiPlus.driver_name = "AI+"; //由原测试的AI替换成AI+
             myGateway.myAddDeviceDBToGWDriverAiPlus.id = myGateway.getMessageID();
-            myGateway.myAddDeviceDBToGWDriverAiPlus.time_stamp = HDLSysPF.ConvertDateTimeLong13().ToString();//最新的相关规定是13位时间戳
+            myGateway.myAddDeviceDBToGWDriverAiPlus.time_stamp = RENVETOSysPF.ConvertDateTimeLong13().ToString();//最新的相关规定是13位时间戳
             // A missing project ID is built from the gateway MAC, for example "ProjectAiPlus_"
             // followed by the MAC.
             if (myGateway.myAddDeviceDBToGWDriverAiPlus.objects.projectId == null || myGateway.myAddDeviceDBToGWDriverAiPlus.objects.projectId == "")//若无则用网关的物理地址新建一个

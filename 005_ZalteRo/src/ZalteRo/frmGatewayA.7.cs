@@ -45,7 +45,7 @@ namespace ZalteRo
                 if (dr == DialogResult.OK) {
                     GateWay.sceneLists mSceneLists = new GateWay.sceneLists();
                     mSceneLists.id = myGateway.getMessageID();
-                    mSceneLists.time_stamp = HDLSysPF.ConvertDateTimeLong13().ToString();
+                    mSceneLists.time_stamp = RENVETOSysPF.ConvertDateTimeLong13().ToString();
                     mSceneLists.objects = new List<GateWay.sceneObj>();
                     // For each selected row, its sid is added to the delete message and its
                     // matching scene is dropped from the local SceneLists cache. Duplicate or
