@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Collections.Generic;
 
 namespace DeviceCommon
 {
@@ -17,5 +18,14 @@ namespace DeviceCommon
         /// 逻辑条件真假的选项：索引 0 为假，1 为真
         /// </summary>
         public static string[] TrueAndFalse = new string[] { "False", "True" };
+
+        /// <summary>
+        /// 待写入设备的目标(每项一条目标数据)，读写窗体在后台逐条取出发送
+        /// </summary>
+        public static Queue<byte[]> TargetsBuf = new Queue<byte[]>();
+        /// <summary>
+        /// 目标全部放入 TargetsBuf 后置位；置位且队列为空时后台发送结束
+        /// </summary>
+        public static bool isEndDealTargetsBackground;
     }
 }

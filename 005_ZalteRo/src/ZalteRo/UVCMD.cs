@@ -19,6 +19,8 @@ namespace ZalteRo
             public byte Param2;
             public byte Param3;
             public byte Param4;
+            /// <summary>Changed in the form and not yet written to the device.</summary>
+            public bool isSave;
         }
     }
 }
