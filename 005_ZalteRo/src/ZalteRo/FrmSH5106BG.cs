@@ -1,14 +1,9 @@
-using Common;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.IO.Ports;
 using System.Linq;
 using System.Windows.Forms;
-using System.Windows.Forms.DataVisualization.Charting;
-using RENVETOPfEntity;
-using RENVETOPfEntity.PinDevice;
-using ZalteRo.CustPIN;
 
 namespace ZalteRo
 {

@@ -1,4 +1,3 @@
-using RENVETODevices;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,5 +1,5 @@
-using AdvanceGateway;
-using GateWay;
+using static ZalteRo.AdvanceGateway;
+using static ZalteRo.GateWay;
 using System;
 using System.ComponentModel;
 using System.Diagnostics;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using System.Windows.Forms.DataVisualization.Charting;
 using System.Timers;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;

@@ -8,12 +8,7 @@ using System.Linq;
 using System.Net.NetworkInformation;
 using Newtonsoft.Json;
 using System.Web.Script.Serialization;
-using ZalteRo.Resources;
-using AutoMapper;
-using ThoughtWorks.QRCode.Codec;
-using THOK.Wms.Printer;
 using System.Drawing.Printing;
-using static ZalteRo.RENVETOMyLightForm;
 using static ZalteRo.GateWay;
 namespace ZalteRo
 {

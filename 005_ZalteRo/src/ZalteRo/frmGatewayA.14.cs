@@ -2,19 +2,12 @@ using ValdaRix;
 using Microsoft.Win32;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using NPOI.HSSF.UserModel;
-using NPOI.SS.UserModel;
-using NPOI.SS.Util;
-using NPOI.XSSF.UserModel;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Management;
 using System.Web.Script.Serialization;
 using System.Windows.Forms;
-using System.Windows.Forms.DataVisualization.Charting;
-using ThoughtWorks.QRCode.Codec;
-using UDPmethod;
 
 namespace ZalteRo
 {

@@ -9,7 +9,6 @@ using System.Web.Script.Serialization;
 
 using System.Drawing.Imaging;
 using Newtonsoft.Json;
-using NPOI.SS.UserModel;
 using System.Management;
 
 namespace ZalteRo

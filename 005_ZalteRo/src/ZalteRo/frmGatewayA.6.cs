@@ -5,12 +5,9 @@ using System.Linq;
 using System.Net.Mail;
 using System.Windows.Forms;
 using System.Net.Sockets;
-using ThoughtWorks.QRCode.Codec;
 using System.Web.Script.Serialization;
 using System.Collections.Specialized; //for NameValueCollection and StringCollection
 using System.Runtime.Serialization.Json;
-using NPOI.HSSF.UserModel;
-using System.ServiceModel;
 
 namespace ZalteRo
 {

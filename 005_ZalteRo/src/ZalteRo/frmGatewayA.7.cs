@@ -3,13 +3,9 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Newtonsoft.Json;
-using ValdaRix.HdlGatewayApiEntity;
 using System.Device.Location;
-using System.ServiceModel;
-using System.ServiceModel.Description;
 using System.Linq;
 using System.Management;
-using System.Windows.Threading;
 
 namespace ZalteRo
 {

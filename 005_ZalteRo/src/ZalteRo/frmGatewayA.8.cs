@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 
-using DAL;
-using GateWay;
-using CsInstructionHelper;
+using static ZalteRo.GateWay;
 
 namespace ZalteRo
 {

@@ -1,4 +1,3 @@
-using RENVETOHttpTransfer;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using AutoMapper;
 using System;
 using System.Collections.Generic;
 using System.Data.OleDb;

@@ -1,4 +1,3 @@
-using RENVETOGateway;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
