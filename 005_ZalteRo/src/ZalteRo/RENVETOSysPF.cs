@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 
 namespace ZalteRo
@@ -64,6 +65,14 @@ namespace ZalteRo
             {
                 form.Scale(new SizeF(dpi / 96f, dpi / 96f));
             }
+        }
+
+        /// <summary>
+        /// 程序窗体的图标(.ico)，每次返回新的流
+        /// </summary>
+        public static Stream GetFormIcon()
+        {
+            return new MemoryStream(ZalteRo.Properties.Resources.FormIcon);
         }
     }
 }

@@ -10,31 +10,80 @@ namespace ZalteRo
     internal partial class frmMain : Form
     {
         /// <summary>
-        /// 像本窗体其他菜单一样打开窗体：已打开的提到前面，否则新建并显示。
-        /// 这个窗体类还不在本版本的程序中时告诉用户，不做别的。
+        /// 新建本版本程序中的类(窗体或控件)的对象。
+        /// 这个类还不在本版本的程序中时告诉用户，返回 null。
+        /// </summary>
+        private static object NewIfInBuild(string className, params object[] args)
+        {
+            Type type = typeof(frmMain).Assembly.GetType("ZalteRo." + className);
+            if (type == null)
+            {
+                MessageBox.Show(className + ": not in this build yet.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return null;
+            }
+            return Activator.CreateInstance(type, args);
+        }
+
+        /// <summary>
+        /// 调用本版本程序中的类的静态方法。
+        /// 这个类或方法还不在本版本的程序中时告诉用户，返回 null。
+        /// </summary>
+        private static object InvokeIfInBuild(string className, string methodName, params object[] args)
+        {
+            Type type = typeof(frmMain).Assembly.GetType("ZalteRo." + className);
+            System.Reflection.MethodInfo method = (type == null) ? null : type.GetMethod(methodName, args.Select(a => a.GetType()).ToArray());
+            if (method == null)
+            {
+                MessageBox.Show(className + "." + methodName + ": not in this build yet.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return null;
+            }
+            return method.Invoke(null, args);
+        }
+
+        /// <summary>
+        /// 本版本程序中的类的静态字段或属性的值；这个类还不在本版本中时为 null
+        /// </summary>
+        private static object GetStaticIfInBuild(string className, string memberName)
+        {
+            Type type = typeof(frmMain).Assembly.GetType("ZalteRo." + className);
+            if (type == null)
+                return null;
+            System.Reflection.FieldInfo field = type.GetField(memberName);
+            if (field != null)
+                return field.GetValue(null);
+            System.Reflection.PropertyInfo property = type.GetProperty(memberName);
+            return (property == null) ? null : property.GetValue(null, null);
+        }
+
+        /// <summary>
+        /// 设置本版本程序中的类的静态字段或属性；这个类还不在本版本中时没有要设置的
+        /// </summary>
+        private static void SetStaticIfInBuild(string className, string memberName, object value)
+        {
+            Type type = typeof(frmMain).Assembly.GetType("ZalteRo." + className);
+            if (type == null)
+                return;
+            System.Reflection.FieldInfo field = type.GetField(memberName);
+            if (field != null)
+            {
+                field.SetValue(null, value);
+                return;
+            }
+            System.Reflection.PropertyInfo property = type.GetProperty(memberName);
+            if (property != null)
+                property.SetValue(null, value, null);
+        }
+
+        /// <summary>
+        /// 像本窗体其他菜单一样打开窗体：已打开的提到前面，否则新建并显示
         /// </summary>
         private void ShowFormIfInBuild(string formName, params object[] args)
         {
-            foreach (Form form in Application.OpenForms)
-            {
-                if (form.Name == formName)
-                {
-                    form.TopMost = true;
-                    form.WindowState = FormWindowState.Normal;
-                    form.Activate();
-                    form.TopMost = false;
-                    return;
-                }
-            }
-
-            Type type = typeof(frmMain).Assembly.GetType("ZalteRo." + formName);
-            if (type == null)
-            {
-                MessageBox.Show(formName + ": not in this build yet.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            if (RENVETOSysPF.IsAlreadyOpenedForm(formName))
                 return;
-            }
-            Form frm = (Form)Activator.CreateInstance(type, args);
-            frm.Show();
+            Form frm = (Form)NewIfInBuild(formName, args);
+            if (frm != null)
+                frm.Show();
         }
 
         /// <summary>

@@ -45,7 +45,6 @@ namespace ZalteRo
                 hKUpdateToolStripMenuItem.Checked = (CsConst.isNeedVerify == 1);
                 officialServerToolStripMenuItem.Checked = (CsConst.isOfficialServer == 1);
                 tspIP.Text = CsConst.myLocalIP;
-                tlslModeValue.Text = CsConst.MyEditMode.ToString();
 
                 // 建立总线的收发
                 HDLUDP.IniTheSocket(this);
@@ -83,8 +82,10 @@ namespace ZalteRo
 
         private void frmMain_FormClosed(object sender, FormClosedEventArgs e)
         {
-            // 关闭总线的收发
+            // 关闭总线的收发及远程连接
             HDLUDP.CloseTheSocket();
+            HDLUDP.CloseKnxSocket();
+            HDLUDP.CloaseMqtt();
         }
 
         #endregion
@@ -225,6 +226,9 @@ namespace ZalteRo
         {
             BackgroundWorker worker = (BackgroundWorker)sender;
             List<DevOnLine> devices = new List<DevOnLine>(CsConst.myOnlines);
+            // 读硬件信息的总线函数(与 frmQCUpgrade 所用的相同)
+            Type functions = typeof(frmMain).Assembly.GetType("ZalteRo.RenvetoUdpPublicFunctions");
+            System.Reflection.MethodInfo readHardware = (functions == null) ? null : functions.GetMethod("ReadDeviceHardwareInformation");
             for (int i = 0; i < devices.Count; i++)
             {
                 if (worker.CancellationPending)
@@ -233,7 +237,9 @@ namespace ZalteRo
                     return;
                 }
                 DevOnLine device = devices[i];
-                device.strHardware = RenvetoUdpPublicFunctions.ReadDeviceHardwareInformation(device.bytSub, device.bytDev, false, false, device.strIP);
+                if (readHardware == null)
+                    throw new NotSupportedException("RenvetoUdpPublicFunctions.ReadDeviceHardwareInformation: not in this build yet.");
+                device.strHardware = (string)readHardware.Invoke(null, new object[] { device.bytSub, device.bytDev, false, false, device.strIP });
                 worker.ReportProgress((i + 1) * 100 / devices.Count, device);
             }
         }
@@ -253,6 +259,8 @@ namespace ZalteRo
         {
             isAutoReadHardware = false;
             tlbHint.Text = "";
+            if (e.Error != null)
+                MessageBox.Show(e.Error.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         #endregion
