@@ -84,7 +84,6 @@ namespace ZalteRo
             this.worker.WorkerReportsProgress = true;
             this.worker.DoWork += new DoWorkEventHandler(worker_DoWork);
             this.worker.ProgressChanged += new ProgressChangedEventHandler(worker_ProgressChanged);
-            this.worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(worker_RunWorkerCompleted);
             this.ClientSize = new Size(384, 70);
             this.Controls.Add(this.lbTip);
             this.Controls.Add(this.pbProcess);
@@ -105,16 +104,29 @@ namespace ZalteRo
 
         private void worker_DoWork(object sender, DoWorkEventArgs e)
         {
-            if (TaskEvent != null) TaskEvent();
-            else if (TaskEvent3 != null) TaskEvent3(MyObj);
-            else if (TaskEvent4 != null) TaskEvent4(bytParam1, bytParam2, bytParam3, intParam4);
-            else if (TaskEvent5 != null) TaskEvent5(bytParam1, bytParam2, myPanel);
-            else if (CsConst.MyUpload2Down == 0 || CsConst.MyUpload2Down == 1) RunUpload2DownLists();
-            else
+            try
             {
-                bool isKnown = false;
-                RunOtherMode(CsConst.MyUpload2Down, ref isKnown);
-                CsConst.MyUPload2DownLists.Clear();
+                if (TaskEvent != null) TaskEvent();
+                else if (TaskEvent3 != null) TaskEvent3(MyObj);
+                else if (TaskEvent4 != null) TaskEvent4(bytParam1, bytParam2, bytParam3, intParam4);
+                else if (TaskEvent5 != null) TaskEvent5(bytParam1, bytParam2, myPanel);
+                else if (CsConst.MyUpload2Down == 0 || CsConst.MyUpload2Down == 1) RunUpload2DownLists();
+                else
+                {
+                    bool isKnown = false;
+                    RunOtherMode(CsConst.MyUpload2Down, ref isKnown);
+                    CsConst.MyUPload2DownLists.Clear();
+                }
+            }
+            catch (Exception ex)
+            {
+                System.Diagnostics.Debug.WriteLine(ex.ToString());
+            }
+            finally
+            {
+                // 做完就回到窗体的线程关闭(不靠完成通知：它回到哪个线程要看当时的同步上下文)
+                if (CsConst.calculationWorker == worker) CsConst.calculationWorker = null;
+                BeginInvoke(new Action(Close));
             }
         }
 
@@ -199,14 +211,8 @@ namespace ZalteRo
 
         private void worker_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
+            if (InvokeRequired) { BeginInvoke(new Action(() => worker_ProgressChanged(sender, e))); return; }
             pbProcess.Value = Math.Max(pbProcess.Minimum, Math.Min(pbProcess.Maximum, e.ProgressPercentage));
-        }
-
-        private void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
-        {
-            if (CsConst.calculationWorker == worker) CsConst.calculationWorker = null;
-            if (e.Error != null) System.Diagnostics.Debug.WriteLine(e.Error.ToString());
-            this.Close();
         }
     }
 }

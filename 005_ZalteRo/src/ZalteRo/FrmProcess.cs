@@ -54,7 +54,6 @@ namespace ZalteRo
             this.worker.WorkerReportsProgress = true;
             this.worker.DoWork += new DoWorkEventHandler(worker_DoWork);
             this.worker.ProgressChanged += new ProgressChangedEventHandler(worker_ProgressChanged);
-            this.worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(worker_RunWorkerCompleted);
             this.ClientSize = new Size(384, 46);
             this.Controls.Add(this.pbProcess);
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
@@ -77,23 +76,31 @@ namespace ZalteRo
 
         private void worker_DoWork(object sender, DoWorkEventArgs e)
         {
-            for (int i = 0; i < SearchTimes; i++)
+            try
             {
-                HDLUDP.AddBufToSndList(null, 0x000E, 0xFF, 0xFF, false, strIP);
-                Thread.Sleep(SearchWaitMilliseconds);
-                worker.ReportProgress((i + 1) * 100 / SearchTimes);
+                for (int i = 0; i < SearchTimes; i++)
+                {
+                    HDLUDP.AddBufToSndList(null, 0x000E, 0xFF, 0xFF, false, strIP);
+                    Thread.Sleep(SearchWaitMilliseconds);
+                    worker.ReportProgress((i + 1) * 100 / SearchTimes);
+                }
+            }
+            catch (Exception ex)
+            {
+                System.Diagnostics.Debug.WriteLine(ex.ToString());
+            }
+            finally
+            {
+                // 搜完就回到窗体的线程关闭(不靠完成通知：它回到哪个线程要看当时的同步上下文)
+                UDPReceive.SearchQueue.QueueChanged -= SearchQueue_QueueChanged;
+                BeginInvoke(new Action(Close));
             }
         }
 
         private void worker_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
+            if (InvokeRequired) { BeginInvoke(new Action(() => worker_ProgressChanged(sender, e))); return; }
             pbProcess.Value = Math.Min(pbProcess.Maximum, e.ProgressPercentage);
-        }
-
-        private void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
-        {
-            UDPReceive.SearchQueue.QueueChanged -= SearchQueue_QueueChanged;
-            this.Close();
         }
 
         private void SearchQueue_QueueChanged(object sender, object T)
