@@ -69,5 +69,31 @@ namespace ZalteRo.Tests.DeviceCommon
             Assert.True(DeviceTypeList.GetDeviceIsSurpportUpgrade(613));
             Assert.Equal(0, DeviceTypeList.GetMaxValueFromPublicModeGroup(614));
         }
+        // The code reads rows of "select *" by position (CommonFunction.2/4/5), so each column
+        // must stand where those reads look for it.
+        [Theory]
+        [InlineData("projectTable", "OtherInfoJson", 23)]
+        [InlineData("projectTable", "GVPJson", 24)]
+        [InlineData("houseTable", "houseGuid", 1)]
+        [InlineData("houseTable", "OtherInfoJson", 15)]
+        [InlineData("houseTable", "userId", 20)]
+        [InlineData("deviceTable", "deviceJson", 3)]
+        [InlineData("targetTemplateTable", "targetTemplateJson", 3)]
+        public void SelectAllReturnsEachColumnWhereTheCodeReadsIt(string table, string column, int index)
+        {
+            UseNewDatabase();
+            SearchDataFunction(new LocalDataOperate
+            {
+                localDataOperateTypeTmp = LocalDataOperateType.Insert,
+                tableName = table,
+                operateName = new List<string> { column },
+                operateObjType = new List<operateObjType> { operateObjType.String },
+                operateObj = new List<object[]> { new object[] { "x" } }
+            });
+            var search = new LocalDataOperate { localDataOperateTypeTmp = LocalDataOperateType.SearchList, strCommand = "select * from " + table };
+            SearchDataFunction(search);
+
+            Assert.Equal("x", search.list[0][index]);
+        }
     }
 }
