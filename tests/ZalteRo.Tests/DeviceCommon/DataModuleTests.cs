@@ -69,6 +69,7 @@ namespace ZalteRo.Tests.DeviceCommon
             Assert.True(DeviceTypeList.GetDeviceIsSurpportUpgrade(613));
             Assert.Equal(0, DeviceTypeList.GetMaxValueFromPublicModeGroup(614));
         }
+
         // The code reads rows of "select *" by position (CommonFunction.2/4/5), so each column
         // must stand where those reads look for it.
         [Theory]
