@@ -1083,4 +1083,45 @@ namespace DeviceCommon
             return SceneString.ToString();
         }
     }
+
+    /// <summary>
+    /// A scene of the wall app: its room (BuildingGuid), name, picture and the bus targets it
+    /// runs. Editing the name, picture or targets reports a change.
+    /// </summary>
+    [Serializable]
+    public class RoomScene : INotifyPropertyChanged
+    {
+        private string _Name;
+        private int _SceneImageIndex;
+        private string _sBackgroupName;
+        public Guid BuildingGuid { get; set; }
+        public ObservableCollection<ControlTargets> myControlTargets = new ObservableCollection<ControlTargets>();
+
+        public RoomScene()
+        {
+            myControlTargets.CollectionChanged += (sender, e) => NotifyPropertyChanged("myControlTargets");
+        }
+        public string Name
+        {
+            get { return _Name; }
+            set { _Name = value; NotifyPropertyChanged("Name"); }
+        }
+        public int SceneImageIndex
+        {
+            get { return _SceneImageIndex; }
+            set { _SceneImageIndex = value; NotifyPropertyChanged("SceneImageIndex"); }
+        }
+        public string sBackgroupName
+        {
+            get { return _sBackgroupName; }
+            set { _sBackgroupName = value; NotifyPropertyChanged("sBackgroupName"); }
+        }
+
+        [field: NonSerialized]
+        public event PropertyChangedEventHandler PropertyChanged;
+        protected virtual void NotifyPropertyChanged(string propertyName)
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+        }
+    }
 }
