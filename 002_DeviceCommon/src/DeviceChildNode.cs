@@ -80,4 +80,11 @@ namespace DeviceCommon
             }
         }
     }
+
+    /// <summary>One device catalogue shown under a node; isSelected marks the chosen one.</summary>
+    [Serializable]
+    public class DeviceCatalog
+    {
+        public bool isSelected { get; set; }
+    }
 }
