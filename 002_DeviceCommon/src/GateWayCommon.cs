@@ -90,6 +90,16 @@ namespace DeviceCommon
         public HomekitDriver myHomekitDriver = new HomekitDriver();
 
         public GroupControlStruct myGroupControl = new GroupControlStruct();
+        /// <summary>Driver whose native topic (nativeDriverDownTopic) is being talked to.</summary>
+        public static string strCurrentCommunicationDriverName = "";
+        /// <summary>Set when the gateway confirms a change of its IP settings.</summary>
+        public static bool isModifyGatewayIPInfoSucceed = false;
+        /// <summary>Code of the last refused gateway reply.</summary>
+        [JsonIgnore()]
+        public string strHintCode = "";
+        /// <summary>Replies of the driver exchanges (CommunicationWithDriver) that carried a status.</summary>
+        [JsonIgnore()]
+        public List<CommonicationWithDriver> CommonicationWithDriverResponseList = new List<CommonicationWithDriver>();
         #endregion Variable--(new GroupControlStruct();)
         #region text为JSON所用到的属性或数据暂存
         public long homeIdTmp { get; set; }
