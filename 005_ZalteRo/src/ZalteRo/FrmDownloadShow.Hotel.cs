@@ -1,0 +1,42 @@
+namespace ZalteRo
+{
+    /// <summary>
+    /// 酒店设备的读写：用设备类自己的下载/上传函数(新总线 RCU、门卡取电接口、第二代 RCU、混合 RCU)
+    /// </summary>
+    public partial class FrmDownloadShow
+    {
+        partial void DownloadOrUploadHotelDevice(DeviceJob job, ref bool isKnown, ref bool isDone)
+        {
+            if (job.Device is NewBusRCU)
+            {
+                isKnown = true;
+                NewBusRCU oRCU = (NewBusRCU)job.Device;
+                if (job.isDownload)
+                    oRCU.DownloadMHRCUInforsFrmDevice(job.DevName, job.DeviceType, job.ActivePage, job.num1, job.num2);
+                else
+                    oRCU.UploadPanelInfosToDevice(job.DevName, job.DeviceType, job.ActivePage, job.num1, job.num2);
+                isDone = true;
+            }
+            else if (job.Device is Vingcard)
+            {
+                isKnown = true;
+                Vingcard oVingcard = (Vingcard)job.Device;
+                if (job.isDownload)
+                    isDone = oVingcard.DownloadInfosToDevice(job.DevName, job.DeviceType, job.ActivePage);
+                else
+                    isDone = oVingcard.UploadInfosToDevice(job.DevName, job.DeviceType, job.ActivePage);
+            }
+            else if (job.Device is HotelModule2nd && !job.isDownload)
+            {
+                isKnown = true;
+                isDone = ((HotelModule2nd)job.Device).UploadRCUInfosToDevice(job.DevName, job.DeviceType, job.ActivePage, job.num1, job.num2);
+            }
+            else if (job.Device is MHRCU && !job.isDownload)
+            {
+                isKnown = true;
+                ((MHRCU)job.Device).UploadPanelInfosToDevice(job.DevName, job.DeviceType, job.ActivePage, job.num1, job.num2);
+                isDone = true;
+            }
+        }
+    }
+}
