@@ -66,6 +66,10 @@ namespace CommonUserControl
         public static List<LocalDataOperate> LocalDataOperateList = new List<LocalDataOperate>();
 
         private static readonly object dbLock = new object();
+        /// <summary>
+        /// 本次运行中已建过表的数据库文件
+        /// </summary>
+        private static readonly HashSet<string> createdFiles = new HashSet<string>();
 
         /// <summary>
         /// 程序用到的表，数据库首次打开时建立
@@ -95,7 +99,7 @@ namespace CommonUserControl
         };
 
         /// <summary>
-        /// 打开数据库；旧的 .mdb 路径换成同名的 .db，文件不存在时建立并建表
+        /// 打开数据库；IR 库的路径换成 strIRDataBasePath，文件不存在时建立，每个文件首次打开时建表
         /// </summary>
         private static SqliteConnection OpenConnection(string strPath)
         {
@@ -110,12 +114,18 @@ namespace CommonUserControl
                 Directory.CreateDirectory(strDir);
             SqliteConnection conn = new SqliteConnection("Data Source=" + strFile + ";Version=3;");
             conn.Open();
-            using (SqliteCommand cmd = conn.CreateCommand())
+            lock (createdFiles)
             {
-                foreach (string strCreate in isIR ? CreateIRTables : CreateTables)
+                if (createdFiles.Add(strFile))
                 {
-                    cmd.CommandText = strCreate;
-                    cmd.ExecuteNonQuery();
+                    using (SqliteCommand cmd = conn.CreateCommand())
+                    {
+                        foreach (string strCreate in isIR ? CreateIRTables : CreateTables)
+                        {
+                            cmd.CommandText = strCreate;
+                            cmd.ExecuteNonQuery();
+                        }
+                    }
                 }
             }
             return conn;
