@@ -446,6 +446,16 @@ namespace DeviceCommon
         [Serializable]
         public partial class PageInfo : INotifyPropertyChanged
         {
+            public event PropertyChangedEventHandler PropertyChanged;
+
+            protected virtual void NotifyPropertyChanged(string propertyName)
+            {
+                if (PropertyChanged != null)
+                {
+                    PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+                }
+            }
+
             /// <summary>
             /// 图标列表
             /// </summary>
