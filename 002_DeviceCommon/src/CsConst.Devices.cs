@@ -8,14 +8,6 @@ namespace DeviceCommon
     public static partial class CsConst
     {
         /// <summary>
-        /// 正在诊断的设备
-        /// </summary>
-        public static List<DeviceBasic> DiagnosisDeviceBasicList = new List<DeviceBasic>();
-        /// <summary>
-        /// 正在升级的设备
-        /// </summary>
-        public static List<DeviceBasic> UpgradingDeviceList = new List<DeviceBasic>();
-        /// <summary>
         /// 等待刷新 DALI 信息的调光器
         /// </summary>
         public static List<Dimmer> UpdateDALIList = new List<Dimmer>();

@@ -24,10 +24,6 @@ namespace DeviceCommon
         /// </summary>
         public static BuriedPointStruct BuriedPointStructTmp = new BuriedPointStruct();
         /// <summary>
-        /// 帮助中心视频列表
-        /// </summary>
-        public static List<HelperCreatVideo> HelperCreatVideoList = new List<HelperCreatVideo>();
-        /// <summary>
         /// 需要校验MAC的第三方设备
         /// </summary>
         public static List<UploadProjectInfoToClound.CheckThirdPartSupplierAndDeviceType> ThirdPartDeviceNeedCheckMAC = new List<UploadProjectInfoToClound.CheckThirdPartSupplierAndDeviceType>();

@@ -157,6 +157,14 @@ namespace DeviceCommon
         #endregion
 
         #region 搜索与升级状态
+        /// <summary>
+        /// 正在诊断的设备
+        /// </summary>
+        public static List<DeviceBasic> DiagnosisDeviceBasicList = new List<DeviceBasic>();
+        /// <summary>
+        /// 正在升级的设备
+        /// </summary>
+        public static List<DeviceBasic> UpgradingDeviceList = new List<DeviceBasic>();
         public static bool isSearchingDevice = false;
         public static bool isSearchNetWorkDevice = false;
         public static bool isModifyDeviceAddressByPressButton = false;
@@ -184,6 +192,10 @@ namespace DeviceCommon
         /// 云端错误码定义(本地数据库 CloundErrorCodeDefine 表)
         /// </summary>
         public static List<CloundErrorCodeDefine> myCloundErrorCodeDefine = new List<CloundErrorCodeDefine>();
+        /// <summary>
+        /// 帮助中心视频列表
+        /// </summary>
+        public static List<UploadProjectInfoToClound.HelperCreatVideo> HelperCreatVideoList = new List<UploadProjectInfoToClound.HelperCreatVideo>();
         #endregion
 
         #region 设备类型表
