@@ -59,31 +59,5 @@ namespace DeviceCommon
         /// 程序的发送对象(实例方式的 AddBufToSndList / SendBufToRemote)
         /// </summary>
         public static HDLUDP mySends = new HDLUDP();
-
-        /// <summary>
-        /// 最近一次等到的回复
-        /// </summary>
-        public class ReceiveBuffer
-        {
-            /// <summary>
-            /// 回复整包(含16字节包头，数据从第25字节起)
-            /// </summary>
-            public byte[] myRevBuf = new byte[0];
-        }
-        public static ReceiveBuffer myReceiveTmp = new ReceiveBuffer();
-
-        /// <summary>
-        /// 等待回复时要匹配的参数(由发送前设置)
-        /// </summary>
-        public static bool isCheckF5orF8 = false;
-        public static bool IsCheckParam1 = false;
-        public static bool IsCheckParam2 = false;
-        public static bool IsCheckParam3 = false;
-        public static bool IsCheckParam4 = false;
-        public static bool IsCheckParam1andParam3 = false;
-        public static byte bytParam1 = 0;
-        public static byte bytParam2 = 0;
-        public static byte bytParam3 = 0;
-        public static byte bytParam4 = 0;
     }
 }
