@@ -341,14 +341,14 @@ namespace DeviceCommon
         }
 
         /// <summary>
-        /// 两帧之间的等待(毫秒)；设备读默认配置或离线添加时不走总线(见 HDLUDP.AddBufToSndList)，不等待
+        /// 两帧之间的等待(毫秒，调用处也有传 50f 的)；设备读默认配置或离线添加时不走总线(见 HDLUDP.AddBufToSndList)，不等待
         /// </summary>
-        public static void TimeBetwnNext(int intTime, DeviceBasic device = null)
+        public static void TimeBetwnNext(double intTime, DeviceBasic device = null)
         {
             if (device != null && (device.isReadDefaultConfig || device.DeviceAddType == CommonEnum.DeviceAddType.OffLineAdd))
                 return;
             if (intTime > 0)
-                System.Threading.Thread.Sleep(intTime);
+                System.Threading.Thread.Sleep((int)intTime);
         }
     }
     /// <summary>
