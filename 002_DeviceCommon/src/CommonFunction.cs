@@ -478,6 +478,71 @@ namespace DeviceCommon
             return result;
         }
 
+        /// <summary>
+        /// 当前时间戳(1970-01-01 UTC 起的秒数)
+        /// </summary>
+        public static long ConvertDateTimeLong()
+        {
+            return (DateTime.Now.ToUniversalTime().Ticks - 621355968000000000) / 10000000;
+        }
+
+        /// <summary>
+        /// 整数转换为十六进制：低4字节，低字节在前，如 0x12345678 得 "78563412"
+        /// </summary>
+        public static bool ConvertIntToByteArray(long m, ref string strTmp)
+        {
+            try
+            {
+                strTmp = "00000000";
+                Byte[] inum = new byte[4];
+                inum[0] = (byte)(m & 0xFF);
+                inum[1] = (byte)((m >> 8) & 0xFF);
+                inum[2] = (byte)((m >> 16) & 0xFF);
+                inum[3] = (byte)((m >> 24) & 0xFF);
+                strTmp = inum[0].ToString("X2") + inum[1].ToString("X2") + inum[2].ToString("X2") + inum[3].ToString("X2");
+                return true;
+            }
+            catch
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// 十六进制字符串(如红外码 "AA BB CC ")转换为字节数组，空白不计
+        /// </summary>
+        public static byte[] HexToByte(string hexString)
+        {
+            hexString = Regex.Replace(hexString ?? "", @"\s", "");
+            byte[] result = new byte[hexString.Length / 2];
+            for (int i = 0; i < result.Length; i++)
+                result[i] = Convert.ToByte(hexString.Substring(i * 2, 2), 16);
+            return result;
+        }
+
+        /// <summary>
+        /// 秒数显示为 分{分隔符}秒，如 75 秒、'.' 得 "01.15"(GetTimeFromString 的反过程)
+        /// </summary>
+        public static string GetStringFromTime(int intTime, char chSeparator)
+        {
+            return (intTime / 60).ToString("D2") + chSeparator + (intTime % 60).ToString("D2");
+        }
+
+        /// <summary>
+        /// 文件的 MD5(32位十六进制)
+        /// </summary>
+        public static string GetMD5HashFromFile(string strPath)
+        {
+            using (FileStream file = new FileStream(strPath, FileMode.Open, FileAccess.Read))
+            {
+                byte[] data = MD5.Create().ComputeHash(file);
+                StringBuilder result = new StringBuilder();
+                foreach (byte item in data)
+                    result.Append(item.ToString("X2"));
+                return result.ToString();
+            }
+        }
+
         public static void ShowMainControProjectUpgrade(Form form)
         {
             try
