@@ -205,11 +205,17 @@ namespace DeviceCommon
         /// <returns></returns>
         public static byte GetDayofMonth(byte Month, byte DayWeek, byte Week)
         {
+            return GetData(DateTime.Now.Year, Month, DayWeek, Week);
+        }
+
+        /// <summary>
+        /// intYear 年 Month 月第 Week 个星期 DayWeek 是几号(Week 不在 1..4 时取最后一个)
+        /// </summary>
+        public static byte GetData(int intYear, byte Month, byte DayWeek, byte Week)
+        {
             byte Day = 1;
             try
             {
-                var nowdt = DateTime.Now;
-                var intYear = nowdt.Year;
                 var dt = new DateTime(intYear, Month, 1);
                 dt = dt.AddMonths(1);
                 dt = dt.AddDays(-1);
