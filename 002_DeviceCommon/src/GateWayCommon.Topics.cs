@@ -53,6 +53,13 @@ namespace DeviceCommon
         public static string editSecurityTopic = "/user/gw_id/custom/security/edit";
         // "driver_name" is replaced with the communication driver's name.
         public static string nativeDriverDownTopic = "/user/gw_id/custom/native/driver_name/down";
+        public static string searchGatewayTopic = "/user/all/custom/gateway/search";
+        public static string searchGatewayResponseTopic = "/user/all/custom/gateway/search_reply";
+        // Pass-through topics of the KNX and Zigbee drivers, as the remote connection builds them
+        // (HDLUDP: /user/{id}/custom/native/<driver>/down, slaves: .../down/slaveoid/<oid>).
+        public static string knxDriverDown = "/user/gw_id/custom/native/knx/down";
+        public static string zigbeeMasterDown = "/user/gw_id/custom/native/zigbee/down";
+        public static string zigbeeSlaveDown = "/user/gw_id/custom/native/zigbee/down/slaveoid/";
         #endregion
     }
 }
