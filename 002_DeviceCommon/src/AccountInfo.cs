@@ -8,7 +8,7 @@ namespace DeviceCommon
     /// isSignIned set is the signed-in account whose Token goes with every cloud request.
     /// </summary>
     [Serializable]
-    public class AccountInfo
+    public partial class AccountInfo
     {
         public string Account { get; set; }
         public string Password { get; set; }
@@ -19,5 +19,7 @@ namespace DeviceCommon
         public string altevo_token { get; set; }
         public string refresh_token { get; set; }
         public long expires_in { get; set; }
+        /// <summary>The account's homes (cloud projects) as last downloaded.</summary>
+        public List<UploadProjectInfoToClound.AddProjectRespone> MyCloundProjectList { get; set; } = new List<UploadProjectInfoToClound.AddProjectRespone>();
     }
 }

@@ -3,8 +3,8 @@ using Newtonsoft.Json.Serialization;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using UDPReceive;
-using DeviceCommon.CloundStruct;
+using static DeviceCommon.UDPReceive;
+using static DeviceCommon.CloundStruct;
 using System.Diagnostics;
 using Newtonsoft.Json;
 using System.Windows.Forms;
@@ -126,9 +126,9 @@ namespace DeviceCommon
             valuePair.Add("client_id", "YOUR_CLIENT_ID");
             valuePair.Add("client_secret", "YOUR_CLIENT_SECRET");
             valuePair.Add("auth_type", auth_type.ToString());
-            // The grant type follows auth_type. Both common and sms use the password grant, and
+            // The grant type follows auth_type. Both pwd and sms use the password grant, and
             // uuid renews with the stored refresh token. Any other value sends no grant_type.
-            if (auth_type == AlteVoLogicauth_type.common || auth_type == AlteVoLogicauth_type.sms)
+            if (auth_type == AlteVoLogicauth_type.pwd || auth_type == AlteVoLogicauth_type.sms)
             {
                 valuePair.Add("grant_type", "password");
                 valuePair.Add("password", "YOUR_PASSWORD");
@@ -637,6 +637,19 @@ namespace DeviceCommon
             return repobj;
         }
         #endregion 云服务授权请求
-        
-    }
+        [Serializable]
+        public class SaveBuriedPointStruct : SignAutograph
+        {
+            public long loginTime { get; set; }
+            public long softwareCloseTime { get; set; }
+            public long softwareOpenTime { get; set; }
+            public List<BuriedPointUserInfo> userOperation { get; set; } = new List<BuriedPointUserInfo>();
+        }
+        [Serializable]
+        public class GetBuriedPointListResponeStruct
+        {
+            public List<SaveBuriedPointStruct> list { get; set; } = new List<SaveBuriedPointStruct>();
+            public int totalPage { get; set; }
+        }
+}
 }
