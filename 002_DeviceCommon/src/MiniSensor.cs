@@ -1,6 +1,6 @@
 using RENVETO_Buffer_Except.LogFile;
 using Newtonsoft.Json;
-using PanelAC;
+using static DeviceCommon.PanelAC;
 using System;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;

@@ -1,7 +1,7 @@
 using System;
 using System.Net.Mail;
 using Newtonsoft.Json;
-using PanelAC;
+using static DeviceCommon.PanelAC;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Collections.ObjectModel;

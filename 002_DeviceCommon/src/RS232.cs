@@ -6,7 +6,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Collections.Specialized;
 using System.ComponentModel;
-using PanelAC;
+using static DeviceCommon.PanelAC;
 
 
 namespace DeviceCommon
