@@ -213,6 +213,15 @@ namespace DeviceCommon
             set { _Remark = value; NotifyPropertyChanged(_Remark, "Remark"); }
         }
         public bool isSaveRemark { get; set; }
+        /// <summary>
+        /// 型号、类别、最大回路数取自设备类型目录(defDeviceType)
+        /// </summary>
+        [JsonIgnore]
+        public string strModel { get { return DeviceTypeList.GetDeviceModel(DeviceType); } }
+        [JsonIgnore]
+        public string DeviceCategory { get { return DeviceTypeList.GetDeviceCatalogType(DeviceType); } }
+        [JsonIgnore]
+        public int intMaxValue { get { return DeviceTypeList.GetMaxValueFromPublicModeGroup(DeviceType); } }
         public string FirmwareVersion { get; set; } = "";
         public CommonEnum.DeviceAddType DeviceAddType { get; set; } = CommonEnum.DeviceAddType.OnlineSearch;
         #endregion
