@@ -70,6 +70,7 @@ namespace ZalteRo
 
             // 总线数据发往的地址，默认为广播地址
             CsConst.myDestIP = iniFile.IniReadValue("ProgramMode", "DestIP", CsConst.myDestIP);
+            CsConst.myDesPort = Convert.ToInt32(iniFile.IniReadValue("ProgramMode", "DestPort", CsConst.myDesPort.ToString()));
 
             System.Reflection.AssemblyName assemblyName = typeof(Program).Assembly.GetName();
             CsConst.softwareverson = assemblyName.Name + " " + assemblyName.Version;
