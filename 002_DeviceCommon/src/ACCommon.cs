@@ -1,6 +1,5 @@
 #region using
 using System;
-using RenvetoCT001Server;
 using Newtonsoft.Json;
 using System.Linq;
 using System.Windows.Forms;

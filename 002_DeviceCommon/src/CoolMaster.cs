@@ -6,7 +6,6 @@ using Newtonsoft.Json;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using CommonUserControl;
-using SDK;
 
 namespace DeviceCommon
 {

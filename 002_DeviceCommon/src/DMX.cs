@@ -7,7 +7,6 @@ using System.Collections.Specialized;
 using System.Windows.Forms;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
-using FunctionBasic;
 using myCustonForm;
 
 namespace DeviceCommon

@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using myCustonForm;
-using Shared.SubnetAndDeviceIDAdjustExchange;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

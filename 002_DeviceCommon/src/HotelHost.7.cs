@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
-using static DeviceCommon.Device.CommonFunction;
 
 namespace DeviceCommon
 {

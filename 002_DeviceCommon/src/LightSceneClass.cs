@@ -3,7 +3,7 @@ using DeviceCommon.Properties;
 using Newtonsoft.Json;
 using System;
 using System.Collections.ObjectModel;
-using System.Specialized;
+using System.Collections.Specialized;
 using System.Windows.Forms;
 
 namespace DeviceCommon

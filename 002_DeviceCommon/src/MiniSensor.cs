@@ -1,4 +1,3 @@
-using RENVETO_Buffer_Except.LogFile;
 using Newtonsoft.Json;
 using static DeviceCommon.PanelAC;
 using System;

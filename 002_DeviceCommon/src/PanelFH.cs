@@ -9,7 +9,6 @@ using System.Collections.Specialized;
 using System.Linq;
 using System.Collections.Concurrent;
 using DeviceCommon.Properties;
-using Shared.Common;
 
 namespace DeviceCommon
 {

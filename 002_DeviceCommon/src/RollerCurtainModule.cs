@@ -3,7 +3,6 @@ using System.Linq;
 using System.Collections.ObjectModel;
 using Newtonsoft.Json;
 using CommonUserControl;
-using CustomForm;
 using Newtonsoft.Json.Linq;
 using System.Security.Cryptography;
 namespace DeviceCommon

@@ -1,5 +1,3 @@
-using Global.Altano.Class.Drawing;
-using RENVETO_Buspro_Setup.Tools;
 using System;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
@@ -7,7 +5,6 @@ using System.ComponentModel;
 using System.Linq;
 
 
-using IntegratedLuxSensor;
 namespace DeviceCommon
 {
     /// <summary>

@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using Shared.Class;
 using System;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;

@@ -1,4 +1,3 @@
-using ZalteRo.BLL;
 using Newtonsoft.Json;
 using System;
 using System.Linq;
