@@ -51,6 +51,32 @@ namespace DeviceCommon
         public static bool isAllowWriteDataInFile = false;
 
         /// <summary>
+        /// 最近一次等到的回复
+        /// </summary>
+        public class ReceiveBuffer
+        {
+            /// <summary>
+            /// 回复整包(含16字节包头，数据从第25字节起)
+            /// </summary>
+            public byte[] myRevBuf = new byte[0];
+        }
+        public static ReceiveBuffer myReceiveTmp = new ReceiveBuffer();
+
+        /// <summary>
+        /// 等待回复时要匹配的参数(由发送前设置)
+        /// </summary>
+        public static bool isCheckF5orF8 = false;
+        public static bool IsCheckParam1 = false;
+        public static bool IsCheckParam2 = false;
+        public static bool IsCheckParam3 = false;
+        public static bool IsCheckParam4 = false;
+        public static bool IsCheckParam1andParam3 = false;
+        public static byte bytParam1 = 0;
+        public static byte bytParam2 = 0;
+        public static byte bytParam3 = 0;
+        public static byte bytParam4 = 0;
+
+        /// <summary>
         /// 远程连接方式
         /// </summary>
         public enum RemoteConnecType
@@ -157,6 +183,14 @@ namespace DeviceCommon
         #endregion
 
         #region 搜索与升级状态
+        /// <summary>
+        /// 正在诊断的设备
+        /// </summary>
+        public static List<DeviceBasic> DiagnosisDeviceBasicList = new List<DeviceBasic>();
+        /// <summary>
+        /// 正在升级的设备
+        /// </summary>
+        public static List<DeviceBasic> UpgradingDeviceList = new List<DeviceBasic>();
         public static bool isSearchingDevice = false;
         public static bool isSearchNetWorkDevice = false;
         public static bool isModifyDeviceAddressByPressButton = false;
@@ -184,6 +218,10 @@ namespace DeviceCommon
         /// 云端错误码定义(本地数据库 CloundErrorCodeDefine 表)
         /// </summary>
         public static List<CloundErrorCodeDefine> myCloundErrorCodeDefine = new List<CloundErrorCodeDefine>();
+        /// <summary>
+        /// 帮助中心视频列表
+        /// </summary>
+        public static List<UploadProjectInfoToClound.HelperCreatVideo> HelperCreatVideoList = new List<UploadProjectInfoToClound.HelperCreatVideo>();
         #endregion
 
         #region 设备类型表
