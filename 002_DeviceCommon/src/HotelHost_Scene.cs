@@ -55,7 +55,7 @@ namespace DeviceCommon
                             isSaveSceneFunctionEnable = false;
                             // Pause after each exchange so the host is not sent the next request
                             // straight away.
-                            Device.CommonFunction.TimeBetwnNext(10, device);
+                            CommonFunction.TimeBetwnNext(10, device);
                         }
                         else
                             return false;
@@ -94,7 +94,7 @@ namespace DeviceCommon
                                     AcTemp.isSaveACStatus = false;
                                     SceneACConfig.Add(AcTemp);
 
-                                    Device.CommonFunction.TimeBetwnNext(10, device);
+                                    CommonFunction.TimeBetwnNext(10, device);
                                 }
                                 else
                                     return false;
@@ -135,7 +135,7 @@ namespace DeviceCommon
                                     FHModuke.isSaveChannelPropertie = false;
                                     SceneFHConfig.Add(FHModuke);
 
-                                    Device.CommonFunction.TimeBetwnNext(10, device);
+                                    CommonFunction.TimeBetwnNext(10, device);
                                 }
                                 else
                                     return false;
@@ -256,7 +256,7 @@ namespace DeviceCommon
                                     isSaveGenerationTwoDryContact = false;
                                 }
                                 // This single pause covers every section handled in this branch.
-                                Device.CommonFunction.TimeBetwnNext(10, device);
+                                CommonFunction.TimeBetwnNext(10, device);
                             }
                             else
                                 return false;
@@ -369,7 +369,7 @@ namespace DeviceCommon
                             else
                                 isSaveSceneFan = false;
                         }
-                        Device.CommonFunction.TimeBetwnNext(10, device);
+                        CommonFunction.TimeBetwnNext(10, device);
                     }
                     else
                         return false;
@@ -404,7 +404,7 @@ namespace DeviceCommon
                         device.DeviceIP, device, true, sendBuf[0]))
                         {
                             isSaveSceneFunctionEnable = false;
-                            Device.CommonFunction.TimeBetwnNext(50, device);
+                            CommonFunction.TimeBetwnNext(50, device);
                         }
                         else
                             return false;
@@ -444,7 +444,7 @@ namespace DeviceCommon
                                     false, device.DeviceIP, device, true, sendBuf[0]))
                                     {
                                         AcTemp.isSaveACStatus = false;
-                                        Device.CommonFunction.TimeBetwnNext(50, device);
+                                        CommonFunction.TimeBetwnNext(50, device);
                                     }
                                     else
                                         return false;
@@ -479,7 +479,7 @@ namespace DeviceCommon
                                     false, device.DeviceIP, device, true, sendBuf[0]))
                                     {
                                         FHTemp.isSaveChannelPropertie = false;
-                                        Device.CommonFunction.TimeBetwnNext(50, device);
+                                        CommonFunction.TimeBetwnNext(50, device);
                                     }
                                     else
                                         return false;
@@ -571,7 +571,7 @@ namespace DeviceCommon
                                     isSaveGenerationTwoDryContact = false;
                                 }
 
-                                Device.CommonFunction.TimeBetwnNext(50, device);
+                                CommonFunction.TimeBetwnNext(50, device);
                             }
                             else
                                 return false;
@@ -655,7 +655,7 @@ namespace DeviceCommon
                             isSaveSceneFan = false;
                         }
 
-                        Device.CommonFunction.TimeBetwnNext(50, device);
+                        CommonFunction.TimeBetwnNext(50, device);
                     }
                     else
                         return false;
@@ -678,7 +678,7 @@ namespace DeviceCommon
                 if (HDLUDP.AddBufToSndList(ref sendBuf, 28786 + 26, device.SubnetID, device.DeviceID, false, true,
                    CsConst.minAllWirelessDeviceType.Contains(device.DeviceType), device.DeviceIP, device, true, sendBuf[0], sendBuf[1]))
                 {
-                    Device.CommonFunction.TimeBetwnNext(50, device);
+                    CommonFunction.TimeBetwnNext(50, device);
                 }
                 else
                     return false;
