@@ -51,7 +51,7 @@ namespace DeviceCommon
                 {
                     if (item != null && item is LogicLight)
                     {
-                        (item as LogicLight).PropertyChanged += new PropertyChangeDelegate(myLogicLight_PropertyChanged);
+                        (item as LogicLight).PropertyChanged += new FunctionBasic.PropertyChangeDelegate(myLogicLight_PropertyChanged);
                     }
                 }
                 this.NotifyPropertyChanged(this, "");
@@ -115,7 +115,7 @@ namespace DeviceCommon
                 {
                     if (item is LightDimmer)
                     {
-                        (item as LightDimmer).PropertyChanged += new PropertyChangeDelegate(myLightDimmerList_PropertyChanged);
+                        (item as LightDimmer).PropertyChanged += new FunctionBasic.PropertyChangeDelegate(myLightDimmerList_PropertyChanged);
                     }
                 }
             }

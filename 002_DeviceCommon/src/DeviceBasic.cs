@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Runtime.CompilerServices;
 using Newtonsoft.Json;
 
 namespace DeviceCommon
@@ -340,9 +341,20 @@ namespace DeviceCommon
         /// <summary>
         /// 设备本身的属性改变：值放在功能位置，属性值为空
         /// </summary>
-        protected virtual void NotifyPropertyChanged(object property, string propertyName)
+        protected virtual void NotifyPropertyChanged(object property, [CallerMemberName] string propertyName = "")
         {
             NotifyPropertyChanged(property, null, propertyName);
+        }
+
+        /// <summary>
+        /// 转发下级设备(如RCU内的串口、逻辑、空调模块)的属性改变，发送者为下级设备
+        /// </summary>
+        protected virtual void NotifyPropertyChanged(DeviceBasic sender, object function, object propervalue, string propertyName)
+        {
+            if (PropertyChanged != null)
+            {
+                PropertyChanged(sender, function, propervalue, propertyName);
+            }
         }
 
         /// <summary>

@@ -908,7 +908,7 @@ namespace DeviceCommon
         /// The payload argument differs from setter to setter: sometimes the new value, sometimes
         /// this, sometimes null. The sender passed to listeners is always this.
         /// </summary>
-        protected virtual void NotifyPropertyChanged(object property, string propertyName)
+        protected virtual void NotifyPropertyChanged(object property, [CallerMemberName] string propertyName = "")
         {
             if (PropertyChanged != null)
             {

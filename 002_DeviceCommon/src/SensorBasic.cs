@@ -189,8 +189,8 @@ namespace DeviceCommon
             get { return _HumiditySimulateEnable; }
             set { _HumiditySimulateEnable = value; NotifyPropertyChanged(_HumiditySimulateEnable, "HumiditySimulateEnable"); }
         }
-        private int _HumiditySimulateValue;
-        public int HumiditySimulateValue
+        private byte _HumiditySimulateValue;
+        public byte HumiditySimulateValue
         {
             get { return _HumiditySimulateValue; }
             set { _HumiditySimulateValue = value; NotifyPropertyChanged(_HumiditySimulateValue, "HumiditySimulateValue"); }
@@ -201,8 +201,8 @@ namespace DeviceCommon
             get { return _WaveSimulateEnable; }
             set { _WaveSimulateEnable = value; NotifyPropertyChanged(_WaveSimulateEnable, "WaveSimulateEnable"); }
         }
-        private int _WaveSimulateValue;
-        public int WaveSimulateValue
+        private byte _WaveSimulateValue;
+        public byte WaveSimulateValue
         {
             get { return _WaveSimulateValue; }
             set { _WaveSimulateValue = value; NotifyPropertyChanged(_WaveSimulateValue, "WaveSimulateValue"); }
@@ -213,8 +213,8 @@ namespace DeviceCommon
             get { return _AirQualitySimulateEnable; }
             set { _AirQualitySimulateEnable = value; NotifyPropertyChanged(_AirQualitySimulateEnable, "AirQualitySimulateEnable"); }
         }
-        private int _AirQualitySimulateValue;
-        public int AirQualitySimulateValue
+        private byte _AirQualitySimulateValue;
+        public byte AirQualitySimulateValue
         {
             get { return _AirQualitySimulateValue; }
             set { _AirQualitySimulateValue = value; NotifyPropertyChanged(_AirQualitySimulateValue, "AirQualitySimulateValue"); }
@@ -225,8 +225,8 @@ namespace DeviceCommon
             get { return _IRSimulateEnable; }
             set { _IRSimulateEnable = value; NotifyPropertyChanged(_IRSimulateEnable, "IRSimulateEnable"); }
         }
-        private int _IRSimulateValue;
-        public int IRSimulateValue
+        private byte _IRSimulateValue;
+        public byte IRSimulateValue
         {
             get { return _IRSimulateValue; }
             set { _IRSimulateValue = value; NotifyPropertyChanged(_IRSimulateValue, "IRSimulateValue"); }
@@ -237,8 +237,8 @@ namespace DeviceCommon
             get { return _ULSimulateEnable; }
             set { _ULSimulateEnable = value; NotifyPropertyChanged(_ULSimulateEnable, "ULSimulateEnable"); }
         }
-        private int _ULSimulateValue;
-        public int ULSimulateValue
+        private byte _ULSimulateValue;
+        public byte ULSimulateValue
         {
             get { return _ULSimulateValue; }
             set { _ULSimulateValue = value; NotifyPropertyChanged(_ULSimulateValue, "ULSimulateValue"); }
