@@ -2220,7 +2220,7 @@ namespace DeviceCommon
                 {
                     foreach (HVACFunction itemArry in myHVACFunction)
                     {
-                        if (!itemArry.ReadInfrared(this)) return false;
+                        if (!itemArry.ReadInfrared(this, itemArry.TemperatureType)) return false;
                         OnProcess(Convert.ToByte(70 + itemArry.LoopID));
                     }
                 }

@@ -236,7 +236,7 @@ namespace DeviceCommon
                 {
                     //should read enable status first
                     if ((temp as PanelAC).Enable == 1)
-                        (temp as PanelAC).ReadInfrared(this);
+                        (temp as PanelAC).ReadInfrared(this, TemperatureUnit);
                 }
 
                
