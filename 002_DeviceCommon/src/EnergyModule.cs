@@ -184,7 +184,7 @@ namespace DeviceCommon
 
                 OnProcess(2);
                 buf = new byte[] { 0x01 };
-                if (HDLUDP.AddBufToSndList(ref buf, (DeviceOperationType)58396, SubnetID, DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(this.DeviceType), DeviceIP, this))
+                if (HDLUDP.AddBufToSndList(ref buf, 58396, SubnetID, DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(this.DeviceType), DeviceIP, this))
                 {
                     ModbusRS232PortSetting.Param1 = buf[25];
                     ModbusRS232PortSetting.Param2 = buf[26];       //启用
@@ -208,7 +208,7 @@ namespace DeviceCommon
                 PageIndex == DeviceReadPageDefine.FourChannelEnergyModuleModbusChannel ||
                 PageIndex == DeviceReadPageDefine.FourChannelEnergyModulePulseChannel)
             {
-                if (HDLUDP.AddBufToSndList(ref buf, (DeviceOperationType)13715, SubnetID, DeviceID, false, true, false, DeviceIP, this))
+                if (HDLUDP.AddBufToSndList(ref buf, 13715, SubnetID, DeviceID, false, true, false, DeviceIP, this))
                 {
 
                     foreach (var temp in this.myEnergyMeterList)
@@ -370,7 +370,7 @@ namespace DeviceCommon
                 }
 
 
-                if (HDLUDP.AddBufToSndList(ref buf, (DeviceOperationType)13735, SubnetID, DeviceID, false, true, false, DeviceIP, this))
+                if (HDLUDP.AddBufToSndList(ref buf, 13735, SubnetID, DeviceID, false, true, false, DeviceIP, this))
                 {
                     isSaveChannelEnable = false;
                     CommonFunction.TimeBetwnNext(20, this);
@@ -388,7 +388,7 @@ namespace DeviceCommon
             {
                 // The trailing 1 is sent with every port write.
                 buf = new byte[] { ModbusRS232PortSetting.Param1, ModbusRS232PortSetting.Param2, 1 };
-                if (HDLUDP.AddBufToSndList(ref buf, (DeviceOperationType)58398, SubnetID, DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(this.DeviceType), DeviceIP, this))
+                if (HDLUDP.AddBufToSndList(ref buf, 58398, SubnetID, DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(this.DeviceType), DeviceIP, this))
                 {
                     ModbusRS232PortSetting.isSavePortInfo = false;
                     CommonFunction.TimeBetwnNext(20, this);
@@ -534,7 +534,7 @@ namespace DeviceCommon
             // number. The same two bytes are passed again so the reply can be matched to this
             // request.
             byte[] buf = new byte[2] { ChannelType, (byte)temp.LoopID };
-            if (HDLUDP.AddBufToSndList(ref buf, (DeviceOperationType)13713, SubnetID, DeviceID, false, true, false, DeviceIP, this, true, buf[0], buf[1]))
+            if (HDLUDP.AddBufToSndList(ref buf, 13713, SubnetID, DeviceID, false, true, false, DeviceIP, this, true, buf[0], buf[1]))
             {
                 byte[] desByte = new byte[20];
                 // The name is 20 bytes at reply offset 27. Type, choose number, slave address and
@@ -589,7 +589,7 @@ namespace DeviceCommon
                 // byte would then exceed 255.
                 buf[25] = Convert.ToByte(temp.RegisterAddress / 256);
                 buf[26] = Convert.ToByte(temp.RegisterAddress % 256);
-                if (HDLUDP.AddBufToSndList(ref buf, (DeviceOperationType)13711, SubnetID, DeviceID, false, true, false, DeviceIP, this, true, buf[0], buf[1]))
+                if (HDLUDP.AddBufToSndList(ref buf, 13711, SubnetID, DeviceID, false, true, false, DeviceIP, this, true, buf[0], buf[1]))
                 {
                     temp.isSaveName = false;
                     CommonFunction.TimeBetwnNext(20, this);
@@ -611,7 +611,7 @@ namespace DeviceCommon
         {
             byte[] buf;
             buf = new byte[3] { ChannelType, (byte)temp.LoopID, AlaramType };
-            if (HDLUDP.AddBufToSndList(ref buf, (DeviceOperationType)13725, SubnetID, DeviceID, false, true, false, DeviceIP, this, true, buf[0], buf[1]))
+            if (HDLUDP.AddBufToSndList(ref buf, 13725, SubnetID, DeviceID, false, true, false, DeviceIP, this, true, buf[0], buf[1]))
             {
                 byte[] desByte = new byte[3];
 
@@ -627,7 +627,7 @@ namespace DeviceCommon
 
 
                         buf = new byte[4] { ChannelType, (byte)temp.LoopID, AlaramType, i };
-                        if (HDLUDP.AddBufToSndList(ref buf, (DeviceOperationType)13723, SubnetID, DeviceID, false, true, false, DeviceIP, this, true, buf[0], buf[1], buf[2], buf[3]))
+                        if (HDLUDP.AddBufToSndList(ref buf, 13723, SubnetID, DeviceID, false, true, false, DeviceIP, this, true, buf[0], buf[1], buf[2], buf[3]))
                         {
                             ControlTargets target = new ControlTargets(this.ProjectGuid, temp.FunctionGuid);
                             target.ID = i;
@@ -664,7 +664,7 @@ namespace DeviceCommon
         public bool ReadSensorMultiple(EnergyMeter temp)
         {
             byte[] buf = new byte[2] { 0, (byte)temp.LoopID };
-            if (HDLUDP.AddBufToSndList(ref buf, (DeviceOperationType)13729, SubnetID, DeviceID, false, true, false, DeviceIP, this, true, buf[0], buf[1]))
+            if (HDLUDP.AddBufToSndList(ref buf, 13729, SubnetID, DeviceID, false, true, false, DeviceIP, this, true, buf[0], buf[1]))
             {
                 temp.TurnsRatio = buf[27];
                 temp.isSaveTurnsRatio = false;
@@ -686,7 +686,7 @@ namespace DeviceCommon
                 temp.isSaveTurnsRatio)
             {
                 byte[] buf = new byte[3] { 0, (byte)temp.LoopID, temp.TurnsRatio };
-                if (HDLUDP.AddBufToSndList(ref buf, (DeviceOperationType)13731, SubnetID, DeviceID, false, true, false, DeviceIP, this, true, buf[0], buf[1]))
+                if (HDLUDP.AddBufToSndList(ref buf, 13731, SubnetID, DeviceID, false, true, false, DeviceIP, this, true, buf[0], buf[1]))
                 {
                     temp.TurnsRatio = buf[27];
                     // The write reply echoes the ratio at offset 27, and the local value is
@@ -729,7 +729,7 @@ namespace DeviceCommon
                         if (temp1.isValidTarget)
                             buf[3 + (temp1.ID - 1) / 8] = CommonFunction.SetBit(buf[3 + (temp1.ID - 1) / 8], (temp1.ID - 1) % 8);
                     }
-                    if (HDLUDP.AddBufToSndList(ref buf, (DeviceOperationType)13733, SubnetID, DeviceID, false, true, false, DeviceIP, this, true))
+                    if (HDLUDP.AddBufToSndList(ref buf, 13733, SubnetID, DeviceID, false, true, false, DeviceIP, this, true))
                     {
                         CommonFunction.TimeBetwnNext(20, this);
                     }
@@ -771,7 +771,7 @@ namespace DeviceCommon
                     buf[8] = temp1.Param2;
                     buf[9] = temp1.Param3;
                     buf[10] = temp1.Param4;
-                    if (HDLUDP.AddBufToSndList(ref buf, (DeviceOperationType)13721,
+                    if (HDLUDP.AddBufToSndList(ref buf, 13721,
                         SubnetID, DeviceID, false, true, false, DeviceIP, this, true, buf[0], buf[1],
                         buf[2]))
                     {
@@ -793,7 +793,7 @@ namespace DeviceCommon
         public bool ReadChannelAlarmValue(byte ChannelType, EnergyMeter temp)
         {
             byte[] buf = new byte[2] { ChannelType, (byte)temp.LoopID };
-            if (HDLUDP.AddBufToSndList(ref buf, (DeviceOperationType)13719, SubnetID, DeviceID, false, true, false, DeviceIP, this, true, buf[0], buf[1]))
+            if (HDLUDP.AddBufToSndList(ref buf, 13719, SubnetID, DeviceID, false, true, false, DeviceIP, this, true, buf[0], buf[1]))
             {
                 // Each threshold is a 3-byte record in which the first byte is skipped and the
                 // next two form a big-endian value: offsets 29, 32, 35 and 38 hold the value's
@@ -817,7 +817,7 @@ namespace DeviceCommon
         public bool ReadModbusRefreshTime()
         {
             byte[] buf = new byte[] { 1 };
-            if (HDLUDP.AddBufToSndList(ref buf, (DeviceOperationType)13709, SubnetID, DeviceID, false, true, false, DeviceIP, this))
+            if (HDLUDP.AddBufToSndList(ref buf, 13709, SubnetID, DeviceID, false, true, false, DeviceIP, this))
             {
                 RefreshInterval = buf[26];
                 isSaveRefreshInterval = false;
@@ -837,7 +837,7 @@ namespace DeviceCommon
             if (PageIndex == DeviceReadPageDefine.AllInfo || isSaveRefreshInterval)
             {
                 byte[] buf = new byte[2] { 1, RefreshInterval };
-                if (HDLUDP.AddBufToSndList(ref buf, (DeviceOperationType)13707, SubnetID, DeviceID, false, true, false, DeviceIP, this))
+                if (HDLUDP.AddBufToSndList(ref buf, 13707, SubnetID, DeviceID, false, true, false, DeviceIP, this))
                 {
                     isSaveRefreshInterval = false;
                     CommonFunction.TimeBetwnNext(10, this);
@@ -883,7 +883,7 @@ namespace DeviceCommon
                 buf[13] = (byte)(temp.LowvoltageAlarmValue / 256);
                 buf[14] = (byte)(temp.LowvoltageAlarmValue % 256);
 
-                if (HDLUDP.AddBufToSndList(ref buf, (DeviceOperationType)13717,
+                if (HDLUDP.AddBufToSndList(ref buf, 13717,
                     SubnetID, DeviceID, false, true, false, DeviceIP, this
                     , true, buf[0], buf[1]))
                 {
@@ -1078,7 +1078,7 @@ namespace DeviceCommon
                     buf[8] = 23;
                     buf[9] = 59;
 
-                    if (HDLUDP.AddBufToSndList(ref buf, (DeviceOperationType)13727,
+                    if (HDLUDP.AddBufToSndList(ref buf, 13727,
                       SubnetID, DeviceID, false, true, false, DeviceIP, this))
                     {
                         if (ReadEnergyType == 2)
@@ -1118,7 +1118,7 @@ namespace DeviceCommon
                     buf[8] = 23;
                     buf[9] = 59;
 
-                    if (HDLUDP.AddBufToSndList(ref buf, (DeviceOperationType)13727,
+                    if (HDLUDP.AddBufToSndList(ref buf, 13727,
                         SubnetID, DeviceID, false, true, false, DeviceIP, this))
                     {
                         if (ReadEnergyType == 2)
@@ -1182,7 +1182,7 @@ namespace DeviceCommon
 
 
 
-                    if (HDLUDP.AddBufToSndList(ref buf, (DeviceOperationType)13727,
+                    if (HDLUDP.AddBufToSndList(ref buf, 13727,
                        SubnetID, DeviceID, false, true, false, DeviceIP, this))
                     {
                         if (ReadEnergyType == 2)
@@ -1211,7 +1211,7 @@ namespace DeviceCommon
                     buf[8] = 0;
                     buf[9] = 0;
 
-                    if (HDLUDP.AddBufToSndList(ref buf, (DeviceOperationType)13727,
+                    if (HDLUDP.AddBufToSndList(ref buf, 13727,
                         SubnetID, DeviceID, false, true, false, DeviceIP, this))
                     {
                         if (ReadEnergyType == 2)
@@ -1268,7 +1268,7 @@ namespace DeviceCommon
                     buf[8] = Convert.ToByte(min);
                     buf[9] = 0;
 
-                    if (HDLUDP.AddBufToSndList(ref buf, (DeviceOperationType)13727,
+                    if (HDLUDP.AddBufToSndList(ref buf, 13727,
                       SubnetID, DeviceID, false, true, false, DeviceIP, this))
                     {
                         if (ReadEnergyType == 2)
@@ -1295,7 +1295,7 @@ namespace DeviceCommon
                     buf[7] = Convert.ToByte(HourDate.Day);
                     buf[8] = Convert.ToByte(min + 1);
 
-                    if (HDLUDP.AddBufToSndList(ref buf, (DeviceOperationType)13727,
+                    if (HDLUDP.AddBufToSndList(ref buf, 13727,
                         SubnetID, DeviceID, false, true, false, DeviceIP, this))
                     {
                         if (ReadEnergyType == 2)
