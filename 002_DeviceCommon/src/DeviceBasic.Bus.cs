@@ -55,24 +55,16 @@ namespace DeviceCommon
         }
 
         /// <summary>
-        /// 读取的最后一步：读取备注(开头已读过则不再读)，并记录已读取的页面。
-        /// isRemarkAsFunctionName 为 true 的设备(空调模块、窗帘电机、音乐模块等单功能设备)的功能名就是设备备注。
+        /// 读取的最后一步：读取备注(isReadRemark 为 false 或开头已读过时不再读)，并记录已读取的页面
         /// </summary>
-        public bool ReadDeviceRemarkAddSetReadPages(DeviceReadPageDefine PageIndex, bool isRemarkAsFunctionName = false)
+        public bool ReadDeviceRemarkAddSetReadPages(DeviceReadPageDefine PageIndex, bool isReadRemark = true)
         {
-            if (!isRemarkReadedInThisPass)
+            if (isReadRemark && !isRemarkReadedInThisPass)
             {
                 if (!ReadDeviceRemark())
                     return false;
             }
             isRemarkReadedInThisPass = false;
-            if (isRemarkAsFunctionName)
-            {
-                foreach (var function in GetAllFunctions())
-                {
-                    function.Name = Remark;
-                }
-            }
             if (PageIndex != DeviceReadPageDefine.AllInfo && !ReadedPages.Contains((int)PageIndex))
                 ReadedPages.Add((int)PageIndex);
             return true;
