@@ -308,6 +308,10 @@ namespace DeviceCommon
         /// 遥控场景-直接控制的目标范围
         /// </summary>
         public ObservableCollection<ControlTargets> KeyTargets = new ObservableCollection<ControlTargets>();
+        /// <summary>
+        /// 按键的响天面板特性(图标样式)需要保存
+        /// </summary>
+        public bool isSaveXiangTianPanelSetting { get; set; }
 
         public ButtonBasic()
             : base()
