@@ -12,7 +12,7 @@ namespace DeviceCommon
     /// these lists.
     /// </summary>
     [Serializable()]
-    public static class HotelHostDeviceTypeList
+    public static partial class HotelHostDeviceTypeList
     {
 #region [静态常量]
         /// <summary>
