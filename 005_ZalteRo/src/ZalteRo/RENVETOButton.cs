@@ -10,6 +10,12 @@ namespace ZalteRo
     public partial class RENVETOButton
     {
         public byte ID;
+        public string Remark = "";
+        public bool isSaveRemark;
+        /// <summary>Key mode (single, toggle, ...), as the device stores it.</summary>
+        public byte Mode;
+        /// <summary>Key delay in seconds, sent as two bytes (high first).</summary>
+        public int Delay;
         public List<UVCMD.ControlTargets> KeyTargets;
     }
 }
