@@ -22,5 +22,32 @@ namespace ZalteRo
             /// <summary>Changed in the form and not yet written to the device.</summary>
             public bool isSave;
         }
+
+        /// <summary>
+        /// One learned IR key: the key number, its remark, the AC list it belongs to and its codes
+        /// (hex text, several joined by ';').
+        /// </summary>
+        [Serializable]
+        public class IRCode
+        {
+            public int KeyID;
+            public string Remark1 = "";
+            public bool isSaveRemark;
+            public int iAcListNum;
+            public string Codes = "";
+        }
+
+        /// <summary>
+        /// One security target of a key: security ID, terms, target subnet/device and area.
+        /// </summary>
+        [Serializable]
+        public class SecurityInfo
+        {
+            public byte bytSeuID;
+            public byte bytTerms;
+            public byte bytSubID;
+            public byte bytDevID;
+            public byte bytArea;
+        }
     }
 }
