@@ -27,5 +27,10 @@ namespace DeviceCommon
         /// 目标全部放入 TargetsBuf 后置位；置位且队列为空时后台发送结束
         /// </summary>
         public static bool isEndDealTargetsBackground;
+
+        /// <summary>
+        /// 读目标时遇到连续无效目标就停止读(RENVETOSysPF.IfNReadThreeInvalidCommands 判断)
+        /// </summary>
+        public static bool isCheckInvalidTargetsCount;
     }
 }

@@ -1219,7 +1219,7 @@ namespace ZalteRo
                                 #region MS_4IO 银色面板
                                 // These module types take a 3-byte frame with no delay index, and
                                 // only delay 0 is sent.
-                                if (MS04DeviceTypeList.MS04IOModuleDeviceTypeList116.Contains(intDeviceType))
+                                if (DryContactDeviceType.MS04IOModuleDeviceTypeList116.Contains(intDeviceType))
                                 {
                                     if (j == 1) continue;
                                     if (CsConst.isRestore || key.isSaveDelay0)
@@ -1277,7 +1277,7 @@ namespace ZalteRo
                                         // For these IO module types the send routine is told to
                                         // also accept the alternative reply codes. The flag is
                                         // cleared afterward on both outcomes.
-                                        if (MS04DeviceTypeList.MS04IOModuleDeviceTypeList.Contains(intDeviceType))
+                                        if (DryContactDeviceType.MS04IOModuleDeviceTypeList.Contains(intDeviceType))
                                         {
                                             CsConst.isCheckF5orF8 = true;
                                         }
