@@ -1,5 +1,4 @@
 using CommonUserControl;
-using myMessageBox;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -80,5 +79,12 @@ namespace DeviceCommon
                 PropertyChanged(this, new PropertyChangedEventArgs(propertyName + "_" + DeviceChildNodeGuid.ToString()));
             }
         }
+    }
+
+    /// <summary>One device catalogue shown under a node; isSelected marks the chosen one.</summary>
+    [Serializable]
+    public class DeviceCatalog
+    {
+        public bool isSelected { get; set; }
     }
 }

@@ -1,19 +1,6 @@
 using Newtonsoft.Json;
-using ProjectCommon;
-using ProjectCommon.BlueToothMesh;
-using ProjectCommon.File;
-using ProjectCommon.lowPowerDevice;
-using ProjectCommon.Model;
-using ProjectCommon.MQTT;
-using ProjectCommon.MyFtpHelper;
-using ProjectCommon.NPOIExcel;
-using ProjectCommon.Protocols;
-using ProjectCommon.protocols.S30;
-using ProjectCommon.Share;
-using ProjectCommon.UIHelper;
-using ProjectCommon.Zxing;
-using ProjectCommon.ZXingHelpr;
-using ProjectStruct;
+using static DeviceCommon.ProjectCommon;
+using static DeviceCommon.ProjectStruct;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -687,5 +674,11 @@ namespace DeviceCommon
                 return GetGatewayListRespone;
             }
         }
-    }
+        [Serializable]
+        public class GetCompanyProjectRespone
+        {
+            public List<CompanyProject> list { get; set; } = new List<CompanyProject>();
+            public int totalPage { get; set; }
+        }
+}
 }

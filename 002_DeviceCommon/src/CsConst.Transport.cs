@@ -1,0 +1,89 @@
+using System;
+using System.Collections.Generic;
+using System.Net.Security;
+using System.Net.Sockets;
+
+namespace DeviceCommon
+{
+    public static partial class CsConst
+    {
+        /// <summary>
+        /// 与网关的 TCP SSL 连接(端口 9000)
+        /// </summary>
+        public class SSLConnectObj
+        {
+            public string strCurrentSSLGatewayIpAddress { get; set; }
+            public TcpClient client { get; set; }
+            public SslStream sslStream { get; set; }
+            /// <summary>
+            /// 读取失败后置位，下次发送时重连
+            /// </summary>
+            public bool isNeedReConnectSSL { get; set; }
+
+            /// <summary>
+            /// 读取连接上收到的数据，每次读到的内容交给总线接收处理，直到连接断开
+            /// </summary>
+            public void RunTask()
+            {
+                byte[] buffer = new byte[CommonHelper.Len_Receive_Buf];
+                try
+                {
+                    while (sslStream != null)
+                    {
+                        int len = sslStream.Read(buffer, 0, buffer.Length);
+                        if (len <= 0)
+                            break;
+                        byte[] data = new byte[len];
+                        Array.Copy(buffer, data, len);
+                        HDLUDP.RevBuf(new AppSession() { BytesData = data, ReceiveLength = len, IPAddress = strCurrentSSLGatewayIpAddress, ReceivedTime = DateTime.Now });
+                    }
+                }
+                catch (Exception ex)
+                {
+                    System.Diagnostics.Debug.WriteLine(ex.ToString());
+                }
+                isNeedReConnectSSL = true;
+            }
+        }
+
+        /// <summary>
+        /// 各网关的 SSL 连接
+        /// </summary>
+        public static List<SSLConnectObj> mySSLConnectObjs = new List<SSLConnectObj>();
+        /// <summary>
+        /// 全局使用的 SSL 连接
+        /// </summary>
+        public static SSLConnectObj CurrentSSLConnectObjs = new SSLConnectObj();
+
+        /// <summary>
+        /// 程序的发送对象(实例方式的 AddBufToSndList / SendBufToRemote)
+        /// </summary>
+        public static HDLUDP mySends = new HDLUDP();
+
+        /// <summary>
+        /// 最近一次等到的回复
+        /// </summary>
+        public class ReceiveBuffer
+        {
+            /// <summary>
+            /// 回复整包(含16字节包头，数据从第25字节起)
+            /// </summary>
+            public byte[] myRevBuf = new byte[0];
+        }
+        public static ReceiveBuffer myReceiveTmp = new ReceiveBuffer();
+
+        /// <summary>
+        /// 等待回复时要匹配的参数(由发送前设置)
+        /// </summary>
+        public static bool isCheckF5orF8 = false;
+        public static bool IsCheckParam1 = false;
+        public static bool IsCheckParam2 = false;
+        public static bool IsCheckParam3 = false;
+        public static bool IsCheckParam4 = false;
+        public static bool IsCheckParam1andParam3 = false;
+        public static byte bytParam1 = 0;
+        public static byte bytParam2 = 0;
+        public static byte bytParam3 = 0;
+        public static byte bytParam4 = 0;
+    }
+}
