@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Runtime.CompilerServices;
 using Newtonsoft.Json;
 
 namespace DeviceCommon
@@ -213,6 +214,15 @@ namespace DeviceCommon
             set { _Remark = value; NotifyPropertyChanged(_Remark, "Remark"); }
         }
         public bool isSaveRemark { get; set; }
+        /// <summary>
+        /// 型号、类别、最大回路数取自设备类型目录(defDeviceType)
+        /// </summary>
+        [JsonIgnore]
+        public string strModel { get { return DeviceTypeList.GetDeviceModel(DeviceType); } }
+        [JsonIgnore]
+        public string DeviceCategory { get { return DeviceTypeList.GetDeviceCatalogType(DeviceType); } }
+        [JsonIgnore]
+        public int intMaxValue { get { return DeviceTypeList.GetMaxValueFromPublicModeGroup(DeviceType); } }
         public string FirmwareVersion { get; set; } = "";
         public CommonEnum.DeviceAddType DeviceAddType { get; set; } = CommonEnum.DeviceAddType.OnlineSearch;
         #endregion
@@ -331,9 +341,20 @@ namespace DeviceCommon
         /// <summary>
         /// 设备本身的属性改变：值放在功能位置，属性值为空
         /// </summary>
-        protected virtual void NotifyPropertyChanged(object property, string propertyName)
+        protected virtual void NotifyPropertyChanged(object property, [CallerMemberName] string propertyName = "")
         {
             NotifyPropertyChanged(property, null, propertyName);
+        }
+
+        /// <summary>
+        /// 转发下级设备(如RCU内的串口、逻辑、空调模块)的属性改变，发送者为下级设备
+        /// </summary>
+        protected virtual void NotifyPropertyChanged(DeviceBasic sender, object function, object propervalue, string propertyName)
+        {
+            if (PropertyChanged != null)
+            {
+                PropertyChanged(sender, function, propervalue, propertyName);
+            }
         }
 
         /// <summary>
