@@ -1,11 +1,3 @@
-using DeviceBasic;
-using DeviceCLientConfigInfo;
-using DeviceClients;
-using DeviceHistory;
-using DeviceOtherForms;
-using DeviceRecordData;
-using DeviceRemarkName;
-using DeviceWarningDefine;
 using myCustonForm;
 using Newtonsoft.Json;
 

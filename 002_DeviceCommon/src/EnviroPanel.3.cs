@@ -1,13 +1,10 @@
 using System;
 using System.Collections.Generic;
-using renvetoCore;
 using System.Windows.Forms;
 using System.Collections.ObjectModel;
 using System.Xml.Serialization;
 using System.Linq;
 using System.ComponentModel;
-using ZalteRo.Common;
-using ZalteRo.Comm;
 
 
 
@@ -47,7 +44,7 @@ namespace DeviceCommon
         /// 读地暖设置
         /// </summary>
         /// <returns>读取是否正确</returns>
-        public bool ReadFHInfo(DCS.DCS_Panel.PanelFH temp)
+        public bool ReadFHInfo(PanelFH temp)
         {
             // Each step stops at the first failure, so the entry may hold data from the steps that
             // had already succeeded.
@@ -63,7 +60,7 @@ namespace DeviceCommon
         /// 读音乐设置
         /// </summary>
         /// <returns>读取是否正确</returns>
-        public bool ReadMusicInfo(DCS.DCS_Panel.MusicPanel temp)
+        public bool ReadMusicInfo(MusicPanel temp)
         {
             // Basic info, zone info, then targets; the first failure stops the rest.
             if (!temp.ReadMusicBasicInfo(this)) return false;
@@ -173,7 +170,7 @@ namespace DeviceCommon
                                         if (!EnviroPanelDeviceTypeList.EnviroNewPanleOBLEZAVersionDeviceTypeList.Contains(DeviceType))//酒店版不读取图标空调设置
                                         {
                                             bool isNew = true;
-                                            DCS.DCS_Panel.PanelAC tempAC = null;
+                                            PanelAC tempAC = null;
                                             for (int acIndex = 0; acIndex < myPanelACList.Count; acIndex++)
                                             {
                                                 // An existing AC entry is reused when its LoopID
@@ -190,7 +187,7 @@ namespace DeviceCommon
                                             }
                                             if (isNew)
                                             {
-                                                tempAC = new DCS.DCS_Panel.PanelAC(this.DeviceGuid, this.ProjectGuid);
+                                                tempAC = new PanelAC(this.DeviceGuid, this.ProjectGuid);
                                             }
                                             tempAC.PageID = i;
                                             tempAC.IconID = myPageInfo[pageIndex].IConList[iconIndex];
@@ -219,7 +216,7 @@ namespace DeviceCommon
                                         if (!EnviroPanelDeviceTypeList.EnviroNewPanelWithNewModeDeviceTypeList.Contains(DeviceType) &&
                                             !EnviroPanelDeviceTypeList.EnviroNewPanleOBLEZAVersionDeviceTypeList.Contains(DeviceType))//面板样式
                                         {
-                                            DCS.DCS_Panel.PanelFH tempFH = null;
+                                            PanelFH tempFH = null;
                                             bool isNew = true;
                                             for (int fhIndex = 0; fhIndex < myPanleFHList.Count; fhIndex++)
                                             {
@@ -235,7 +232,7 @@ namespace DeviceCommon
                                             }
                                             if (isNew)
                                             {
-                                                tempFH = new DCS.DCS_Panel.PanelFH(this.DeviceGuid, this.ProjectGuid);
+                                                tempFH = new PanelFH(this.DeviceGuid, this.ProjectGuid);
                                             }
                                             tempFH.PageID = i;
                                             tempFH.IconID = myPageInfo[pageIndex].IConList[iconIndex];
@@ -250,7 +247,7 @@ namespace DeviceCommon
                                         if (!EnviroPanelDeviceTypeList.EnviroNewPanelWithNewModeDeviceTypeList.Contains(DeviceType) &&
                                             !EnviroPanelDeviceTypeList.EnviroNewPanleOBLEZAVersionDeviceTypeList.Contains(DeviceType))//面板样式
                                         {
-                                            DCS.DCS_Panel.MusicPanel tempFH = null;
+                                            MusicPanel tempFH = null;
                                             bool isNew = true;
                                             for (int fhIndex = 0; fhIndex < myPanelMusic.Count; fhIndex++)
                                             {
@@ -265,7 +262,7 @@ namespace DeviceCommon
                                             }
                                             if (isNew)
                                             {
-                                                tempFH = new DCS.DCS_Panel.MusicPanel(this.DeviceGuid, this.ProjectGuid);
+                                                tempFH = new MusicPanel(this.DeviceGuid, this.ProjectGuid);
                                             }
                                             tempFH.PageID = i;
                                             tempFH.IconID = myPageInfo[pageIndex].IConList[iconIndex];
@@ -365,7 +362,7 @@ namespace DeviceCommon
                 {
                     for (byte i = 0; i < myPanelACList.Count; i++)
                     {
-                        DCS.DCS_Panel.PanelAC panelAC = myPanelACList[i];
+                        PanelAC panelAC = myPanelACList[i];
                         //保存图标空调通用设置
                         if (PageIndex == DeviceBasic.DeviceReadPageDefine.AllInfo || panelAC.isSaveEnviroACSeting)
                             if (!panelAC.SaveDLPACPageSettings(this.TemperatureUnit, this)) return false;
@@ -398,7 +395,7 @@ namespace DeviceCommon
                 {
                     for (byte i = 0; i < myPanleFHList.Count; i++)
                     {
-                        DCS.DCS_Panel.PanelFH panelFH = myPanleFHList[i];
+                        PanelFH panelFH = myPanleFHList[i];
                         //保存图标地暖通用设置
                         if (PageIndex == DeviceBasic.DeviceReadPageDefine.AllInfo || panelFH.isSaveFHConfig)
                             if (!panelFH.SaveFHConfig(this.TemperatureUnit, this)) return false;
@@ -416,7 +413,7 @@ namespace DeviceCommon
                 {
                     for (byte i = 0; i < myPanelMusic.Count; i++)
                     {
-                        DCS.DCS_Panel.MusicPanel panelMusic = myPanelMusic[i];
+                        MusicPanel panelMusic = myPanelMusic[i];
                         //保存音乐基本设置
                         if (PageIndex == DeviceBasic.DeviceReadPageDefine.AllInfo || panelMusic.isSaveMusicBasicInfo)
                             if (!panelMusic.SaveMusicBasicInfo(this)) return false;

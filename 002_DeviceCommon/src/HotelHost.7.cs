@@ -2,7 +2,7 @@ using System;
 using System.Windows;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
-using static DeviceCommon.Device.CommonFunction;
+using static DeviceCommon.CommonFunction;
 
 namespace DeviceCommon
 {

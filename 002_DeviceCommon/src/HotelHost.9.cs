@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Xml.Serialization;
 using CommonUserControl;
-using Panel.CommonDefine;
 
 namespace DeviceCommon
 {

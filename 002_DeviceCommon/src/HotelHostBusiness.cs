@@ -1,6 +1,4 @@
 using CommonUserControl;
-using LogSdk;
-using MQTTClient;
 using myCustonForm;
 using Newtonsoft.Json;
 using Shared;

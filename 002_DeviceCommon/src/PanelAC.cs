@@ -1,4 +1,3 @@
-using CommonLibrary.Protocal;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

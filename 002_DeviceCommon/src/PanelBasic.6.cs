@@ -1,8 +1,7 @@
-using DeviceCommon.LightDeviceCommon;
 using Newtonsoft.Json;
 using System;
 using System.Linq;
-using static CommonFunction;
+using static DeviceCommon.CommonFunction;
 
 namespace DeviceCommon
 {

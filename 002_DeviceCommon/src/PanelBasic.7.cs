@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using RENVETOPublicUdpSocket;
 using Newtonsoft.Json;
 using System.Xml.Serialization;
 using CommonUserControl;

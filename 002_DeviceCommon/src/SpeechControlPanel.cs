@@ -1,5 +1,4 @@
 using CommonUserControl;
-using DeviceCommon.ProjectPlayByUA;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;

@@ -1,14 +1,10 @@
-using DeviceCommonSource;
 using System;
 using System.Linq;
 using System.Text;
 using System.Drawing;
 using System.Windows.Forms;
-using WrapMqttService.Function;
 using System.Data;
 using System.Timers;
-using ZalteRo.Function;
-using ZalteRo.ProtocolFileProcess;
 
 namespace DeviceCommon
 {

@@ -1,5 +1,4 @@
 using CommonUserControl;
-using RENVETO_Configuration;
 using myCustonForm;
 using SplashForm;
 using System;

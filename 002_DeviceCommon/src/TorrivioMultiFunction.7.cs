@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Collections.ObjectModel;
 using System.Data;
 using System.Linq;
-using InterviewsBasic;
 
 
 namespace DeviceCommon
