@@ -1,4 +1,3 @@
-using myCustonForm;
 using Newtonsoft.Json;
 
 namespace DeviceCommon

@@ -444,6 +444,8 @@ namespace DeviceCommon
         public partial class PageInfo : INotifyPropertyChanged
         {
             public event PropertyChangedEventHandler PropertyChanged;
+            public bool isSavePageInfo { get; set; }
+            public bool isSaveButtonCombinationList { get; set; }
 
             protected virtual void NotifyPropertyChanged(string propertyName)
             {
