@@ -18,9 +18,9 @@ namespace DeviceCommon
                 sndArray = new byte[3] { LihgtType, 0, ButtonSum };
                 op = 0x19a6;
             }
-            if (HDLUDP.AddBufToSndList(ref sndArray, op, SubnetID, DeviceID, isRespons: false
-    , IsNeedLongCheckAndOpen: true
-    , isNeedSSL: CsConst.minAllWirelessDeviceType.Contains(DeviceType), DevIP: DeviceIP, renvetoTcpClient: this))
+            if (HDLUDP.AddBufToSndList(ref sndArray, op, SubnetID, DeviceID, false
+    , true
+    , CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this))
             {
                 for (int i = 0; i < myButtonList.Count; i++)
                 {
@@ -76,9 +76,9 @@ namespace DeviceCommon
                 }
             }
 
-            if (HDLUDP.AddBufToSndList(ref sndArray, op, SubnetID, DeviceID, isRespons: false
-    , IsNeedLongCheckAndOpen:true
-    , isNeedSSL: CsConst.minAllWirelessDeviceType.Contains(DeviceType), DevIP: DeviceIP, renvetoTcpClient: this))
+            if (HDLUDP.AddBufToSndList(ref sndArray, op, SubnetID, DeviceID, false
+    , true
+    , CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this))
             {
                 TimeBetwnNext(50, this);
             }
@@ -95,9 +95,9 @@ namespace DeviceCommon
         {
             byte[] sndArray = null;
             int op = 0xe148;
-            if (HDLUDP.AddBufToSndList(ref sndArray, op, SubnetID, DeviceID, isRespons: false
-    , IsNeedLongCheckAndOpen: true
-    , isNeedSSL: CsConst.minAllWirelessDeviceType.Contains(DeviceType), DevIP: DeviceIP, renvetoTcpClient: this))
+            if (HDLUDP.AddBufToSndList(ref sndArray, op, SubnetID, DeviceID, false
+    , true
+    , CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this))
             {
                 for (int i = 0; i < myButtonList.Count; i++)
                 {
@@ -125,9 +125,9 @@ namespace DeviceCommon
             {
                 sndArray[i] = myButtonList[i].Link;
             }
-            if (HDLUDP.AddBufToSndList(ref sndArray, op, SubnetID, DeviceID, isRespons: false
-    , IsNeedLongCheckAndOpen: true
-    , isNeedSSL: CsConst.minAllWirelessDeviceType.Contains(DeviceType), DevIP: DeviceIP, renvetoTcpClient: this))
+            if (HDLUDP.AddBufToSndList(ref sndArray, op, SubnetID, DeviceID, false
+    , true
+    , CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this))
             {
                 TimeBetwnNext(50, this);
             }
@@ -172,11 +172,10 @@ namespace DeviceCommon
                 else
                 {
                     sndArray = new byte[2] { 0x01, 0x01 };
-                    if (HDLUDP.AddBufToSndList(ref sndArray, 0xe548, SubnetID, DeviceID, isRespons: false
-    , IsNeedLongCheckAndOpen: true
-    , isNeedSSL: CsConst.minAllWirelessDeviceType.Contains(DeviceType)
-    , IsAddToList: true
-    , DevIP: DeviceIP, renvetoTcpClient: this))
+                    if (HDLUDP.AddBufToSndList(ref sndArray, 0xe548, SubnetID, DeviceID, false
+    , true
+    , CsConst.minAllWirelessDeviceType.Contains(DeviceType)
+    , DeviceIP, this))
                     {
                         CheckPanelBaseInfo(sndArray);
                         // After CheckPanelBaseInfo, bytBaseChannelCount can be 0. In that case the
@@ -191,9 +190,9 @@ namespace DeviceCommon
                 if (NormalPanelDeviceTypeList.NormalNewWIFIPanelDeviceType.Contains(DeviceType))
                 {
                     //获取设备,面板内置灯控、窗帘
-                    if (HDLUDP.AddBufToSndList(ref sndArray, 0xe470, SubnetID, DeviceID, isRespons: false
-            , IsNeedLongCheckAndOpen: true
-            , isNeedSSL: CsConst.minAllWirelessDeviceType.Contains(DeviceType), DevIP: DeviceIP, renvetoTcpClient: this))
+                    if (HDLUDP.AddBufToSndList(ref sndArray, 0xe470, SubnetID, DeviceID, false
+            , true
+            , CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this))
                     {
                         //16右移8位为内置属性
                         //"业态扩展类型 置1，窗帘项目为1。16位处理 默认为0
@@ -268,9 +267,9 @@ namespace DeviceCommon
                     //温度保护,无线调光无记忆
                     if (isHaveWirelessBaseProtection || myLightDimmerList.Count == 0)
                     {
-                        if (HDLUDP.AddBufToSndList(ref sndArray, 0x1988, SubnetID, DeviceID, isRespons: false
-                , IsNeedLongCheckAndOpen: true
-                , isNeedSSL: CsConst.minAllWirelessDeviceType.Contains(DeviceType), DevIP: DeviceIP, renvetoTcpClient: this))
+                        if (HDLUDP.AddBufToSndList(ref sndArray, 0x1988, SubnetID, DeviceID, false
+                , true
+                , CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this))
                         {
                             // When reading the default configuration, the reply contents are
                             // ignored and fixed defaults are used: protection on, memory
@@ -368,9 +367,9 @@ namespace DeviceCommon
                         }
                     }
                     sndArray = null;
-                    if (HDLUDP.AddBufToSndList(ref sndArray, 0x1994, SubnetID, DeviceID, isRespons: false
-    , IsNeedLongCheckAndOpen: true
-    , isNeedSSL: CsConst.minAllWirelessDeviceType.Contains(DeviceType), DevIP: DeviceIP, renvetoTcpClient: this))
+                    if (HDLUDP.AddBufToSndList(ref sndArray, 0x1994, SubnetID, DeviceID, false
+    , true
+    , CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this))
                     {
                         for (byte iNo = 1; iNo <= 4; iNo++)
                         {
@@ -393,9 +392,9 @@ namespace DeviceCommon
 
                     //基座结构信息
                     sndArray = null;
-                    if (HDLUDP.AddBufToSndList(ref sndArray, 0xe470, SubnetID, DeviceID, isRespons: false
-    , IsNeedLongCheckAndOpen: true
-    , isNeedSSL: CsConst.minAllWirelessDeviceType.Contains(DeviceType), DevIP: DeviceIP, renvetoTcpClient: this))
+                    if (HDLUDP.AddBufToSndList(ref sndArray, 0xe470, SubnetID, DeviceID, false
+    , true
+    , CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this))
                     {
                         int StartIndex = 25;
                         if (sndArray[16] >= 29)
@@ -493,9 +492,9 @@ namespace DeviceCommon
                                 sndArray[0] = WirelessBaseProtectionTemp;
                                 sndArray[1] = WirelessBaseDimmingMemory;
                             }
-                            if (HDLUDP.AddBufToSndList(ref sndArray, 0x198a, SubnetID, DeviceID, isRespons: false
-                        , IsNeedLongCheckAndOpen: true
-                        , isNeedSSL: CsConst.minAllWirelessDeviceType.Contains(DeviceType), DevIP: DeviceIP, renvetoTcpClient: this))
+                            if (HDLUDP.AddBufToSndList(ref sndArray, 0x198a, SubnetID, DeviceID, false
+                        , true
+                        , CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this))
                             {
                                 isSaveWirelessBaseProtection = false;
                                 TimeBetwnNext(50, this);
@@ -605,9 +604,9 @@ namespace DeviceCommon
                         {
                             op = 0x1c00;
                         }
-                        if (HDLUDP.AddBufToSndList(ref sndArray, op, SubnetID, DeviceID, isRespons: false
-                    , IsNeedLongCheckAndOpen: true
-                    , isNeedSSL: CsConst.minAllWirelessDeviceType.Contains(DeviceType), DevIP: DeviceIP, renvetoTcpClient: this))
+                        if (HDLUDP.AddBufToSndList(ref sndArray, op, SubnetID, DeviceID, false
+                    , true
+                    , CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this))
                         {
                             PanelAC.SensorInfo tt = new PanelAC.SensorInfo(ProjectGuid);
                             tt.ID = sndArray[25];
@@ -662,9 +661,9 @@ namespace DeviceCommon
                             {
                                 op = 0x1c02;
                             }
-                            if (HDLUDP.AddBufToSndList(ref sndArray, op, SubnetID, DeviceID, isRespons: false
-                    , IsNeedLongCheckAndOpen: true
-                    , isNeedSSL: CsConst.minAllWirelessDeviceType.Contains(DeviceType), DevIP: DeviceIP, renvetoTcpClient: this))
+                            if (HDLUDP.AddBufToSndList(ref sndArray, op, SubnetID, DeviceID, false
+                    , true
+                    , CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this))
                             {
                                 tt.isSaveSensorInfo = false;
                                 TimeBetwnNext(50, this);
@@ -753,12 +752,12 @@ namespace DeviceCommon
                                 (byte)(PageID-1),
                                 SeNO
                                 };
-                                if (HDLUDP.AddBufToSndList(ref sndArray, 0x194c, SubnetID, DeviceID, isRespons: false
-                        , IsNeedLongCheckAndOpen: true
-                        , isNeedSSL: CsConst.minAllWirelessDeviceType.Contains(DeviceType), DevIP: DeviceIP, renvetoTcpClient: this
-                        , isUsePageID: true
-                        , PageID: sndArray[0]
-                        , SeNOID: sndArray[1]
+                                if (HDLUDP.AddBufToSndList(ref sndArray, 0x194c, SubnetID, DeviceID, false
+                        , true
+                        , CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this
+                        , true
+                        , sndArray[0]
+                        , sndArray[1]
                         ))
                                 {
                                     // Each reply carries 20 image bytes starting at offset 27.
@@ -826,12 +825,12 @@ namespace DeviceCommon
                                 SeNO
                             };
 
-                                if (HDLUDP.AddBufToSndList(ref sndArray, 0x194c, SubnetID, DeviceID, isRespons: false
-                        , IsNeedLongCheckAndOpen: true
-                        , isNeedSSL: CsConst.minAllWirelessDeviceType.Contains(DeviceType), DevIP: DeviceIP, renvetoTcpClient: this
-                        , isUsePageID: true
-                        , PageID: sndArray[0]
-                        , SeNOID: sndArray[1]
+                                if (HDLUDP.AddBufToSndList(ref sndArray, 0x194c, SubnetID, DeviceID, false
+                        , true
+                        , CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this
+                        , true
+                        , sndArray[0]
+                        , sndArray[1]
                         ))
                                 {
                                     for (int k = 0; k < 20; k++)
