@@ -451,7 +451,7 @@ namespace DeviceCommon
                     {
                         // The frame holds the 16-bit status ID high byte first, then a literal 1,
                         // then Enable, BindScene and Delay.
-                        data = new byte[] { (byte) Convert.ToByte((int) (status.ID / ((ushort) 0x100))), (byte) Convert.ToByte((int) (status.ID % ((ushort) 0x100))), 1, status.Enable, status.BindScene, status.Delay };
+                        data = new byte[] { (byte) Convert.ToByte((int) ((int) status.ID / ((ushort) 0x100))), (byte) Convert.ToByte((int) ((int) status.ID % ((ushort) 0x100))), 1, status.Enable, status.BindScene, status.Delay };
                         if (!HDLUDP.AddBufToSndList(ref data, 0x801c, base.SubnetID, base.DeviceID, false, true, false, base.DeviceIP, this, true, data[0], data[1]))
                         {
                             return false;

@@ -242,7 +242,7 @@ namespace DeviceCommon
                         // The flag is cleared per target only after it is sent. A failure returns
                         // at once, so the targets not yet sent stay flagged for the next save.
                         c.isSaveTargets = false;
-                        Shared.CommonFunction.TimeBetwnNext(50, device);
+                        CommonFunction.TimeBetwnNext(50, device);
                     }
                     else
                         return false;
