@@ -503,7 +503,7 @@ namespace DeviceCommon
 			    {
 			    	if (NormalPanelDeviceTypeList.minWithButtonGroupPanelDeviceType.Contains(DeviceType))
 					{
-						if (!ReadWelveTroButtonGroup()) return false;//工程模式时是否开启按键组
+						if (!ReadFangYueButtonGroup()) return false;//工程模式时是否开启按键组
 			    	}
 			    }
 				if (PageIndex == DeviceReadPageDefine.AllInfo)
