@@ -163,10 +163,5 @@ namespace DeviceCommon
         /// 绑定了网络呼叫分机号与房号的485人线版本
         /// </summary>
         public static readonly int[] minDoorBellWelvetro21DeviceTypeList = new int[] { 3094 };
-
-        /// <summary>
-        /// 方悦2.1 门铃(锁定字节为 0-100 的值)；代码树里没有它的设备类型，先为空
-        /// </summary>
-        public static readonly int[] minDoorBellFangyue21DeviceTypeList = new int[] { };
     }
 }

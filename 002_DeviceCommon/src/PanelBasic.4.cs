@@ -583,7 +583,7 @@ namespace DeviceCommon
                 }
                 // FangYue 2.1 doorbells use bytes 27-29 as 0-100 values. Other panels treat the
                 // lock bytes as 0/1 flags.
-                if (!DoorbellDeviceTypeList.minDoorBellFangyue21DeviceTypeList.Contains(DeviceType))
+                if (!DoorbellDeviceTypeList.minDoorBellWelvetro21DeviceTypeList.Contains(DeviceType))
                 {
                     if (LockButton > 1)//布防 0,1
                     {
@@ -655,7 +655,7 @@ namespace DeviceCommon
                 }
                 relayStatus[5] = AutoLockTime;
             }
-            if (DoorbellDeviceTypeList.minDoorBellFangyue21DeviceTypeList.Contains(DeviceType))
+            if (DoorbellDeviceTypeList.minDoorBellWelvetro21DeviceTypeList.Contains(DeviceType))
             {
                 relayStatus = new byte[5];
                 relayStatus[3] = ManualLockKey;

@@ -213,7 +213,7 @@ namespace DeviceCommon
                         if (!SaveInfo(temp, Send, LargeType, SmallType, 0,false)) return false;
                     }
                     // 存储按钮的格式样子
-                    if (!TorrivioMultiFunctionDeviceTypeList.intFangZeDimmerDeviceType.Contains(DeviceType))
+                    if (!TorrivioMultiFunctionDeviceTypeList.intDraleLorDimmerDeviceType.Contains(DeviceType))
                     {
                         if (PageIndex == 0 || mytemp.isSaveMetalPanleIconType)
                         {
@@ -575,7 +575,7 @@ namespace DeviceCommon
                         }
                     }
                     //硅由的面板,多添加了一个温控精度的显示样式的设置,单位
-                    if (TorrivioMultiFunctionDeviceTypeList.FangyuePanelWithTemperatureAccuaryDevcieTypeList.Contains(DeviceType))
+                    if (TorrivioMultiFunctionDeviceTypeList.WelvetroPanelWithTemperatureAccuaryDevcieTypeList.Contains(DeviceType))
                     {
                         if (PageIndex == 0 || mytemp.isSaveTemperatureDisplayUnitType)
                         {
@@ -810,7 +810,7 @@ namespace DeviceCommon
                         && !TorrivioMultiFunctionDeviceTypeList.TorrivioMutiFunctionChameleonSeriesDeviceTypeList.Contains(DeviceType)
                         && !TorrivioMultiFunctionDeviceTypeList.TorrivioMutiFunctionBingChuanDeviceTypeList.Contains(DeviceType)
                         && !TorrivioMultiFunctionDeviceTypeList.TorrivioMutiFunctionXSDDeviceTypeList.Contains(DeviceType)
-                        && !TorrivioMultiFunctionDeviceTypeList.FangyuePanelWithTemperatureAccuaryDevcieTypeList.Contains(DeviceType))
+                        && !TorrivioMultiFunctionDeviceTypeList.WelvetroPanelWithTemperatureAccuaryDevcieTypeList.Contains(DeviceType))
                     {
                         if (PageIndex == 0 || mytemp.isSaveModeTemprature)
                         {
@@ -892,7 +892,7 @@ namespace DeviceCommon
                         }
                     }
                     //硅由的面板,有温控精度显示样式,还有温度单位的设置
-                    if (TorrivioMultiFunctionDeviceTypeList.FangyuePanelWithTemperatureAccuaryDevcieTypeList.Contains(DeviceType))
+                    if (TorrivioMultiFunctionDeviceTypeList.WelvetroPanelWithTemperatureAccuaryDevcieTypeList.Contains(DeviceType))
                     {
                         if (PageIndex == 0 || mytemp.isSaveTemperatureDisplayUnitType)
                         {
@@ -1012,7 +1012,7 @@ namespace DeviceCommon
                             if (!SaveInfo(temp, Send, LargeType, SmallType, 4,false)) return false;
                         }
                         // 保存播放器的选择
-                        if (!TorrivioMultiFunctionDeviceTypeList.intFangZeMusicDeviceType.Contains(DeviceType))
+                        if (!TorrivioMultiFunctionDeviceTypeList.intDraleLorMusicDeviceType.Contains(DeviceType))
                         {
                             if (PageIndex == 0 || mytemp.isSaveChoosePlayer)
                             {
@@ -1497,8 +1497,8 @@ namespace DeviceCommon
                     if ((TorrivioMultiFunctionDeviceTypeList.TorrivioMultiFunctionDeviceSatinTemperaturePanle.Contains(DeviceType) == false &&
                         TorrivioMultiFunctionDeviceTypeList.TorrivioMultiFunctionDeviceMPL40E_TILE_Panle.Contains(DeviceType) == false &&
                         TorrivioMultiFunctionDeviceTypeList.TorrivioMultiFunctionDeviceTypeWithStandbyBrightness.Contains(DeviceType) == false &&
-                        TorrivioMultiFunctionDeviceTypeList.intFangZeDimmerDeviceType.Contains(DeviceType) == false &&
-                        TorrivioMultiFunctionDeviceTypeList.intFangZeMusicDeviceType.Contains(DeviceType) == false)
+                        TorrivioMultiFunctionDeviceTypeList.intDraleLorDimmerDeviceType.Contains(DeviceType) == false &&
+                        TorrivioMultiFunctionDeviceTypeList.intDraleLorMusicDeviceType.Contains(DeviceType) == false)
                         || TorrivioMultiFunctionDeviceTypeList.TorrivioMutiFunctionXSDDeviceTypeList.Contains(DeviceType))
                     {
                         //添加设置背光类型,增加背光亮度
@@ -1583,8 +1583,8 @@ namespace DeviceCommon
                         )
                     {
                         if (!TorrivioMultiFunctionDeviceTypeList.TorrivioMultiFunctionDeviceFangZhi.Contains(DeviceType)
-                            && !TorrivioMultiFunctionDeviceTypeList.intFangZeDimmerDeviceType.Contains(DeviceType)
-                            && !TorrivioMultiFunctionDeviceTypeList.intFangZeMusicDeviceType.Contains(DeviceType)
+                            && !TorrivioMultiFunctionDeviceTypeList.intDraleLorDimmerDeviceType.Contains(DeviceType)
+                            && !TorrivioMultiFunctionDeviceTypeList.intDraleLorMusicDeviceType.Contains(DeviceType)
                             && !TorrivioMultiFunctionDeviceTypeList.TorrivioMutiFunctionXSDDeviceTypeList.Contains(DeviceType))
                         {
                             if (PageIndex == 0 || isSaveShortcutScene)
@@ -1681,8 +1681,8 @@ namespace DeviceCommon
                         }
                         OnProcess(7);
                         if (!TorrivioMultiFunctionDeviceTypeList.TorrivioMultiFunctionDeviceFangZhi.Contains(DeviceType)
-                             && !TorrivioMultiFunctionDeviceTypeList.intFangZeDimmerDeviceType.Contains(DeviceType)
-                            && !TorrivioMultiFunctionDeviceTypeList.intFangZeMusicDeviceType.Contains(DeviceType))
+                             && !TorrivioMultiFunctionDeviceTypeList.intDraleLorDimmerDeviceType.Contains(DeviceType)
+                            && !TorrivioMultiFunctionDeviceTypeList.intDraleLorMusicDeviceType.Contains(DeviceType))
                         {
                             //金属面板界面style的选择
                             if (!TorrivioMultiFunctionDeviceTypeList.TorrivioMutiFunctionXSDDeviceTypeList.Contains(DeviceType))

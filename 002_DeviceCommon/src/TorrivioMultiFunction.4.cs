@@ -1128,12 +1128,12 @@ namespace DeviceCommon
                             if (bytPropertieType == 0x05)
                             {
                                 //背光亮度
-                                if (TorrivioMultiFunctionDeviceTypeList.TorrivioMutiFunctionDalvaNorFlagShipDeviceTypeList.Contains(DeviceType))
+                                if (TorrivioMultiFunctionDeviceTypeList.TorrivioMutiFunctionBingChuanFlagShipDeviceTypeList.Contains(DeviceType))
                                 {
                                     // Listed flagship types keep their brightness in a separate
                                     // field. Default mode makes either field 100.
-                                    DalvaNorBackBrightness = arayTmp[29];
-                                    if (isReadDefaultConfig == true) DalvaNorBackBrightness = 100;
+                                    BingChuanBackBrightness = arayTmp[29];
+                                    if (isReadDefaultConfig == true) BingChuanBackBrightness = 100;
                                 }
                                 else
                                 {

@@ -188,7 +188,7 @@ namespace DeviceCommon
 							return false;
 						}
 						this.OnProcess(4);
-						if (!TorrivioMultiFunctionDeviceTypeList.TorrivioMultiFunctionDeviceSatinTemperaturePanle.Contains(this.DeviceType) && !TorrivioMultiFunctionDeviceTypeList.TorrivioMultiFunctionDeviceMPL40E_TILE_Panle.Contains(this.DeviceType) && !TorrivioMultiFunctionDeviceTypeList.TorrivioMultiFunctionDeviceFangZhi.Contains(this.DeviceType) && !TorrivioMultiFunctionDeviceTypeList.intFangZeDimmerDeviceType.Contains(this.DeviceType) && !TorrivioMultiFunctionDeviceTypeList.intFangZeMusicDeviceType.Contains(this.DeviceType) && !TorrivioMultiFunctionDeviceTypeList.XTKnobControlWallMountedDeviceTypeList.Contains(this.DeviceType))
+						if (!TorrivioMultiFunctionDeviceTypeList.TorrivioMultiFunctionDeviceSatinTemperaturePanle.Contains(this.DeviceType) && !TorrivioMultiFunctionDeviceTypeList.TorrivioMultiFunctionDeviceMPL40E_TILE_Panle.Contains(this.DeviceType) && !TorrivioMultiFunctionDeviceTypeList.TorrivioMultiFunctionDeviceFangZhi.Contains(this.DeviceType) && !TorrivioMultiFunctionDeviceTypeList.intDraleLorDimmerDeviceType.Contains(this.DeviceType) && !TorrivioMultiFunctionDeviceTypeList.intDraleLorMusicDeviceType.Contains(this.DeviceType) && !TorrivioMultiFunctionDeviceTypeList.XTKnobControlWallMountedDeviceTypeList.Contains(this.DeviceType))
 						{
 							if (!TorrivioMultiFunctionDeviceTypeList.TorrivioMutiFunctionXSDDeviceTypeList.Contains(this.DeviceType))
 							{
@@ -263,7 +263,7 @@ namespace DeviceCommon
 						}
 						// Devices in the XSD list always read item 29, even when they also belong
 						// to one of the excluded lists.
-						if ((!TorrivioMultiFunctionDeviceTypeList.TorrivioMultiFunctionDeviceSatinTemperaturePanle.Contains(this.DeviceType) && !TorrivioMultiFunctionDeviceTypeList.TorrivioMultiFunctionDeviceTypeWithStandbyBrightness.Contains(this.DeviceType) && !TorrivioMultiFunctionDeviceTypeList.TorrivioMultiFunctionDeviceMPL40E_TILE_Panle.Contains(this.DeviceType) && !TorrivioMultiFunctionDeviceTypeList.intFangZeDimmerDeviceType.Contains(this.DeviceType) && !TorrivioMultiFunctionDeviceTypeList.intFangZeMusicDeviceType.Contains(this.DeviceType)) || TorrivioMultiFunctionDeviceTypeList.TorrivioMutiFunctionXSDDeviceTypeList.Contains(this.DeviceType))
+						if ((!TorrivioMultiFunctionDeviceTypeList.TorrivioMultiFunctionDeviceSatinTemperaturePanle.Contains(this.DeviceType) && !TorrivioMultiFunctionDeviceTypeList.TorrivioMultiFunctionDeviceTypeWithStandbyBrightness.Contains(this.DeviceType) && !TorrivioMultiFunctionDeviceTypeList.TorrivioMultiFunctionDeviceMPL40E_TILE_Panle.Contains(this.DeviceType) && !TorrivioMultiFunctionDeviceTypeList.intDraleLorDimmerDeviceType.Contains(this.DeviceType) && !TorrivioMultiFunctionDeviceTypeList.intDraleLorMusicDeviceType.Contains(this.DeviceType)) || TorrivioMultiFunctionDeviceTypeList.TorrivioMutiFunctionXSDDeviceTypeList.Contains(this.DeviceType))
 						{
 							array = new byte[]
 							{
@@ -758,7 +758,7 @@ namespace DeviceCommon
                                 }
 							}
 						}
-						if (!TorrivioMultiFunctionDeviceTypeList.TorrivioMultiFunctionDeviceSatinTemperaturePanle.Contains(this.DeviceType) && !TorrivioMultiFunctionDeviceTypeList.TorrivioMultiFunctionDeviceMPL40E_TILE_Panle.Contains(this.DeviceType) && !TorrivioMultiFunctionDeviceTypeList.TorrivioMultiFunctionDeviceFangZhi.Contains(this.DeviceType) && !TorrivioMultiFunctionDeviceTypeList.intFangZeDimmerDeviceType.Contains(this.DeviceType) && !TorrivioMultiFunctionDeviceTypeList.intFangZeMusicDeviceType.Contains(this.DeviceType) && !TorrivioMultiFunctionDeviceTypeList.TorrivioMutiFunctionXSDDeviceTypeList.Contains(this.DeviceType))
+						if (!TorrivioMultiFunctionDeviceTypeList.TorrivioMultiFunctionDeviceSatinTemperaturePanle.Contains(this.DeviceType) && !TorrivioMultiFunctionDeviceTypeList.TorrivioMultiFunctionDeviceMPL40E_TILE_Panle.Contains(this.DeviceType) && !TorrivioMultiFunctionDeviceTypeList.TorrivioMultiFunctionDeviceFangZhi.Contains(this.DeviceType) && !TorrivioMultiFunctionDeviceTypeList.intDraleLorDimmerDeviceType.Contains(this.DeviceType) && !TorrivioMultiFunctionDeviceTypeList.intDraleLorMusicDeviceType.Contains(this.DeviceType) && !TorrivioMultiFunctionDeviceTypeList.TorrivioMutiFunctionXSDDeviceTypeList.Contains(this.DeviceType))
 						{
 							array = new byte[]
 							{
@@ -999,7 +999,7 @@ namespace DeviceCommon
 					this.OnProcess(30);
 					if (PageIndex == DeviceBasic.DeviceReadPageDefine.AllInfo || PageIndex == DeviceBasic.DeviceReadPageDefine.PanelButton)
 					{
-						if (!TorrivioMultiFunctionDeviceTypeList.TorrivioMultiFunctionDeviceSatinTemperaturePanle.Contains(this.DeviceType) && !TorrivioMultiFunctionDeviceTypeList.TorrivioMultiFunctionDeviceMPL40E_TILE_Panle.Contains(this.DeviceType) && !TorrivioMultiFunctionDeviceTypeList.TorrivioMultiFunctionDeviceFangZhi.Contains(this.DeviceType) && !TorrivioMultiFunctionDeviceTypeList.intFangZeMusicDeviceType.Contains(this.DeviceType))
+						if (!TorrivioMultiFunctionDeviceTypeList.TorrivioMultiFunctionDeviceSatinTemperaturePanle.Contains(this.DeviceType) && !TorrivioMultiFunctionDeviceTypeList.TorrivioMultiFunctionDeviceMPL40E_TILE_Panle.Contains(this.DeviceType) && !TorrivioMultiFunctionDeviceTypeList.TorrivioMultiFunctionDeviceFangZhi.Contains(this.DeviceType) && !TorrivioMultiFunctionDeviceTypeList.intDraleLorMusicDeviceType.Contains(this.DeviceType))
 						{
 							if (!this.ReadChannelEnable(PageIndex, 4, 1))
                             {
@@ -1053,7 +1053,7 @@ namespace DeviceCommon
 					if (PageIndex == DeviceBasic.DeviceReadPageDefine.AllInfo || PageIndex == DeviceBasic.DeviceReadPageDefine.PanelMetalLight)
 					{
 						
-						if (!TorrivioMultiFunctionDeviceTypeList.TorrivioMultiFunctionDeviceSatinTemperaturePanle.Contains(this.DeviceType) && !TorrivioMultiFunctionDeviceTypeList.TorrivioMultiFunctionDeviceMPL40E_TILE_Panle.Contains(this.DeviceType) && !TorrivioMultiFunctionDeviceTypeList.TorrivioMultiFunctionDeviceFangZhi.Contains(this.DeviceType) && !TorrivioMultiFunctionDeviceTypeList.intFangZeMusicDeviceType.Contains(this.DeviceType))
+						if (!TorrivioMultiFunctionDeviceTypeList.TorrivioMultiFunctionDeviceSatinTemperaturePanle.Contains(this.DeviceType) && !TorrivioMultiFunctionDeviceTypeList.TorrivioMultiFunctionDeviceMPL40E_TILE_Panle.Contains(this.DeviceType) && !TorrivioMultiFunctionDeviceTypeList.TorrivioMultiFunctionDeviceFangZhi.Contains(this.DeviceType) && !TorrivioMultiFunctionDeviceTypeList.intDraleLorMusicDeviceType.Contains(this.DeviceType))
 						{
 							if (!TorrivioMultiFunctionDeviceTypeList.XTKnobControlWallMountedDeviceTypeList.Contains(this.DeviceType))
 							{
@@ -1096,7 +1096,7 @@ namespace DeviceCommon
 					this.OnProcess(50);
 					if (PageIndex == DeviceBasic.DeviceReadPageDefine.AllInfo || PageIndex == DeviceBasic.DeviceReadPageDefine.PanelMetalCurtain)
 					{
-						if (!TorrivioMultiFunctionDeviceTypeList.TorrivioMultiFunctionDeviceSatinTemperaturePanle.Contains(this.DeviceType) && !TorrivioMultiFunctionDeviceTypeList.TorrivioMultiFunctionDeviceMPL40E_TILE_Panle.Contains(this.DeviceType) && !TorrivioMultiFunctionDeviceTypeList.TorrivioMultiFunctionDeviceFangZhi.Contains(this.DeviceType) && !TorrivioMultiFunctionDeviceTypeList.intFangZeDimmerDeviceType.Contains(this.DeviceType) && !TorrivioMultiFunctionDeviceTypeList.intFangZeMusicDeviceType.Contains(this.DeviceType))
+						if (!TorrivioMultiFunctionDeviceTypeList.TorrivioMultiFunctionDeviceSatinTemperaturePanle.Contains(this.DeviceType) && !TorrivioMultiFunctionDeviceTypeList.TorrivioMultiFunctionDeviceMPL40E_TILE_Panle.Contains(this.DeviceType) && !TorrivioMultiFunctionDeviceTypeList.TorrivioMultiFunctionDeviceFangZhi.Contains(this.DeviceType) && !TorrivioMultiFunctionDeviceTypeList.intDraleLorDimmerDeviceType.Contains(this.DeviceType) && !TorrivioMultiFunctionDeviceTypeList.intDraleLorMusicDeviceType.Contains(this.DeviceType))
 						{
 							if (TorrivioMultiFunctionDeviceTypeList.XTKnobControlWallMountedDeviceTypeList.Contains(this.DeviceType))
 							{
@@ -1114,7 +1114,7 @@ namespace DeviceCommon
 					this.OnProcess(60);
 					if (PageIndex == DeviceBasic.DeviceReadPageDefine.AllInfo || PageIndex == DeviceBasic.DeviceReadPageDefine.PanelAC)
 					{
-						if (!TorrivioMultiFunctionDeviceTypeList.intFangZeDimmerDeviceType.Contains(this.DeviceType) && !TorrivioMultiFunctionDeviceTypeList.intFangZeMusicDeviceType.Contains(this.DeviceType))
+						if (!TorrivioMultiFunctionDeviceTypeList.intDraleLorDimmerDeviceType.Contains(this.DeviceType) && !TorrivioMultiFunctionDeviceTypeList.intDraleLorMusicDeviceType.Contains(this.DeviceType))
 						{
 							if (!this.ReadChannelEnable(PageIndex,7, 0))
 							{
@@ -1125,7 +1125,7 @@ namespace DeviceCommon
 					this.OnProcess(70);
 					if (PageIndex == DeviceBasic.DeviceReadPageDefine.AllInfo || PageIndex == DeviceBasic.DeviceReadPageDefine.PanelFH)
 					{
-						if (!TorrivioMultiFunctionDeviceTypeList.intFangZeDimmerDeviceType.Contains(this.DeviceType) && !TorrivioMultiFunctionDeviceTypeList.intFangZeMusicDeviceType.Contains(this.DeviceType))
+						if (!TorrivioMultiFunctionDeviceTypeList.intDraleLorDimmerDeviceType.Contains(this.DeviceType) && !TorrivioMultiFunctionDeviceTypeList.intDraleLorMusicDeviceType.Contains(this.DeviceType))
 						{
 							if (!this.ReadChannelEnable(PageIndex, 8, 2))
 							{
@@ -1139,7 +1139,7 @@ namespace DeviceCommon
 						// Because of short-circuit evaluation, ReadChannelEnable runs only for
 						// devices outside every excluded list. A false result from it returns
 						// false.
-						if (!TorrivioMultiFunctionDeviceTypeList.TorrivioMultiFunctionDeviceSatinTemperaturePanle.Contains(this.DeviceType) && !TorrivioMultiFunctionDeviceTypeList.TorrivioMultiFunctionDeviceMPL40E_TILE_Panle.Contains(this.DeviceType) && !TorrivioMultiFunctionDeviceTypeList.TorrivioMultiFunctionDeviceFangZhi.Contains(this.DeviceType) && !TorrivioMultiFunctionDeviceTypeList.intFangZeDimmerDeviceType.Contains(this.DeviceType) && !this.ReadChannelEnable(PageIndex, 9, 1))
+						if (!TorrivioMultiFunctionDeviceTypeList.TorrivioMultiFunctionDeviceSatinTemperaturePanle.Contains(this.DeviceType) && !TorrivioMultiFunctionDeviceTypeList.TorrivioMultiFunctionDeviceMPL40E_TILE_Panle.Contains(this.DeviceType) && !TorrivioMultiFunctionDeviceTypeList.TorrivioMultiFunctionDeviceFangZhi.Contains(this.DeviceType) && !TorrivioMultiFunctionDeviceTypeList.intDraleLorDimmerDeviceType.Contains(this.DeviceType) && !this.ReadChannelEnable(PageIndex, 9, 1))
 						{
 							return false;
 						}
@@ -1147,7 +1147,7 @@ namespace DeviceCommon
 					this.OnProcess(90);
 					if (PageIndex == DeviceBasic.DeviceReadPageDefine.AllInfo || PageIndex == DeviceBasic.DeviceReadPageDefine.PanelFreshAir)
 					{
-						if (!TorrivioMultiFunctionDeviceTypeList.intFangZeDimmerDeviceType.Contains(this.DeviceType) && !TorrivioMultiFunctionDeviceTypeList.intFangZeMusicDeviceType.Contains(this.DeviceType))
+						if (!TorrivioMultiFunctionDeviceTypeList.intDraleLorDimmerDeviceType.Contains(this.DeviceType) && !TorrivioMultiFunctionDeviceTypeList.intDraleLorMusicDeviceType.Contains(this.DeviceType))
 						{
 							if (!TorrivioMultiFunctionDeviceTypeList.TorrivioMutiFunctionDeviceO2Version.Contains(this.DeviceType))
 							{

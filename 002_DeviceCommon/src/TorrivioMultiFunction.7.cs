@@ -268,7 +268,7 @@ namespace DeviceCommon
 && !TorrivioMultiFunctionDeviceTypeList.
     TorrivioMultiFunctionDeviceMPL40E_TILE_Panle.Contains(this.DeviceType) &&
     !TorrivioMultiFunctionDeviceTypeList.TorrivioMultiFunctionDeviceFangZhi.Contains(DeviceType) &&
-    !TorrivioMultiFunctionDeviceTypeList.intFangZeMusicDeviceType.Contains(DeviceType)
+    !TorrivioMultiFunctionDeviceTypeList.intDraleLorMusicDeviceType.Contains(DeviceType)
 )
             {
                 // The counter is a byte starting at 1, and it indexes the list at i - 1.
@@ -288,8 +288,8 @@ namespace DeviceCommon
 && !TorrivioMultiFunctionDeviceTypeList.
     TorrivioMultiFunctionDeviceMPL40E_TILE_Panle.Contains(this.DeviceType) &&
     !TorrivioMultiFunctionDeviceTypeList.TorrivioMultiFunctionDeviceFangZhi.Contains(DeviceType) &&
-    !TorrivioMultiFunctionDeviceTypeList.intFangZeDimmerDeviceType.Contains(DeviceType) &&
-    !TorrivioMultiFunctionDeviceTypeList.intFangZeMusicDeviceType.Contains(DeviceType)
+    !TorrivioMultiFunctionDeviceTypeList.intDraleLorDimmerDeviceType.Contains(DeviceType) &&
+    !TorrivioMultiFunctionDeviceTypeList.intDraleLorMusicDeviceType.Contains(DeviceType)
 )
             {
                 for (byte i = 1; i <= myCommonCurtain.Count; i++)
@@ -357,7 +357,7 @@ namespace DeviceCommon
             && !TorrivioMultiFunctionDeviceTypeList.
                 TorrivioMultiFunctionDeviceMPL40E_TILE_Panle.Contains(this.DeviceType) &&
                 !TorrivioMultiFunctionDeviceTypeList.TorrivioMultiFunctionDeviceFangZhi.Contains(DeviceType) &&
-                !TorrivioMultiFunctionDeviceTypeList.intFangZeMusicDeviceType.Contains(DeviceType)
+                !TorrivioMultiFunctionDeviceTypeList.intDraleLorMusicDeviceType.Contains(DeviceType)
                 )
             {
                 // On non-flagship models that pass this filter, each button's channel properties
@@ -377,8 +377,8 @@ namespace DeviceCommon
             //空调配置
 
             if (!TorrivioMultiFunctionDeviceTypeList.
-                intFangZeDimmerDeviceType.Contains(DeviceType) &&
-                !TorrivioMultiFunctionDeviceTypeList.intFangZeMusicDeviceType.Contains(DeviceType)
+                intDraleLorDimmerDeviceType.Contains(DeviceType) &&
+                !TorrivioMultiFunctionDeviceTypeList.intDraleLorMusicDeviceType.Contains(DeviceType)
                 )
             {
                 for (byte i = 1; i <= this.myPanelACList.Count; i++)
@@ -390,8 +390,8 @@ namespace DeviceCommon
 
             //地暖配置
             if (!TorrivioMultiFunctionDeviceTypeList.
-                intFangZeDimmerDeviceType.Contains(DeviceType) &&
-                !TorrivioMultiFunctionDeviceTypeList.intFangZeMusicDeviceType.Contains(DeviceType)
+                intDraleLorDimmerDeviceType.Contains(DeviceType) &&
+                !TorrivioMultiFunctionDeviceTypeList.intDraleLorMusicDeviceType.Contains(DeviceType)
                 )
             {
                 for (byte i = 1; i <= this.myPanleFHList.Count; i++)
@@ -407,7 +407,7 @@ namespace DeviceCommon
                 && !TorrivioMultiFunctionDeviceTypeList.
                 TorrivioMultiFunctionDeviceMPL40E_TILE_Panle.Contains(this.DeviceType) &&
                 !TorrivioMultiFunctionDeviceTypeList.TorrivioMultiFunctionDeviceFangZhi.Contains(DeviceType) &&
-                !TorrivioMultiFunctionDeviceTypeList.intFangZeDimmerDeviceType.Contains(DeviceType)
+                !TorrivioMultiFunctionDeviceTypeList.intDraleLorDimmerDeviceType.Contains(DeviceType)
                 )
             {
                 for (byte i = 1; i <= this.myPanelMusic.Count; i++)
@@ -418,8 +418,8 @@ namespace DeviceCommon
             }
             //新风配置
             if (!TorrivioMultiFunctionDeviceTypeList.
-                intFangZeDimmerDeviceType.Contains(DeviceType) &&
-                !TorrivioMultiFunctionDeviceTypeList.intFangZeMusicDeviceType.Contains(DeviceType)
+                intDraleLorDimmerDeviceType.Contains(DeviceType) &&
+                !TorrivioMultiFunctionDeviceTypeList.intDraleLorMusicDeviceType.Contains(DeviceType)
                 )
             {
                 for (byte i = 1; i <= this.myPanelFreshAir.Count; i++)

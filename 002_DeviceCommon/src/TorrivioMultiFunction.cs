@@ -44,7 +44,7 @@ namespace DeviceCommon
                         MusicThirdCount = 0;
                         FreshAirSysCount = 1;
                     }
-                    else if (TorrivioMultiFunctionDeviceTypeList.intFangZeDimmerDeviceType.Contains(DeviceType))
+                    else if (TorrivioMultiFunctionDeviceTypeList.intDraleLorDimmerDeviceType.Contains(DeviceType))
                     {
                         LightButtonCount = 3;
                         CurtainButtonCount = 0;
@@ -54,7 +54,7 @@ namespace DeviceCommon
                         MusicThirdCount = 0;
                         FreshAirSysCount = 0;
                     }
-                    else if (TorrivioMultiFunctionDeviceTypeList.intFangZeMusicDeviceType.Contains(DeviceType))
+                    else if (TorrivioMultiFunctionDeviceTypeList.intDraleLorMusicDeviceType.Contains(DeviceType))
                     {
                         LightButtonCount = 0;
                         CurtainButtonCount = 0;

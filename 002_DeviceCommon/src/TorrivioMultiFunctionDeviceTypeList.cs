@@ -317,5 +317,9 @@ namespace DeviceCommon
         /// Single-model list.
         /// </summary>
         public static readonly int[] WelvetroPanelWithTemperatureAccuaryDevcieTypeList = {2395};
+        /// <summary>
+        /// FZ 系列面板(只有空调/地热/新风图标)；代码树里没有列出它的设备类型，先为空
+        /// </summary>
+        public static readonly int[] TorrivioMultiFunctionDeviceFangZhi = { };
     }
 }
