@@ -19,7 +19,6 @@ namespace DeviceCommon
         public ObservableCollection<byte> ShortCutPage = new ObservableCollection<byte>();
         public ObservableCollection<byte> ShortcutScene = new ObservableCollection<byte>();
         public ObservableCollection<byte> KeyIndicatorLightInfo = new ObservableCollection<byte>();
-        public ObservableCollection<byte> AnalogInfoBroadcastsetting = new ObservableCollection<byte>();
         /// <summary>
         /// 每页备注是否要保存(按页序号)
         /// </summary>
@@ -283,12 +282,6 @@ namespace DeviceCommon
         public bool isHaveWakeUpControl { get; set; }
         public bool isShowUIStyle { get; set; }
 
-        private bool _isSaveAnalogInfoBroadcastsetting = false;
-        public bool isSaveAnalogInfoBroadcastsetting
-        {
-            get { return _isSaveAnalogInfoBroadcastsetting; }
-            set { _isSaveAnalogInfoBroadcastsetting = value; NotifyPropertyChanged(_isSaveAnalogInfoBroadcastsetting, ""); }
-        }
         private bool _isSaveBingChuanScreenBrightness = false;
         public bool isSaveBingChuanScreenBrightness
         {
