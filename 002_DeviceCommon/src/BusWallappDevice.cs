@@ -858,7 +858,7 @@ namespace DeviceCommon
                             }
                             else if (item.Type == CommonEnum.FunctionList.MusicPanel)
                             {
-                                MusicPanel newMusicPanel = new MusicPanel();
+                                Shared.MusicPanel newMusicPanel = new Shared.MusicPanel();
                                 newMusicPanel.SubnetID = subnetid;
                                 newMusicPanel.DeviceID = devid;
                                 newMusicPanel.Name = item.Name;
