@@ -89,6 +89,102 @@ namespace DeviceCommon
         }
         #endregion
 
+        #region 第三方干接点面板
+        /// <summary>
+        /// 读取第三方干接点面板的使能：0x650A，回复第 25 字节起每个面板一个字节，个数为数据长度(第 16 字节)减 11
+        /// (同程序的 HotelModule2nd.ReadThridPartModuleEanble)
+        /// </summary>
+        public bool ReadThirdPartDryContactPanelEnable()
+        {
+            byte[] buff = null;
+            if (HDLUDP.AddBufToSndList(ref buff, 0x650A, SubnetID, DeviceID, false, true,
+                CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this))
+            {
+                myHotelHosteThirdPartPanel.Clear();
+                int count = buff[16] - 11;
+                for (int i = 0; i < count; i++)
+                {
+                    HotelHosteThirdPartPanel panel = new HotelHosteThirdPartPanel();
+                    panel.ID = (byte)(i + 1);
+                    panel.Enable = buff[25 + i];
+                    myHotelHosteThirdPartPanel.Add(panel);
+                }
+                isSaveMyHotelHostThirdPartPanelEnable = false;
+                CommonFunction.TimeBetwnNext(10, this);
+            }
+            else
+                return false;
+            return true;
+        }
+
+        /// <summary>
+        /// 保存第三方干接点面板的使能：0x650C，每个面板一个字节
+        /// </summary>
+        public bool SaveThirdPartDryContactPanelEnable(DeviceReadPageDefine PageIndex)
+        {
+            if (PageIndex == DeviceReadPageDefine.AllInfo || isSaveMyHotelHostThirdPartPanelEnable)
+            {
+                byte[] buff = new byte[myHotelHosteThirdPartPanel.Count];
+                for (int i = 0; i < myHotelHosteThirdPartPanel.Count; i++)
+                    buff[i] = myHotelHosteThirdPartPanel[i].Enable;
+                if (HDLUDP.AddBufToSndList(ref buff, 0x650C, SubnetID, DeviceID, false, true,
+                    CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this))
+                {
+                    isSaveMyHotelHostThirdPartPanelEnable = false;
+                    CommonFunction.TimeBetwnNext(20, this);
+                }
+                else
+                    return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// 读取每个第三方干接点面板的地址和端口：0x650E 请求[2, 面板号]，回复第 27、28 字节为地址(高位在前)，第 29 字节为端口
+        /// (同程序的 HotelModule2nd.ReadThridPartModuleAddress)
+        /// </summary>
+        public bool ReadThirdPartDryContactPanelConfig()
+        {
+            foreach (HotelHosteThirdPartPanel panel in myHotelHosteThirdPartPanel)
+            {
+                byte[] buff = { 2, panel.ID };
+                if (HDLUDP.AddBufToSndList(ref buff, 0x650E, SubnetID, DeviceID, false, true,
+                    CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this, true, buff[0], buff[1]))
+                {
+                    panel.Address = buff[27] * 256 + buff[28];
+                    panel.Port = buff[29];
+                    panel.isSaveInfo = false;
+                    CommonFunction.TimeBetwnNext(10, this);
+                }
+                else
+                    return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// 保存第三方干接点面板的地址和端口：0x6510 [2, 面板号, 地址高, 地址低, 端口]；端口只有 1、2，其他端口的面板不发
+        /// </summary>
+        public bool SaveThirdPartDryContactPanelConfig(DeviceReadPageDefine PageIndex)
+        {
+            foreach (HotelHosteThirdPartPanel panel in myHotelHosteThirdPartPanel)
+            {
+                if (PageIndex != DeviceReadPageDefine.AllInfo && !panel.isSaveInfo) continue;
+                if (panel.Port < 1 || panel.Port > 2) continue;
+                byte[] buff = { 2, panel.ID, (byte)(panel.Address / 256), (byte)(panel.Address % 256), panel.Port };
+                if (HDLUDP.AddBufToSndList(ref buff, 0x6510, SubnetID, DeviceID, false, true,
+                    CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this, true, 2, panel.ID))
+                {
+                    panel.isSaveInfo = false;
+                    CommonFunction.TimeBetwnNext(20, this);
+                }
+                else
+                    return false;
+            }
+            return true;
+        }
+        #endregion
+
         #region 客人离开房间后再回来是否恢复场景
         /// <summary>
         /// 读取客人离开房间后再回来是否恢复指定场景：回复第 25 字节起 61 个字节
