@@ -31,7 +31,7 @@ namespace DeviceCommon
         /// <summary>
         /// 读取刷卡器信息，SaveCardReaderInfo 的反向：
         /// 老主机 0x208C，回复第 25 字节起为读卡方式和两组子网/设备号(读卡方式不在 1-3 时取 3，同程序的 HotelModule)；
-        /// 二代主机 0x8012 请求[9, 1, 1]，回复为保存格式后移 25 字节(第 26 字节读卡方式、28 使能、29-48 备注、49 起地址)，同读窗帘备注
+        /// 二代主机 0x8012 请求[9, 1, 1]，回复为保存格式后移 25 字节(第 26 字节读卡方式、28 使能、29-48 备注、49 起地址)，同程序的 HotelModule2nd.ReadCardReader
         /// </summary>
         public bool ReadCardReaderInfo()
         {
