@@ -15,6 +15,10 @@ namespace DeviceCommon
     public class DryContact : LightDeviceWithZoneScene
     {
         /// <summary>
+        /// Wait between two frames of a read, in ms (the 10 ms the other device reads wait); writes wait five times it.
+        /// </summary>
+        const int DelayTime = 10;
+        /// <summary>
         /// This field is serialised so that saved JSON can be recognised as dry contact data.
         /// </summary>
         [JsonProperty]
