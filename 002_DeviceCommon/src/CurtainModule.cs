@@ -88,7 +88,7 @@ namespace DeviceCommon
                     {
                         // On EVNETEC types only the first channel has a stop mode, so the later
                         // channels are skipped both here and when saving.
-                        if (CurtainDeviceTypeList.CMCurtainModuleDeviceTypeWithEVNETEC.Contains(DeviceType) && i > 0) continue;//LL 只有第一路才停止模式
+                        if (CurtainDeviceTypeList.CMCurtainModuleDeviceTypeWithXGLL.Contains(DeviceType) && i > 0) continue;//LL 只有第一路才停止模式
                         var tmp = myCurtainChannel[i];
                         byte[] p = new byte[1];
                         p[0] = (byte)tmp.LoopID;
@@ -109,7 +109,7 @@ namespace DeviceCommon
                             return false;
                         OnProcess(50 + i);
                     }
-                    if (CurtainDeviceTypeList.CMCurtainModuleDeviceTypeWithEVNETEC.Contains(DeviceType))
+                    if (CurtainDeviceTypeList.CMCurtainModuleDeviceTypeWithXGLL.Contains(DeviceType))
                     {
                         byte[] p = null;
                         if (HDLUDP.AddBufToSndList(ref p, 0XE81E, SubnetID, DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this))
@@ -245,7 +245,7 @@ namespace DeviceCommon
                 #region 设置正/反点动时间
                 // Jog times are sent for types that have them and for CM modules other than
                 // EVNETEC.
-                if (CurtainDeviceTypeList.NormalCurtainHasjoggletime.Contains(DeviceType) || (CurtainDeviceTypeList.CMCurtainModuleDeviceType.Contains(DeviceType) && !CurtainDeviceTypeList.CMCurtainModuleDeviceTypeWithEVNETEC.Contains(DeviceType)))
+                if (CurtainDeviceTypeList.NormalCurtainHasjoggletime.Contains(DeviceType) || (CurtainDeviceTypeList.CMCurtainModuleDeviceType.Contains(DeviceType) && !CurtainDeviceTypeList.CMCurtainModuleDeviceTypeWithXGLL.Contains(DeviceType)))
                 {
                     if (PageIndex == DeviceReadPageDefine.AllInfo || tmp.isSaveONMomentaryTime)
                     {
@@ -279,7 +279,7 @@ namespace DeviceCommon
                 }
                 #endregion
 
-                if (!CurtainDeviceTypeList.CMCurtainModuleDeviceTypeWithEVNETEC.Contains(DeviceType))
+                if (!CurtainDeviceTypeList.CMCurtainModuleDeviceTypeWithXGLL.Contains(DeviceType))
                 {
                     #region 设置正转ON/OPEN开启延时时间
                     if (PageIndex == DeviceReadPageDefine.AllInfo || tmp.isSaveForwardOnDelay)
@@ -357,7 +357,7 @@ namespace DeviceCommon
                 }
 
                 // Type 707 and EVNETEC modules get no per-direction OFF delay here.
-                if (!CurtainDeviceTypeList.NormalCurtainSpecialDeviceType707.Contains(DeviceType) && !CurtainDeviceTypeList.CMCurtainModuleDeviceTypeWithEVNETEC.Contains(DeviceType))
+                if (!CurtainDeviceTypeList.NormalCurtainSpecialDeviceType707.Contains(DeviceType) && !CurtainDeviceTypeList.CMCurtainModuleDeviceTypeWithXGLL.Contains(DeviceType))
                 {
                     #region 设置正转OFF关闭延时时间
                     if (PageIndex == DeviceReadPageDefine.AllInfo || tmp.isSaveForwardOFFDelay)
@@ -400,7 +400,7 @@ namespace DeviceCommon
                 {
                     if (PageIndex == DeviceReadPageDefine.AllInfo || tmp.isSaveIconType)
                     {
-                        if (CurtainDeviceTypeList.CMCurtainModuleDeviceTypeWithEVNETEC.Contains(DeviceType))
+                        if (CurtainDeviceTypeList.CMCurtainModuleDeviceTypeWithXGLL.Contains(DeviceType))
                         {
                             // The EVNETEC type and name frame has this layout: byte 0 is fixed at
                             // 1, byte 1 is the raw LoopID, byte 2 is the curtain type (1 shutters,
@@ -456,7 +456,7 @@ namespace DeviceCommon
                     //00:该场景不控制窗帘,01:该场景按键开启组 00 ，02:该场景按键关闭组 00，03:该场景按键停止组 00，11:该场景按键开启组 01 ，12:该场景按键关闭组 01，13:该场景按键停止组 01，
                     if (PageIndex == DeviceReadPageDefine.AllInfo || tmp.isSaveGroupSet)
                     {
-                        if (CurtainDeviceTypeList.CMCurtainModuleDeviceTypeWithEVNETEC.Contains(DeviceType) && tmp.LoopID == 2)
+                        if (CurtainDeviceTypeList.CMCurtainModuleDeviceTypeWithXGLL.Contains(DeviceType) && tmp.LoopID == 2)
                         {
 
                         }
@@ -492,7 +492,7 @@ namespace DeviceCommon
                 for (byte i = 0; i < myCurtainChannel.Count; i++)
                 {
                     var tmp = myCurtainChannel[i];
-                    if (CurtainDeviceTypeList.CMCurtainModuleDeviceTypeWithEVNETEC.Contains(DeviceType) && tmp.LoopID == 2) continue;
+                    if (CurtainDeviceTypeList.CMCurtainModuleDeviceTypeWithXGLL.Contains(DeviceType) && tmp.LoopID == 2) continue;
                     if (PageIndex == DeviceReadPageDefine.AllInfo || tmp.isSaveCutainStopMode)
                     {
                         // The stop-mode frame is loop, mode, then time in seconds or units,
@@ -511,7 +511,7 @@ namespace DeviceCommon
                 }
 
 
-                if (CurtainDeviceTypeList.CMCurtainModuleDeviceTypeWithEVNETEC.Contains(DeviceType))
+                if (CurtainDeviceTypeList.CMCurtainModuleDeviceTypeWithXGLL.Contains(DeviceType))
                 {
                     if (PageIndex == DeviceReadPageDefine.AllInfo || isSaveSingleOrGroupControl)
                     {
@@ -583,7 +583,7 @@ namespace DeviceCommon
             // By default this walks two bus loops per channel (forward and backward). CM modules
             // that are not EVNETEC read intMaxValue loops instead of twice that.
             int ChannelCount = intMaxValue * 2;
-            if (CurtainDeviceTypeList.CMCurtainModuleDeviceType.Contains(DeviceType) && !CurtainDeviceTypeList.CMCurtainModuleDeviceTypeWithEVNETEC.Contains(DeviceType))
+            if (CurtainDeviceTypeList.CMCurtainModuleDeviceType.Contains(DeviceType) && !CurtainDeviceTypeList.CMCurtainModuleDeviceTypeWithXGLL.Contains(DeviceType))
             {
                 ChannelCount = intMaxValue;
             }
@@ -598,7 +598,7 @@ namespace DeviceCommon
                 for (int index = 0; index < myCurtainChannel.Count; index++)
                 {
                     //新协议，正反方序LoopID相等，否则LoopID = i/2;
-                    if (!CurtainDeviceTypeList.CMCurtainModuleDeviceTypeWithEVNETEC.Contains(DeviceType))
+                    if (!CurtainDeviceTypeList.CMCurtainModuleDeviceTypeWithXGLL.Contains(DeviceType))
                     {
                         // With the old numbering each channel owns two consecutive bus loops. Odd
                         // i is the forward loop of channel i/2+1 and even i is the backward loop
@@ -624,7 +624,7 @@ namespace DeviceCommon
                 // Only the even (backward) pass sets LoopID on the old numbering. On the odd pass
                 // a freshly made channel keeps the LoopID it was constructed with until the next
                 // even pass fixes it.
-                if (!CurtainDeviceTypeList.CMCurtainModuleDeviceTypeWithEVNETEC.Contains(DeviceType))
+                if (!CurtainDeviceTypeList.CMCurtainModuleDeviceTypeWithXGLL.Contains(DeviceType))
                 {
                     if (i % 2 == 0)
                         channel.LoopID = i / 2;
@@ -676,7 +676,7 @@ namespace DeviceCommon
 
                 // On EVNETEC types the last loop is skipped for run times, delays and jog times.
                 // Loop 2 is likewise skipped when its stop mode and group set are saved.
-                if (!CurtainDeviceTypeList.CMCurtainModuleDeviceTypeWithEVNETEC.Contains(DeviceType) || i != ChannelCount)
+                if (!CurtainDeviceTypeList.CMCurtainModuleDeviceTypeWithXGLL.Contains(DeviceType) || i != ChannelCount)
                 {
                     if (HDLUDP.AddBufToSndList(ref p, 0xE800, SubnetID, DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this))
                     {
@@ -769,7 +769,7 @@ namespace DeviceCommon
                 #region 获取类型
                 if (CurtainDeviceTypeList.CMCurtainModuleDeviceType.Contains(DeviceType))
                 {
-                    if (CurtainDeviceTypeList.CMCurtainModuleDeviceTypeWithEVNETEC.Contains(DeviceType))
+                    if (CurtainDeviceTypeList.CMCurtainModuleDeviceTypeWithXGLL.Contains(DeviceType))
                     {
                         p = new byte[2] { 1, i };
                         if (HDLUDP.AddBufToSndList(ref p, 0X7052, SubnetID, DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this, true, p[0], p[1]))
@@ -822,7 +822,7 @@ namespace DeviceCommon
                     //可设置8组开开，一共32个窗帘，
                     //00:该场景不控制窗帘,01:该场景按键开启组 00 ，02:该场景按键关闭组 00，03:该场景按键停止组 00，11:该场景按键开启组 01 ，12:该场景按键关闭组 01，13:该场景按键停止组 01，
 
-                    if (!CurtainDeviceTypeList.CMCurtainModuleDeviceTypeWithEVNETEC.Contains(DeviceType) || i != ChannelCount)
+                    if (!CurtainDeviceTypeList.CMCurtainModuleDeviceTypeWithXGLL.Contains(DeviceType) || i != ChannelCount)
                     {
                         p = new byte[1] { i };
                         if (HDLUDP.AddBufToSndList(ref p, 0xE80C, SubnetID, DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this))
@@ -852,7 +852,7 @@ namespace DeviceCommon
                 {
                     myCurtainChannel.Add(channel);
                 }
-                else if (IsNew && CurtainDeviceTypeList.CMCurtainModuleDeviceTypeWithEVNETEC.Contains(DeviceType))
+                else if (IsNew && CurtainDeviceTypeList.CMCurtainModuleDeviceTypeWithXGLL.Contains(DeviceType))
                 {
                     myCurtainChannel.Add(channel);
                 }

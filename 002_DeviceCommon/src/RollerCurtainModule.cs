@@ -82,7 +82,7 @@ namespace DeviceCommon
             RollerCurtain xx = new RollerCurtain(DeviceGuid, ProjectGuid);
             // The blind type is only preset for a newly created channel; an existing first channel
             // keeps its type, because xx is replaced just below.
-            if (CurtainDeviceTypeList.XianGeLiLaRollerCurtainDeviceType.Contains(DeviceType) && !CurtainDeviceTypeList.RollerCurtainHideXianGeLiLaDeviceType.Contains(DeviceType))
+            if (CurtainDeviceTypeList.LannoRiaRollerCurtainDeviceType.Contains(DeviceType) && !CurtainDeviceTypeList.RollerCurtainHideLannoRiaDeviceType.Contains(DeviceType))
             {
                 xx.Type = CommonEnum.FunctionList.ShangriLaCurtain;
             }
@@ -114,7 +114,7 @@ namespace DeviceCommon
                         return false;
 
                 }
-                else if (CurtainDeviceTypeList.ChuangMingRollerCurtainDeviceType.Contains(DeviceType) || CurtainDeviceTypeList.XianGeLiLaRollerCurtainDeviceType.Contains(DeviceType))
+                else if (CurtainDeviceTypeList.TalvoLioRollerCurtainDeviceType.Contains(DeviceType) || CurtainDeviceTypeList.LannoRiaRollerCurtainDeviceType.Contains(DeviceType))
                 {
                     if (HDLUDP.AddBufToSndList(ref tempbuf, 28722, SubnetID, DeviceID, false, true,
                      CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this))
@@ -129,7 +129,7 @@ namespace DeviceCommon
                     }
                     else
                         return false;
-                    if (CurtainDeviceTypeList.RollerCurtainHideXianGeLiLaDeviceType.Contains(DeviceType))
+                    if (CurtainDeviceTypeList.RollerCurtainHideLannoRiaDeviceType.Contains(DeviceType))
                     {
                         // The buffer is reset so the next request starts fresh instead of reusing
                         // the previous reply.
@@ -215,7 +215,7 @@ namespace DeviceCommon
                         else
                             return false;
                     }
-                    else if (CurtainDeviceTypeList.ChuangMingRollerCurtainDeviceType.Contains(DeviceType) || CurtainDeviceTypeList.XianGeLiLaRollerCurtainDeviceType.Contains(DeviceType))
+                    else if (CurtainDeviceTypeList.TalvoLioRollerCurtainDeviceType.Contains(DeviceType) || CurtainDeviceTypeList.LannoRiaRollerCurtainDeviceType.Contains(DeviceType))
                     {
                         tempbuf = new byte[3];
                         tempbuf[0] = xx.ChuangMingMotorInfo;
@@ -227,7 +227,7 @@ namespace DeviceCommon
                         }
                         else
                             return false;
-                        if (CurtainDeviceTypeList.RollerCurtainHideXianGeLiLaDeviceType.Contains(DeviceType))
+                        if (CurtainDeviceTypeList.RollerCurtainHideLannoRiaDeviceType.Contains(DeviceType))
                         {
                             tempbuf = new byte[1];
                             if (xx.Type == CommonEnum.FunctionList.CurtainShutters)

@@ -80,7 +80,7 @@ namespace DeviceCommon
         public void ReadTrietexCurtainDefaulConfig()
         {
             ReadDeviceConfig(DeviceReadPageDefine.AllInfo);
-            if (CurtainDeviceTypeList.RENVETOMotorCurtainDeviceType.Contains(DeviceType) || CurtainDeviceTypeList.WeiShiDaCurtainMoterDeviceType.Contains(DeviceType))
+            if (CurtainDeviceTypeList.RENVETOMotorCurtainDeviceType.Contains(DeviceType) || CurtainDeviceTypeList.GalmeNixCurtainMoterDeviceType.Contains(DeviceType))
             {
                 if (myCurtainTrietex.Count > 0)
                 {
@@ -88,7 +88,7 @@ namespace DeviceCommon
                     xx.DragMode = 1;
                 }
             }
-            else if (CurtainDeviceTypeList.ChuangMingCurtainDeviceType.Contains(DeviceType))
+            else if (CurtainDeviceTypeList.TalvoLioCurtainDeviceType.Contains(DeviceType))
             {
                 if (myCurtainTrietex.Count > 0)
                 {
@@ -146,7 +146,7 @@ namespace DeviceCommon
                         return false;
 
                 }
-                else if (CurtainDeviceTypeList.ChuangMingCurtainDeviceType.Contains(DeviceType))
+                else if (CurtainDeviceTypeList.TalvoLioCurtainDeviceType.Contains(DeviceType))
                 {
                     if (HDLUDP.AddBufToSndList(ref tempbuf, 28722, SubnetID, DeviceID, false, true,
                      CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this))
@@ -159,7 +159,7 @@ namespace DeviceCommon
                     }
                     else
                         return false;
-                    if (CurtainDeviceTypeList.ChuangMingCurtainDeviceTypeWithLED.Contains(DeviceType))
+                    if (CurtainDeviceTypeList.TalvoLioCurtainDeviceTypeWithLED.Contains(DeviceType))
                     {
                         tempbuf = null;
                         if (HDLUDP.AddBufToSndList(ref tempbuf, 56126, SubnetID, DeviceID, false, true,
@@ -175,7 +175,7 @@ namespace DeviceCommon
                             return false;
                     }
                 }
-                else if (CurtainDeviceTypeList.WeiShiDaCurtainMoterDeviceType.Contains(DeviceType))
+                else if (CurtainDeviceTypeList.GalmeNixCurtainMoterDeviceType.Contains(DeviceType))
                 {
                     // For this family one command serves several settings and byte 0 picks which
                     // one: 0 reads direction and drag mode, 7 reads the power-on state, and save
@@ -262,7 +262,7 @@ namespace DeviceCommon
                         else
                             return false;
                     }
-                    else if (CurtainDeviceTypeList.ChuangMingCurtainDeviceType.Contains(DeviceType))
+                    else if (CurtainDeviceTypeList.TalvoLioCurtainDeviceType.Contains(DeviceType))
                     {
                         tempbuf = new byte[3];
                         tempbuf[0] = xx.ChuangMingMotorInfo;
@@ -274,7 +274,7 @@ namespace DeviceCommon
                         }
                         else
                             return false;
-                        if (CurtainDeviceTypeList.ChuangMingCurtainDeviceTypeWithLED.Contains(DeviceType))
+                        if (CurtainDeviceTypeList.TalvoLioCurtainDeviceTypeWithLED.Contains(DeviceType))
                         {
                             // The light is only written when it changed or a full save is asked
                             // for, which avoids an extra bus message.
@@ -297,7 +297,7 @@ namespace DeviceCommon
                             }
                         }
                     }
-                    else if (CurtainDeviceTypeList.WeiShiDaCurtainMoterDeviceType.Contains(DeviceType))
+                    else if (CurtainDeviceTypeList.GalmeNixCurtainMoterDeviceType.Contains(DeviceType))
                     {
                         tempbuf = new byte[2];
                         tempbuf[0] = 4;

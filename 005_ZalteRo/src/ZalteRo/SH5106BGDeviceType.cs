@@ -4,7 +4,7 @@ namespace ZalteRo
     /// Each array lists the firmware type codes that share one feature. A code can sit in several
     /// arrays, so a module gets every feature whose array holds its code.
     /// </summary>
-    public static class SH5106BGDeviceType
+    public static partial class SH5106BGDeviceType
     {
         /// <summary>
         /// Holds every code of the family. A new code must be added here and also to each feature
