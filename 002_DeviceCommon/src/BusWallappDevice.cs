@@ -526,7 +526,7 @@ namespace DeviceCommon
                     joEditTime.BindFunctionSubnetID = _TmpTest.SubnetID;
                     joEditTime.BindFunctionDeviceID = _TmpTest.DeviceID;
                     joEditTime.BindFunctionChannelID = _TmpTest.LoopID;
-                    joEditTime.IconType = _TmpTest.ImageIndex;
+                    joEditTime.IconType = (byte)_TmpTest.ImageIndex;
                     // The item is added before Type is set, so handlers attached on add see it
                     // with its initial type.
                     this.myFunctionList.Add(joEditTime);
@@ -609,7 +609,7 @@ namespace DeviceCommon
                         // Unmapped device types are stored directly as the function type. This
                         // relies on the two enums sharing values, and such items are not re-sent
                         // by the upload, which only handles the mapped function types.
-                        joEditTime.Type = _TmpTest.Type;
+                        joEditTime.Type = (CommonEnum.FunctionList)_TmpTest.Type;
                     }
                 }
                 return skLiveTmp;
@@ -750,7 +750,7 @@ namespace DeviceCommon
                             {
                                 // LightCCT and LightDALI are both sent as BasicCCTLigh, which the
                                 // download maps back to LightDALI.
-                                LightDALI newLightDALI = new LightDALI();
+                                Shared.LightDALI newLightDALI = new Shared.LightDALI();
                                 newLightDALI.Type = Shared.DeviceType.BasicCCTLigh;
                                 newLightDALI.SubnetID = subnetid;
                                 newLightDALI.DeviceID = devid;
@@ -809,7 +809,7 @@ namespace DeviceCommon
                             }
                             else if (item.Type == CommonEnum.FunctionList.HVAC)
                             {
-                                HVAC newHVAC = new HVAC();
+                                Shared.HVAC newHVAC = new Shared.HVAC();
                                 newHVAC.SubnetID = subnetid;
                                 newHVAC.DeviceID = devid;
                                 newHVAC.Name = item.Name;
@@ -859,7 +859,7 @@ namespace DeviceCommon
                             }
                             else if (item.Type == CommonEnum.FunctionList.MusicPanel)
                             {
-                                MusicPanel newMusicPanel = new MusicPanel();
+                                Shared.MusicPanel newMusicPanel = new Shared.MusicPanel();
                                 newMusicPanel.SubnetID = subnetid;
                                 newMusicPanel.DeviceID = devid;
                                 newMusicPanel.Name = item.Name;

@@ -77,7 +77,7 @@ namespace DeviceCommon
                     string strResult = null;
                     if (!KNXUDP.FinalTcpSendArray(ref strResult, this.tcpClient, mysecuritylistTmp, mysecuritylistTmp.id, GateWayCommon.editSecurityTopic
                         , this,
-                        isNeedWaitResponse: true))
+                        isCheckTimeOut: true))
                     {
                         return false;
                     }
@@ -110,7 +110,7 @@ namespace DeviceCommon
                 }
                 if (!KNXUDP.FinalTcpSendArray(ref strTmpResult, this.tcpClient, patchPggTmpTosend, patchPggTmpTosend.id, GateWayCommon.setSecurityBypassTopic
                     , this,
-                    isNeedWaitResponse: true))
+                    isCheckTimeOut: true))
                 {
                     return false;
                 }
@@ -144,7 +144,7 @@ namespace DeviceCommon
             string strResult = null;
             if (!KNXUDP.FinalTcpSendArray(ref strResult, this.tcpClient, deletesTmp, deletesTmp.id, GateWayCommon.deleteSecurityTopic
                 , this,
-                isNeedWaitResponse: true))
+                isCheckTimeOut: true))
             {
                 return false;
             }
@@ -303,7 +303,7 @@ namespace DeviceCommon
             string strTmpResult = null;
             if (!KNXUDP.FinalTcpSendArray(ref strTmpResult, tcpClient, patchTmp, patchTmp.id, GateWayCommon.editGatewayMacTopic
                 , this
-                , isNeedWaitResponse: true))
+                , isCheckTimeOut: true))
             {
                 return false;
             }
@@ -327,7 +327,7 @@ namespace DeviceCommon
             string strTmpResult = null;
             if (!KNXUDP.FinalTcpSendArray(ref strTmpResult, this.tcpClient, objTmp, objTmp.id, GateWayCommon.setGatewayDriverLicenseTopic
                 , this,
-                isNeedWaitResponse: true))
+                isCheckTimeOut: true))
             {
                 return false;
             }
@@ -357,7 +357,7 @@ namespace DeviceCommon
             GatewayTypeEnumTmp = GatewayTypeEnum.ModbusStandarClient;
             if (!KNXUDP.FinalTcpSendArray(ref strTmpResult, tcpClient, patchTmp, patchTmp.id, GateWayCommon.readDriverconfigTopic
                 , this,
-                isNeedWaitResponse: true))
+                isCheckTimeOut: true))
             {
                 return false;
             }
@@ -385,7 +385,7 @@ namespace DeviceCommon
                 GatewayTypeEnumTmp = GatewayTypeEnum.ModbusStandarClient;
                 if (!KNXUDP.FinalTcpSendArray(ref strTmpResult, this.tcpClient, this.myModbusStandarClient, myModbusStandarClient.id, GateWayCommon.editDriverconfigTopic
                     , this,
-                    isNeedWaitResponse: true))
+                    isCheckTimeOut: true))
                 {
                     return false;
                 }
@@ -409,7 +409,7 @@ namespace DeviceCommon
             GatewayTypeEnumTmp = GatewayTypeEnum.SerialPassThrough;
             if (!KNXUDP.FinalTcpSendArray(ref strTmpResult, tcpClient, patchTmp, patchTmp.id, GateWayCommon.readDriverconfigTopic
                 , this,
-                isNeedWaitResponse: true))
+                isCheckTimeOut: true))
             {
                 return false;
             }
@@ -431,7 +431,7 @@ namespace DeviceCommon
                 GatewayTypeEnumTmp = GatewayTypeEnum.SerialPassThrough;
                 if (!KNXUDP.FinalTcpSendArray(ref strTmpResult, this.tcpClient, this.mySerialPassThroughtObj, mySerialPassThroughtObj.id, GateWayCommon.editDriverconfigTopic
                     , this, 
-                    isNeedWaitResponse: true))
+                    isCheckTimeOut: true))
                 {
                     return false;
                 }
@@ -457,7 +457,7 @@ namespace DeviceCommon
             GatewayTypeEnumTmp = GatewayTypeEnum.ModbusStandarServer;
             if (!KNXUDP.FinalTcpSendArray(ref strTmpResult, tcpClient, patchTmp, patchTmp.id, GateWayCommon.readDriverconfigTopic
                 , this,
-                isNeedWaitResponse: true))
+                isCheckTimeOut: true))
             {
                 return false;
             }
@@ -479,7 +479,7 @@ namespace DeviceCommon
                 GatewayTypeEnumTmp = GatewayTypeEnum.ModbusStandarServer;
                 if (!KNXUDP.FinalTcpSendArray(ref strTmpResult, this.tcpClient, this.myModbusStandarServer, myModbusStandarServer.id, GateWayCommon.editDriverconfigTopic
                     , this,
-                    isNeedWaitResponse: true))
+                    isCheckTimeOut: true))
                 {
                     return false;
                 }
@@ -503,7 +503,7 @@ namespace DeviceCommon
             GatewayTypeEnumTmp = GatewayTypeEnum.ModbusServerHikvision;
             if (!KNXUDP.FinalTcpSendArray(ref strTmpResult, tcpClient, patchTmp, patchTmp.id, GateWayCommon.readDriverconfigTopic
                 , this,
-                isNeedWaitResponse: true))
+                isCheckTimeOut: true))
             {
                 return false;
             }
@@ -525,7 +525,7 @@ namespace DeviceCommon
                 GatewayTypeEnumTmp = GatewayTypeEnum.ModbusServerHikvision;
                 if (!KNXUDP.FinalTcpSendArray(ref strTmpResult, this.tcpClient, this.myModbusServerHikvision, myModbusServerHikvision.id, GateWayCommon.editDriverconfigTopic
                     , this,
-                    isNeedWaitResponse: true))
+                    isCheckTimeOut: true))
                 {
                     return false;
                 }
@@ -548,7 +548,7 @@ namespace DeviceCommon
             GatewayTypeEnumTmp = GatewayTypeEnum.ModbusCommon;
             if (!KNXUDP.FinalTcpSendArray(ref strTmpResult, tcpClient, patchTmp, patchTmp.id, GateWayCommon.readDriverconfigTopic
                 , this,
-                isNeedWaitResponse: true))
+                isCheckTimeOut: true))
             {
                 return false;
             }
@@ -570,7 +570,7 @@ namespace DeviceCommon
                 GatewayTypeEnumTmp = GatewayTypeEnum.ModbusCommon;
                 if (!KNXUDP.FinalTcpSendArray(ref strTmpResult, this.tcpClient, this.myModbusCommonDriver, myModbusCommonDriver.id, GateWayCommon.editDriverconfigTopic
                     , this,
-                    isNeedWaitResponse: true))
+                    isCheckTimeOut: true))
                 {
                     return false;
                 }
@@ -595,7 +595,7 @@ namespace DeviceCommon
             GatewayTypeEnumTmp = GatewayTypeEnum.HomekitDriver;
             if (!KNXUDP.FinalTcpSendArray(ref strTmpResult, tcpClient, patchTmp, patchTmp.id, GateWayCommon.readDriverconfigTopic
                 , this,
-                isNeedWaitResponse: true))
+                isCheckTimeOut: true))
             {
                 return false;
             }
@@ -640,7 +640,7 @@ namespace DeviceCommon
             GatewayTypeEnumTmp = GatewayTypeEnum.HomekitDriver;
             if (!KNXUDP.FinalTcpSendArray(ref strTmpResult, tcpClient, patchTmp, patchTmp.id, GateWayCommon.editDriverconfigTopic
                 , this, 
-                isNeedWaitResponse: true))
+                isCheckTimeOut: true))
             {
                 return false;
             }
@@ -673,7 +673,7 @@ namespace DeviceCommon
             // with the driver's name. Line 609 must build the same string to find the reply.
             if (!KNXUDP.FinalTcpSendArray(ref strTmpResult, tcpClient, patchTmp, patchTmp.id, GateWayCommon.nativeDriverDownTopic.Replace("driver_name", strCurrentCommunicationDriverName)
                 , this,
-                isNeedWaitResponse: true))
+                isCheckTimeOut: true))
             {
                 return false;
             }
@@ -706,7 +706,7 @@ namespace DeviceCommon
             GatewayTypeEnumTmp = GatewayTypeEnum.SiemensBASDriver;
             if (!KNXUDP.FinalTcpSendArray(ref strTmpResult, tcpClient, patchTmp, patchTmp.id, GateWayCommon.readDriverconfigTopic
                 , this,
-                isNeedWaitResponse: true))
+                isCheckTimeOut: true))
             {
                 return false;
             }
@@ -728,7 +728,7 @@ namespace DeviceCommon
                 GatewayTypeEnumTmp = GatewayTypeEnum.SiemensBASDriver;
                 if (!KNXUDP.FinalTcpSendArray(ref strTmpResult, this.tcpClient, this.mySiemensModbusTrancefer, mySiemensModbusTrancefer.id, GateWayCommon.editDriverconfigTopic
                     , this,
-                    isNeedWaitResponse: true))
+                    isCheckTimeOut: true))
                 {
                     return false;
                 }
@@ -751,7 +751,7 @@ namespace DeviceCommon
             GatewayTypeEnumTmp = GatewayTypeEnum.AlteVoSceneDriver;
             if (!KNXUDP.FinalTcpSendArray(ref strTmpResult, tcpClient, patchTmp, patchTmp.id, GateWayCommon.readDriverconfigTopic
                 , this,
-                isNeedWaitResponse: true))
+                isCheckTimeOut: true))
             {
                 return false;
             }
@@ -773,7 +773,7 @@ namespace DeviceCommon
                 GatewayTypeEnumTmp = GatewayTypeEnum.AlteVoSceneDriver;
                 if (!KNXUDP.FinalTcpSendArray(ref strTmpResult, this.tcpClient, this.myAlteVoSceneDriver, myAlteVoSceneDriver.id, GateWayCommon.editDriverconfigTopic
                     , this,
-                    isNeedWaitResponse: true))
+                    isCheckTimeOut: true))
                 {
                     return false;
                 }
@@ -798,7 +798,7 @@ namespace DeviceCommon
             string strTmpResult = null;
             if (!KNXUDP.FinalTcpSendArray(ref strTmpResult, this.tcpClient, patchGetDeviceInfo, patchGetDeviceInfo.id, GateWayCommon.knxDriverDown + "tele_route/read:"
                 , this,
-                isNeedWaitResponse: true))
+                isCheckTimeOut: true))
             {
                 return false;
             }
@@ -814,7 +814,7 @@ namespace DeviceCommon
                 string strTmpResult = null;
                 if (!KNXUDP.FinalTcpSendArray(ref strTmpResult, this.tcpClient, this.myKNXFilterSetting, myKNXFilterSetting.id, GateWayCommon.knxDriverDown + "tele_route/write:"
                     , this,
-                    isNeedWaitResponse: true))
+                    isCheckTimeOut: true))
                 {
                     return false;
                 }
@@ -838,7 +838,7 @@ namespace DeviceCommon
             string strTmpResult = null;
             if (!KNXUDP.FinalTcpSendArray(ref strTmpResult, tcpClient, patchTmp, patchTmp.id, GateWayCommon.editGatewayMacTopic
                 , this
-                , isNeedWaitResponse: true))
+                , isCheckTimeOut: true))
             {
                 return false;
             }
@@ -865,7 +865,7 @@ namespace DeviceCommon
                 string strTmpResult = null;
                 if (!KNXUDP.FinalTcpSendArray(ref strTmpResult, tcpClient, patchTmp, patchTmp.id, GateWayCommon.editGatewayMacTopic
                     , this
-                    , isNeedWaitResponse: true))
+                    , isCheckTimeOut: true))
                 {
                     return false;
                 }
@@ -892,7 +892,7 @@ namespace DeviceCommon
                 string strTmpResult = null;
                 if (!KNXUDP.FinalTcpSendArray(ref strTmpResult, tcpClient, patchTmp, patchTmp.id, GateWayCommon.editGatewayMacTopic
                     , this
-                    , isNeedWaitResponse: true))
+                    , isCheckTimeOut: true))
                 {
                     return false;
                 }
@@ -956,7 +956,7 @@ namespace DeviceCommon
                     string strTmpResult = null;
                     if (KNXUDP.FinalTcpSendArray(ref strTmpResult, this.tcpClient, objTmp, objTmp.id, GateWayCommon.editGatewayRemoteTopic
                         , this,
-                        isNeedWaitResponse: true))
+                        isCheckTimeOut: true))
                     {
                         // The secret is stored locally only after the gateway acknowledged. The
                         // search then refreshes the gateway details; on failure the method returns
