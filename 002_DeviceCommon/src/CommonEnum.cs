@@ -1,6 +1,6 @@
 namespace DeviceCommon
 {
-    public class CommonEnum
+    public partial class CommonEnum
     {
         /// <summary>
         /// Values are one-byte codes, 0x00 for none and 0x55 to 0x76 for targets. The numbers are
