@@ -100,5 +100,10 @@ namespace DeviceCommon
         /// 含有多个数据组的海看传感器列表
         /// </summary>
         public static readonly int[] RENVETOAirQualitySensorWithMoreGroupsSensorDeviceTypeList = { 58058 };
+
+        /// <summary>
+        /// 网关按分级上传的空气质量传感器(AirkitSensor)；代码树里没有它的设备类型，先为空
+        /// </summary>
+        public static readonly int[] RENVETOWelnoviaBrirorenSensorDeviceTypeList = { };
     }
 }
