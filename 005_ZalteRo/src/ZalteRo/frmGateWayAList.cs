@@ -732,15 +732,15 @@ namespace ZalteRo
                         {
                             IotCloud.FirmwareUploadObj deviceObj = new IotCloud.FirmwareUploadObj();
                             deviceObj.hardwareModel = whichType;
-                            deviceObj.appKey = HdlMqttG2.APP_KEY;
-                            deviceObj.timestamp = HdlMqttG2.GetTimestampInt();
+                            deviceObj.appKey = RenvetoMqttG2.APP_KEY;
+                            deviceObj.timestamp = RenvetoMqttG2.GetTimestampInt();
                             // GetLoginSign receives the object with hardwareModel, appKey and
                             // timestamp already set, so keep it after those assignments.
                             deviceObj.sign = RENVETOSysPF.GetLoginSign(deviceObj);
                             JsonSerializerSettings js = new JsonSerializerSettings() { NullValueHandling = NullValueHandling.Ignore };
                             string content = JsonConvert.SerializeObject(deviceObj, Formatting.None, js);
                             string result = content.ToString();
-                            string obj2 = HttpHelper.GetObjectbyPostURLToCloundNew(IotCloud.strGetFirmware, result, HdlMqttG2.sAccountLoginToken); ;
+                            string obj2 = HttpHelper.GetObjectbyPostURLToCloundNew(IotCloud.strGetFirmware, result, RenvetoMqttG2.sAccountLoginToken); ;
                             if (obj2 != null)
                             {
                                 JavaScriptSerializer json2 = new JavaScriptSerializer();
@@ -770,7 +770,7 @@ namespace ZalteRo
                                                 // Only the first firmware entry returned is used.
                                                 newVersion = collect.data[0].firmwareVersionId;
                                                 //是需要进行OTA操作了
-                                                HdlMqttG2.GatewayDeviceOTAObj objOta = new HdlMqttG2.GatewayDeviceOTAObj();
+                                                RenvetoMqttG2.GatewayDeviceOTAObj objOta = new RenvetoMqttG2.GatewayDeviceOTAObj();
                                                 objOta.homeId = homeIdFind;
                                                 objOta.firmwareVersionId = newVersion;
                                                 objOta.oid = whichOid;
@@ -787,7 +787,7 @@ namespace ZalteRo
                         }
                         else
                         {
-                            List<HdlMqttG2.DriverListObj> sBlist = HdlMqttG2.GetDriverListFromIot();
+                            List<RenvetoMqttG2.DriverListObj> sBlist = RenvetoMqttG2.GetDriverListFromIot();
                             if (sBlist != null)
                             {
                                 ucIOTGatewayDriverListShow ucDriverList = new ucIOTGatewayDriverListShow(sBlist, whichOneGw, true, whichOid);
@@ -831,10 +831,10 @@ namespace ZalteRo
         /// <summary>
         /// Signs the OTA request and posts it to the cloud OTA endpoint.
         /// </summary>
-        public static void GatewayDeviceOta(HdlMqttG2.GatewayDeviceOTAObj tmpObj)
+        public static void GatewayDeviceOta(RenvetoMqttG2.GatewayDeviceOTAObj tmpObj)
         {
-            string strRequest = HdlMqttG2.GetSignRequestJson(tmpObj);
-            string str11 = HdlMqttG2.NewMqttPOST(HdlMqttG2.GATEWAY_DEVICE_OTA_API, strRequest);
+            string strRequest = RenvetoMqttG2.GetSignRequestJson(tmpObj);
+            string str11 = RenvetoMqttG2.NewMqttPOST(RenvetoMqttG2.GATEWAY_DEVICE_OTA_API, strRequest);
         }
 
         private void button1_Click(object sender, EventArgs e)
