@@ -219,9 +219,9 @@ namespace ZalteRo
         /// </summary>
         public void SearchDeviceWithAProtocal() //搜索前清除资源
         {
-            // Resets the capture flag and the myHdlGateway list before every search.
+            // Resets the capture flag and the myRenvetoGateway list before every search.
             CsConst.MyBlnCapture = false;
-            CsConst.myHdlGateway = new List<GateWay>();
+            GateWay.myRenvetoGateway = new List<GateWay>();
             try
             {
 
@@ -688,7 +688,7 @@ namespace ZalteRo
             try
             {
                 string whichType = dgvGatewayAList.Rows[dgvGatewayAList.CurrentRow.Index].Cells[clGateWayType.Index].Value.ToString();
-                string whichOid = ((ValdaRix.GateWay)dgvGatewayAList.Rows[dgvGatewayAList.CurrentRow.Index].Cells[Column1.Index].Value).objects.oid.ToString();
+                string whichOid = ((GateWay)dgvGatewayAList.Rows[dgvGatewayAList.CurrentRow.Index].Cells[Column1.Index].Value).objects.oid.ToString();
                 string homeIdFind = "";
                 bool isFoundMaster = false;
                 string newVersion = "";
