@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Collections.ObjectModel;
 using System.Data;
 using System.Linq;
-using InterviewsBasic;
 
 
 namespace DeviceCommon
@@ -269,7 +268,7 @@ namespace DeviceCommon
 && !TorrivioMultiFunctionDeviceTypeList.
     TorrivioMultiFunctionDeviceMPL40E_TILE_Panle.Contains(this.DeviceType) &&
     !TorrivioMultiFunctionDeviceTypeList.TorrivioMultiFunctionDeviceFangZhi.Contains(DeviceType) &&
-    !TorrivioMultiFunctionDeviceTypeList.intFangZeMusicDeviceType.Contains(DeviceType)
+    !TorrivioMultiFunctionDeviceTypeList.intDraleLorMusicDeviceType.Contains(DeviceType)
 )
             {
                 // The counter is a byte starting at 1, and it indexes the list at i - 1.
@@ -289,8 +288,8 @@ namespace DeviceCommon
 && !TorrivioMultiFunctionDeviceTypeList.
     TorrivioMultiFunctionDeviceMPL40E_TILE_Panle.Contains(this.DeviceType) &&
     !TorrivioMultiFunctionDeviceTypeList.TorrivioMultiFunctionDeviceFangZhi.Contains(DeviceType) &&
-    !TorrivioMultiFunctionDeviceTypeList.intFangZeDimmerDeviceType.Contains(DeviceType) &&
-    !TorrivioMultiFunctionDeviceTypeList.intFangZeMusicDeviceType.Contains(DeviceType)
+    !TorrivioMultiFunctionDeviceTypeList.intDraleLorDimmerDeviceType.Contains(DeviceType) &&
+    !TorrivioMultiFunctionDeviceTypeList.intDraleLorMusicDeviceType.Contains(DeviceType)
 )
             {
                 for (byte i = 1; i <= myCommonCurtain.Count; i++)
@@ -358,7 +357,7 @@ namespace DeviceCommon
             && !TorrivioMultiFunctionDeviceTypeList.
                 TorrivioMultiFunctionDeviceMPL40E_TILE_Panle.Contains(this.DeviceType) &&
                 !TorrivioMultiFunctionDeviceTypeList.TorrivioMultiFunctionDeviceFangZhi.Contains(DeviceType) &&
-                !TorrivioMultiFunctionDeviceTypeList.intFangZeMusicDeviceType.Contains(DeviceType)
+                !TorrivioMultiFunctionDeviceTypeList.intDraleLorMusicDeviceType.Contains(DeviceType)
                 )
             {
                 // On non-flagship models that pass this filter, each button's channel properties
@@ -378,8 +377,8 @@ namespace DeviceCommon
             //空调配置
 
             if (!TorrivioMultiFunctionDeviceTypeList.
-                intFangZeDimmerDeviceType.Contains(DeviceType) &&
-                !TorrivioMultiFunctionDeviceTypeList.intFangZeMusicDeviceType.Contains(DeviceType)
+                intDraleLorDimmerDeviceType.Contains(DeviceType) &&
+                !TorrivioMultiFunctionDeviceTypeList.intDraleLorMusicDeviceType.Contains(DeviceType)
                 )
             {
                 for (byte i = 1; i <= this.myPanelACList.Count; i++)
@@ -391,8 +390,8 @@ namespace DeviceCommon
 
             //地暖配置
             if (!TorrivioMultiFunctionDeviceTypeList.
-                intFangZeDimmerDeviceType.Contains(DeviceType) &&
-                !TorrivioMultiFunctionDeviceTypeList.intFangZeMusicDeviceType.Contains(DeviceType)
+                intDraleLorDimmerDeviceType.Contains(DeviceType) &&
+                !TorrivioMultiFunctionDeviceTypeList.intDraleLorMusicDeviceType.Contains(DeviceType)
                 )
             {
                 for (byte i = 1; i <= this.myPanleFHList.Count; i++)
@@ -408,7 +407,7 @@ namespace DeviceCommon
                 && !TorrivioMultiFunctionDeviceTypeList.
                 TorrivioMultiFunctionDeviceMPL40E_TILE_Panle.Contains(this.DeviceType) &&
                 !TorrivioMultiFunctionDeviceTypeList.TorrivioMultiFunctionDeviceFangZhi.Contains(DeviceType) &&
-                !TorrivioMultiFunctionDeviceTypeList.intFangZeDimmerDeviceType.Contains(DeviceType)
+                !TorrivioMultiFunctionDeviceTypeList.intDraleLorDimmerDeviceType.Contains(DeviceType)
                 )
             {
                 for (byte i = 1; i <= this.myPanelMusic.Count; i++)
@@ -419,8 +418,8 @@ namespace DeviceCommon
             }
             //新风配置
             if (!TorrivioMultiFunctionDeviceTypeList.
-                intFangZeDimmerDeviceType.Contains(DeviceType) &&
-                !TorrivioMultiFunctionDeviceTypeList.intFangZeMusicDeviceType.Contains(DeviceType)
+                intDraleLorDimmerDeviceType.Contains(DeviceType) &&
+                !TorrivioMultiFunctionDeviceTypeList.intDraleLorMusicDeviceType.Contains(DeviceType)
                 )
             {
                 for (byte i = 1; i <= this.myPanelFreshAir.Count; i++)
