@@ -1,0 +1,78 @@
+using System;
+using System.Linq;
+using DeviceCommon;
+using Xunit;
+
+namespace ZalteRo.Tests.BusDevice
+{
+    /// <summary>
+    /// The program's bus jobs through its own transport (HDLUDP: PackAndSend with its check code,
+    /// the send queue and its wait for the answer, DealWithRevDatas) against the bus device
+    /// stand-in on 127.0.0.1, reached through the send address and port settings
+    /// (CsConst.myDestIP, CsConst.myDesPort): the search dialog finds each device, a remark written
+    /// by RENVETOSysPF reads back, a lighting module's configuration read returns the stored data.
+    /// </summary>
+    public class BusJobsAgainstStandInTests : IDisposable
+    {
+        readonly global::BusDevice.BusDeviceServer server;
+
+        public BusJobsAgainstStandInTests()
+        {
+            server = global::BusDevice.Program.FromSettings(new[]
+            {
+                "--port", "0",
+                "--device", "1,1,dimmer,Dimmer 1",
+                "--device", "1,2,relay,Relay 1",
+                "--device", "1,3,panel,Panel 1",
+                "--device", "1,4,sensor,Sensor 1",
+                // the dimmer's channel maximum levels (RENVETO_CMD_SINGLE.READ_MAX_LEVEL)
+                "--data", string.Format("1,1,{0:X4}=64 50 32 14", (int)RENVETO_CMD_SINGLE.READ_MAX_LEVEL),
+            });
+            server.Start();
+            CommonHelper.myLocalIP = "127.0.0.1";
+            CsConst.myDestIP = "127.0.0.1";
+            CsConst.myDesPort = server.Port;
+            CsConst.mySends = new HDLUDP();
+            CsConst.myOnlines.Clear();
+            HDLUDP.IniTheSocket(null);
+        }
+
+        public void Dispose()
+        {
+            HDLUDP.CloseTheSocket();
+            server.Stop();
+        }
+
+        [Fact]
+        public void Search_FindsEachDevice_WithItsTypeAndRemark()
+        {
+            global::ZalteRo.FrmProcess.SearchTimes = 1;
+            global::ZalteRo.FrmProcess.SearchWaitMilliseconds = 500;
+            using (var search = new global::ZalteRo.FrmProcess(null, "", "", 0, 0, false))
+                search.ShowDialog();
+
+            Assert.Equal(new[] { "1-1\\Dimmer 1 606", "1-2\\Relay 1 3537", "1-3\\Panel 1 154", "1-4\\Sensor 1 310" },
+                CsConst.myOnlines.Select(d => d.DevName + " " + d.DeviceType).OrderBy(s => s).ToArray());
+        }
+
+        [Fact]
+        public void Remark_WrittenThenRead_GivesTheWrittenRemark()
+        {
+            string remark = "";
+            Assert.True(global::ZalteRo.RENVETOSysPF.ModifyDeviceMainRemark(1, 2, "1-2\\Hall relay", 3537, ""));
+            Assert.True(global::ZalteRo.RENVETOSysPF.ReadDeviceMainRemark(1, 2, ref remark));
+            Assert.Equal("Hall relay", remark);
+        }
+
+        [Fact]
+        public void ChannelMaximumLevels_ReadFromTheDevice_AreItsStoredData()
+        {
+            LightDeviceBasic dimmer = new LightDeviceBasic { SubnetID = 1, DeviceID = 1, DeviceType = 606, DeviceIP = "" };
+            for (int i = 0; i < 4; i++)
+                dimmer.myLightDimmerList.Add(new LightBasic());
+
+            Assert.True(dimmer.ReadMaxLevel());
+            Assert.Equal(new byte[] { 100, 80, 50, 20 }, dimmer.myLightDimmerList.Select(c => c.MaxLevel).ToArray());
+        }
+    }
+}
