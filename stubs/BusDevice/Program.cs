@@ -28,7 +28,7 @@ namespace BusDevice
     {
         /// <summary>
         /// Device type numbers for the family names, taken from the program's device type lists:
-        /// DimmerDeviceType.RENVETODimmerDeviceTypeList, RelayDeviceTypeList.RelayDeviceTypeSpecial3537,
+        /// DimmerDeviceType.RENVETODimmerDeviceTypeList, RelayDeviceTypeList.RENVETORelayDeviceTypeList (3537),
         /// DLPPanelDeviceTypeList.HDLDLPPanelDeviceTypeList, Sensor_MiniDeviceTypeList.RENVETOMiniSenserDeviceTypeList.
         /// </summary>
         public static readonly Dictionary<string, int> FamilyTypes = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase)
