@@ -709,7 +709,7 @@ namespace DeviceCommon
                 // apply only to the PanelBasic test. A DryContact in a simple mode always enters
                 // this branch.
                 if ( (PanelBasicTmp is DryContact && DryContact.SimpleModeList.Contains(temp.Mode)) ||
-                (PanelBasicTmp is PanelBasic && ( PanelBasic.SimpleModeList.Contains(temp.Mode) || (temp.Mode == (byte)ButtonMode.Simple && TargetModeType == 0))) &&
+                (PanelBasicTmp is PanelBasic && ( PanelBasic.SimpleModeList.Contains(temp.Mode) || (temp.Mode == (byte)CommonEnum.ButtonMode.Simple && TargetModeType == 0))) &&
                     !TorrivioMultiFunctionDeviceTypeList.AllTorrivioMultiFunctionDeviceTypeList.Contains(PanelBasicTmp.DeviceType) &&
                     !RemoteControlPanelDeviceTypeList.RENVETORemoteControlPanelDeviceTypeList.Contains(PanelBasicTmp.DeviceType))
                 {

@@ -1,6 +1,6 @@
 using CommonUserControl;
 using static CommonUserControl.DataModule;
-using DeviceConvert;
+using DeviceCommon.DeviceConvert;
 using myCustonForm;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;

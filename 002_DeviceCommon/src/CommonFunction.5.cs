@@ -10,7 +10,7 @@ using System.Windows.Forms;
 using CommonUserControl;
 using System.Diagnostics;
 using System.Text;
-using DeviceConvert;
+using DeviceCommon.DeviceConvert;
 using myCustonForm;
 namespace DeviceCommon
 {

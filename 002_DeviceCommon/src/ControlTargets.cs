@@ -1725,6 +1725,32 @@ namespace DeviceCommon
         }
 
         /// <summary>
+        /// 空调/地暖面板控制的目标码(与 CommonEnum.InvalidFunctionAndTargetAddDefine 的控制码相同)。
+        /// The four set temperatures and the up/down pair take the slots the callers read as
+        /// set temperature and temperature step (as ControlTargetShort and ControlFHTargetNewShort).
+        /// </summary>
+        public enum TargetTypeEnmu : byte
+        {
+            ON_OFF = 3,
+            SET_TEMP = 4,
+            FAN = 5,
+            MODE = 6,
+            TEMP_NOW = 7,
+            TEMP_RETURN = 8,
+            SET_TEMP_STEP = 9,
+            SWING = 10,
+            OLD_TEMP = 19,
+            FH_KEY_TEMPORARY_ON_OFF = 20,
+            FH_KEY_USING_MODE = 21,
+            FH_KEY_TEMP_UP_DOWN = 22,
+            FH_KEY_WORKING_MODE = 23,
+            FH_KEY_SETTING_TEMPERATURE = 25,
+            FH_KEY_CURRENT_TEMPERATURE = 26,
+            FH_KEY_CONSTANT_TEMP = 27,
+            FH_KEY_OUTDOOR_TEMPERATURE = 28,
+        }
+
+        /// <summary>
         /// 目标值
         /// </summary>
         public enum TargetValueEnum : int

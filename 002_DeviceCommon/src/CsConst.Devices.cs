@@ -19,5 +19,9 @@ namespace DeviceCommon
         public static List<IRDeviceLibraryTable> myIRDeviceLibraryTable = new List<IRDeviceLibraryTable>();
         public static List<IRDeviceLibraryCodeTable> myIRDeviceLibraryCodeTable = new List<IRDeviceLibraryCodeTable>();
         public static List<IRDeviceLirbraryKeyDefine> myIRDeviceLirbraryKeyDefine = new List<IRDeviceLirbraryKeyDefine>();
+        /// <summary>
+        /// 面板控制类型列表
+        /// </summary>
+        public static List<PanelControlType> PanelControlTypeList = new List<PanelControlType>();
     }
 }
