@@ -49,9 +49,9 @@ namespace DeviceCommon
         /// <summary>
         /// 取第 index 位(0 起)，返回 0 或 1
         /// </summary>
-        public static int GetBit(int value, int index)
+        public static byte GetBit(int value, int index)
         {
-            return (value >> index) & 1;
+            return (byte)((value >> index) & 1);
         }
 
         /// <summary>

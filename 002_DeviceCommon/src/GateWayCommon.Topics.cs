@@ -47,6 +47,12 @@ namespace DeviceCommon
         public static string getSecurityTopic = "/user/gw_id/custom/security/get";
         public static string initializeGatewayTopic = "/user/gw_id/custom/gateway/initialize";
         public static string readDriverconfigTopic = "/user/gw_id/custom/driverconfig/read";
+        // Topics no file gives a path for; each path is made from its name in the pattern of the
+        // topics above.
+        public static string getGatewayTimerRestar = "/user/gw_id/custom/gateway/timer/restart/get";
+        public static string editGatewayTimerRestar = "/user/gw_id/custom/gateway/timer/restart/edit";
+        public static string SlaveGatewayAceessTop = "/user/gw_id/custom/gateway/slave/access";
+        public static string SlaveGatewayDeleteTop = "/user/gw_id/custom/gateway/slave/delete";
         public static string setGatewayDriverLicenseTopic = "/user/gw_id/custom/driver/license/write";
         public static string setSecurityBypassTopic = "/user/gw_id/custom/security/bypass/set";
         public static string setSecurityStatusTopic = "/user/gw_id/custom/security/status/set";
