@@ -53,6 +53,12 @@ namespace DeviceCommon
         public static string editGatewayTimerRestar = "/user/gw_id/custom/gateway/timer/restart/edit";
         public static string SlaveGatewayAceessTop = "/user/gw_id/custom/gateway/slave/access";
         public static string SlaveGatewayDeleteTop = "/user/gw_id/custom/gateway/slave/delete";
+        public static string strReadGroupControlList = "/user/gw_id/custom/group_control/list/read";
+        public static string strAddOrEditGroupControlList = "/user/gw_id/custom/group_control/list/add_or_edit";
+        public static string strDeleteGroupControlList = "/user/gw_id/custom/group_control/list/delete";
+        public static string strGetDoorStationConfig = "/user/gw_id/custom/door_station/config/get";
+        public static string strSaveDoorStationConfig = "/user/gw_id/custom/door_station/config/save";
+        public static string strGetMMWZoneList = "/user/gw_id/custom/mmw_zone/list/get";
         public static string setGatewayDriverLicenseTopic = "/user/gw_id/custom/driver/license/write";
         public static string setSecurityBypassTopic = "/user/gw_id/custom/security/bypass/set";
         public static string setSecurityStatusTopic = "/user/gw_id/custom/security/status/set";
