@@ -10,6 +10,10 @@ namespace DeviceCommon
     [Serializable]
     public class LightDeviceBasic : NetworkDeviceBasic
     {
+        /// <summary>
+        /// The page the device was last saved under (a partial scene save leaves it at GloadScene).
+        /// </summary>
+        public DeviceReadPageDefine PageIndex { get; set; }
         private byte _BroadcastChannel;
         public bool isHaveBroadcastChannel = true;
 

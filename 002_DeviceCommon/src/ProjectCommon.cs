@@ -1075,7 +1075,7 @@ namespace DeviceCommon
         #endregion
         public List<ProjectStruct> ProjectStructList { get; set; } = new List<ProjectStruct>();
         public List<GVP> GVPList { get; set; } = new List<GVP>();
-        public BuildingStruct myBuildingStruct { get; set; } = new BuildingStruct();
+        public List<BuildingStruct> myBuildingStruct { get; set; } = new List<BuildingStruct>();
         public string ProjectSavePath { get; set; }
         /// <summary>Copy of the project file taken before each save (same name, .projbackup).</summary>
         [JsonIgnore]
