@@ -569,6 +569,8 @@ namespace DeviceCommon
             private string _type = "";
             /// <summary>Bypass inputs changed since the last save.</summary>
             public bool isSaveSecurityBypass { get; set; }
+            /// <summary>The security object's number, which it reports as its LoopID (FunctionBasic).</summary>
+            public int LogicNo { get; set; }
 
             public string status
             {

@@ -1,4 +1,4 @@
-using ZalteRo;
+using DeviceCommon;
 using System;
 using System.Collections.Generic;
 
