@@ -74,6 +74,27 @@ namespace DeviceCommon
         }
 
         /// <summary>
+        /// Target types of a panel key or logic target (ControlTargets.Type), as the constants the
+        /// callers assign straight to the byte. Each is the project's own code for the same target in
+        /// TargetControlType: channel 0x59, curtain 0x5C, scene 0x55, sequence 0x56, universal switch
+        /// 0x58, panel control (AC/FH page, its sub-command in Param1) 0x5F, music 0x67, logic light
+        /// (DMX logic lights, "screen batch") 0x6D, security module 0x66, RGB control 0x73.
+        /// </summary>
+        public static class PanelTargetType
+        {
+            public const byte ChannelTarget = 0x59;
+            public const byte CurtainTarget = 0x5C;
+            public const byte SceneTarget = 0x55;
+            public const byte LightSequenceTarget = 0x56;
+            public const byte SwitchTarget = 0x58;
+            public const byte ACPageTarget = 0x5F;
+            public const byte SourceTarget = 0x67;
+            public const byte ScreenBatchTarget = 0x6D;
+            public const byte LockTarget = 0x66;
+            public const byte RGBTarget = 0x73;
+        }
+
+        /// <summary>
         /// Energy meter types counted as intelligent meters: EnergyModule accepts types 1 to 3 for
         /// the Modbus and pulse channels, the same range CommonFunctionControl tests with these.
         /// </summary>

@@ -8,6 +8,7 @@ using SplashForm;
 using CommonUserControl;
 using MQTTnet.Client;
 using System.Collections.Concurrent;
+using ZalteRo;
 
 namespace DeviceCommon
 {
