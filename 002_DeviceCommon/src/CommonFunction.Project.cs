@@ -6,21 +6,6 @@ namespace DeviceCommon
     public partial class CommonFunction
     {
         /// <summary>
-        /// 给公司项目加一个空房间(楼栋/单元/楼层缺省为 "1"，与云端房间的缺省相同)，并放入 CsConst.myProjectList
-        /// </summary>
-        public static ProjectStruct AddEmptyProject(CompanyProject company)
-        {
-            ProjectStruct project = new ProjectStruct();
-            project.ProjectGuid = Guid.NewGuid();
-            project.buildNo = "1";
-            project.unitNo = "1";
-            project.floorNo = "1";
-            company.ProjectStructList.Add(project);
-            CheckProjectExitInCscont(project);
-            return project;
-        }
-
-        /// <summary>
         /// 设备在网关里的 oid：按地址(子网ID、设备ID 各两位十六进制，如 GateWayCommon 比对 OidLists 时)
         /// 找已有的；没有就用 GateWayCommon.CreatNewDeviceOid 新建，16 位的记入网关的 OidLists 待保存。
         /// </summary>
