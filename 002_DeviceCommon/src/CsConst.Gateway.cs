@@ -73,5 +73,22 @@ namespace DeviceCommon
         public static bool MyBlnCaptureLink = false;
         public static Queue<string> MyQueneLink = new Queue<string>();
         #endregion
+
+        #region 向网关上传文件(0xAEAE)
+        /// <summary>
+        /// 正在上传文件的网关地址；网关按这里的地址发来的取块请求(偏移4字节、长度2字节)放进队列
+        /// </summary>
+        public static byte CurrentUploadFiLeSubnetIDForAdvGateway = 0;
+        public static byte CurrentUploadFiLeDeviceIDForAdvGateway = 0;
+        public static Queue<byte[]> myUploadFileForAdvGateway = new Queue<byte[]>();
+        /// <summary>
+        /// 网关告知文件已收完
+        /// </summary>
+        public static bool isUploadFileFinishForAdvGateway = false;
+        /// <summary>
+        /// 要求停止后台的上传/图片处理
+        /// </summary>
+        public static bool isStopDealImageBackground = false;
+        #endregion
     }
 }

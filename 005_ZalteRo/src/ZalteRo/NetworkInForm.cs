@@ -8,7 +8,7 @@ namespace ZalteRo
     /// 网络信息面板：显示并修改设备的 IP、网关、子网掩码和 IP MAC。
     /// 总线设备用 0xF037 读、0xF039 写；IP 网关用网关的 gateway/edit 主题写。
     /// </summary>
-    public class NetworkInForm : UserControl
+    public partial class NetworkInForm : UserControl
     {
         private byte SubNetID;
         private byte DevID;
@@ -16,7 +16,6 @@ namespace ZalteRo
         private string strDeviceIP = "";        // 发送时的目标地址
         private bool isOffline = false;         // 离线配置：不读写设备
         private DevOnLine myDev = null;         // IP 模块搜索列表里的设备，保存后写回
-        private GateWay myGateway = null;
         private int iPort = 6000;
         private bool isHasMask = false;
 
@@ -79,20 +78,6 @@ namespace ZalteRo
             isHasMask = !string.IsNullOrEmpty(dev.strSubnetIP);
         }
 
-        /// <summary>
-        /// IP 网关
-        /// </summary>
-        public NetworkInForm(GateWay gw)
-        {
-            myGateway = gw;
-            InitializeComponent();
-            btnRead.Visible = false;
-            txtIP.Text = gw.objects.ip_address;
-            txtRouter.Text = gw.objects.ip_gateway;
-            txtMask.Text = gw.objects.netmask;
-            txtMac.Text = gw.objects.ip_mac;
-        }
-
         private void InitializeComponent()
         {
             this.SuspendLayout();
@@ -136,8 +121,9 @@ namespace ZalteRo
             Cursor.Current = Cursors.WaitCursor;
             try
             {
-                if (myGateway != null) SaveGatewayNetworkInfo();
-                else SaveNetworkInfo();
+                bool isGateway = false;
+                SaveGatewayNetworkInfo(ref isGateway);
+                if (!isGateway) SaveNetworkInfo();
             }
             catch (Exception ex)
             {
@@ -192,24 +178,8 @@ namespace ZalteRo
         }
 
         /// <summary>
-        /// IP 网关：只带网络字段的 gateway/edit，其余字段为 null 不改
+        /// IP 网关的保存(NetworkInForm.Gateway.cs)；是网关时 isGateway 为 true
         /// </summary>
-        private void SaveGatewayNetworkInfo()
-        {
-            GateWay.GatewayForUpload subTosendObj = new GateWay.GatewayForUpload();
-            subTosendObj.id = myGateway.getMessageID();
-            subTosendObj.time_stamp = GateWay.GetTimeSpan();
-            subTosendObj.objects = new GateWay.gateWayOid();
-            subTosendObj.objects.device_name = myGateway.objects.device_name;
-            subTosendObj.objects.ip_address = txtIP.Text;
-            subTosendObj.objects.ip_gateway = txtRouter.Text;
-            subTosendObj.objects.netmask = txtMask.Text;
-            subTosendObj.objects.ip_mac = txtMac.Text;
-            myGateway.FinalTcpSendArray(subTosendObj, GateWay.editGatewayTopic);
-            myGateway.objects.ip_address = txtIP.Text;
-            myGateway.objects.ip_gateway = txtRouter.Text;
-            myGateway.objects.netmask = txtMask.Text;
-            myGateway.objects.ip_mac = txtMac.Text;
-        }
+        partial void SaveGatewayNetworkInfo(ref bool isGateway);
     }
 }

@@ -91,7 +91,7 @@ namespace ZalteRo
 
         private void frmHilink_Shown(object sender, EventArgs e)
         {
-            if (CsConst.MyEditMode == CsConst.EditMode.offline)
+            if (CsConst.MyEditMode == 0)
             {
                 this.pnlNet.Controls.Clear();
                 networkinfo = new NetworkInForm(SubNetID,DevID, this.mywdDeviceType);
