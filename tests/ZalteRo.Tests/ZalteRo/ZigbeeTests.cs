@@ -26,21 +26,44 @@ namespace ZalteRo.Tests.ZalteRo
         }
 
         [Fact]
-        public void DeviceInfo_Json_KeepsTheGatewayFieldNames()
+        public void GatewayExport_Json_CarriesHomeGatewaysObjectsAndFunctionAttributes()
         {
-            ZigbeeClass.ZigbeeDeviceInfo info = new ZigbeeClass.ZigbeeDeviceInfo
+            // Shaped as frmZigbeeManage fills it before btnExportJsonForZigbee writes it out.
+            AdvanceGateway.UIDInfoForUploadZigbee gateway = new AdvanceGateway.UIDInfoForUploadZigbee
             {
-                Device_ID = 3,
-                DeviceAddr = "00124B0001",
-                Epoint = 1,
-                data = new ZigbeeClass.Data { MACName = "Lamp", IsOnline = 1 },
+                module = "zigbee",
+                uid = Convert.ToInt32("10075300", 16),
+                gatewayIpAddress = "127.0.0.1",
+            };
+            gateway.objects.Add(new AdvanceGateway.UIDObjectInfoForUpload
+            {
+                name = "Lamp",
+                type = "light",
+                function = new System.Collections.Generic.List<AdvanceGateway.FunctionInfoForUpload>
+                {
+                    new AdvanceGateway.FunctionInfoForUpload
+                    {
+                        sid = "00000001" + "0001",
+                        attr = new AdvanceGateway.attrInfoForUploadZigbee { DeviceAddr = "00124B0001", Epoint = 1, maxValue = 100 },
+                    },
+                },
+            });
+            AdvanceGateway.UIDInfoForUploadZigbeeUsed home = new AdvanceGateway.UIDInfoForUploadZigbeeUsed
+            {
+                homeId = "42",
+                gatewaysInfo = new System.Collections.Generic.List<AdvanceGateway.UIDInfoForUploadZigbee> { gateway },
             };
 
-            JObject json = JObject.Parse(ZigbeeClass.ObjectToJson(info));
+            JObject json = JObject.Parse(ZigbeeClass.ObjectToJson(home));
 
-            Assert.Equal(3, (int)json["Device_ID"]);
-            Assert.Equal("00124B0001", (string)json["DeviceAddr"]);
-            Assert.Equal("Lamp", (string)json["data"]["MACName"]);
+            Assert.Equal("42", (string)json["homeId"]);
+            JToken gw = json["gatewaysInfo"][0];
+            Assert.Equal(0x10075300, (int)gw["uid"]);
+            JToken function = gw["objects"][0]["function"][0];
+            Assert.Equal("light", (string)gw["objects"][0]["type"]);
+            Assert.Equal("000000010001", (string)function["sid"]);
+            Assert.Equal(100, (int)function["attr"]["maxValue"]);
+            Assert.Equal("00124B0001", (string)function["attr"]["DeviceAddr"]);
         }
     }
 }
