@@ -36,6 +36,7 @@ namespace DeviceCommon
             FreshAirControl = 0x74,
             AlteVoScenePanel = 0x75,
             ColorLightControl = 0x76,
+            KeyTypeSpecialFunction = 0xE0,//面板特殊功能; this value is not known from the code
         };
         /// <summary>
         /// 与RCU和VDC通信的功能清单

@@ -265,7 +265,7 @@ namespace DeviceCommon
             // match the insert in InsertProjectInfo.
             string strCmd = "select * from projectTable";
             LocalDataOperate lo = new LocalDataOperate() { localDataOperateTypeTmp = LocalDataOperateType.Search, strCommand = strCmd };
-            LocalDataOperateFunction(lo);     //进行数据库的搜索
+            SearchDataFunction(lo);     //进行数据库的搜索
             if (lo.list != null)
             {
                 foreach (object[] temp in lo.list)
