@@ -470,7 +470,7 @@ namespace DeviceCommon
 
             if (isInstall)
             {
-                InsertDeviceList(temp, project);
+                InsertDeviceList(temp, project, true);
                 InsertTemplate(temp, project);
                 InsertHouse(temp, project, true);
             }

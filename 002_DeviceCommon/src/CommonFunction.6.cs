@@ -37,7 +37,7 @@ namespace DeviceCommon
         /// 非项目中的设备，构造一个新的sid对象，绑定到GateWayCommon，仅供页面显示调用
         /// </summary>
         /// <returns></returns>
-        public static GateWayCommon.sidObject GetSidObject(ProjectStruct KNXProjectStructTmp, GateWayCommon GateWayCommonTmp, DeviceBasic tmpDevice, FunctionBasic FunctionTmp, string strName, int iSensorType, int DryContactID,
+        public static GateWayCommon.sidObject GetSidObject(ProjectStruct KNXProjectStructTmp, GateWayCommon GateWayCommonTmp, DeviceBasic tmpDevice, FunctionBasic FunctionTmp, string strName, int iSensorType = 0, int DryContactID = 1,
             bool isSetParam = false, int bytParam = 0, int bytParam2 = 0, int TargetChooseBitEnable = 0, byte[] ChooseBitParam1 = null,
             bool isSetScene = false, GateWayCommon.sceneObj sceneObjTmp = null, ControlTargets.TargetValueEnum TargetValueEnumTmp = ControlTargets.TargetValueEnum.ON, GateWayCommon.LogicObject LogicObjectTmp = null, GateWayCommon.GroupControlObjectStructWhitFlag GroupControlObjectTmp = null)
         {

@@ -109,9 +109,6 @@ namespace DeviceCommon
             this.PageList.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.PageList.Size = new System.Drawing.Size(745, 451);
             this.PageList.TabIndex = 55;
-            this.PageList.TimeMediumRect = new System.Drawing.Rectangle(4, 2, 68, 20);
-            this.PageList.TimeMediumRect1 = new System.Drawing.Rectangle(4, 2, 32, 20);
-            this.PageList.TimeMediumRect2 = new System.Drawing.Rectangle(40, 2, 32, 20);
             this.PageList.CellPainting += new System.Windows.Forms.DataGridViewCellPaintingEventHandler(this.PageList_CellPainting);
             this.PageList.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.PageList_CellValueChanged);
             this.PageList.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.PageList_RowsAdded);
