@@ -15,7 +15,7 @@ using Newtonsoft.Json.Linq;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
 using System.Net.Sockets;
-using static DeviceCommon.DeviceConvert.FunctionBasicConverter;
+using static DeviceConvert.FunctionBasicConverter;
 
 namespace DeviceCommon
 {

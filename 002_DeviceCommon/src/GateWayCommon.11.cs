@@ -18,7 +18,6 @@ using System.Xml.XPath;
 using static System.Collections.Specialized.BitVector32;
 using static DeviceCommon.GateWayCommon;
 using System.Runtime.InteropServices;
-using static SplashForm.MyFormSplash;
 using System.Data.Odbc;
 using System.Data;
 using System.Security.Policy;

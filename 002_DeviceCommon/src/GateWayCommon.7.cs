@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net.Sockets;
 using static DeviceCommon.UploadProjectInfoToClound;
-using static CommonUserControl.SearchMode;
 
 namespace DeviceCommon
 {

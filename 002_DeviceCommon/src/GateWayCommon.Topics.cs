@@ -60,6 +60,18 @@ namespace DeviceCommon
         public static string knxDriverDown = "/user/gw_id/custom/native/knx/down";
         public static string zigbeeMasterDown = "/user/gw_id/custom/native/zigbee/down";
         public static string zigbeeSlaveDown = "/user/gw_id/custom/native/zigbee/down/slaveoid/";
+        // Topics the code sends and matches but gives no value for: not known from the code, the
+        // paths follow the pattern above and serve the local stand-in.
+        public static string getGatewayTimerRestar = "/user/gw_id/custom/gateway/timer/restart/get";
+        public static string editGatewayTimerRestar = "/user/gw_id/custom/gateway/timer/restart/edit";
+        public static string strGetDoorStationConfig = "/user/gw_id/custom/door_station/config/get";
+        public static string strSaveDoorStationConfig = "/user/gw_id/custom/door_station/config/save";
+        public static string strReadGroupControlList = "/user/gw_id/custom/group_control/list/read";
+        public static string strAddOrEditGroupControlList = "/user/gw_id/custom/group_control/list/add_or_edit";
+        public static string strDeleteGroupControlList = "/user/gw_id/custom/group_control/list/delete";
+        public static string strGetMMWZoneList = "/user/gw_id/custom/mmw/zone/list/get";
+        public static string SlaveGatewayAceessTop = "/user/gw_id/custom/slave_gateway/access";
+        public static string SlaveGatewayDeleteTop = "/user/gw_id/custom/slave_gateway/delete";
         #endregion
     }
 }

@@ -80,6 +80,9 @@ namespace DeviceCommon
         public GatewayStruct BusproNetworkDeviceBasicTmp = new GatewayStruct();
 
 		private string _IPAddressForConnectTmp = "";
+        /// <summary>Found by the gateway group broadcast (239.0.168.188:8585) rather than listed by a gateway.</summary>
+        [JsonIgnore()]
+        public bool isSearchByGroupBroadcast = false;
 
 		public ObservableCollection<GateWayCommon.DriverNameAndCode> myDriversNameAndCode = new ObservableCollection<GateWayCommon.DriverNameAndCode>();
         [JsonIgnore()]

@@ -1094,6 +1094,12 @@ namespace DeviceCommon
         /// <summary>Houses the cloud listed for this project in the last pass.</summary>
         [JsonIgnore]
         public List<UploadProjectInfoToClound.CloundProjectStruct> houseIdsFormAlteVo { get; set; } = new List<UploadProjectInfoToClound.CloundProjectStruct>();
+        /// <summary>Devices of this project found by the last bus search (gateways are matched to MQTT topics by their gateway id).</summary>
+        [JsonIgnore]
+        public List<DeviceBasic> SearchDeviceList { get; set; } = new List<DeviceBasic>();
+        /// <summary>Devices of this project found by the last network search.</summary>
+        [JsonIgnore]
+        public List<DeviceBasic> SearchNetworkDeviceList { get; set; } = new List<DeviceBasic>();
     }
 
     [Serializable]

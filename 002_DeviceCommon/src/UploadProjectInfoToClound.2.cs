@@ -10,7 +10,6 @@ using Newtonsoft.Json;
 using System.Windows.Forms;
 using System.IO;
 using CommonUserControl;
-using static DeviceCommon.UploadProjectMonitorData;
 
 namespace DeviceCommon
 {

@@ -674,6 +674,35 @@ namespace DeviceCommon
                 return GetGatewayListRespone;
             }
         }
+        /// <summary>
+        /// 获取mqtt连接信息: asks the cloud for the broker address and credentials of the current
+        /// remote gateway's home and puts them in CsConst.CurrentRemoteGateway.
+        /// Returns 0 when they are filled, the cloud's code when it refuses, -1 when no reply.
+        /// </summary>
+        public static int GetMQTTConnectInfo(AccountInfo AccountInfoTmp)
+        {
+            GetMQTTConnectInfoRequest tmp = new GetMQTTConnectInfoRequest();
+            tmp.homeId = CsConst.CurrentRemoteGateway.homeId;
+            tmp.gatewayId = CsConst.CurrentRemoteGateway.gatewayId;
+            tmp.appKey = CommonHttpHlper.APP_KEY;
+            tmp.timestamp = CommonFunction.GetTimestampInt();
+            tmp.sign = CommonFunction.GetLoginSign(tmp);
+            string strJson = JsonConvert.SerializeObject(tmp);
+            CloundStruct.CloundReceiveDataNew x = CommonHttpHlper.GetObjectbyPostURLToCloundNew(strGetMQTTConnectInfo, strJson, true, AccountInfoTmp);
+            if (x == null)
+                return -1;
+            if (x.code != 0)
+                return x.code;
+            if (x.data == null || x.data.ToString() == "{}")
+                return -1;
+            MQTTConnectInfo info = JsonConvert.DeserializeObject<MQTTConnectInfo>(JsonConvert.SerializeObject(x.data));
+            CsConst.CurrentRemoteGateway.clientId = info.clientId;
+            CsConst.CurrentRemoteGateway.userName = info.userName;
+            CsConst.CurrentRemoteGateway.passWord = info.passWord;
+            CsConst.CurrentRemoteGateway.url = info.url;
+            return 0;
+        }
+
         [Serializable]
         public class GetCompanyProjectRespone
         {
