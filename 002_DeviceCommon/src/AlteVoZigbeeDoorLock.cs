@@ -651,3 +651,14 @@ namespace DeviceCommon
         }
     }
 }
+
+namespace DeviceCommon
+{
+    /// <summary>
+    /// Door-lock function of a bus device (uploaded to a gateway as big/small type 0E04).
+    /// </summary>
+    [Serializable]
+    public class DoorLockFunctionBasic : FunctionBasic
+    {
+    }
+}

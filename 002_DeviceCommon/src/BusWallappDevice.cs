@@ -977,6 +977,60 @@ namespace DeviceCommon
             return true;
         }
 
+        /// <summary>
+        /// The room file of the wall app (posted as Room_&lt;name&gt;): the room name with the names
+        /// its devices and scenes are uploaded under by UploadSimpleListConvertToJsonString
+        /// (Equipment_&lt;type&gt;_&lt;subnet&gt;_&lt;device&gt;_&lt;loop&gt; as FileUtils names them, and
+        /// RoomScene_&lt;room&gt;_&lt;scene&gt;, the name its UploadRoomScene_ command carries).
+        /// </summary>
+        private string IlifeRoomDeviceListConvertToJsonString(BuildingStruct room)
+        {
+            Room oRoom = new Room();
+            oRoom.Name = room.Room;
+            foreach (var item in myFunctionList)
+            {
+                if (item.RoomGuid != room.BuildingGuid) continue;
+                Common device = NewIlifeDevice(item.Type);
+                if (device == null) continue;
+                string typeString = device.Type == Shared.DeviceType.LightSwitchSocket ? Shared.DeviceType.LightSwitch.ToString() : device.Type.ToString();
+                string loopID = ((byte)item.BindFunctionChannelID).ToString();
+                oRoom.DeviceFilePathList.Add("Equipment_" + typeString + "_" + item.BindFunctionSubnetID.ToString() + "_" + item.BindFunctionDeviceID.ToString()
+                    + "_" + (loopID.Length < 2 ? ("0" + loopID) : loopID));
+            }
+            foreach (var scene in myRoomScene)
+            {
+                if (scene.BuildingGuid == room.BuildingGuid)
+                    oRoom.SceneFilePathList.Add("RoomScene_" + room.Room + "_" + scene.Name);
+            }
+            return JsonConvert.SerializeObject(oRoom);
+        }
+
+        /// <summary>
+        /// The wall-app object UploadSimpleListConvertToJsonString sends for a function type
+        /// (null for types it does not send).
+        /// </summary>
+        private static Common NewIlifeDevice(CommonEnum.FunctionList type)
+        {
+            if (type == CommonEnum.FunctionList.LightDimming) return new LightDimming();
+            if (type == CommonEnum.FunctionList.LightSwitch) return new LightSwitch();
+            if (type == CommonEnum.FunctionList.LightCCT || type == CommonEnum.FunctionList.LightDALI) return new Shared.LightDALI() { Type = Shared.DeviceType.BasicCCTLigh };
+            if (type == CommonEnum.FunctionList.LightRGB) return new LightLogic() { Type = Shared.DeviceType.SingleLightLogic };
+            if (type == CommonEnum.FunctionList.CurtainTrietex) return new CurtainTrietex();
+            if (type == CommonEnum.FunctionList.CurtainRoller) return new CurtainRoller();
+            if (type == CommonEnum.FunctionList.CurtainModule) return new CurtainModel();
+            if (type == CommonEnum.FunctionList.HVAC) return new Shared.HVAC();
+            if (type == CommonEnum.FunctionList.IRAC) return new ACInfrared();
+            if (type == CommonEnum.FunctionList.ACPanel) return new ACPanel();
+            if (type == CommonEnum.FunctionList.FoolHeat) return new FoolHeat();
+            if (type == CommonEnum.FunctionList.FoolHeatPanel) return new FoolHeatPanel();
+            if (type == CommonEnum.FunctionList.MusicPanel) return new Shared.MusicPanel();
+            if (type == CommonEnum.FunctionList.MusicModel || type == CommonEnum.FunctionList.ThirdPartMusic) return new MusicModel();
+            if (type == CommonEnum.FunctionList.FreshAir) return new FreshAir();
+            if (type == CommonEnum.FunctionList.UV) return new UniversalDevice();
+            if (type == CommonEnum.FunctionList.FanControl) return new FanModule();
+            return null;
+        }
+
         private string IlifeRoomListConvertToJsonString()
         {
             StringBuilder sb = new StringBuilder();

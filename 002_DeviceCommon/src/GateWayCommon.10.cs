@@ -84,7 +84,7 @@ namespace DeviceCommon
         public bool ReadDoorStationConfig()
         {
             UploadProjectInfoToClound.TopicObj topicObj = new UploadProjectInfoToClound.TopicObj();
-            topicObj.id = this.getMessageID();
+            topicObj.id = getMessageID();
             topicObj.time_stamp = CommonFunction.ConvertDateTimeLong13().ToString();
 
             string strRec = null;
@@ -109,7 +109,7 @@ namespace DeviceCommon
         /// </summary>
         public bool SaveDoorStationConfig()
         {
-            myDoorStationConfig.id = this.getMessageID();
+            myDoorStationConfig.id = getMessageID();
             myDoorStationConfig.time_stamp = CommonFunction.ConvertDateTimeLong13().ToString();
             // Names are filled from the project only when a matching project exists; otherwise the
             // config is sent with its current names.

@@ -230,9 +230,9 @@ namespace DeviceCommon
                                                 {
                                                     if (versionArry[i] != null)
                                                     {
-                                                        if (i == 0) main = Convert.ToInt32(ControlCommonFunction.IsNumStringMode(versionArry[i]));
-                                                        else if (i == 1) sub = Convert.ToInt32(ControlCommonFunction.IsNumStringMode(versionArry[i]));
-                                                        else if (i == 2) revsion = Convert.ToInt32(ControlCommonFunction.IsNumStringMode(versionArry[i]));
+                                                        if (i == 0) main = Convert.ToInt32(ControlCommonFunction.IsNumStringMode(versionArry[i], 0, int.MaxValue));
+                                                        else if (i == 1) sub = Convert.ToInt32(ControlCommonFunction.IsNumStringMode(versionArry[i], 0, int.MaxValue));
+                                                        else if (i == 2) revsion = Convert.ToInt32(ControlCommonFunction.IsNumStringMode(versionArry[i], 0, int.MaxValue));
                                                     }
                                                 }
                                             }

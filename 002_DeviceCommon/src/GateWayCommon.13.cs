@@ -558,6 +558,38 @@ namespace DeviceCommon
             CheckSidObjectAttribut(NewObj, isNewSPK, null, "", null, false);
             return NewObj;
         }
+        /// <summary>
+        /// Gives a sid the attributes its spk family is driven through: every key of the family's
+        /// output set (CommonHelper, the sets the logic and scene outputs keep) that the sid lacks
+        /// is added, in the set's order. Families with no set keep their attributes as they are.
+        /// The data types of the keys are not known from the code and are left empty.
+        /// The device, name and function arguments are passed empty by every caller.
+        /// </summary>
+        public static void CheckSidObjectAttribut(sidObject sidObjectTmp, bool isNewSPK, DeviceBasic DeviceTmp, string strName, FunctionBasic FunctionTmp, bool isDLPSecondStep)
+        {
+            if (sidObjectTmp == null || sidObjectTmp.spk == null) return;
+            string spk = sidObjectTmp.spk;
+            string[] keys = null;
+            if (spk.StartsWith("light")) keys = CommonHelper.LightOutput;
+            else if (spk == "panel.socket" || spk == "electrical.socket" || spk == "other.common" || spk == "other.switch.altevo" || spk == "other.switch_water.altevo" || spk == "other.switch_electric.altevo" || spk == "other.series") keys = CommonHelper.SocketOutput;
+            else if (spk.StartsWith("curtain")) keys = CommonHelper.CurtainOutput;
+            else if (spk.StartsWith("sensor")) keys = spk == "sensor.hdl_mmw_pose" ? null : CommonHelper.SensorOutput;
+            else if (spk.StartsWith("ac") || spk == "hvac.ac" || spk == "hvac.ac_panel" || spk == "acst.ac" || spk == "hvac.cac" || spk == "acst.parent") keys = CommonHelper.ACOutput;
+            else if (spk.StartsWith("floorHeat") || spk == "hvac.floorHeat" || spk == "hvac.floorHeat_panel") keys = CommonHelper.FHOutput;
+            else if (spk.StartsWith("music") || spk == "av.music") keys = CommonHelper.MusicOutput;
+            else if (spk.StartsWith("airFresh") || spk == "hvac.airFresh" || spk == "hvac.airFresh.altevo") keys = CommonHelper.FreshAirOutput;
+            else if (spk == "energy.inverter") keys = CommonHelper.EnergyInverterOutput;
+            else if (spk == "ir.tv") keys = CommonHelper.IrTvOutput;
+            else if (spk == "electrical.tv.hisense") keys = CommonHelper.HisenseTvOutput;
+            if (keys == null) return;
+            foreach (string key in keys)
+            {
+                if (sidObjectTmp.attributes.Where(p => p.key == key).Count() > 0) continue;
+                UploadProjectInfoToClound.Function attribute = new UploadProjectInfoToClound.Function();
+                attribute.key = key;
+                sidObjectTmp.attributes.Add(attribute);
+            }
+        }
         #endregion
     }
 }

@@ -569,6 +569,20 @@ namespace DeviceCommon
             private string _type = "";
             /// <summary>Bypass inputs changed since the last save.</summary>
             public bool isSaveSecurityBypass { get; set; }
+            /// <summary>
+            /// Number of the security zone: the channel field of its sid (characters 20-23 as hex,
+            /// as sidObject.Channel reads it); 0 for a sid too short to carry one.
+            /// </summary>
+            [JsonIgnore]
+            public int LogicNo
+            {
+                get
+                {
+                    if (sid != null && sid.Length >= 24)
+                        return Convert.ToInt32(sid.Substring(20, 4), 16);
+                    return 0;
+                }
+            }
 
             public string status
             {

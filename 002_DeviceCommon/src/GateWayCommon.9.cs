@@ -969,5 +969,22 @@ namespace DeviceCommon
                 }
             }
         }
+
+        /// <summary>
+        /// 同步设备地址: the gateway's network part (NetworkDeviceBasicTmp, through which the bus
+        /// side of the gateway is read and written) takes the gateway's bus address, type and IP,
+        /// as the other composite devices copy theirs to their parts.
+        /// </summary>
+        public void SysDeviceAddress()
+        {
+            NetworkDeviceBasicTmp.SubnetID = SubnetID;
+            NetworkDeviceBasicTmp.OldSubnetID = OldSubnetID;
+            NetworkDeviceBasicTmp.DeviceID = DeviceID;
+            NetworkDeviceBasicTmp.OldDeviceID = OldDeviceID;
+            NetworkDeviceBasicTmp.DeviceType = DeviceType;
+            NetworkDeviceBasicTmp.DeviceIP = DeviceIP;
+            NetworkDeviceBasicTmp.DeviceGuid = DeviceGuid;
+            NetworkDeviceBasicTmp.ProjectGuid = ProjectGuid;
+        }
     }
 }

@@ -1075,7 +1075,7 @@ namespace DeviceCommon
         #endregion
         public List<ProjectStruct> ProjectStructList { get; set; } = new List<ProjectStruct>();
         public List<GVP> GVPList { get; set; } = new List<GVP>();
-        public BuildingStruct myBuildingStruct { get; set; } = new BuildingStruct();
+        public List<BuildingStruct> myBuildingStruct { get; set; } = new List<BuildingStruct>();
         public string ProjectSavePath { get; set; }
         /// <summary>Copy of the project file taken before each save (same name, .projbackup).</summary>
         [JsonIgnore]
@@ -1111,5 +1111,27 @@ namespace DeviceCommon
         public string provinceName { get; set; }
         public string cityCode { get; set; }
         public string cityName { get; set; }
+    }
+}
+
+namespace DeviceCommon
+{
+    public partial class CommonFunction
+    {
+        /// <summary>
+        /// Adds a new empty room to the company project, at building/unit/floor "1" (the defaults a
+        /// cloud room without those numbers is matched on), keeps it in CsConst.myProjectList as
+        /// the rooms read from the local store are kept, and returns it.
+        /// </summary>
+        public static ProjectStruct AddEmptyProject(CompanyProject company)
+        {
+            ProjectStruct project = new ProjectStruct();
+            project.buildNo = "1";
+            project.unitNo = "1";
+            project.floorNo = "1";
+            company.ProjectStructList.Add(project);
+            CheckProjectExitInCscont(project);
+            return project;
+        }
     }
 }

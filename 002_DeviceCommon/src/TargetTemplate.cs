@@ -330,11 +330,11 @@ namespace DeviceCommon
                 }
             }
 
-            List<TargetBindInfo> DeviceBasicList = CommonFunction.GetTargetBindInfo(project, null, null, TargetTemplateTmp, null, ControlTargets.TargetValueEnum.None);
+            List<TargetBindInfo> DeviceBasicList = CommonFunction.GetTargetBindInfo(project, null, null, TargetTemplateTmp, null, ControlTargets.TargetValueEnum.None, 0);
             // Everything fits in the parent table, so no continuation table is touched or created.
             if (DeviceBasicList.Count <= ((Logic)temp).MaxTargetCount)
             {
-                Logic.AddFunctionToKey(project, (Logic)temp, tmp, null, TargetTemplateTmp);
+                Logic.AddFunctionToKey(project, (Logic)temp, tmp, null, TargetTemplateTmp, CommonEnum.InvalidFunctionAndTargetAddDefine.Invalid, ControlTargets.TargetValueEnum.ON, 0);
             }
             else
             {

@@ -348,7 +348,7 @@ namespace Shared
                         // Default display names are read from the "public" section of the INI
                         // file. Some types are given a blank name, and RGB lights get a literal
                         // name instead.
-                        device.Name = ZalteRo.CsConst.mstrINIDefault.IniReadValue("public", "99598");
+                        device.Name = DeviceCommon.CsConst.mstrINIDefault.IniReadValue("public", "99598");
                         device.LoopID = loopid;
 
                         DeviceList.Add(device);
@@ -370,7 +370,7 @@ namespace Shared
                         LightSwitch device = new LightSwitch();
                         device.SubnetID = subnetid;
                         device.DeviceID = deviceid;
-                        device.Name = ZalteRo.CsConst.mstrINIDefault.IniReadValue("public", "99597");
+                        device.Name = DeviceCommon.CsConst.mstrINIDefault.IniReadValue("public", "99597");
                         device.LoopID = loopid;
 
                         DeviceList.Add(device);
@@ -380,7 +380,7 @@ namespace Shared
                         CurtainModel device = new CurtainModel();
                         device.SubnetID = subnetid;
                         device.DeviceID = deviceid;
-                        device.Name = ZalteRo.CsConst.mstrINIDefault.IniReadValue("public", "01592");
+                        device.Name = DeviceCommon.CsConst.mstrINIDefault.IniReadValue("public", "01592");
                         device.LoopID = loopid;
 
                         DeviceList.Add(device);
@@ -390,7 +390,7 @@ namespace Shared
                         CurtainTrietex device = new CurtainTrietex();
                         device.SubnetID = subnetid;
                         device.DeviceID = deviceid;
-                        device.Name = ZalteRo.CsConst.mstrINIDefault.IniReadValue("public", "01590");
+                        device.Name = DeviceCommon.CsConst.mstrINIDefault.IniReadValue("public", "01590");
                         device.LoopID = loopid;
 
                         DeviceList.Add(device);
@@ -400,7 +400,7 @@ namespace Shared
                         CurtainRoller device = new CurtainRoller();
                         device.SubnetID = subnetid;
                         device.DeviceID = deviceid;
-                        device.Name = ZalteRo.CsConst.mstrINIDefault.IniReadValue("public", "01591");
+                        device.Name = DeviceCommon.CsConst.mstrINIDefault.IniReadValue("public", "01591");
                         device.LoopID = loopid;
 
                         DeviceList.Add(device);
@@ -410,7 +410,7 @@ namespace Shared
                         MusicModel device = new MusicModel();
                         device.SubnetID = subnetid;
                         device.DeviceID = deviceid;
-                        device.Name = ZalteRo.CsConst.mstrINIDefault.IniReadValue("public", "01427");
+                        device.Name = DeviceCommon.CsConst.mstrINIDefault.IniReadValue("public", "01427");
                         device.LoopID = loopid;
 
                         DeviceList.Add(device);
@@ -420,7 +420,7 @@ namespace Shared
                         HVAC device = new HVAC();
                         device.SubnetID = subnetid;
                         device.DeviceID = deviceid;
-                        device.Name = ZalteRo.CsConst.mstrINIDefault.IniReadValue("public", "01600");
+                        device.Name = DeviceCommon.CsConst.mstrINIDefault.IniReadValue("public", "01600");
                         device.LoopID = loopid;
 
                         DeviceList.Add(device);
@@ -430,7 +430,7 @@ namespace Shared
                         ACPanel device = new ACPanel();
                         device.SubnetID = subnetid;
                         device.DeviceID = deviceid;
-                        device.Name = ZalteRo.CsConst.mstrINIDefault.IniReadValue("public", "01603");
+                        device.Name = DeviceCommon.CsConst.mstrINIDefault.IniReadValue("public", "01603");
                         device.LoopID = loopid;
 
                         DeviceList.Add(device);
@@ -440,7 +440,7 @@ namespace Shared
                         ACInfrared device = new ACInfrared();
                         device.SubnetID = subnetid;
                         device.DeviceID = deviceid;
-                        device.Name = ZalteRo.CsConst.mstrINIDefault.IniReadValue("public", "01602");
+                        device.Name = DeviceCommon.CsConst.mstrINIDefault.IniReadValue("public", "01602");
                         device.LoopID = loopid;
 
                         DeviceList.Add(device);
@@ -450,7 +450,7 @@ namespace Shared
                         ACMerrill device = new ACMerrill();
                         device.SubnetID = subnetid;
                         device.DeviceID = deviceid;
-                        device.Name = ZalteRo.CsConst.mstrINIDefault.IniReadValue("public", "01606");
+                        device.Name = DeviceCommon.CsConst.mstrINIDefault.IniReadValue("public", "01606");
                         device.LoopID = loopid;
 
                         DeviceList.Add(device);
@@ -461,7 +461,7 @@ namespace Shared
                         device.SubnetID = subnetid;
                         device.DeviceID = deviceid;
                         // The floor-heating name is the concatenation of two INI entries.
-                        device.Name = ZalteRo.CsConst.mstrINIDefault.IniReadValue("public", "01428") + ZalteRo.CsConst.mstrINIDefault.IniReadValue("public", "99416");
+                        device.Name = DeviceCommon.CsConst.mstrINIDefault.IniReadValue("public", "01428") + DeviceCommon.CsConst.mstrINIDefault.IniReadValue("public", "99416");
                         device.LoopID = loopid;
 
                         DeviceList.Add(device);
@@ -471,7 +471,7 @@ namespace Shared
                         FoolHeatPanel device = new FoolHeatPanel();
                         device.SubnetID = subnetid;
                         device.DeviceID = deviceid;
-                        device.Name = ZalteRo.CsConst.mstrINIDefault.IniReadValue("public", "01428") + ZalteRo.CsConst.mstrINIDefault.IniReadValue("public", "99416");
+                        device.Name = DeviceCommon.CsConst.mstrINIDefault.IniReadValue("public", "01428") + DeviceCommon.CsConst.mstrINIDefault.IniReadValue("public", "99416");
                         device.LoopID = loopid;
 
                         DeviceList.Add(device);
@@ -481,7 +481,7 @@ namespace Shared
                         JMFoolHeat device = new JMFoolHeat();
                         device.SubnetID = subnetid;
                         device.DeviceID = deviceid;
-                        device.Name = ZalteRo.CsConst.mstrINIDefault.IniReadValue("public", "99951") + ZalteRo.CsConst.mstrINIDefault.IniReadValue("public", "99416");
+                        device.Name = DeviceCommon.CsConst.mstrINIDefault.IniReadValue("public", "99951") + DeviceCommon.CsConst.mstrINIDefault.IniReadValue("public", "99416");
                         device.LoopID = loopid;
 
                         DeviceList.Add(device);
@@ -511,7 +511,7 @@ namespace Shared
                         InfraredMode device = new InfraredMode();
                         device.SubnetID = subnetid;
                         device.DeviceID = deviceid;
-                        device.Name = ZalteRo.CsConst.mstrINIDefault.IniReadValue("public", "01610");
+                        device.Name = DeviceCommon.CsConst.mstrINIDefault.IniReadValue("public", "01610");
                         device.LoopID = loopid;
 
                         DeviceList.Add(device);

@@ -1,4 +1,5 @@
 using ZalteRo;
+using DeviceCommon;
 using System;
 using System.Collections.Generic;
 
