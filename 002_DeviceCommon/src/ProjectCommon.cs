@@ -1113,25 +1113,3 @@ namespace DeviceCommon
         public string cityName { get; set; }
     }
 }
-
-namespace DeviceCommon
-{
-    public partial class CommonFunction
-    {
-        /// <summary>
-        /// Adds a new empty room to the company project, at building/unit/floor "1" (the defaults a
-        /// cloud room without those numbers is matched on), keeps it in CsConst.myProjectList as
-        /// the rooms read from the local store are kept, and returns it.
-        /// </summary>
-        public static ProjectStruct AddEmptyProject(CompanyProject company)
-        {
-            ProjectStruct project = new ProjectStruct();
-            project.buildNo = "1";
-            project.unitNo = "1";
-            project.floorNo = "1";
-            company.ProjectStructList.Add(project);
-            CheckProjectExitInCscont(project);
-            return project;
-        }
-    }
-}

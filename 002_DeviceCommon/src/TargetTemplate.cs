@@ -334,7 +334,7 @@ namespace DeviceCommon
             // Everything fits in the parent table, so no continuation table is touched or created.
             if (DeviceBasicList.Count <= ((Logic)temp).MaxTargetCount)
             {
-                Logic.AddFunctionToKey(project, (Logic)temp, tmp, null, TargetTemplateTmp, CommonEnum.InvalidFunctionAndTargetAddDefine.Invalid, ControlTargets.TargetValueEnum.ON, 0);
+                Logic.AddFunctionToKey(project, (Logic)temp, tmp, null, TargetTemplateTmp, CommonEnum.InvalidFunctionAndTargetAddDefine.Invalid, ControlTargets.TargetValueEnum.None, 0);
             }
             else
             {

@@ -1,4 +1,3 @@
-using ZalteRo;
 using DeviceCommon;
 using System;
 using System.Collections.Generic;
