@@ -15,7 +15,7 @@ using Newtonsoft.Json.Linq;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
 using System.Net.Sockets;
-using static DeviceConvert.FunctionBasicConverter;
+using static DeviceCommon.DeviceConvert.FunctionBasicConverter;
 
 namespace DeviceCommon
 {

@@ -570,20 +570,3 @@ namespace DeviceCommon
         }
     }
 }
-
-namespace DeviceCommon
-{
-    public partial class CommonFunction
-    {
-        /// <summary>
-        /// Function type of a gateway sid: the family part of its spk ("light" of "light.switch").
-        /// The display texts the program compares it with (language entry 1036) are not known
-        /// from the code.
-        /// </summary>
-        public static string GetFunctionType(GateWayCommon.sidObject sidObjectTmp)
-        {
-            if (sidObjectTmp == null || sidObjectTmp.spk == null) return "";
-            return sidObjectTmp.spk.Split('.')[0];
-        }
-    }
-}
