@@ -709,6 +709,7 @@ namespace DeviceCommon
         /// </summary>
         public Boolean UploadSimpleListConvertToJsonString()
         {
+            roomDeviceFilePaths.Clear();
             foreach (var room in myBuildingList)
             {
                 if (room.roomType == RoomType.ROOM)
@@ -730,7 +731,7 @@ namespace DeviceCommon
                                 // 255 wrap, e.g. 256 becomes 0.
                                 newLightDimming.LoopID = (byte)chlid;
                                 newLightDimming.ImageIndex = item.IconType;
-                                if (!FileUtils.SendJsonString(newLightDimming, DeviceIP))
+                                if (!SendRoomDevice(room, newLightDimming))
                                     return false;
                             }
                             else if (item.Type == CommonEnum.FunctionList.LightSwitch)
@@ -743,7 +744,7 @@ namespace DeviceCommon
                                 newLightSwitch.ImageIndex = item.IconType;
                                 if (item.bytChannelType == 1)
                                     newLightSwitch.IsSocket = true;
-                                if (!FileUtils.SendJsonString(newLightSwitch, DeviceIP))
+                                if (!SendRoomDevice(room, newLightSwitch))
                                     return false;
                             }
                             else if (item.Type == CommonEnum.FunctionList.LightCCT || item.Type == CommonEnum.FunctionList.LightDALI)
@@ -757,7 +758,7 @@ namespace DeviceCommon
                                 newLightDALI.Name = item.Name;
                                 newLightDALI.LoopID = (byte)chlid;
                                 newLightDALI.ImageIndex = item.IconType;
-                                if (!FileUtils.SendJsonString(newLightDALI, DeviceIP))
+                                if (!SendRoomDevice(room, newLightDALI))
                                     return false;
                             }
                             else if (item.Type == CommonEnum.FunctionList.LightRGB)
@@ -771,7 +772,7 @@ namespace DeviceCommon
                                 newLightLogic.Name = item.Name;
                                 newLightLogic.LoopID = (byte)chlid;
                                 newLightLogic.ImageIndex = item.IconType;
-                                if (!FileUtils.SendJsonString(newLightLogic, DeviceIP))
+                                if (!SendRoomDevice(room, newLightLogic))
                                     return false;
                             }
                             else if (item.Type == CommonEnum.FunctionList.CurtainTrietex)
@@ -782,7 +783,7 @@ namespace DeviceCommon
                                 newCurtainTrietex.Name = item.Name;
                                 newCurtainTrietex.LoopID = (byte)chlid;
                                 newCurtainTrietex.CurtainIcon = item.IconType;
-                                if (!FileUtils.SendJsonString(newCurtainTrietex, DeviceIP))
+                                if (!SendRoomDevice(room, newCurtainTrietex))
                                     return false;
                             }
                             else if (item.Type == CommonEnum.FunctionList.CurtainRoller)
@@ -793,7 +794,7 @@ namespace DeviceCommon
                                 newCurtainRoller.Name = item.Name;
                                 newCurtainRoller.LoopID = (byte)chlid;
                                 newCurtainRoller.CurtainIcon = item.IconType;
-                                if (!FileUtils.SendJsonString(newCurtainRoller, DeviceIP))
+                                if (!SendRoomDevice(room, newCurtainRoller))
                                     return false;
                             }
                             else if (item.Type == CommonEnum.FunctionList.CurtainModule)
@@ -804,7 +805,7 @@ namespace DeviceCommon
                                 newCurtainModel.Name = item.Name;
                                 newCurtainModel.LoopID = (byte)chlid;
                                 newCurtainModel.CurtainIcon = item.IconType;
-                                if (!FileUtils.SendJsonString(newCurtainModel, DeviceIP))
+                                if (!SendRoomDevice(room, newCurtainModel))
                                     return false;
                             }
                             else if (item.Type == CommonEnum.FunctionList.HVAC)
@@ -814,7 +815,7 @@ namespace DeviceCommon
                                 newHVAC.DeviceID = devid;
                                 newHVAC.Name = item.Name;
                                 newHVAC.LoopID = (byte)chlid;
-                                if (!FileUtils.SendJsonString(newHVAC, DeviceIP))
+                                if (!SendRoomDevice(room, newHVAC))
                                     return false;
                             }
                             else if (item.Type == CommonEnum.FunctionList.IRAC)
@@ -824,7 +825,7 @@ namespace DeviceCommon
                                 newACInfrared.DeviceID = devid;
                                 newACInfrared.Name = item.Name;
                                 newACInfrared.LoopID = (byte)chlid;
-                                if (!FileUtils.SendJsonString(newACInfrared, DeviceIP))
+                                if (!SendRoomDevice(room, newACInfrared))
                                     return false;
                             }
                             else if (item.Type == CommonEnum.FunctionList.ACPanel)
@@ -834,7 +835,7 @@ namespace DeviceCommon
                                 newACPanel.DeviceID = devid;
                                 newACPanel.Name = item.Name;
                                 newACPanel.LoopID = (byte)chlid;
-                                if (!FileUtils.SendJsonString(newACPanel, DeviceIP))
+                                if (!SendRoomDevice(room, newACPanel))
                                     return false;
                             }
                             else if (item.Type == CommonEnum.FunctionList.FoolHeat)
@@ -844,7 +845,7 @@ namespace DeviceCommon
                                 newFoolHeat.DeviceID = devid;
                                 newFoolHeat.Name = item.Name;
                                 newFoolHeat.LoopID = (byte)chlid;
-                                if (!FileUtils.SendJsonString(newFoolHeat, DeviceIP))
+                                if (!SendRoomDevice(room, newFoolHeat))
                                     return false;
                             }
                             else if (item.Type == CommonEnum.FunctionList.FoolHeatPanel)
@@ -854,7 +855,7 @@ namespace DeviceCommon
                                 newFoolHeatPanel.DeviceID = devid;
                                 newFoolHeatPanel.Name = item.Name;
                                 newFoolHeatPanel.LoopID = (byte)chlid;
-                                if (!FileUtils.SendJsonString(newFoolHeatPanel, DeviceIP))
+                                if (!SendRoomDevice(room, newFoolHeatPanel))
                                     return false;
                             }
                             else if (item.Type == CommonEnum.FunctionList.MusicPanel)
@@ -864,7 +865,7 @@ namespace DeviceCommon
                                 newMusicPanel.DeviceID = devid;
                                 newMusicPanel.Name = item.Name;
                                 newMusicPanel.LoopID = (byte)chlid;
-                                if (!FileUtils.SendJsonString(newMusicPanel, DeviceIP))
+                                if (!SendRoomDevice(room, newMusicPanel))
                                     return false;
                             }
                             else if (item.Type == CommonEnum.FunctionList.MusicModel || item.Type == CommonEnum.FunctionList.ThirdPartMusic)
@@ -877,7 +878,7 @@ namespace DeviceCommon
                                 newMusicModel.Name = item.Name;
                                 newMusicModel.LoopID = (byte)chlid;
                                 newMusicModel.MusicType = 1;
-                                if (!FileUtils.SendJsonString(newMusicModel, DeviceIP))
+                                if (!SendRoomDevice(room, newMusicModel))
                                     return false;
                             }
                             else if (item.Type == CommonEnum.FunctionList.FreshAir)
@@ -887,7 +888,7 @@ namespace DeviceCommon
                                 newFreshAir.DeviceID = devid;
                                 newFreshAir.Name = item.Name;
                                 newFreshAir.LoopID = (byte)chlid;
-                                if (!FileUtils.SendJsonString(newFreshAir, DeviceIP))
+                                if (!SendRoomDevice(room, newFreshAir))
                                     return false;
                             }
                             else if (item.Type == CommonEnum.FunctionList.UV)
@@ -897,7 +898,7 @@ namespace DeviceCommon
                                 newUniversalDevice.DeviceID = devid;
                                 newUniversalDevice.Name = item.Name;
                                 newUniversalDevice.LoopID = (byte)chlid;
-                                if (!FileUtils.SendJsonString(newUniversalDevice, DeviceIP))
+                                if (!SendRoomDevice(room, newUniversalDevice))
                                     return false;
                             }
                             else if (item.Type == CommonEnum.FunctionList.FanControl)
@@ -907,7 +908,7 @@ namespace DeviceCommon
                                 newFanModule.DeviceID = devid;
                                 newFanModule.Name = item.Name;
                                 newFanModule.LoopID = (byte)chlid;
-                                if (!FileUtils.SendJsonString(newFanModule, DeviceIP))
+                                if (!SendRoomDevice(room, newFanModule))
                                     return false;
                             }
                         }
@@ -1014,6 +1015,43 @@ namespace DeviceCommon
             {
                 return sb.ToString();
             }
+        }
+
+        /// <summary>
+        /// File names (SavePath) of the devices each room's upload sent, for the room's own file.
+        /// </summary>
+        private Dictionary<Guid, List<string>> roomDeviceFilePaths = new Dictionary<Guid, List<string>>();
+
+        /// <summary>
+        /// Sends one device of a room and keeps the file name it was stored under.
+        /// </summary>
+        private bool SendRoomDevice(BuildingStruct room, Common device)
+        {
+            if (!FileUtils.SendJsonString(device, DeviceIP))
+                return false;
+            if (!roomDeviceFilePaths.ContainsKey(room.BuildingGuid))
+                roomDeviceFilePaths[room.BuildingGuid] = new List<string>();
+            roomDeviceFilePaths[room.BuildingGuid].Add(device.SavePath);
+            return true;
+        }
+
+        /// <summary>
+        /// The room's own file: its name, the files of the devices sent for it and of its scenes
+X
+        /// download reads back room by room.
+        /// </summary>
+        private string IlifeRoomDeviceListConvertToJsonString(BuildingStruct room)
+        {
+            Room oRoom = new Room();
+            oRoom.Name = room.Room;
+            if (roomDeviceFilePaths.ContainsKey(room.BuildingGuid))
+                oRoom.DeviceFilePathList.AddRange(roomDeviceFilePaths[room.BuildingGuid]);
+            foreach (var scene in myRoomScene)
+            {
+                if (scene.BuildingGuid == room.BuildingGuid)
+                    oRoom.SceneFilePathList.Add("RoomScene_" + room.Room + "_" + scene.Name);
+            }
+            return JsonConvert.SerializeObject(oRoom);
         }
 
         public Boolean UpLoadRoomDeviceList()
