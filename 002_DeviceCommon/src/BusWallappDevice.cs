@@ -1037,7 +1037,7 @@ namespace DeviceCommon
 
         /// <summary>
         /// The room's own file: its name, the files of the devices sent for it and of its scenes
-X
+        /// ("RoomScene_" room "_" scene, the names the scene upload stores them under), which the
         /// download reads back room by room.
         /// </summary>
         private string IlifeRoomDeviceListConvertToJsonString(BuildingStruct room)
