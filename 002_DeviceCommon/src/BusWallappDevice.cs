@@ -709,7 +709,6 @@ namespace DeviceCommon
         /// </summary>
         public Boolean UploadSimpleListConvertToJsonString()
         {
-            roomDeviceFilePaths.Clear();
             foreach (var room in myBuildingList)
             {
                 if (room.roomType == RoomType.ROOM)
@@ -731,7 +730,7 @@ namespace DeviceCommon
                                 // 255 wrap, e.g. 256 becomes 0.
                                 newLightDimming.LoopID = (byte)chlid;
                                 newLightDimming.ImageIndex = item.IconType;
-                                if (!SendRoomDevice(room, newLightDimming))
+                                if (!FileUtils.SendJsonString(newLightDimming, DeviceIP))
                                     return false;
                             }
                             else if (item.Type == CommonEnum.FunctionList.LightSwitch)
@@ -744,7 +743,7 @@ namespace DeviceCommon
                                 newLightSwitch.ImageIndex = item.IconType;
                                 if (item.bytChannelType == 1)
                                     newLightSwitch.IsSocket = true;
-                                if (!SendRoomDevice(room, newLightSwitch))
+                                if (!FileUtils.SendJsonString(newLightSwitch, DeviceIP))
                                     return false;
                             }
                             else if (item.Type == CommonEnum.FunctionList.LightCCT || item.Type == CommonEnum.FunctionList.LightDALI)
@@ -758,7 +757,7 @@ namespace DeviceCommon
                                 newLightDALI.Name = item.Name;
                                 newLightDALI.LoopID = (byte)chlid;
                                 newLightDALI.ImageIndex = item.IconType;
-                                if (!SendRoomDevice(room, newLightDALI))
+                                if (!FileUtils.SendJsonString(newLightDALI, DeviceIP))
                                     return false;
                             }
                             else if (item.Type == CommonEnum.FunctionList.LightRGB)
@@ -772,7 +771,7 @@ namespace DeviceCommon
                                 newLightLogic.Name = item.Name;
                                 newLightLogic.LoopID = (byte)chlid;
                                 newLightLogic.ImageIndex = item.IconType;
-                                if (!SendRoomDevice(room, newLightLogic))
+                                if (!FileUtils.SendJsonString(newLightLogic, DeviceIP))
                                     return false;
                             }
                             else if (item.Type == CommonEnum.FunctionList.CurtainTrietex)
@@ -783,7 +782,7 @@ namespace DeviceCommon
                                 newCurtainTrietex.Name = item.Name;
                                 newCurtainTrietex.LoopID = (byte)chlid;
                                 newCurtainTrietex.CurtainIcon = item.IconType;
-                                if (!SendRoomDevice(room, newCurtainTrietex))
+                                if (!FileUtils.SendJsonString(newCurtainTrietex, DeviceIP))
                                     return false;
                             }
                             else if (item.Type == CommonEnum.FunctionList.CurtainRoller)
@@ -794,7 +793,7 @@ namespace DeviceCommon
                                 newCurtainRoller.Name = item.Name;
                                 newCurtainRoller.LoopID = (byte)chlid;
                                 newCurtainRoller.CurtainIcon = item.IconType;
-                                if (!SendRoomDevice(room, newCurtainRoller))
+                                if (!FileUtils.SendJsonString(newCurtainRoller, DeviceIP))
                                     return false;
                             }
                             else if (item.Type == CommonEnum.FunctionList.CurtainModule)
@@ -805,7 +804,7 @@ namespace DeviceCommon
                                 newCurtainModel.Name = item.Name;
                                 newCurtainModel.LoopID = (byte)chlid;
                                 newCurtainModel.CurtainIcon = item.IconType;
-                                if (!SendRoomDevice(room, newCurtainModel))
+                                if (!FileUtils.SendJsonString(newCurtainModel, DeviceIP))
                                     return false;
                             }
                             else if (item.Type == CommonEnum.FunctionList.HVAC)
@@ -815,7 +814,7 @@ namespace DeviceCommon
                                 newHVAC.DeviceID = devid;
                                 newHVAC.Name = item.Name;
                                 newHVAC.LoopID = (byte)chlid;
-                                if (!SendRoomDevice(room, newHVAC))
+                                if (!FileUtils.SendJsonString(newHVAC, DeviceIP))
                                     return false;
                             }
                             else if (item.Type == CommonEnum.FunctionList.IRAC)
@@ -825,7 +824,7 @@ namespace DeviceCommon
                                 newACInfrared.DeviceID = devid;
                                 newACInfrared.Name = item.Name;
                                 newACInfrared.LoopID = (byte)chlid;
-                                if (!SendRoomDevice(room, newACInfrared))
+                                if (!FileUtils.SendJsonString(newACInfrared, DeviceIP))
                                     return false;
                             }
                             else if (item.Type == CommonEnum.FunctionList.ACPanel)
@@ -835,7 +834,7 @@ namespace DeviceCommon
                                 newACPanel.DeviceID = devid;
                                 newACPanel.Name = item.Name;
                                 newACPanel.LoopID = (byte)chlid;
-                                if (!SendRoomDevice(room, newACPanel))
+                                if (!FileUtils.SendJsonString(newACPanel, DeviceIP))
                                     return false;
                             }
                             else if (item.Type == CommonEnum.FunctionList.FoolHeat)
@@ -845,7 +844,7 @@ namespace DeviceCommon
                                 newFoolHeat.DeviceID = devid;
                                 newFoolHeat.Name = item.Name;
                                 newFoolHeat.LoopID = (byte)chlid;
-                                if (!SendRoomDevice(room, newFoolHeat))
+                                if (!FileUtils.SendJsonString(newFoolHeat, DeviceIP))
                                     return false;
                             }
                             else if (item.Type == CommonEnum.FunctionList.FoolHeatPanel)
@@ -855,7 +854,7 @@ namespace DeviceCommon
                                 newFoolHeatPanel.DeviceID = devid;
                                 newFoolHeatPanel.Name = item.Name;
                                 newFoolHeatPanel.LoopID = (byte)chlid;
-                                if (!SendRoomDevice(room, newFoolHeatPanel))
+                                if (!FileUtils.SendJsonString(newFoolHeatPanel, DeviceIP))
                                     return false;
                             }
                             else if (item.Type == CommonEnum.FunctionList.MusicPanel)
@@ -865,7 +864,7 @@ namespace DeviceCommon
                                 newMusicPanel.DeviceID = devid;
                                 newMusicPanel.Name = item.Name;
                                 newMusicPanel.LoopID = (byte)chlid;
-                                if (!SendRoomDevice(room, newMusicPanel))
+                                if (!FileUtils.SendJsonString(newMusicPanel, DeviceIP))
                                     return false;
                             }
                             else if (item.Type == CommonEnum.FunctionList.MusicModel || item.Type == CommonEnum.FunctionList.ThirdPartMusic)
@@ -878,7 +877,7 @@ namespace DeviceCommon
                                 newMusicModel.Name = item.Name;
                                 newMusicModel.LoopID = (byte)chlid;
                                 newMusicModel.MusicType = 1;
-                                if (!SendRoomDevice(room, newMusicModel))
+                                if (!FileUtils.SendJsonString(newMusicModel, DeviceIP))
                                     return false;
                             }
                             else if (item.Type == CommonEnum.FunctionList.FreshAir)
@@ -888,7 +887,7 @@ namespace DeviceCommon
                                 newFreshAir.DeviceID = devid;
                                 newFreshAir.Name = item.Name;
                                 newFreshAir.LoopID = (byte)chlid;
-                                if (!SendRoomDevice(room, newFreshAir))
+                                if (!FileUtils.SendJsonString(newFreshAir, DeviceIP))
                                     return false;
                             }
                             else if (item.Type == CommonEnum.FunctionList.UV)
@@ -898,7 +897,7 @@ namespace DeviceCommon
                                 newUniversalDevice.DeviceID = devid;
                                 newUniversalDevice.Name = item.Name;
                                 newUniversalDevice.LoopID = (byte)chlid;
-                                if (!SendRoomDevice(room, newUniversalDevice))
+                                if (!FileUtils.SendJsonString(newUniversalDevice, DeviceIP))
                                     return false;
                             }
                             else if (item.Type == CommonEnum.FunctionList.FanControl)
@@ -908,7 +907,7 @@ namespace DeviceCommon
                                 newFanModule.DeviceID = devid;
                                 newFanModule.Name = item.Name;
                                 newFanModule.LoopID = (byte)chlid;
-                                if (!SendRoomDevice(room, newFanModule))
+                                if (!FileUtils.SendJsonString(newFanModule, DeviceIP))
                                     return false;
                             }
                         }
@@ -1069,43 +1068,6 @@ namespace DeviceCommon
             {
                 return sb.ToString();
             }
-        }
-
-        /// <summary>
-        /// File names (SavePath) of the devices each room's upload sent, for the room's own file.
-        /// </summary>
-        private Dictionary<Guid, List<string>> roomDeviceFilePaths = new Dictionary<Guid, List<string>>();
-
-        /// <summary>
-        /// Sends one device of a room and keeps the file name it was stored under.
-        /// </summary>
-        private bool SendRoomDevice(BuildingStruct room, Common device)
-        {
-            if (!FileUtils.SendJsonString(device, DeviceIP))
-                return false;
-            if (!roomDeviceFilePaths.ContainsKey(room.BuildingGuid))
-                roomDeviceFilePaths[room.BuildingGuid] = new List<string>();
-            roomDeviceFilePaths[room.BuildingGuid].Add(device.SavePath);
-            return true;
-        }
-
-        /// <summary>
-        /// The room's own file: its name, the files of the devices sent for it and of its scenes
-        /// ("RoomScene_" room "_" scene, the names the scene upload stores them under), which the
-        /// download reads back room by room.
-        /// </summary>
-        private string IlifeRoomDeviceListConvertToJsonString(BuildingStruct room)
-        {
-            Room oRoom = new Room();
-            oRoom.Name = room.Room;
-            if (roomDeviceFilePaths.ContainsKey(room.BuildingGuid))
-                oRoom.DeviceFilePathList.AddRange(roomDeviceFilePaths[room.BuildingGuid]);
-            foreach (var scene in myRoomScene)
-            {
-                if (scene.BuildingGuid == room.BuildingGuid)
-                    oRoom.SceneFilePathList.Add("RoomScene_" + room.Room + "_" + scene.Name);
-            }
-            return JsonConvert.SerializeObject(oRoom);
         }
 
         public Boolean UpLoadRoomDeviceList()
