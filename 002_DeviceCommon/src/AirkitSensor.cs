@@ -47,6 +47,11 @@ namespace DeviceCommon
             public List<SensorLevelInfo> myLevelInfo = new List<SensorLevelInfo>();
         }
 
+        /// <summary>
+        /// Number of sensor groups of a multi-group sensor (0 counts as one group).
+        /// </summary>
+        public byte SensorGroupCount { get; set; }
+
         public ObservableCollection<AirkitSensorList> myAirkitSensorList = new ObservableCollection<AirkitSensorList>();
 
         /// <summary>

@@ -95,6 +95,25 @@ namespace DeviceCommon
         }
 
         /// <summary>
+        /// Kind of a DMX logic light (LogicLight.LogicType, a byte): Non is 0, the value DMX gives a
+        /// light with no logic kind (it clears every LogicType to 0 and counts only the others).
+        /// </summary>
+        public static class DMXLogicLightType
+        {
+            public const byte Non = 0;
+        }
+
+        /// <summary>
+        /// Function byte of a group in a room controller's logic table (CommonFunctionControl lists
+        /// the groups that drive an IR output). The value is not known from the code: it is one no
+        /// logic table uses, so it differs from any real device.
+        /// </summary>
+        public enum IOUTableFunctionBasic
+        {
+            NET_IROutput2 = 0xF4,
+        }
+
+        /// <summary>
         /// Energy meter types counted as intelligent meters: EnergyModule accepts types 1 to 3 for
         /// the Modbus and pulse channels, the same range CommonFunctionControl tests with these.
         /// </summary>

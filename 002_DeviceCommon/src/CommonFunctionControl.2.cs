@@ -1036,7 +1036,7 @@ namespace DeviceCommon
                             {
                                 break;
                             }
-                            CurtainTrietex function = (temp as TrietexCurtainModule).myCurtainTrietex[i];
+                            TrietexCurtain function = (temp as TrietexCurtainModule).myCurtainTrietex[i];
                             AddFunctionToStruct(ref myFunctionListTemp, function, temp, CommonEnum.InvalidFunctionAndTargetAddDefine.Invalid);
                         }
                     }

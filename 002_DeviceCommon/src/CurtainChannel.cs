@@ -253,7 +253,7 @@ namespace DeviceCommon
     /// 卷帘电机
     /// </summary>
     [Serializable]
-    public class RollerCurtain : CurtainChannelBasic
+    public class RollerCurtain : CurtainChannel
     {
         public RollerCurtain()
         {
