@@ -7,6 +7,11 @@ namespace DeviceCommon
 {
     public partial class DeviceBasic
     {
+        /// <summary>
+        /// 使能传感器用的通用开关(传感器；音乐模块的收音机频道等也按此列出，见 CommonFunctionControl)
+        /// </summary>
+        public System.Collections.ObjectModel.ObservableCollection<UniversalFunction> mySensorEnableUVList = new System.Collections.ObjectModel.ObservableCollection<UniversalFunction>();
+
         #region 查找功能
         /// <summary>
         /// 设备的公共列表(通道、窗帘、空调、地热、新风、通用开关……)中持有的所有功能

@@ -460,10 +460,6 @@ namespace DeviceCommon
         /// 学习到的红外码
         /// </summary>
         public ObservableCollection<IRCode> IRCodes = new ObservableCollection<IRCode>();
-        /// <summary>
-        /// 使能传感器用的通用开关
-        /// </summary>
-        public ObservableCollection<UniversalFunction> mySensorEnableUVList = new ObservableCollection<UniversalFunction>();
 
         /// <summary>
         /// 读取一个通用开关的备注(0x160A)：回复第26字节起20字节备注，第46字节自动关闭使能，第47-48字节自动关闭时间
