@@ -10,6 +10,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Web.Script.Serialization;
+using ZalteRo;
 
 namespace DeviceCommon
 {
@@ -525,7 +526,7 @@ namespace DeviceCommon
                     joEditTime.BindFunctionSubnetID = _TmpTest.SubnetID;
                     joEditTime.BindFunctionDeviceID = _TmpTest.DeviceID;
                     joEditTime.BindFunctionChannelID = _TmpTest.LoopID;
-                    joEditTime.IconType = _TmpTest.ImageIndex;
+                    joEditTime.IconType = (byte)_TmpTest.ImageIndex;
                     // The item is added before Type is set, so handlers attached on add see it
                     // with its initial type.
                     this.myFunctionList.Add(joEditTime);
@@ -608,7 +609,7 @@ namespace DeviceCommon
                         // Unmapped device types are stored directly as the function type. This
                         // relies on the two enums sharing values, and such items are not re-sent
                         // by the upload, which only handles the mapped function types.
-                        joEditTime.Type = _TmpTest.Type;
+                        joEditTime.Type = (CommonEnum.FunctionList)_TmpTest.Type;
                     }
                 }
                 return skLiveTmp;
@@ -749,7 +750,7 @@ namespace DeviceCommon
                             {
                                 // LightCCT and LightDALI are both sent as BasicCCTLigh, which the
                                 // download maps back to LightDALI.
-                                LightDALI newLightDALI = new LightDALI();
+                                Shared.LightDALI newLightDALI = new Shared.LightDALI();
                                 newLightDALI.Type = Shared.DeviceType.BasicCCTLigh;
                                 newLightDALI.SubnetID = subnetid;
                                 newLightDALI.DeviceID = devid;
@@ -808,7 +809,7 @@ namespace DeviceCommon
                             }
                             else if (item.Type == CommonEnum.FunctionList.HVAC)
                             {
-                                HVAC newHVAC = new HVAC();
+                                Shared.HVAC newHVAC = new Shared.HVAC();
                                 newHVAC.SubnetID = subnetid;
                                 newHVAC.DeviceID = devid;
                                 newHVAC.Name = item.Name;
@@ -858,7 +859,7 @@ namespace DeviceCommon
                             }
                             else if (item.Type == CommonEnum.FunctionList.MusicPanel)
                             {
-                                MusicPanel newMusicPanel = new MusicPanel();
+                                Shared.MusicPanel newMusicPanel = new Shared.MusicPanel();
                                 newMusicPanel.SubnetID = subnetid;
                                 newMusicPanel.DeviceID = devid;
                                 newMusicPanel.Name = item.Name;
@@ -974,6 +975,60 @@ namespace DeviceCommon
                 }
             }
             return true;
+        }
+
+        /// <summary>
+        /// The room file of the wall app (posted as Room_&lt;name&gt;): the room name with the names
+        /// its devices and scenes are uploaded under by UploadSimpleListConvertToJsonString
+        /// (Equipment_&lt;type&gt;_&lt;subnet&gt;_&lt;device&gt;_&lt;loop&gt; as FileUtils names them, and
+        /// RoomScene_&lt;room&gt;_&lt;scene&gt;, the name its UploadRoomScene_ command carries).
+        /// </summary>
+        private string IlifeRoomDeviceListConvertToJsonString(BuildingStruct room)
+        {
+            Room oRoom = new Room();
+            oRoom.Name = room.Room;
+            foreach (var item in myFunctionList)
+            {
+                if (item.RoomGuid != room.BuildingGuid) continue;
+                Common device = NewIlifeDevice(item.Type);
+                if (device == null) continue;
+                string typeString = device.Type == Shared.DeviceType.LightSwitchSocket ? Shared.DeviceType.LightSwitch.ToString() : device.Type.ToString();
+                string loopID = ((byte)item.BindFunctionChannelID).ToString();
+                oRoom.DeviceFilePathList.Add("Equipment_" + typeString + "_" + item.BindFunctionSubnetID.ToString() + "_" + item.BindFunctionDeviceID.ToString()
+                    + "_" + (loopID.Length < 2 ? ("0" + loopID) : loopID));
+            }
+            foreach (var scene in myRoomScene)
+            {
+                if (scene.BuildingGuid == room.BuildingGuid)
+                    oRoom.SceneFilePathList.Add("RoomScene_" + room.Room + "_" + scene.Name);
+            }
+            return JsonConvert.SerializeObject(oRoom);
+        }
+
+        /// <summary>
+        /// The wall-app object UploadSimpleListConvertToJsonString sends for a function type
+        /// (null for types it does not send).
+        /// </summary>
+        private static Common NewIlifeDevice(CommonEnum.FunctionList type)
+        {
+            if (type == CommonEnum.FunctionList.LightDimming) return new LightDimming();
+            if (type == CommonEnum.FunctionList.LightSwitch) return new LightSwitch();
+            if (type == CommonEnum.FunctionList.LightCCT || type == CommonEnum.FunctionList.LightDALI) return new Shared.LightDALI() { Type = Shared.DeviceType.BasicCCTLigh };
+            if (type == CommonEnum.FunctionList.LightRGB) return new LightLogic() { Type = Shared.DeviceType.SingleLightLogic };
+            if (type == CommonEnum.FunctionList.CurtainTrietex) return new CurtainTrietex();
+            if (type == CommonEnum.FunctionList.CurtainRoller) return new CurtainRoller();
+            if (type == CommonEnum.FunctionList.CurtainModule) return new CurtainModel();
+            if (type == CommonEnum.FunctionList.HVAC) return new Shared.HVAC();
+            if (type == CommonEnum.FunctionList.IRAC) return new ACInfrared();
+            if (type == CommonEnum.FunctionList.ACPanel) return new ACPanel();
+            if (type == CommonEnum.FunctionList.FoolHeat) return new FoolHeat();
+            if (type == CommonEnum.FunctionList.FoolHeatPanel) return new FoolHeatPanel();
+            if (type == CommonEnum.FunctionList.MusicPanel) return new Shared.MusicPanel();
+            if (type == CommonEnum.FunctionList.MusicModel || type == CommonEnum.FunctionList.ThirdPartMusic) return new MusicModel();
+            if (type == CommonEnum.FunctionList.FreshAir) return new FreshAir();
+            if (type == CommonEnum.FunctionList.UV) return new UniversalDevice();
+            if (type == CommonEnum.FunctionList.FanControl) return new FanModule();
+            return null;
         }
 
         private string IlifeRoomListConvertToJsonString()

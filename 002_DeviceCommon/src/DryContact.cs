@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using myCustonForm;
-using Shared.SubnetAndDeviceIDAdjustExchange;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -15,6 +14,10 @@ namespace DeviceCommon
     [Serializable]
     public class DryContact : LightDeviceWithZoneScene
     {
+        /// <summary>
+        /// Wait between two frames of a read, in ms (the 10 ms the other device reads wait); writes wait five times it.
+        /// </summary>
+        const int DelayTime = 10;
         /// <summary>
         /// This field is serialised so that saved JSON can be recognised as dry contact data.
         /// </summary>

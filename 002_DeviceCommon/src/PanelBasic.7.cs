@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using RENVETOPublicUdpSocket;
 using Newtonsoft.Json;
 using System.Xml.Serialization;
 using CommonUserControl;
@@ -504,7 +503,7 @@ namespace DeviceCommon
 			    {
 			    	if (NormalPanelDeviceTypeList.minWithButtonGroupPanelDeviceType.Contains(DeviceType))
 					{
-						if (!ReadWelveTroButtonGroup()) return false;//工程模式时是否开启按键组
+						if (!ReadFangYueButtonGroup()) return false;//工程模式时是否开启按键组
 			    	}
 			    }
 				if (PageIndex == DeviceReadPageDefine.AllInfo)
