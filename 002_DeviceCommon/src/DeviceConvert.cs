@@ -47,7 +47,9 @@ namespace DeviceCommon.DeviceConvert
             if (reader.TokenType == JsonToken.Null)
                 return null;
             JObject jo = JObject.Load(reader);
-            T obj = Create(jo, objectType);
+            // An object the owner already built (a field with its initial value) is filled in
+            // place, as the serializer does without a converter.
+            T obj = existingValue as T ?? Create(jo, objectType);
             using (JsonReader objReader = jo.CreateReader())
             {
                 serializer.Populate(objReader, obj);
@@ -72,8 +74,8 @@ namespace DeviceCommon.DeviceConvert
     }
 
     /// <summary>
-    /// 设备：按 DeviceType 在设备类型目录(*DeviceTypeList)里找它的设备类；目录里没有的型号、或已是具体
-    /// 设备类的字段，按字段声明的类建。
+    /// 设备：按 DeviceType 在设备类型目录(*DeviceTypeList)里找它的设备类(须是字段声明的类或其子类)；
+    /// 目录里没有的型号按字段声明的类建。
     /// </summary>
     public class DeviceBasicConverter : ProjectObjectConverter<DeviceBasic>
     {
@@ -150,10 +152,10 @@ namespace DeviceCommon.DeviceConvert
         protected override DeviceBasic Create(JObject jo, Type objectType)
         {
             Type type = ConcreteOr(objectType, typeof(DeviceBasic));
-            if (type == typeof(DeviceBasic) && jo["DeviceType"] != null && jo["DeviceType"].Type == JTokenType.Integer)
+            if (jo["DeviceType"] != null && jo["DeviceType"].Type == JTokenType.Integer)
             {
                 Type catalogued = GetDeviceClass(jo["DeviceType"].Value<int>());
-                if (catalogued != null) type = catalogued;
+                if (catalogued != null && objectType.IsAssignableFrom(catalogued)) type = catalogued;
             }
             return (DeviceBasic)Activator.CreateInstance(type, true);
         }
@@ -165,31 +167,62 @@ namespace DeviceCommon.DeviceConvert
     }
 
     /// <summary>
-    /// 功能：字段声明为 FunctionBasic(或抽象类)时按 JSON 的 Type(功能类型)找功能类——即新建时
-    /// 就是这个功能类型的类(有多个时取派生最深的)；其余按字段声明的类建。
+    /// 功能：按 JSON 里的类标记(各功能类的 "类名JsonMask" 属性，派生类带着父类的标记，取派生最深的)
+    /// 找功能类(须是字段声明的类或其子类)；没有标记的按 Type(功能类型)在没有标记的功能类里找新建时
+    /// 就是这个类型的类；其余按字段声明的类建。
     /// </summary>
     public class FunctionBasicConverter : ProjectObjectConverter<FunctionBasic>
     {
+        private static Dictionary<string, Type> _FunctionClassOfMask;
         private static Dictionary<CommonEnum.FunctionList, Type> _FunctionClassOfType;
 
         public FunctionBasicConverter(Guid projectGuid) : base(projectGuid)
         {
         }
 
+        private static IEnumerable<Type> FunctionClasses()
+        {
+            return typeof(FunctionBasic).Assembly.GetTypes().Where(t => !t.IsAbstract && !t.ContainsGenericParameters
+                && t != typeof(FunctionBasic) && typeof(FunctionBasic).IsAssignableFrom(t));
+        }
+
         /// <summary>
-        /// 功能类型 -> 功能类：每个可建的 FunctionBasic 子类新建后的 Type
+        /// 类标记属性名 -> 声明它的功能类
+        /// </summary>
+        public static Type GetFunctionClassOfMask(string maskName)
+        {
+            if (_FunctionClassOfMask == null)
+            {
+                var map = new Dictionary<string, Type>();
+                foreach (Type t in FunctionClasses())
+                {
+                    foreach (PropertyInfo mask in t.GetProperties(BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly))
+                    {
+                        if (mask.Name.EndsWith("JsonMask") && mask.PropertyType == typeof(string))
+                            map[mask.Name] = t;
+                    }
+                }
+                _FunctionClassOfMask = map;
+            }
+            Type result;
+            return _FunctionClassOfMask.TryGetValue(maskName, out result) ? result : null;
+        }
+
+        /// <summary>
+        /// 功能类型 -> 功能类：没有类标记的 FunctionBasic 子类新建后的 Type(有多个时取派生最深的)
         /// </summary>
         public static Type GetFunctionClass(CommonEnum.FunctionList functionType)
         {
             if (_FunctionClassOfType == null)
             {
                 var map = new Dictionary<CommonEnum.FunctionList, Type>();
-                foreach (Type t in typeof(FunctionBasic).Assembly.GetTypes())
+                foreach (Type t in FunctionClasses())
                 {
-                    if (t.IsAbstract || t.IsGenericTypeDefinition || !typeof(FunctionBasic).IsAssignableFrom(t) || t == typeof(FunctionBasic))
+                    // A class with a mark (its own or inherited) is always found by the mark.
+                    if (t.GetProperties().Any(p => p.Name.EndsWith("JsonMask")))
                         continue;
                     FunctionBasic sample = NewFunction(t);
-                    if (sample == null) continue;
+                    if (sample == null || sample.Type == CommonEnum.FunctionList.UnKown) continue;
                     Type known;
                     if (!map.TryGetValue(sample.Type, out known) || known.IsAssignableFrom(t))
                         map[sample.Type] = t;
@@ -215,14 +248,30 @@ namespace DeviceCommon.DeviceConvert
             }
         }
 
+        /// <summary>
+        /// JSON 里类标记所指的派生最深的功能类(没有标记时为 null)
+        /// </summary>
+        public static Type GetFunctionClass(JObject jo)
+        {
+            Type found = null;
+            foreach (JProperty p in jo.Properties())
+            {
+                if (!p.Name.EndsWith("JsonMask")) continue;
+                Type t = GetFunctionClassOfMask(p.Name);
+                if (t != null && (found == null || found.IsAssignableFrom(t)))
+                    found = t;
+            }
+            return found;
+        }
+
         protected override FunctionBasic Create(JObject jo, Type objectType)
         {
             Type type = ConcreteOr(objectType, typeof(FunctionBasic));
-            if (type == typeof(FunctionBasic) && jo["Type"] != null && jo["Type"].Type == JTokenType.Integer)
-            {
-                Type found = GetFunctionClass((CommonEnum.FunctionList)jo["Type"].Value<int>());
-                if (found != null) type = found;
-            }
+            Type found = GetFunctionClass(jo);
+            if (found == null && jo["Type"] != null && jo["Type"].Type == JTokenType.Integer)
+                found = GetFunctionClass((CommonEnum.FunctionList)jo["Type"].Value<int>());
+            if (found != null && objectType.IsAssignableFrom(found))
+                type = found;
             return (FunctionBasic)Activator.CreateInstance(type, true);
         }
 

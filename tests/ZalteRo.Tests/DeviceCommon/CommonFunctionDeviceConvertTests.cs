@@ -44,22 +44,27 @@ namespace ZalteRo.Tests.DeviceCommon
         }
 
         /// <summary>
-        /// A function held as FunctionBasic comes back as the class built for its function type,
-        /// the most derived one (a switch channel is a LightRelay), keeping its own Guid.
+        /// A function comes back as the most derived class whose mark its JSON carries (a switch
+        /// channel carries the LightBasic and LightRelay marks), also where the list holds a base
+        /// class; one without a mark comes back as the unmarked class of its function type (0x0202
+        /// is a curtain channel).
         /// </summary>
-        [Fact]
-        public void Functions_ComeBackAsTheClassOfTheirType()
+        [Theory]
+        [InlineData("\"LightBasicJsonMask\":\"LightBasic\",\"LightRelayJsonMask\":\"LightRelay\",", typeof(LightBasic), typeof(LightRelay))]
+        [InlineData("\"Type\":514,", typeof(FunctionBasic), typeof(CurtainChannel))]
+        public void Functions_ComeBackAsTheirClass(string mark, Type declared, Type expected)
         {
             Guid project = Guid.NewGuid();
-            FunctionBasic relay = new LightRelay(Guid.NewGuid(), Guid.Empty) { LoopID = 3 };
-            string json = JsonConvert.SerializeObject(new List<FunctionBasic> { relay });
+            Guid function = Guid.NewGuid();
+            string json = "[{" + mark + "\"FunctionGuid\":\"" + function + "\",\"LoopID\":3}]";
 
-            List<FunctionBasic> list = JsonConvert.DeserializeObject<List<FunctionBasic>>(json, Converters(project));
+            var list = (System.Collections.IList)JsonConvert.DeserializeObject(json, typeof(List<>).MakeGenericType(declared), Converters(project));
 
-            Assert.IsType<LightRelay>(list[0]);
-            Assert.Equal(relay.FunctionGuid, list[0].FunctionGuid);
-            Assert.Equal(3, list[0].LoopID);
-            Assert.Equal(project, list[0].PorjectGuid);
+            FunctionBasic read = (FunctionBasic)list[0];
+            Assert.IsType(expected, read);
+            Assert.Equal(function, read.FunctionGuid);
+            Assert.Equal(3, read.LoopID);
+            Assert.Equal(project, read.PorjectGuid);
         }
 
         /// <summary>
