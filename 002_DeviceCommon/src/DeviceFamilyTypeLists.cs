@@ -51,13 +51,4 @@ namespace DeviceCommon
         public static readonly int[] LogicDeviceType = { };
         public static readonly int[] LogicDeviceTypeOldType = { };
     }
-
-    /// <summary>
-    /// Modbus AC gateway types (ControlTargets); the codes are in no file of the tree, so the list
-    /// starts empty.
-    /// </summary>
-    public static class ModbusDeviceTypeList
-    {
-        public static readonly int[] RENVETOAcDeviceTypeList = { };
-    }
 }
