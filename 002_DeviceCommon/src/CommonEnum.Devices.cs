@@ -127,37 +127,38 @@ namespace DeviceCommon
         /// <summary>
         /// Bus commands of the Zigbee converter (routes, functions, device access, floor-heating child lock, control mode, temperature source), one request each.
         /// The values are not known from the code: no file sends these operations with a literal code.
-        /// They come from a block (0xF600..) the code uses nowhere, two apart so a read X and its reply
-        /// X + 1 never meet another member; they differ from any real device.
+        /// They come from a block (0xF600..) the code uses nowhere: a read X has its write at X + 2 (as
+        /// the stand-in bus device pairs them), pairs four apart, so no reply X + 1 meets another member;
+        /// they differ from any real device.
         /// </summary>
         public enum parameter
         {
             rt_floor_child_lock = 0xF600,
-            rt_floor_get_tempsource = 0xF602,
-            rt_floor_read_control_mode = 0xF604,
-            rt_floor_set_child_lock = 0xF606,
-            rt_floor_set_tempsource = 0xF608,
+            rt_floor_get_tempsource = 0xF604,
+            rt_floor_read_control_mode = 0xF608,
+            rt_floor_set_child_lock = 0xF602,
+            rt_floor_set_tempsource = 0xF606,
             rt_floor_write_control_mode = 0xF60A,
-            rt_func_name = 0xF60C,
-            rt_func_to = 0xF60E,
-            rt_get_route_no = 0xF610,
-            rt_read_zb_device_info = 0xF612,
-            rt_set_route_no = 0xF614,
-            rt_zb_acc_set = 0xF616,
-            rt_zb_device_accept = 0xF618,
+            rt_func_name = 0xF610,
+            rt_func_to = 0xF614,
+            rt_get_route_no = 0xF60C,
+            rt_read_zb_device_info = 0xF618,
+            rt_set_route_no = 0xF60E,
+            rt_zb_acc_set = 0xF61C,
+            rt_zb_device_accept = 0xF620,
         }
 
         /// <summary>
         /// Bus commands that read the Zigbee converter's groups, functions and targets, one request each.
         /// The values are not known from the code: no file sends these operations with a literal code.
-        /// They come from a block (0xF680..) the code uses nowhere, two apart so a read X and its reply
-        /// X + 1 never meet another member; they differ from any real device.
+        /// They come from a block (0xF680..) the code uses nowhere, four apart, so no reply X + 1 meets
+        /// another member; they differ from any real device.
         /// </summary>
         public enum controlCmd
         {
             C_READ_FUNC = 0xF680,
-            C_READ_GROUP = 0xF682,
-            C_READ_TARGET = 0xF684,
+            C_READ_GROUP = 0xF684,
+            C_READ_TARGET = 0xF688,
         }
     }
 }

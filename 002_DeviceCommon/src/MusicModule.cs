@@ -17,8 +17,9 @@ namespace DeviceCommon
         /// <summary>
         /// Bus commands of the music module's settings, a read and a write for each. The values are
         /// not known from the code: no file sends these operations with a literal code. They come from
-        /// a block (0xF500..) the code uses nowhere, two apart so a read X and its reply X + 1 never
-        /// meet another; they differ from any real device.
+        /// a block (0xF500..) the code uses nowhere: each read X has its write at X + 2 (as the stand-in
+        /// bus device pairs them), pairs four apart, so no reply X + 1 meets another; they differ from
+        /// any real device.
         /// </summary>
         enum MusicModuleCommand
         {

@@ -13,11 +13,11 @@ namespace DeviceCommon
     {
         /// <summary>
         /// Read and write commands of a filter block. Not known from the code: they come from the
-        /// block (0xF400..) of RENVETOPortLib's unknown commands, two apart; they differ from any
+        /// block (0xF400..) of RENVETOPortLib's unknown commands, the write at the read + 2; they differ from any
         /// real device.
         /// </summary>
-        const int ReadBlockCommand = 0xF412;
-        const int ModifyBlockCommand = 0xF414;
+        const int ReadBlockCommand = 0xF418;
+        const int ModifyBlockCommand = 0xF41A;
 
         public byte BlockID { get; set; }
 
