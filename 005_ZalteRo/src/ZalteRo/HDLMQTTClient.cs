@@ -1,4 +1,3 @@
-using RENVETOApiMDG;
 using MQTTnet;
 using MQTTnet.Client;
 using System;

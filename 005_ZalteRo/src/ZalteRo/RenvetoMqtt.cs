@@ -77,7 +77,7 @@ namespace ZalteRo
         /// <summary>
         /// 当前sdk使用的地域服务器
         /// </summary>
-        public static string sCurrentRegionServerURL = "https://china.smartcloud.example";
+        public static string sCurrentRegionServerURL = RenvetoMqttG2.CloudSetting("sCurrentRegionServerURL", "https://china.smartcloud.example");
         /// <summary>
         /// 最新的服务器列表(取最近的服务器URL)
         /// </summary>
@@ -711,11 +711,11 @@ namespace ZalteRo
             bool bRet = false;
             try
             {
-                RENVETOCloud.SearchGroup groupInfo = new RENVETOCloud.SearchGroup();
+                SearchGroup groupInfo = new SearchGroup();
                 groupInfo.RequestVersion = "RequestVersion1";
                 groupInfo.LoginAccessToken = loginInfo.LoginInfo.Token;
                 groupInfo.GroupName = param;
-                groupInfo.PageSetting = new RENVETOCloud.PageSetting();
+                groupInfo.PageSetting = new PageSetting();
                 groupInfo.PageSetting.Page = 1;
                 groupInfo.PageSetting.PageSize = 15;
                 
@@ -740,12 +740,12 @@ namespace ZalteRo
             bool bRet = false;
             try
             {
-                RENVETOCloud.SearchGroup groupInfo = new RENVETOCloud.SearchGroup();
+                SearchGroup groupInfo = new SearchGroup();
                 groupInfo.RequestVersion = "RequestVersion1";
                 groupInfo.LoginAccessToken = loginInfo.LoginInfo.Token;
                 groupInfo.MAC = sMachineCode;
                 groupInfo.GroupName = param;
-                groupInfo.PageSetting = new RENVETOCloud.PageSetting();
+                groupInfo.PageSetting = new PageSetting();
                 groupInfo.PageSetting.Page = 1;
                 groupInfo.PageSetting.PageSize = 15;
 

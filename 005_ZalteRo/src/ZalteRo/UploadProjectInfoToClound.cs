@@ -1,4 +1,3 @@
-using RENVETOCloundWebApiUpdateSystem;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using RenvetoMqttG2;
 using Newtonsoft.Json;
 using System;
 using System.Drawing;

@@ -1,0 +1,29 @@
+using System;
+using System.Collections.Generic;
+
+namespace DeviceCommon
+{
+    /// <summary>
+    /// 程序全局状态(云账号、地域服务器部分)
+    /// </summary>
+    public static partial class CsConst
+    {
+        #region 云服务
+        /// <summary>
+        /// 地域服务器列表(按地域名选登陆服务器)
+        /// </summary>
+        public static CloudServerList myServerInfos = null;
+
+        /// <summary>
+        /// 地域服务器列表应答: code/msg 与各地域的名称和地址
+        /// </summary>
+        [Serializable]
+        public class CloudServerList
+        {
+            public int code { get; set; }
+            public string msg { get; set; }
+            public List<CloundStruct.GetAccountRegionRespon> data { get; set; }
+        }
+        #endregion
+    }
+}
