@@ -10,6 +10,19 @@ namespace DeviceCommon
     {
         #region 云服务
         /// <summary>
+        /// 当前云账号(登陆后带 Token)
+        /// </summary>
+        public static AccountInfo myAccountInfo = new AccountInfo();
+        /// <summary>
+        /// 上次登陆云用的帐号和密码(登陆窗体打开时填入)
+        /// </summary>
+        public static string strUserEmail = "";
+        public static string strUserPW = "";
+        /// <summary>
+        /// 对话框的返回标志(注册成功后自动登陆等)
+        /// </summary>
+        public static bool bl1 = false;
+        /// <summary>
         /// 地域服务器列表(按地域名选登陆服务器)
         /// </summary>
         public static CloudServerList myServerInfos = null;

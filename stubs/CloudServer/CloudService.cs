@@ -1,0 +1,166 @@
+// Stand-in for the cloud service: the request handling (see Program.cs for how it is started).
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+using System.Threading;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+namespace CloudServer
+{
+    /// <summary>
+    /// Answers the program's cloud calls. Replies are the envelope the program reads:
+    /// {code, data, message} (code 0 = success) and, for the region cluster paths (/AcCluster,
+    /// /HomeCluster, ...), {code: 200, msg, data}. Sign-in gives a token for a known account with
+    /// its password; every other call needs one of the tokens handed out. Whatever is added under
+    /// a path ".../add" or ".../sync" is kept and returned by the matching ".../list". Licence
+    /// checks are always refused.
+    /// </summary>
+    public class CloudService
+    {
+        readonly Dictionary<string, string> accounts;
+        readonly Dictionary<string, string> tokens = new Dictionary<string, string>();
+        readonly Dictionary<string, List<JObject>> kept = new Dictionary<string, List<JObject>>();
+        readonly object sync = new object();
+        HttpListener listener;
+        long nextId = 1000;
+
+        public CloudService(Dictionary<string, string> accounts)
+        {
+            this.accounts = new Dictionary<string, string>(accounts);
+        }
+
+        public void Start(string prefix)
+        {
+            listener = new HttpListener();
+            listener.Prefixes.Add(prefix);
+            listener.Start();
+            new Thread(() =>
+            {
+                while (listener.IsListening)
+                {
+                    HttpListenerContext context;
+                    try { context = listener.GetContext(); }
+                    catch { return; }
+                    ThreadPool.QueueUserWorkItem(_ => Serve(context));
+                }
+            }) { IsBackground = true }.Start();
+        }
+
+        public void Stop()
+        {
+            listener.Stop();
+            listener.Close();
+        }
+
+        void Serve(HttpListenerContext context)
+        {
+            string body;
+            using (var reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
+                body = reader.ReadToEnd();
+            string answer;
+            try
+            {
+                answer = Answer(context.Request.Url.AbsolutePath, body, context.Request.Headers["Authorization"]).ToString(Formatting.None);
+            }
+            catch (Exception ex)
+            {
+                answer = Reply(false, 500, null, ex.Message).ToString(Formatting.None);
+            }
+            byte[] bytes = Encoding.UTF8.GetBytes(answer);
+            context.Response.ContentType = "application/json";
+            context.Response.ContentLength64 = bytes.Length;
+            context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+            context.Response.Close();
+        }
+
+        /// <summary>
+        /// The cluster paths answer code 200 with msg; the other paths code 0 with message.
+        /// </summary>
+        static bool IsCluster(string path)
+        {
+            return path.Split('/').Any(p => p.EndsWith("Cluster"));
+        }
+
+        static JObject Reply(bool cluster, int errorCode, JToken data, string message)
+        {
+            var reply = new JObject();
+            reply["code"] = errorCode == 0 ? (cluster ? 200 : 0) : errorCode;
+            reply[cluster ? "msg" : "message"] = message ?? (errorCode == 0 ? "success" : "");
+            reply["data"] = data;
+            return reply;
+        }
+
+        JObject Answer(string path, string body, string authorization)
+        {
+            bool cluster = IsCluster(path);
+            JObject request = body.Trim().StartsWith("{") ? JObject.Parse(body) : new JObject();
+            string lower = path.ToLowerInvariant();
+
+            if (lower.EndsWith("/login"))
+                return Login(cluster, request);
+
+            string token = (authorization ?? "").Replace("Bearer ", "").Trim();
+            lock (sync)
+            {
+                if (!tokens.ContainsKey(token))
+                    return Reply(cluster, 401, null, "not signed in");
+            }
+
+            if (lower.Contains("license"))
+                return Reply(cluster, 403, false, "licence refused");
+
+            string resource = path.Substring(0, path.LastIndexOf('/'));
+            string action = lower.Substring(lower.LastIndexOf('/') + 1);
+            lock (sync)
+            {
+                if (!kept.TryGetValue(resource, out List<JObject> list))
+                    kept[resource] = list = new List<JObject>();
+                if (action.StartsWith("add") || action == "sync" || action.StartsWith("update"))
+                {
+                    var stored = (JObject)request.DeepClone();
+                    stored.Remove("sign");
+                    if (stored["homeId"] == null || stored["homeId"].Type == JTokenType.Null || (stored["homeId"].Type == JTokenType.Integer && (long)stored["homeId"] == 0))
+                    {
+                        long id = nextId++;
+                        stored["homeId"] = id;
+                        stored["homeIdStr"] = id.ToString();
+                    }
+                    stored["id"] = stored["id"] ?? nextId++;
+                    list.Add(stored);
+                    return Reply(cluster, 0, stored, null);
+                }
+                if (action.StartsWith("list") || action.StartsWith("get"))
+                    return Reply(cluster, 0, new JArray(list.Select(o => o.DeepClone())), null);
+                if (action.StartsWith("delete") || action.StartsWith("untie"))
+                {
+                    list.RemoveAll(o => request.Properties().Where(p => p.Name != "sign" && p.Name != "appKey" && p.Name != "timestamp")
+                        .All(p => JToken.DeepEquals(o[p.Name], p.Value)));
+                    return Reply(cluster, 0, null, null);
+                }
+            }
+            return Reply(cluster, 404, null, "unknown call " + path);
+        }
+
+        JObject Login(bool cluster, JObject request)
+        {
+            string account = (string)(request["account"] ?? request["userName"] ?? request["email"]) ?? "";
+            string password = (string)(request["loginPwd"] ?? request["password"]) ?? "";
+            lock (sync)
+            {
+                if (!accounts.TryGetValue(account, out string known) || known != password)
+                    return Reply(cluster, 10001, null, "wrong account or password");
+                string token = Guid.NewGuid().ToString("N");
+                tokens[token] = account;
+                var data = new JObject();
+                data["accessToken"] = token;
+                data["account"] = account;
+                data["tokenType"] = "Bearer";
+                return Reply(cluster, 0, data, null);
+            }
+        }
+    }
+}
