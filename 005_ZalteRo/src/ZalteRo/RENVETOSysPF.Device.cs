@@ -52,6 +52,36 @@ namespace ZalteRo
         {
             return ControlTargets.GetValueAfterChangeType(value);
         }
+
+        /// <summary>
+        /// 传感器类设备里存的是紧凑类型，换成控制类型编号后同 IfNReadThreeInvalidCommands
+        /// </summary>
+        public static bool IfNReadThreeInvalidCommandsForSensor(byte bytType)
+        {
+            return IfNReadThreeInvalidCommands(GetIDAccordinglyRightControlType(bytType));
+        }
+
+        /// <summary>
+        /// 目标一个一行加到目标表格(目标号、子网、设备、控制类型、参数1~4，参数按 SetParams 显示)；
+        /// isNeedChangeType 时目标里存的是紧凑类型，isSubtractID 时目标号显示为 ID 减 intStartID
+        /// </summary>
+        public static void ShowTargetInfo(List<UVCMD.ControlTargets> targets, bool isNeedChangeType, bool isSubtractID, int intStartID, System.Windows.Forms.DataGridView dgv, int wdDeviceType)
+        {
+            if (targets == null) return;
+            foreach (UVCMD.ControlTargets target in targets)
+            {
+                byte bytType = isNeedChangeType ? GetIDAccordinglyRightControlType(target.Type) : target.Type;
+                string strType = InquireKeyFunTypeStringFromDB(bytType);
+                string strParam1 = target.Param1.ToString();
+                string strParam2 = target.Param2.ToString();
+                string strParam3 = target.Param3.ToString();
+                string strParam4 = target.Param4.ToString();
+                SetParams(ref strType, ref strParam1, ref strParam2, ref strParam3, ref strParam4, wdDeviceType);
+                int intID = isSubtractID ? target.ID - intStartID : target.ID;
+                object[] row = { intID.ToString(), target.SubnetID.ToString(), target.DeviceID.ToString(), strType, strParam1, strParam2, strParam3, strParam4 };
+                dgv.Rows.Add(row);
+            }
+        }
         #endregion
 
         #region 备注、时间戳、签名
