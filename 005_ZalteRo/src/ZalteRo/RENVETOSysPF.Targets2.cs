@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace ZalteRo
@@ -491,6 +492,40 @@ namespace ZalteRo
                     data[3] = Convert.ToByte(Val % 256);
                 }
             }
+        }
+
+        /// <summary>
+        /// 设备类型最多的情景数(同 LightDeviceBasic.MaxSceneCount：DMX 99 或 512，DALI 15，
+        /// 老的高性能调光 99，继电器为通道数的两倍(3537 等为 12)，8 情景继电器 8，混合模块 4，二代酒店主机 50，其它 12)
+        /// </summary>
+        public static int GetDeviceMaxSceneCount(int wdDeviceType)
+        {
+            int inti = 12;
+            if (DMXDeviceTypeList.HDLDMXDeviceTypeList.Contains(wdDeviceType))
+            {
+                if (DMXDeviceTypeList.DMXWith512DeviceType.Contains(wdDeviceType))
+                    inti = 512;
+                else
+                    inti = 99;
+            }
+            else if (DimmerDeviceType.DALIDimmerDeviceTypeLists.Contains(wdDeviceType))
+                inti = 15;
+            else if (DimmerDeviceType.DimmerModuleOldHighPerfoManceWith99Scene.Contains(wdDeviceType))
+                inti = 99;
+            else if (RelayDeviceTypeList.RENVETORelayDeviceTypeList.Contains(wdDeviceType))
+            {
+                if (RelayDeviceTypeList.RelayDeviceTypeSpecial3537.Contains(wdDeviceType))
+                    inti = 12;
+                else
+                    inti = DeviceTypeList.GetMaxValueFromPublicModeGroup(wdDeviceType) * 2;
+            }
+            else if (RelayDeviceTypeList.RealyMax_8Scene.Contains(wdDeviceType))
+                inti = 8;
+            else if (MixMoudleDeviceType.MixMoudleDeviceType599.Contains(wdDeviceType))
+                inti = 4;
+            else if (HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(wdDeviceType))
+                inti = 50;
+            return inti;
         }
 
         /// <summary>
