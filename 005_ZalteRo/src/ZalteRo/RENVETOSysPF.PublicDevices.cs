@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 
 namespace ZalteRo
@@ -35,6 +36,26 @@ namespace ZalteRo
             {
                 object oDevice;
                 return myPublicDevices.TryGetValue(DIndex, out oDevice) ? oDevice : null;
+            }
+        }
+        #endregion
+
+        #region 在线设备的通道备注
+        /// <summary>
+        /// 在线设备(有简易编程参数的)还没有通道备注时，建好备注数组：一个数组，长度是各组里最多的通道数，
+        /// 备注都为空(表格显示为未读)，简易编程表格按通道号写进去
+        /// </summary>
+        public static void IniDeviceChannelRemark()
+        {
+            foreach (DevOnLine devOnLine in CsConst.myOnlines)
+            {
+                if (!devOnLine.isHasSimpleDesign) continue;
+                if (devOnLine.myEasyDesignChannelRemark != null && devOnLine.myEasyDesignChannelRemark.Count > 0) continue;
+                if (devOnLine.bytSimpleParam == null || devOnLine.bytSimpleParam.Length < 3 || devOnLine.bytSimpleParam.Length % 3 != 0) continue;
+                int intChannels = 0;
+                for (int i = 0; i < devOnLine.bytSimpleParam.Length / 3; i++)
+                    intChannels = Math.Max(intChannels, devOnLine.bytSimpleParam[2 + i * 3]);
+                devOnLine.myEasyDesignChannelRemark = new List<string[]> { new string[intChannels] };
             }
         }
         #endregion

@@ -573,5 +573,37 @@ namespace ZalteRo
             GetParamValue(data[2], strParams[0], strParams[1], strParams[2], strParams[3], ref data[5], ref data[6], ref data[7], ref data[8]);
             return data;
         }
+
+        /// <summary>
+        /// 新加一行的目标号：表格第 intColumn 列里最大的数(没有数或者都比 intStart 小时为 intStart)加一
+        /// </summary>
+        public static byte GetIndexFromBuffers(DataGridView dgv, int intColumn, int intStart)
+        {
+            int intMax = intStart;
+            foreach (DataGridViewRow row in dgv.Rows)
+            {
+                if (row.IsNewRow || row.Cells[intColumn].Value == null) continue;
+                string strValue = row.Cells[intColumn].Value.ToString();
+                if (IsNumeric(strValue) && Convert.ToInt32(strValue) > intMax) intMax = Convert.ToInt32(strValue);
+            }
+            return Convert.ToByte(intMax + 1);
+        }
+
+        /// <summary>
+        /// 表格的目标行(8 格文字)全部复制到 CsConst.RowObj，等待粘贴到别的按键或表格
+        /// </summary>
+        public static void CopyCMDToPublicBufferWaitPasteOrCopyToGrid(DataGridView dgv)
+        {
+            if (dgv == null || dgv.RowCount == 0) return;
+            CsConst.RowObj = new System.Collections.Generic.List<object[]>();
+            foreach (DataGridViewRow row in dgv.Rows)
+            {
+                if (row.IsNewRow) continue;
+                object[] item = new object[8];
+                for (int i = 0; i < 8; i++)
+                    item[i] = i < row.Cells.Count && row.Cells[i].Value != null ? row.Cells[i].Value.ToString() : "";
+                CsConst.RowObj.Add(item);
+            }
+        }
     }
 }
