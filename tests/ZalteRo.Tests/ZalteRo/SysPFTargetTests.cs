@@ -47,6 +47,21 @@ namespace ZalteRo.Tests.ZalteRo
         }
 
         /// <summary>
+        /// Saving a target grid: a row becomes [0, number, type, subnet, device, params 1-4], a
+        /// "(...)" note after a parameter is not part of its value.
+        /// </summary>
+        [Fact]
+        public void GetReadyCMDDataFromDataGrid_PacksARow()
+        {
+            LoadTexts();
+            var dgv = new System.Windows.Forms.DataGridView { AllowUserToAddRows = false };
+            for (int i = 0; i < 8; i++) dgv.Columns.Add("c" + i, "c" + i);
+            dgv.Rows.Add("4", "1", "12", "Single channel", "3(channel)", "80", "01:30", "N/A");
+            byte[] data = global::ZalteRo.RENVETOSysPF.GetReadyCMDDataFromDataGrid(dgv, 0, 0);
+            Assert.Equal(new byte[] { 0, 4, 0x59, 1, 12, 3, 80, 0, 90 }, data);
+        }
+
+        /// <summary>
         /// Reading targets one by one stops at the third invalid target in a row; a valid one
         /// starts the count again.
         /// </summary>
