@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 
-[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("ZalteRo.Tests")]
-
 namespace ZalteRo
 {
     static class Program

@@ -11,6 +11,22 @@ namespace ZalteRo.Tests.ZalteRo
 {
     public class StartTests
     {
+        // Program and frmMain are internal to the program; they are reached through its assembly.
+        static readonly Assembly ZalteRoAssembly = typeof(global::ZalteRo.RENVETOSysPF).Assembly;
+
+        /// <summary>
+        /// What Main does before it opens the main window
+        /// </summary>
+        private static void LoadSettings()
+        {
+            ZalteRoAssembly.GetType("ZalteRo.Program").GetMethod("LoadSettings").Invoke(null, null);
+        }
+
+        private static Form NewMainWindow()
+        {
+            return (Form)Activator.CreateInstance(ZalteRoAssembly.GetType("ZalteRo.frmMain"), true);
+        }
+
         /// <summary>
         /// The start the program runs: Main's setup (settings, language texts), then frmMain opened,
         /// shown with its menus and online-device grid and the bus socket up, and closed again.
@@ -18,12 +34,12 @@ namespace ZalteRo.Tests.ZalteRo
         [Fact]
         public void MainWindowOpensWithTextsMenusGridAndSocketThenCloses()
         {
-            global::ZalteRo.Program.LoadSettings();
+            LoadSettings();
 
             string title = null, helpMenu = null;
             int gridColumns = 0;
             bool socketOpenWhileShown = false;
-            var frm = new frmMain();
+            var frm = NewMainWindow();
             frm.Shown += (s, e) =>
             {
                 title = frm.Text;
@@ -50,10 +66,10 @@ namespace ZalteRo.Tests.ZalteRo
         [Fact]
         public void LanguageMenuSwitchesTextsAndKeepsTheChoice()
         {
-            global::ZalteRo.Program.LoadSettings();
-            var settings = new global::CommonUserControl.IniFile(global::ZalteRo.Program.DefaultIniPath);
+            LoadSettings();
+            var settings = new global::CommonUserControl.IniFile((string)ZalteRoAssembly.GetType("ZalteRo.Program").GetProperty("DefaultIniPath").GetValue(null, null));
             string chinese = null, english = null, saved = null;
-            var frm = new frmMain();
+            var frm = NewMainWindow();
             frm.Shown += (s, e) =>
             {
                 var toolStrip = (ToolStrip)frm.Controls.Find("toolStrip1", true).Single();
