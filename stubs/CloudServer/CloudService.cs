@@ -24,6 +24,7 @@ namespace CloudServer
         readonly Dictionary<string, string> accounts;
         readonly Dictionary<string, string> tokens = new Dictionary<string, string>();
         readonly Dictionary<string, List<JObject>> kept = new Dictionary<string, List<JObject>>();
+        readonly Dictionary<string, string> smsCodes = new Dictionary<string, string>();
         readonly object sync = new object();
         HttpListener listener;
         long nextId = 1000;
@@ -100,6 +101,8 @@ namespace CloudServer
             JObject request = body.Trim().StartsWith("{") ? JObject.Parse(body) : new JObject();
             string lower = path.ToLowerInvariant();
 
+            if (lower.StartsWith("/feerview/") || lower.StartsWith("/api/"))
+                return AccountService(lower, request);
             if (lower.EndsWith("/login"))
                 return Login(cluster, request);
 
@@ -143,6 +146,55 @@ namespace CloudServer
                 }
             }
             return Reply(cluster, 404, null, "unknown call " + path);
+        }
+
+        static JObject State(string stateCode, JToken responseData)
+        {
+            var reply = new JObject();
+            reply["stateCode"] = stateCode;
+            reply["errorInfo"] = stateCode == "SUCCESS" ? "" : stateCode;
+            reply["responseData"] = responseData;
+            return reply;
+        }
+
+        /// <summary>
+        /// The account service (/FeerView/..., /api/...): account check, SMS code (written to the
+        /// console instead of sent), code check, registration and sign-in.
+        /// </summary>
+        JObject AccountService(string path, JObject request)
+        {
+            string account = (string)request["Account"] ?? "";
+            string phone = (string)request["Phone"] ?? "";
+            lock (sync)
+            {
+                switch (path.Substring(path.LastIndexOf('/') + 1))
+                {
+                    case "isexistingaccount":
+                        return State(accounts.ContainsKey(account) ? "ACCOUNT_EXISTS" : "SUCCESS", null);
+                    case "signphone":
+                        smsCodes[phone] = new Random().Next(100000, 1000000).ToString();
+                        Console.WriteLine("SMS code for " + phone + ": " + smsCodes[phone]);
+                        return State("SUCCESS", null);
+                    case "validatesmscode":
+                        return State(smsCodes.TryGetValue(phone, out string code) && code == (string)request["Code"] ? "SUCCESS" : "CODE_ERROR", null);
+                    case "signin":
+                        if (account == "" || accounts.ContainsKey(account))
+                            return State("ACCOUNT_EXISTS", null);
+                        accounts[account] = (string)request["Password"] ?? "";
+                        return State("SUCCESS", null);
+                    case "login":
+                        if (!accounts.TryGetValue(account, out string known) || known != ((string)request["Password"] ?? ""))
+                            return State("PASSWORD_ERROR", null);
+                        string token = Guid.NewGuid().ToString("N");
+                        tokens[token] = account;
+                        var data = new JObject();
+                        data["Token"] = token;
+                        data["Account"] = account;
+                        data["TimeStamp"] = DateTime.UtcNow.ToString("o");
+                        return State("SUCCESS", data);
+                }
+            }
+            return State("NOT_FOUND", null);
         }
 
         JObject Login(bool cluster, JObject request)

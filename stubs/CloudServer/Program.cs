@@ -7,6 +7,7 @@
 // Point the program at it in ini\Default.ini, section [Remote]:
 //   sTestRegionServerURL=http://127.0.0.1:18080      (RenvetoMqttG2 / HttpHelper calls)
 //   sCurrentRegionServerURL=http://127.0.0.1:18080   (RenvetoMqtt calls)
+//   sDeveloperServerURL=http://127.0.0.1:18080       (account service: register, account check, SMS code)
 using System;
 using System.Collections.Generic;
 using System.Threading;

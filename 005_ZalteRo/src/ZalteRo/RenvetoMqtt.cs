@@ -77,7 +77,7 @@ namespace ZalteRo
         /// <summary>
         /// 当前sdk使用的地域服务器
         /// </summary>
-        public static string sCurrentRegionServerURL = RenvetoMqttG2.CloudSetting("sCurrentRegionServerURL", "https://china.smartcloud.example");
+        public static string sCurrentRegionServerURL = CloudSetting.Get("sCurrentRegionServerURL", "https://china.smartcloud.example");
         /// <summary>
         /// 最新的服务器列表(取最近的服务器URL)
         /// </summary>

@@ -18,7 +18,7 @@ namespace ZalteRo
         /// <summary>
         /// 地域服务器地址(各接口的相对地址拼在它后面)
         /// </summary>
-        public static string sTestRegionServerURL = CloudSetting("sTestRegionServerURL", "https://region-gateway.cloud.example");
+        public static string sTestRegionServerURL = CloudSetting.Get("sTestRegionServerURL", "https://region-gateway.cloud.example");
 
         /// <summary>
         /// 网关固件升级接口
@@ -69,22 +69,6 @@ namespace ZalteRo
         /// 单口网关上传前已确认
         /// </summary>
         public static bool isSureToUploadForOneport = false;
-
-        /// <summary>
-        /// ini\Default.ini [Remote] 的设置值, 没有时用给定的缺省值
-        /// </summary>
-        public static string CloudSetting(string key, string defaultValue)
-        {
-            try
-            {
-                IniFile iniFile = new IniFile(Application.StartupPath + "\\ini\\Default.ini");
-                string value = iniFile.IniReadValue("Remote", key, "");
-                if (value != null && value.Trim() != "")
-                    return value.Trim();
-            }
-            catch { }
-            return defaultValue;
-        }
 
         public static long GetTimestampInt()
         {

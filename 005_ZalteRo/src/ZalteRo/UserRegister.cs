@@ -9,10 +9,10 @@ namespace ZalteRo
     public partial class UserRegister : UserControl
     {
         #region "变量"
-        private string strSendSMS = "https://developer.cloud.example/FeerView/SignPhone";
-        private string strCheckAccount = "https://developer.cloud.example/FeerView/IsExistingAccount";
-        private string strCheckSMS = "https://developer.cloud.example/FeerView/ValidateSmsCode";
-        private string strRegister = "https://developer.cloud.example/api/SignIn";
+        private string strSendSMS = CloudSetting.Get("sDeveloperServerURL", "https://developer.cloud.example") + "/FeerView/SignPhone";
+        private string strCheckAccount = CloudSetting.Get("sDeveloperServerURL", "https://developer.cloud.example") + "/FeerView/IsExistingAccount";
+        private string strCheckSMS = CloudSetting.Get("sDeveloperServerURL", "https://developer.cloud.example") + "/FeerView/ValidateSmsCode";
+        private string strRegister = CloudSetting.Get("sDeveloperServerURL", "https://developer.cloud.example") + "/api/SignIn";
 
         /// <summary>
         /// 0 is account entry, 1 is SMS code entry (phone accounts only), and 2 is password entry.
