@@ -113,7 +113,7 @@ namespace CloudServer
                     return Reply(cluster, 401, null, "not signed in");
             }
 
-            if (lower.Contains("license"))
+            if (lower.Contains("licens") || lower.Contains("licenc"))
                 return Reply(cluster, 403, false, "licence refused");
 
             string resource = path.Substring(0, path.LastIndexOf('/'));
