@@ -36,6 +36,66 @@ namespace ZalteRo
         /// 按住宅 id 批量取网关
         /// </summary>
         public static string GET_GATEWAY_LISTS_API = "/get-gateway-lists";
+        /// <summary>
+        /// 云端驱动列表 / 住宅下驱动的授权
+        /// </summary>
+        public static string GET_DRIVER_LIST_API = "/get-driver-list-from-iot";
+        public static string GET_DRIVER_LICENSE_API = "/get-driver-license-by-home-id-list-from-iot";
+
+        /// <summary>
+        /// 云端驱动(版本码如 xxx_yyy_buspro, 版本 Vx.y.z, 下载地址)
+        /// </summary>
+        [Serializable]
+        public class DriverListObj
+        {
+            public string driverVersionCode { get; set; }
+            public string driverVersion { get; set; }
+            public string driverFileUrl { get; set; }
+        }
+
+        /// <summary>
+        /// 住宅下一个驱动的授权
+        /// </summary>
+        [Serializable]
+        public class DriverAndLicenseDataObj
+        {
+            public string driverCode { get; set; }
+            public string license { get; set; }
+        }
+
+        /// <summary>
+        /// 下载出厂授权的应答 (code 0/200 为成功)
+        /// </summary>
+        [Serializable]
+        public class DownloadFactoryLicenseFromCloud
+        {
+            public int code { get; set; }
+            public FactoryLicense data { get; set; }
+        }
+
+        [Serializable]
+        public class FactoryLicense
+        {
+            public string uuid { get; set; }
+            public string lincense { get; set; }
+        }
+
+        /// <summary>
+        /// 网关下设备的固件升级请求 (签名请求)
+        /// </summary>
+        [Serializable]
+        public class GatewayDeviceOTAObj : DeviceCommon.UploadProjectInfoToClound.SignAutograph
+        {
+            public GatewayDeviceOTAObj()
+            {
+                appKey = APP_KEY;
+                timestamp = GetTimestampInt();
+            }
+
+            public string homeId { get; set; }
+            public string firmwareVersionId { get; set; }
+            public string oid { get; set; }
+        }
 
         /// <summary>
         /// 应用 key / 签名密钥 (与所选服务器配套; 即 002 的 CommonHttpHlper.APP_KEY / SECRET_KEY)
@@ -137,6 +197,40 @@ namespace ZalteRo
             {
                 System.Diagnostics.Debug.WriteLine(ex.ToString());
                 return false;
+            }
+        }
+
+        /// <summary>
+        /// 云端的驱动列表; 失败时 null
+        /// </summary>
+        public static List<DriverListObj> GetDriverListFromIot()
+        {
+            try
+            {
+                JToken data = PostSigned(GET_DRIVER_LIST_API, new Dictionary<string, object>());
+                return data == null ? null : data.ToObject<List<DriverListObj>>();
+            }
+            catch (Exception ex)
+            {
+                System.Diagnostics.Debug.WriteLine(ex.ToString());
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// 住宅下各驱动的授权 (由云发放); 云不给时 null
+        /// </summary>
+        public static List<DriverAndLicenseDataObj> GetDriverLicenseByHomeIdListFromIot(long homeId)
+        {
+            try
+            {
+                JToken data = PostSigned(GET_DRIVER_LICENSE_API, new Dictionary<string, object> { { "homeId", homeId } });
+                return data == null || data.Type != JTokenType.Array ? null : data.ToObject<List<DriverAndLicenseDataObj>>();
+            }
+            catch (Exception ex)
+            {
+                System.Diagnostics.Debug.WriteLine(ex.ToString());
+                return null;
             }
         }
 
