@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using ZalteRo;
 
 namespace DeviceCommon
 {
@@ -22,6 +23,10 @@ namespace DeviceCommon
         /// 对话框的返回标志(注册成功后自动登陆等)
         /// </summary>
         public static bool bl1 = false;
+        /// <summary>
+        /// 已登陆的云账号(旧版云服务)及其住宅
+        /// </summary>
+        public static List<RENVETOCloud.CloudInfo> myCloundInfo = new List<RENVETOCloud.CloudInfo>();
         /// <summary>
         /// 地域服务器列表(按地域名选登陆服务器)
         /// </summary>
