@@ -7,7 +7,11 @@
 // Point the program at it in ini\Default.ini, section [Remote]:
 //   sTestRegionServerURL=http://127.0.0.1:18080      (RenvetoMqttG2 / HttpHelper calls)
 //   sCurrentRegionServerURL=http://127.0.0.1:18080   (RenvetoMqtt calls)
-//   sDeveloperServerURL=http://127.0.0.1:18080       (account service: register, account check, SMS code)
+//   sDeveloperServerURL=http://127.0.0.1:18080       (account service: register, account check, SMS code; cloud window)
+//   sCloudServiceURL=http://127.0.0.1:18080          (cloud login window)
+//   sSmartDeveloperServerURL=http://127.0.0.1:18080  (RenvetoMqtt's older calls)
+//   sNearestServerURL=http://127.0.0.1:18080         (region lists)
+// Without a key the program uses the address its code names.
 using System;
 using System.Collections.Generic;
 using System.Threading;

@@ -12,7 +12,7 @@ namespace ZalteRo
         /// </summary>
         private BackgroundWorker upLoadBackgroundWorker = new BackgroundWorker();
 
-        string strLoginURL = @"https://cloudservice.example/api/Login";
+        string strLoginURL = CloudSetting.Get("sCloudServiceURL", "https://cloudservice.example") + "/api/Login";
 
         string strLoginParam;
         string strEmail;

@@ -24,26 +24,26 @@ namespace ZalteRo
         /// start downloads or mark edits.
         /// </summary>
         private bool isLoad = true;
-        private string strEdiutRoomURL = "https://developer.cloud.example/api/EdiutRoom";
-        private string strDeleteRoomURL = "https://developer.cloud.example/api/DeleteRoom";
-        private string strAddRoomURL = "https://developer.cloud.example/api/AddRoom";
-        private string strRoomByRegionListURL = "https://developer.cloud.example/api/RoomByRegionList";
-        private string strRemoveBindSceneToDeviceURL = "https://developer.cloud.example/api/RemoveBindSceneToDevice";
-        private string strSaveCurrentSceneInfoURL = "https://developer.cloud.example/api/BindDeviceToScene";
-        private string strGetCurrentSceneInfoURL = "https://developer.cloud.example/api/GetBindDeviceBySceneList";
-        private string setGetSceneURL = "https://developer.cloud.example/api/SceneByRegionList";
-        private string strAddSceneURL = "https://developer.cloud.example/api/AddScene";
-        private string strEdiutSceneURL = "https://developer.cloud.example/api/EdiutScene";
-        private string strDeleteSceneURL = "https://developer.cloud.example/api/DeleteScene";
-        private string strGetHomeListURL = "https://developer.cloud.example/api/HomeList";
-        private string strAddZoneUrl = "https://developer.cloud.example/api/AddHome";
-        private string strEidtZoneUrl = "https://developer.cloud.example/api/EditHome";
-        private string strDeleteZoneUrl = "https://developer.cloud.example/api/DeleteHome";
-        private string strGetGateWayUrl = "https://developer.cloud.example/api/GatewayByRegionList";
-        private string strGetDeviceListUrl = "https://developer.cloud.example/api/DeviceByRegionList";
-        private string strUploadDeviceUrl = "https://developer.cloud.example/api/UploadDevices";
-        private string strUpdateGatewayUrl = "https://developer.cloud.example/api/UpdateGateway";
-        private string strDeleteGatewayUrl = "https://developer.cloud.example/api/DelGateway";
+        private string strEdiutRoomURL = CloudSetting.Get("sDeveloperServerURL", "https://developer.cloud.example") + "/api/EdiutRoom";
+        private string strDeleteRoomURL = CloudSetting.Get("sDeveloperServerURL", "https://developer.cloud.example") + "/api/DeleteRoom";
+        private string strAddRoomURL = CloudSetting.Get("sDeveloperServerURL", "https://developer.cloud.example") + "/api/AddRoom";
+        private string strRoomByRegionListURL = CloudSetting.Get("sDeveloperServerURL", "https://developer.cloud.example") + "/api/RoomByRegionList";
+        private string strRemoveBindSceneToDeviceURL = CloudSetting.Get("sDeveloperServerURL", "https://developer.cloud.example") + "/api/RemoveBindSceneToDevice";
+        private string strSaveCurrentSceneInfoURL = CloudSetting.Get("sDeveloperServerURL", "https://developer.cloud.example") + "/api/BindDeviceToScene";
+        private string strGetCurrentSceneInfoURL = CloudSetting.Get("sDeveloperServerURL", "https://developer.cloud.example") + "/api/GetBindDeviceBySceneList";
+        private string setGetSceneURL = CloudSetting.Get("sDeveloperServerURL", "https://developer.cloud.example") + "/api/SceneByRegionList";
+        private string strAddSceneURL = CloudSetting.Get("sDeveloperServerURL", "https://developer.cloud.example") + "/api/AddScene";
+        private string strEdiutSceneURL = CloudSetting.Get("sDeveloperServerURL", "https://developer.cloud.example") + "/api/EdiutScene";
+        private string strDeleteSceneURL = CloudSetting.Get("sDeveloperServerURL", "https://developer.cloud.example") + "/api/DeleteScene";
+        private string strGetHomeListURL = CloudSetting.Get("sDeveloperServerURL", "https://developer.cloud.example") + "/api/HomeList";
+        private string strAddZoneUrl = CloudSetting.Get("sDeveloperServerURL", "https://developer.cloud.example") + "/api/AddHome";
+        private string strEidtZoneUrl = CloudSetting.Get("sDeveloperServerURL", "https://developer.cloud.example") + "/api/EditHome";
+        private string strDeleteZoneUrl = CloudSetting.Get("sDeveloperServerURL", "https://developer.cloud.example") + "/api/DeleteHome";
+        private string strGetGateWayUrl = CloudSetting.Get("sDeveloperServerURL", "https://developer.cloud.example") + "/api/GatewayByRegionList";
+        private string strGetDeviceListUrl = CloudSetting.Get("sDeveloperServerURL", "https://developer.cloud.example") + "/api/DeviceByRegionList";
+        private string strUploadDeviceUrl = CloudSetting.Get("sDeveloperServerURL", "https://developer.cloud.example") + "/api/UploadDevices";
+        private string strUpdateGatewayUrl = CloudSetting.Get("sDeveloperServerURL", "https://developer.cloud.example") + "/api/UpdateGateway";
+        private string strDeleteGatewayUrl = CloudSetting.Get("sDeveloperServerURL", "https://developer.cloud.example") + "/api/DelGateway";
         private RENVETOCloud.CloudInfo myCloundInfo = null;
         /// <summary>
         /// Operation flags. Each run normally has exactly one set; DoWork and RunWorkerCompleted

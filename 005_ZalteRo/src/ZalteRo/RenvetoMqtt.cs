@@ -26,20 +26,20 @@ namespace ZalteRo
         /// <summary>
         /// 云登录url地址
         /// </summary>
-        private static string loginURL = "https://developer.smartcloud.example/api/Login";
+        private static string loginURL = CloudSetting.Get("sSmartDeveloperServerURL", "https://developer.smartcloud.example") + "/api/Login";
         /// <summary>
         /// 搜索网关url地址
         /// </summary>
-        private static string  searchGatewayURL = "https://developer.smartcloud.example/Center/Center/GetGatewayPagger";
+        private static string  searchGatewayURL = CloudSetting.Get("sSmartDeveloperServerURL", "https://developer.smartcloud.example") + "/Center/Center/GetGatewayPagger";
         /// <summary>
         /// 连接云网关url地址
         /// </summary>
-        private static string connectGatewayURL = "https://developer.smartcloud.example/ProposedProductionApi/EmqMqtt/GetConnMqttInfo";
+        private static string connectGatewayURL = CloudSetting.Get("sSmartDeveloperServerURL", "https://developer.smartcloud.example") + "/ProposedProductionApi/EmqMqtt/GetConnMqttInfo";
 
         /// <summary>
         /// 分享帐号连接url
         /// </summary>
-        private static string shareUrlConnection = "https://developer.smartcloud.example/ProposedProductionApi/EmqMqtt/ShareMemberConnMqttInfo";
+        private static string shareUrlConnection = CloudSetting.Get("sSmartDeveloperServerURL", "https://developer.smartcloud.example") + "/ProposedProductionApi/EmqMqtt/ShareMemberConnMqttInfo";
 
 
 
@@ -81,12 +81,12 @@ namespace ZalteRo
         /// <summary>
         /// 最新的服务器列表(取最近的服务器URL)
         /// </summary>
-        public static string NewMqttGetServersListURL = "https://nearest.smartcloud.example/smart-footstone/region/globalRegionList";
+        public static string NewMqttGetServersListURL = CloudSetting.Get("sNearestServerURL", "https://nearest.smartcloud.example") + "/smart-footstone/region/globalRegionList";
 
         /// <summary>
         /// 获取当前账号最近的服务器url(登陆完成后再取)
         /// </summary>
-        public static string NewMqttGetRegionByAccountURL = "https://nearest.smartcloud.example/smart-footstone/region/regionByUserAccount";
+        public static string NewMqttGetRegionByAccountURL = CloudSetting.Get("sNearestServerURL", "https://nearest.smartcloud.example") + "/smart-footstone/region/regionByUserAccount";
 
         /// <summary>
         /// 通过账号，获取账号会话(根据返回的服务器地址进行拼接)
@@ -106,12 +106,12 @@ namespace ZalteRo
 
         #region 20211-3-23 获取服务器
         ///新版本登陆登陆url
-        private static string NewMqttloginURL = "https://china.smartcloud.example/AcCluster/V1/login";
+        private static string NewMqttloginURL = CloudSetting.Get("sCurrentRegionServerURL", "https://china.smartcloud.example") + "/AcCluster/V1/login";
 
         /// <summary>
         /// 登陆页面
         /// </summary>
-        public static string NewMqttGetHomePaget = "https://china.smartcloud.example/HomeCluster/V1/gethomepager/";
+        public static string NewMqttGetHomePaget = CloudSetting.Get("sCurrentRegionServerURL", "https://china.smartcloud.example") + "/HomeCluster/V1/gethomepager/";
         #endregion
 
 
@@ -126,7 +126,7 @@ namespace ZalteRo
         /// <summary>
         /// 获取单个工程信息
         /// </summary>
-        public static string NewMqttGetSingleHomeInfo = "https://china.smartcloud.example/ClientCenterCluster/V1/getMqttRemoteInfo";
+        public static string NewMqttGetSingleHomeInfo = CloudSetting.Get("sCurrentRegionServerURL", "https://china.smartcloud.example") + "/ClientCenterCluster/V1/getMqttRemoteInfo";
         /// <summary>
         ///获取工程网关列表
         /// </summary>
@@ -136,13 +136,13 @@ namespace ZalteRo
         /// <summary>
         ///添加ID链接
         /// </summary>
-        public static string NewMqttAddHomeID = "https://china.smartcloud.example/HomeCluster/V1/addhome";
+        public static string NewMqttAddHomeID = CloudSetting.Get("sCurrentRegionServerURL", "https://china.smartcloud.example") + "/HomeCluster/V1/addhome";
         public static string NewMqttAddHomeURL = "/HomeCluster/V1/addHome";
 
         /// <summary>
         ///解绑ID
         /// </summary>
-        public static string NewMqttUnbindHome = "https://china.smartcloud.example/GatewayCluster/V1/untiegwtohome";
+        public static string NewMqttUnbindHome = CloudSetting.Get("sCurrentRegionServerURL", "https://china.smartcloud.example") + "/GatewayCluster/V1/untiegwtohome";
         public static string NewMqttUnbindHomeURL = "/GatewayCluster/V1/untieGateway";
 
 
@@ -939,9 +939,9 @@ namespace ZalteRo
         {
             try
             {
-                loginURL = "https://developer.smartcloud.example/api/Login";
-                searchGatewayURL = "https://developer.smartcloud.example/Center/Center/GetGatewayPagger";
-                connectGatewayURL = "https://developer.smartcloud.example/Center/Center/GetConnMqttInfo";//切换新版接口
+                loginURL = CloudSetting.Get("sSmartDeveloperServerURL", "https://developer.smartcloud.example") + "/api/Login";
+                searchGatewayURL = CloudSetting.Get("sSmartDeveloperServerURL", "https://developer.smartcloud.example") + "/Center/Center/GetGatewayPagger";
+                connectGatewayURL = CloudSetting.Get("sSmartDeveloperServerURL", "https://developer.smartcloud.example") + "/Center/Center/GetConnMqttInfo";//切换新版接口
 
 
             }
