@@ -10,7 +10,7 @@ using System.Windows.Forms;
 using CommonUserControl;
 using System.Diagnostics;
 using System.Text;
-using DeviceConvert;
+using DeviceCommon.DeviceConvert;
 using myCustonForm;
 namespace DeviceCommon
 {
@@ -470,7 +470,7 @@ namespace DeviceCommon
 
             if (isInstall)
             {
-                InsertDeviceList(temp, project);
+                InsertDeviceList(temp, project, true);
                 InsertTemplate(temp, project);
                 InsertHouse(temp, project, true);
             }
