@@ -370,7 +370,7 @@ namespace DeviceCommon
                             OnProcess(28);
 
                             #region 读取附加反馈
-                            if (mybutton.Mode == (byte)ButtonBasic.ButtonMode.Doorbell)
+                            if (mybutton.Mode == (byte)CommonEnum.ButtonMode.Doorbell)
                             {
                               
                                 if (!mybutton.ReadRCUDoorbellTargets(this, 50, 54))

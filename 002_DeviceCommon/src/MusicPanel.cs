@@ -8,7 +8,7 @@ namespace DeviceCommon
     /// 多功能面板按属性号读写这些值(0 名称、2 播放源、3 分区、4 播放暂停停止、5 播放器)，见 TorrivioMultiFunction。
     /// </summary>
     [Serializable]
-    public class MusicPanel : FunctionBasic
+    public partial class MusicPanel : FunctionBasic
     {
         private byte _PlayPauseStop;
         private byte _ChoosePlayer;
