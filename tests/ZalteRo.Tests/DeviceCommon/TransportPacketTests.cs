@@ -51,7 +51,7 @@ namespace ZalteRo.Tests.DeviceCommon
                 Assert.Equal(15, frame[16]);
                 Assert.Equal(data, frame.Skip(25).Take(4).ToArray());
                 byte[] check = frame.Skip(16).ToArray();
-                Shared.CRC.ConCRC(ref check, 0, check.Length - 2);
+                global::Shared.CRC.ConCRC(ref check, 0, check.Length - 2);
                 Assert.Equal(check.Skip(13).ToArray(), frame.Skip(29).ToArray());
             }
             else
