@@ -59,8 +59,8 @@ namespace ZalteRo
                     if (File.Exists(saveFileDialog1.FileName))
                         File.Delete(saveFileDialog1.FileName);
                     CsConst.MyUpload2Down = 18;
-                    var frmDownloadShow = (Form)NewIfInBuild("FrmDownloadShow");
-                    frmDownloadShow?.ShowDialog();
+                    var frmDownloadShow = new FrmDownloadShow();
+                    frmDownloadShow.ShowDialog();
                 }
             }
             catch
@@ -82,7 +82,7 @@ namespace ZalteRo
             foreach (Form form in Application.OpenForms)
                 if ((form as Form).Name == "FrmSearchRJ45")
                 {
-                    if ((bool)form.GetType().GetField("isLoaDataFromProject").GetValue(form))
+                    if ((form as FrmSearchRJ45).isLoaDataFromProject)
                     {
                         form.TopMost = true;
                         form.WindowState = FormWindowState.Normal;
@@ -98,15 +98,14 @@ namespace ZalteRo
 
             if (!isFind)
             {
-                var fRJ45 = (Form)NewIfInBuild("FrmSearchRJ45", true);
-                fRJ45?.Show();
+                var fRJ45 = new FrmSearchRJ45(true);
+                fRJ45.Show();
             }
         }
 
         private void tsbOffline3_Click(object sender, EventArgs e)
         {
-            var frmSceneInfo = (Form)NewIfInBuild("FrmSetSceneInfo");
-            if (frmSceneInfo == null) return;
+            var frmSceneInfo = new FrmSetSceneInfo();
             var frmborder = new FrmBorder(frmSceneInfo);
             RENVETOSysPF.AutoScale(frmborder);
             frmborder.ShowDialog();
@@ -114,8 +113,7 @@ namespace ZalteRo
 
         private void tsbOffline4_Click(object sender, EventArgs e)
         {
-            var frm = (UserControl)NewIfInBuild("UserButtonCommon");
-            if (frm == null) return;
+            var frm = new UserButtonCommon();
             var frmborder = new FrmBorder(frm);
             RENVETOSysPF.AutoScale(frmborder);
             frmborder.ShowDialog();
@@ -146,7 +144,7 @@ namespace ZalteRo
                         strMac = CsConst.myOnlines[i].MAC;
                         bytSub = CsConst.myOnlines[i].bytSub;
                         bytDev = CsConst.myOnlines[i].bytDev;
-                        isWrite2ndRCUWhenReadParam = (((int[])GetStaticIfInBuild("_2ndRCUDeviceTpyeList", "RENVETO2ndRCUModuleDeviceTypeLists") ?? new int[0])
+                        isWrite2ndRCUWhenReadParam = (_2ndRCUDeviceTpyeList.RENVETO2ndRCUModuleDeviceTypeLists
                             .Contains(CsConst.myOnlines[i].DeviceType) || CsConst.myOnlines[i].DeviceType == 4613 ||
                                                       CsConst.myOnlines[i].DeviceType == 4622);
                         break;
@@ -166,8 +164,7 @@ namespace ZalteRo
                     }
 
                 var isShowProgressBar = true;
-                var frm = (Form)NewIfInBuild("FrmProcess", CsConst.DgvMain, strIP, strMac, bytSub, bytDev, isShowProgressBar);
-                if (frm == null) return;
+                var frm = new FrmProcess(CsConst.DgvMain, strIP, strMac, bytSub, bytDev, isShowProgressBar);
                 frm.ShowDialog();
                 if (CsConst.isSetHotelMode && !isWrite2ndRCUWhenReadParam)
                 {
@@ -211,7 +208,7 @@ namespace ZalteRo
         {
             var mac = "1C.13.80.77.EF.AC.61.81";
 
-            var string1 = InvokeIfInBuild("RenvetoMqttG2", "GetKeyByMacFromCloud", mac.Replace(".", ""), "ir.module");
+            var string1 = RenvetoMqttG2.GetKeyByMacFromCloud(mac.Replace(".", ""), "ir.module");
         }
 
         private void tspOffline_Click(object sender, EventArgs e)
@@ -224,8 +221,7 @@ namespace ZalteRo
             {
                 var fileName = "deviceList.json";
 
-                var jsonString = (string)InvokeIfInBuild("JsonDeviceJson", "ConvertorRenvetoDeviceListToAdGateway");
-                if (jsonString == null) return;
+                var jsonString = JsonDeviceJson.ConvertorRenvetoDeviceListToAdGateway();
 
                 var dig = new FolderBrowserDialog();
                 dig.ShowDialog();
@@ -255,8 +251,8 @@ namespace ZalteRo
                 var isFUnded = RENVETOSysPF.IsAlreadyOpenedForm("frmEncry");
                 if (!isFUnded)
                 {
-                    var frm = (Form)NewIfInBuild("frmEncry", GetStaticIfInBuild("HdludpEncrypt", "IsLockWholeSystem"));
-                    frm?.Show();
+                    var frm = new frmEncry(HdludpEncrypt.IsLockWholeSystem);
+                    frm.Show();
                 }
             }
             catch (Exception)
@@ -267,8 +263,8 @@ namespace ZalteRo
 
         private void tsmRENVETOUpload_Click(object sender, EventArgs e)
         {
-            var frmLoigoin = (Form)NewIfInBuild("frmLogin");
-            frmLoigoin?.Show();
+            var frmLoigoin = new frmLogin();
+            frmLoigoin.Show();
         }
 
         private void hKUpdateToolStripMenuItem_CheckedChanged(object sender, EventArgs e)
@@ -304,8 +300,8 @@ namespace ZalteRo
                 var isFUnded = RENVETOSysPF.IsAlreadyOpenedStandardForm("frmFangZeIc");
                 if (!isFUnded)
                 {
-                    var frm = (Form)NewIfInBuild("frmFangZeIc");
-                    frm?.Show();
+                    var frm = new frmFangZeIc();
+                    frm.Show();
                 }
             }
             catch
@@ -320,8 +316,7 @@ namespace ZalteRo
             var isFUnded = RENVETOSysPF.IsAlreadyOpenedForm("frmGateWayAList");
             if (!isFUnded)
             {
-                var frmConfig = (Form)NewIfInBuild("frmGateWayAList");
-                if (frmConfig == null) return;
+                var frmConfig = new frmGateWayAList();
                 var frmBorder = new FrmBorder(frmConfig);
                 frmBorder.SetPicMain("Link Gateway Lists");
                 frmBorder.Show();
@@ -348,8 +343,8 @@ namespace ZalteRo
 
                 if (existed)
                 {
-                    var frmService = (Form)NewIfInBuild("frmServers");
-                    frmService?.Show();
+                    var frmService = new frmServers();
+                    frmService.Show();
                 }
             }
             catch
@@ -377,8 +372,8 @@ namespace ZalteRo
 
                 if (existed)
                 {
-                    var frm2 = (Form)NewIfInBuild("frmOpcTable");
-                    frm2?.Show();
+                    var frm2 = new frmOpcTable();
+                    frm2.Show();
                 }
             }
             catch
@@ -406,8 +401,8 @@ namespace ZalteRo
 
                 if (existed)
                 {
-                    var frmQC = (Form)NewIfInBuild("frmQCUpgrade");
-                    frmQC?.Show();
+                    var frmQC = new frmQCUpgrade();
+                    frmQC.Show();
                 }
             }
             catch
@@ -458,14 +453,12 @@ namespace ZalteRo
                     break;
                 }
 
-            var frmProjectManager = (Form)NewIfInBuild("frmProjectManager", device);
-            if (frmProjectManager == null) return;
+            var frmProjectManager = new frmProjectManager(device);
             frmProjectManager.ShowDialog();
-            dynamic myProjects = GetStaticIfInBuild("IotEdit", "myProjects");
             if (frmProjectManager.DialogResult == DialogResult.OK)
-                if (myProjects != null && myProjects.projects != null && myProjects.projects.Count > 0)
+                if (IotEdit.myProjects.projects != null && IotEdit.myProjects.projects.Count > 0)
                 {
-                    CsConst.myOnlines = myProjects.projects[myProjects.activeId].devices;
+                    CsConst.myOnlines = IotEdit.myProjects.projects[IotEdit.myProjects.activeId].devices;
                     UpdateDataGridViewOfOnlineDevice();
                 }
         }
@@ -518,8 +511,7 @@ namespace ZalteRo
 
         private void upgradeEnviroRawToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            var frmsysupyraw = (Form)NewIfInBuild("frmSysUpgradeRaw");
-            if (frmsysupyraw == null) return;
+            var frmsysupyraw = new frmSysUpgradeRaw();
             var frmborder = new FrmBorder(frmsysupyraw);
             frmborder.Show();
         }
@@ -537,27 +529,27 @@ namespace ZalteRo
                 if (CsConst.isOfficialServer == 0)
                 {
                     CsConst.bIsTestCloud = true;
-                    SetStaticIfInBuild("RenvetoMqttG2", "sTestRegionServerURL", "https://test-region.cloud.example");
-                    SetStaticIfInBuild("RenvetoMqtt", "NewMqttGetRegionByAccountURL",
-                        "https://test-region.cloud.example/smart-footstone/region/regionByAccount");
-                    SetStaticIfInBuild("RenvetoMqttG2", "APP_KEY", "<APP_KEY_TEST>");
-                    SetStaticIfInBuild("RenvetoMqttG2", "SECRET_KEY", "<SECRET_KEY_TEST>");
+                    RenvetoMqttG2.sTestRegionServerURL = "https://test-region.cloud.example";
+                    RenvetoMqtt.NewMqttGetRegionByAccountURL =
+                        "https://test-region.cloud.example/smart-footstone/region/regionByAccount";
+                    RenvetoMqttG2.APP_KEY = "<APP_KEY_TEST>";
+                    RenvetoMqttG2.SECRET_KEY = "<SECRET_KEY_TEST>";
                 }
                 else if (CsConst.isOfficialServer == 1)
                 {
                     CsConst.bIsTestCloud = false;
-                    SetStaticIfInBuild("RenvetoMqttG2", "sTestRegionServerURL", "https://region-gateway.cloud.example");
-                    SetStaticIfInBuild("RenvetoMqtt", "NewMqttGetRegionByAccountURL",
-                        "https://nearest.cloud.example/smart-footstone/region/regionByUserAccount");
+                    RenvetoMqttG2.sTestRegionServerURL = "https://region-gateway.cloud.example";
+                    RenvetoMqtt.NewMqttGetRegionByAccountURL =
+                        "https://nearest.cloud.example/smart-footstone/region/regionByUserAccount";
                     if (CsConst.isIndia)
                     {
-                        SetStaticIfInBuild("RenvetoMqttG2", "APP_KEY", "<APP_KEY_INDIA>");
-                        SetStaticIfInBuild("RenvetoMqttG2", "SECRET_KEY", "<SECRET_KEY_INDIA>");
+                        RenvetoMqttG2.APP_KEY = "<APP_KEY_INDIA>";
+                        RenvetoMqttG2.SECRET_KEY = "<SECRET_KEY_INDIA>";
                     }
                     else
                     {
-                        SetStaticIfInBuild("RenvetoMqttG2", "APP_KEY", "<APP_KEY>");
-                        SetStaticIfInBuild("RenvetoMqttG2", "SECRET_KEY", "<SECRET_KEY>");
+                        RenvetoMqttG2.APP_KEY = "<APP_KEY>";
+                        RenvetoMqttG2.SECRET_KEY = "<SECRET_KEY>";
                     }
                 }
             }
@@ -572,8 +564,8 @@ namespace ZalteRo
             var isFUnded = RENVETOSysPF.IsAlreadyOpenedForm("ProjectList");
             if (!isFUnded)
             {
-                var projectList = (Form)NewIfInBuild("ProjectList", 0, 1);
-                projectList?.Show();
+                var projectList = new ProjectList(0, 1);
+                projectList.Show();
             }
         }
 
@@ -582,8 +574,8 @@ namespace ZalteRo
             var isFUnded = RENVETOSysPF.IsAlreadyOpenedForm("frmTestE548");
             if (!isFUnded)
             {
-                var frmtest = (Form)NewIfInBuild("frmTestE548");
-                frmtest?.Show();
+                var frmtest = new frmTestE548();
+                frmtest.Show();
             }
         }
 
@@ -775,7 +767,7 @@ namespace ZalteRo
                 if (GatewayDeviceTypeList.HDLIPModuleDeviceTypeLists.Contains(wdDeviceTypeCurrentSelected) ||
                     LinkGateWayDeviceTypeList.RENVETOLinkGateWayDeviceTypeList.Contains(wdDeviceTypeCurrentSelected)
                     || HotelMixModuleDeviceType.HDLRCUWithMqtt2DeviceTypeList.Contains(wdDeviceTypeCurrentSelected) ||
-                    ((int[])GetStaticIfInBuild("_2ndRCUDeviceTpyeList", "RENVETO2ndRCUModuleDeviceTypeListsMQTT2") ?? new int[0]).Contains(wdDeviceTypeCurrentSelected))
+                    _2ndRCUDeviceTpyeList.RENVETO2ndRCUModuleDeviceTypeListsMQTT2.Contains(wdDeviceTypeCurrentSelected))
                     tsmUploadDeviceToClound.Visible = true;
                 else
                     tsmUploadDeviceToClound.Visible = false;
@@ -797,8 +789,7 @@ namespace ZalteRo
             var extension = Path.GetExtension(filepath);
             if (!string.IsNullOrEmpty(extension))
             {
-                var dt = (DataTable)InvokeIfInBuild("ExcelUtility", "ExcelToDataTable", filepath, false);
-                if (dt == null) return;
+                var dt = ExcelUtility.ExcelToDataTable(filepath, false);
                 CsConst.mySnMacSecret = new List<CsConst.SNMACSECRET>();
                 for (var i = 0; i < dt.Rows.Count; i++)
                 {
@@ -874,8 +865,8 @@ namespace ZalteRo
             var isFUnded = RENVETOSysPF.IsAlreadyOpenedForm("frmWifiIr");
             if (!isFUnded)
             {
-                var frmir = (Form)NewIfInBuild("frmWifiIr");
-                frmir?.Show();
+                var frmir = new frmWifiIr();
+                frmir.Show();
             }
         }
 
@@ -936,7 +927,7 @@ namespace ZalteRo
                 }
             }
 
-            string versionDescription = (string)InvokeIfInBuild("RenvetoUdpPublicFunctions", "ReadDeviceBaseVersion", bytSub, bytDev, strIP) ?? "";
+            string versionDescription = RenvetoUdpPublicFunctions.ReadDeviceBaseVersion(bytSub, bytDev, strIP);
             if (versionDescription != "")
             {
                 MessageBox.Show(versionDescription);
@@ -968,7 +959,7 @@ namespace ZalteRo
                     }
                 }
 
-                if (((int[])GetStaticIfInBuild("NormalPanelDeviceTypeList", "NormalButtonPanelSatinSeriesWithBaseVersion") ?? new int[0]).Contains(type) || type == 444)
+                if (NormalPanelDeviceTypeList.NormalButtonPanelSatinSeriesWithBaseVersion.Contains(type) || type == 444)
                 {
                     tsmReadPanelBaseVersion.Visible = true;
                 }
@@ -997,8 +988,8 @@ namespace ZalteRo
 
                 if (existed)
                 {
-                    var frmQC = (Form)NewIfInBuild("frmQCOTAUpgrade");
-                    frmQC?.Show();
+                    var frmQC = new frmQCOTAUpgrade();
+                    frmQC.Show();
                 }
             }
             catch

@@ -10,83 +10,6 @@ namespace ZalteRo
     internal partial class frmMain : Form
     {
         /// <summary>
-        /// 新建本版本程序中的类(窗体或控件)的对象。
-        /// 这个类还不在本版本的程序中时告诉用户，返回 null。
-        /// </summary>
-        private static object NewIfInBuild(string className, params object[] args)
-        {
-            Type type = typeof(frmMain).Assembly.GetType("ZalteRo." + className);
-            if (type == null)
-            {
-                MessageBox.Show(className + ": not in this build yet.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                return null;
-            }
-            return Activator.CreateInstance(type, args);
-        }
-
-        /// <summary>
-        /// 调用本版本程序中的类的静态方法。
-        /// 这个类或方法还不在本版本的程序中时告诉用户，返回 null。
-        /// </summary>
-        private static object InvokeIfInBuild(string className, string methodName, params object[] args)
-        {
-            Type type = typeof(frmMain).Assembly.GetType("ZalteRo." + className);
-            System.Reflection.MethodInfo method = (type == null) ? null : type.GetMethod(methodName, args.Select(a => a.GetType()).ToArray());
-            if (method == null)
-            {
-                MessageBox.Show(className + "." + methodName + ": not in this build yet.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                return null;
-            }
-            return method.Invoke(null, args);
-        }
-
-        /// <summary>
-        /// 本版本程序中的类的静态字段或属性的值；这个类还不在本版本中时为 null
-        /// </summary>
-        private static object GetStaticIfInBuild(string className, string memberName)
-        {
-            Type type = typeof(frmMain).Assembly.GetType("ZalteRo." + className);
-            if (type == null)
-                return null;
-            System.Reflection.FieldInfo field = type.GetField(memberName);
-            if (field != null)
-                return field.GetValue(null);
-            System.Reflection.PropertyInfo property = type.GetProperty(memberName);
-            return (property == null) ? null : property.GetValue(null, null);
-        }
-
-        /// <summary>
-        /// 设置本版本程序中的类的静态字段或属性；这个类还不在本版本中时没有要设置的
-        /// </summary>
-        private static void SetStaticIfInBuild(string className, string memberName, object value)
-        {
-            Type type = typeof(frmMain).Assembly.GetType("ZalteRo." + className);
-            if (type == null)
-                return;
-            System.Reflection.FieldInfo field = type.GetField(memberName);
-            if (field != null)
-            {
-                field.SetValue(null, value);
-                return;
-            }
-            System.Reflection.PropertyInfo property = type.GetProperty(memberName);
-            if (property != null)
-                property.SetValue(null, value, null);
-        }
-
-        /// <summary>
-        /// 像本窗体其他菜单一样打开窗体：已打开的提到前面，否则新建并显示
-        /// </summary>
-        private void ShowFormIfInBuild(string formName, params object[] args)
-        {
-            if (RENVETOSysPF.IsAlreadyOpenedForm(formName))
-                return;
-            Form frm = (Form)NewIfInBuild(formName, args);
-            if (frm != null)
-                frm.Show();
-        }
-
-        /// <summary>
         /// 菜单的功能还不在本版本的程序中：告诉用户，不做别的
         /// </summary>
         private void ShowNotInBuild(object sender)
@@ -152,32 +75,38 @@ namespace ZalteRo
 
         private void tsmHotel_Click(object sender, EventArgs e)
         {
-            ShowFormIfInBuild("FrmHotelList");
+            if (!RENVETOSysPF.IsAlreadyOpenedForm("FrmHotelList"))
+                new FrmHotelList().Show();
         }
 
         private void tsmLoadtest_Click(object sender, EventArgs e)
         {
-            ShowFormIfInBuild("FrmLoadTest");
+            if (!RENVETOSysPF.IsAlreadyOpenedForm("FrmLoadTest"))
+                new FrmLoadTest().Show();
         }
 
         private void tsmClound_Click(object sender, EventArgs e)
         {
-            ShowFormIfInBuild("FrmLoginCloud");
+            if (!RENVETOSysPF.IsAlreadyOpenedForm("FrmLoginCloud"))
+                new FrmLoginCloud().Show();
         }
 
         private void targetsCreateToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ShowFormIfInBuild("FrmEasyDesign");
+            if (!RENVETOSysPF.IsAlreadyOpenedForm("FrmEasyDesign"))
+                new FrmEasyDesign().Show();
         }
 
         private void tsmGlobelScenes_Click(object sender, EventArgs e)
         {
-            ShowFormIfInBuild("FrmGloableScene");
+            if (!RENVETOSysPF.IsAlreadyOpenedForm("FrmGloableScene"))
+                new FrmGloableScene().Show();
         }
 
         private void tsmAutoAddress_Click(object sender, EventArgs e)
         {
-            ShowFormIfInBuild("FrmAddDeviceByPressButton");
+            if (!RENVETOSysPF.IsAlreadyOpenedForm("FrmAddDeviceByPressButton"))
+                new FrmAddDeviceByPressButton().Show();
         }
 
         #endregion
@@ -221,7 +150,16 @@ namespace ZalteRo
 
         private void dgOnline_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            ShowNotInBuild(sender);
+            if (e.RowIndex < 0 || e.RowIndex >= dgOnline.RowCount) return;
+            int intDIndex = Convert.ToInt32(dgOnline[9, e.RowIndex].Value.ToString());
+            DevOnLine online = CsConst.myOnlines.FirstOrDefault(p => p.intDIndex == intDIndex);
+            if (online == null) return;
+            wdDeviceTypeCurrentSelected = online.DeviceType;
+            Cursor.Current = Cursors.WaitCursor;
+            Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType(online.DevName, online.DeviceType, online.intDIndex);
+            Cursor.Current = Cursors.Default;
+            if (frm != null) RENVETOSysPF.FormShow(frm, online.DevName);
+            else ShowNotInBuild(sender);
         }
 
         private void ftmFind_Click(object sender, EventArgs e)
