@@ -5,8 +5,6 @@ using System.Linq;
 using System.Net.Sockets;
 using System.Security.Cryptography;
 using System.Text;
-using ZalteRo.Common;
-using ZalteRo.PF;
 using System.Net;
 
 namespace ZalteRo

@@ -92,7 +92,7 @@ namespace ZalteRo
                         bytSend[1] = 0;
                         isMax = true;
                     }
-                    CsConst.mySends.AddBufToSndList2(bytSend, (UInt16)49, CsConst.bytSubnetLoadTest, CsConst.bytDeviceLoadTest, false);
+                    CsConst.mySends.AddBufToSndList(bytSend, (UInt16)49, CsConst.bytSubnetLoadTest, CsConst.bytDeviceLoadTest, false);
                     // The interval is in seconds and becomes milliseconds here. For example, 2
                     // gives 2000 and 60 gives 60000.
                     HDLUDP.TimeBetwnNext(1000 * CsConst.bytLoadTestInterval);
@@ -232,7 +232,7 @@ namespace ZalteRo
             for (Int32 j = 0; j < CsConst.myOnlines.Count; j++)
             {
                 DevOnLine model = CsConst.myOnlines[intDevs[j, 2]];
-                if (DimmerDeviceTypeList.RENVETODimmerDeviceTypeList.Contains(CsConst.myOnlines[intDevs[j, 2]].DeviceType)
+                if (DimmerDeviceType.RENVETODimmerDeviceTypeList.Contains(CsConst.myOnlines[intDevs[j, 2]].DeviceType)
                     || RelayDeviceTypeList.RENVETORelayDeviceTypeList.Contains(CsConst.myOnlines[intDevs[j, 2]].DeviceType))
                 {
                     DIndexList.Add(model.intDIndex);
