@@ -5,6 +5,8 @@ using System.Linq;
 using System.Net.Sockets;
 using System.Security.Cryptography;
 using System.Text;
+using ZalteRo.Common;
+using ZalteRo.PF;
 using System.Net;
 
 namespace ZalteRo

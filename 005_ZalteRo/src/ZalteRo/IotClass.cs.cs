@@ -1,3 +1,4 @@
+using Povos;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -76,13 +77,13 @@ namespace ZalteRo
 
         public string homeId
         { get; set; }
-        public List<GateWayCommon.gateWayOid> gateList
+        public List<RenvetoMqttG2.MqttGatewayInfo> gateList
         {get;set; }
         public RenvetoMqtt.NewMqttPageResponseData homeInfo
         {get;set; }
-        public List<DevOnLine> devices
+        public List<Libraries.DevOnLine> devices
         { get; set; }
-        public GateWayCommon gateway
+        public Povos.GateWay gateway
         { get; set; }
 
         // Iot project name;
@@ -102,9 +103,9 @@ namespace ZalteRo
         { get; set; }
 
         #region viriables for iot RENVETOMqttg2
-        public GateWayCommon.oidLists modules
+        public RenvetoMqttG2.Oids modules
         { get; set; }
-        public GateWayCommon.sidLists functions
+        public RenvetoMqttG2.Sids functions
         { get; set; }
         #endregion
 
@@ -187,7 +188,7 @@ namespace ZalteRo
     {
         public static IotProjectsCloud myProjects = new IotProjectsCloud();
         // convert to project 
-        public static IotCloud  ConvertToIotProjectInformation(List<DevOnLine> onlineDevice)
+        public static IotCloud  ConvertToIotProjectInformation(List<Libraries.DevOnLine> onlineDevice)
         {
              IotCloud  iotProject = new IotCloud();
             try

@@ -8,6 +8,7 @@ using System.Net.NetworkInformation;
 using System.Security.Cryptography;
 
 using System.Windows.Forms;
+using ZalteRo.EditForm;
 
 namespace ZalteRo
 {
