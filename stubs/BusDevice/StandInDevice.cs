@@ -11,6 +11,11 @@
 //   - the remark is the data of the search/remark read 0x000E: 20 bytes, answered by 0x000F from
 //     this device's subnet id, device id and device type.
 // A frame sent to subnet 255, device 255 reaches every device and is only ever read.
+// Firmware upload 0xE46A (EnviroPanel.UpgradeUIFirmwareFunction), first payload byte the step:
+//   0x11 + file length (3 bytes, high first) + 16 MD5 bytes starts an image, answered 0x12 0x00;
+//   0x13 + offset (3 bytes, high first) + data puts the data in the image at offset, answered
+//   0x14 0x00 + the offset; 0x15 ends it, answered 0x16 0x00 when the image has the start's
+//   length and MD5, else 0x16 0xF5. The image is kept (FirmwareImage).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -23,6 +28,7 @@ namespace BusDevice
         public const int CMD_ReadRemark = 0x000E;
         public const int RemarkLength = 20;
         public const byte Done = 0xF8;
+        public const int CMD_UpgradeFirmware = 0xE46A;
 
         class Kept
         {
@@ -36,6 +42,17 @@ namespace BusDevice
         public byte SubnetID { get; private set; }
         public byte DeviceID { get; private set; }
         public int DeviceType { get; private set; }
+
+        byte[] firmwareImage;
+        byte[] firmwareMD5;
+
+        /// <summary>
+        /// The firmware image the last upload (0xE46A) put in this device, null before one started.
+        /// </summary>
+        public byte[] FirmwareImage
+        {
+            get { lock (sync) return firmwareImage == null ? null : (byte[])firmwareImage.Clone(); }
+        }
 
         public StandInDevice(byte subnetID, byte deviceID, int deviceType, string remark)
         {
@@ -97,27 +114,32 @@ namespace BusDevice
             byte[] answer;
             lock (sync)
             {
-                Kept written = isBroadcast ? null : FindWritten(command - 2, payload);
-                if (written != null)
-                {
-                    byte[] data = payload.Skip(written.Key.Length).ToArray();
-                    // Kept data longer than the write keeps its tail, as a device's memory would.
-                    if (written.Data != null && written.Data.Length > data.Length)
-                        data = data.Concat(written.Data.Skip(data.Length)).ToArray();
-                    written.Data = data;
-                    answer = written.Key.Concat(new byte[] { Done }).ToArray();
-                }
+                if (command == CMD_UpgradeFirmware && !isBroadcast && payload.Length > 0)
+                    answer = UpgradeStep(payload);
                 else
                 {
-                    Kept read = Find(command, payload);
-                    if (read == null)
+                    Kept written = isBroadcast ? null : FindWritten(command - 2, payload);
+                    if (written != null)
                     {
-                        read = new Kept { Key = payload, Data = new byte[Math.Max(0, BusFrame.MaxShortPayload - payload.Length)] };
-                        if (!kept.ContainsKey(command))
-                            kept[command] = new List<Kept>();
-                        kept[command].Add(read);
+                        byte[] data = payload.Skip(written.Key.Length).ToArray();
+                        // Kept data longer than the write keeps its tail, as a device's memory would.
+                        if (written.Data != null && written.Data.Length > data.Length)
+                            data = data.Concat(written.Data.Skip(data.Length)).ToArray();
+                        written.Data = data;
+                        answer = written.Key.Concat(new byte[] { Done }).ToArray();
                     }
-                    answer = read.Key.Concat(read.Data).ToArray();
+                    else
+                    {
+                        Kept read = Find(command, payload);
+                        if (read == null)
+                        {
+                            read = new Kept { Key = payload, Data = new byte[Math.Max(0, BusFrame.MaxShortPayload - payload.Length)] };
+                            if (!kept.ContainsKey(command))
+                                kept[command] = new List<Kept>();
+                            kept[command].Add(read);
+                        }
+                        answer = read.Key.Concat(read.Data).ToArray();
+                    }
                 }
             }
             BusFrame f = new BusFrame();
@@ -140,6 +162,40 @@ namespace BusDevice
             if (command == 0x2090)
                 return 0x209D;
             return (command + 1) & 0xFFFF;
+        }
+
+        /// <summary>
+        /// One step of a firmware upload (0xE46A): start, block or end; the answer's payload.
+        /// </summary>
+        byte[] UpgradeStep(byte[] payload)
+        {
+            switch (payload[0])
+            {
+                case 0x11:
+                    int length = payload.Length > 3 ? (payload[1] << 16) | (payload[2] << 8) | payload[3] : 0;
+                    firmwareImage = new byte[length];
+                    firmwareMD5 = payload.Skip(4).Take(16).ToArray();
+                    return new byte[] { 0x12, 0x00 };
+                case 0x13:
+                    if (firmwareImage == null)
+                        return new byte[] { 0x14, 0xF5 };
+                    int offset = (payload[1] << 16) | (payload[2] << 8) | payload[3];
+                    byte[] data = payload.Skip(4).ToArray();
+                    if (firmwareImage.Length < offset + data.Length)
+                    {
+                        byte[] larger = new byte[offset + data.Length];
+                        Array.Copy(firmwareImage, larger, firmwareImage.Length);
+                        firmwareImage = larger;
+                    }
+                    Array.Copy(data, 0, firmwareImage, offset, data.Length);
+                    return new byte[] { 0x14, 0x00, payload[1], payload[2], payload[3] };
+                case 0x15:
+                    byte[] md5;
+                    using (var hash = System.Security.Cryptography.MD5.Create())
+                        md5 = hash.ComputeHash(firmwareImage ?? new byte[0]);
+                    return new byte[] { 0x16, md5.SequenceEqual(firmwareMD5 ?? new byte[0]) ? (byte)0x00 : (byte)0xF5 };
+            }
+            return new byte[] { payload[0], 0xF5 };
         }
 
         Kept Find(int readCommand, byte[] key)
