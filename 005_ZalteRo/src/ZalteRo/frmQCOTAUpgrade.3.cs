@@ -224,6 +224,8 @@ namespace ZalteRo
             /// Row of the grid this gateway belongs to; history1 and history2 hold two successive
             /// upgrade outcomes for that row.
             /// </summary>
+            // the gateway's IP, as UpgradeDeviceInListBulkUpgrade finds its history by it
+            public string strIp { get; set; }
             public int rowindex { get; set; }
 
             public bool history1 { get; set; }

@@ -167,6 +167,13 @@ namespace ZalteRo
 
         public class UpgradeHistoryOfGW
         {
+            // the gateway's IP, as UpgradeDeviceInListBulkUpgrade finds its history by it
+            public string strIPAddress
+            {
+                get;
+                set;
+            }
+
             public int rowindex
             {
                 get;
