@@ -3,28 +3,14 @@ using System.Collections.Generic;
 using System.Text;
 using System.Web.Script.Serialization;
 using System.Windows.Forms;
-using ZalteRo.GWWithFunctionModel;
 using Newtonsoft.Json;
-using ZalteRo.PublicClass;
 using System.Data.OleDb;
 using System.Security.Policy;
-using HikWindowPlaySDKWinForm;
 using static System.Net.Mime.MediaTypeNames;
-using static HikWindowPlaySDKWinForm.HCWindowsPlay;
-using ThoughtWorks.QRCode.Codec;
-using HDLAPPWithXAF.CommonClass;
-using ZalteRo.PackageModel;
-using AppCommon;
-using HDLUDP;
-using HotelSystem;
-using ASCII_ConvertHex;
+using static DeviceCommon.HDLUDP;
+using static ZalteRo.HotelSystem;
 using NPOI.XSSF.Model;
-using DevComponents.DotNetBar.Controls;
 using Encoder = System.Drawing.Imaging.Encoder;
-using DevComponents.DotNetBar;
-using connectDevice;
-using HDLAPPWithXAF.Class;
-using ZalteRo.RENVETO_Buspro_OP;
 
 namespace ZalteRo
 {

@@ -708,7 +708,7 @@ namespace ZalteRo
             try
             {
                 Cursor.Current = Cursors.WaitCursor;
-                CsConst.mySends.ConnectToTCPSSL(sender.ToString());
+                HDLUDP.ConnectToTCPSSL(sender.ToString());
                 HDLUDP.TimeBetwnNext(300);
             }
             catch

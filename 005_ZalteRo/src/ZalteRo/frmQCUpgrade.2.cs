@@ -1,15 +1,10 @@
-using ApiEntity;
-using ZalteRo.ProtocalAPP;
-using ValdaRix;
-using HDLUDP;
-using HotelSystem;
+using static DeviceCommon.HDLUDP;
+using static ZalteRo.HotelSystem;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.IO.Compression;
 using System.Windows.Forms;
-using ZalteRo.ControlCenter;
-using ZalteRo.RS485_Library_RENVETO_new;
 
 namespace ZalteRo
 {

@@ -10,7 +10,6 @@ using System.Collections.Generic;
 
 using NPOI.HSSF.UserModel;
 
-using ZalteRo.ProjectXmlData;
 using System.Data;
 using System.Net.NetworkInformation;
 
