@@ -1,4 +1,3 @@
-using AutoMapper;
 using ValdaRix;
 using Newtonsoft.Json;
 using NPOI.HSSF.UserModel;
@@ -11,9 +10,6 @@ using System.Linq;
 using System.Management;
 using System.ServiceModel;
 using System.Windows.Forms;
-using ThoughtWorks.QRCode.Codec;
-using ThoughtWorks.QRCode.Codec.Data;
-using ThoughtWorks.QRCode.Codec.Util;
 
 namespace ZalteRo
 {

@@ -1,12 +1,9 @@
-using AutoOptLayout;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Label = System.Windows.Forms.Label;
-using TCPSocketCom.CCUtility;
 using System.Net.Sockets;
 using System.Threading;
-using UVCMD;
 using System.Timers;
 using System.Drawing;
 using System.Net.NetworkInformation;
@@ -233,7 +230,6 @@ namespace ZalteRo
         private bool isRemaid1 = false;
         private bool isRemaid2 = false;
         private DialogResult dl = DialogResult.OK;
-        private System.ComponentModel.IContainer components = null;
 
         #endregion
         public FrmEasyDesign()

@@ -1,12 +1,10 @@
 using System;
 using System.Collections.Generic;
-using System.Windows.Interop;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using System.Reflection;
 using System.Media;
-using AutoMapper;
 using Microsoft.Win32;
 using Newtonsoft.Json;
 using System.Management;

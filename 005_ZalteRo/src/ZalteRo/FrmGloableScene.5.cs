@@ -11,7 +11,6 @@ using System.ServiceModel;
 using System.Management;
 using System.Xml.Serialization;
 using System.Web.Script.Serialization;
-using ZalteRo.UserGui.Common;
 
 namespace ZalteRo
 {

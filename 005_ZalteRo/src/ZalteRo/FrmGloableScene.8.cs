@@ -1,14 +1,3 @@
-using ZalteRo.Classes;
-using ZalteRo.EntityModels;
-using ZalteRo_1.Classes.RelatingToSecurity;
-using ZalteRo.Classes.RelatingToLogic;
-using ZalteRo.Classes.RelatingToScenarios;
-using ZalteRo.Entity_Models.ANALOG_RELATED;
-using ZalteRo.Entity_Models.DLP_RELATED;
-using ZalteRo.GeniusEntityModels;
-using ZalteRo.GeniusLoopEntityModels;
-using ZalteRo.Hotel_Mix_Module.Classes;
-using ZalteRo.SRC;
 using System;
 using System.ComponentModel;
 using System.Data;
