@@ -1785,7 +1785,7 @@ namespace DeviceCommon
                 row = new RowSocket();
             }
 
-            if (!row.CreateAndBindSocket(CommonHelper.myLocalIP))
+            if (!row.CreateAndBindSocket(CommonHelper.myLocalIP) || row.ErrorOccurred)
             {
                 StarAsyncDataReceive();
                 StarAsyncDataReceiveForHotel();
