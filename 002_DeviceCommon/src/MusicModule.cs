@@ -402,7 +402,7 @@ namespace DeviceCommon
             if (HDLUDP.AddBufToSndList(ref AckBuf, (int)command, device.SubnetID, device.DeviceID, false, true,
                 CsConst.minAllWirelessDeviceType.Contains(device.DeviceType), device.DeviceIP, device))
             {
-                value = AckBuf[HDLUDP.ReadHDLUDP_ReceiveParaPosition];
+                value = AckBuf[25];
                 CommonFunction.TimeBetwnNext(10, device);
                 return true;
             }
@@ -421,8 +421,8 @@ namespace DeviceCommon
             {
                 data.Clear();
                 int count = AckBuf[16] - 11;
-                for (int i = 0; i < count && HDLUDP.ReadHDLUDP_ReceiveParaPosition + i < AckBuf.Length; i++)
-                    data.Add(AckBuf[HDLUDP.ReadHDLUDP_ReceiveParaPosition + i]);
+                for (int i = 0; i < count && 25 + i < AckBuf.Length; i++)
+                    data.Add(AckBuf[25 + i]);
                 NotifyPropertyChanged(data, "Info");
                 CommonFunction.TimeBetwnNext(10, device);
                 return true;

@@ -80,7 +80,7 @@ namespace ZalteRo
             {
                 for (int i = 0; i < SearchTimes; i++)
                 {
-                    HDLUDP.AddBufToSndList(null, 0x000E, 0xFF, 0xFF, false, strIP);
+                    HDLUDP.AddBufToSndList(null, 0x000E, 0xFF, 0xFF, false, strIP == "" ? CsConst.myDestIP : strIP);
                     Thread.Sleep(SearchWaitMilliseconds);
                     worker.ReportProgress((i + 1) * 100 / SearchTimes);
                 }

@@ -27,6 +27,8 @@ namespace ZalteRo.Tests.BusDevice
                 "--device", "1,4,sensor,Sensor 1",
                 // the dimmer's channel maximum levels (RENVETO_CMD_SINGLE.READ_MAX_LEVEL)
                 "--data", string.Format("1,1,{0:X4}=64 50 32 14", (int)RENVETO_CMD_SINGLE.READ_MAX_LEVEL),
+                // the dimmer's power-on levels: read 0xF016 with sub-command 4, answered after it
+                "--data", "1,1,F016 04=5A 46 28 0A",
             });
             server.Start();
             CommonHelper.myLocalIP = "127.0.0.1";
@@ -73,6 +75,26 @@ namespace ZalteRo.Tests.BusDevice
 
             Assert.True(dimmer.ReadMaxLevel());
             Assert.Equal(new byte[] { 100, 80, 50, 20 }, dimmer.myLightDimmerList.Select(c => c.MaxLevel).ToArray());
+        }
+
+        [Fact]
+        public void ChannelPowerOnLevels_ReadWithASubCommand_AreTheBytesAfterIt()
+        {
+            var catalogue = CsConst.myDeviceTypeLists;
+            CsConst.myDeviceTypeLists = new System.Collections.Generic.List<DeviceTypeList> { new DeviceTypeList { DeviceType = 606, MaxValue = 4 } };
+            try
+            {
+                Dimmer dimmer = new Dimmer { SubnetID = 1, DeviceID = 1, DeviceType = 606, DeviceIP = "" };
+                for (int i = 0; i < 4; i++)
+                    dimmer.myLightDimmerList.Add(new LightBasic());
+
+                Assert.True(dimmer.ReadDALIPowerOnLevel());
+                Assert.Equal(new byte[] { 90, 70, 40, 10 }, dimmer.myLightDimmerList.Select(c => c.PowerOnLevel).ToArray());
+            }
+            finally
+            {
+                CsConst.myDeviceTypeLists = catalogue;
+            }
         }
     }
 }
