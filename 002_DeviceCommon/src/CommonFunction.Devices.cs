@@ -9,5 +9,23 @@ namespace DeviceCommon
         {
             TimeBetwnNext((int)process, device);
         }
+
+        /// <summary>
+        /// 首字节、条数，之后每条 4 字节：使能、子网、设备、通道
+        /// </summary>
+        internal static byte[] SensorListToBytes(byte First, System.Collections.Generic.IList<PanelAC.SensorInfo> List)
+        {
+            byte[] send = new byte[2 + List.Count * 4];
+            send[0] = First;
+            send[1] = (byte)List.Count;
+            for (int i = 0; i < List.Count; i++)
+            {
+                send[2 + i * 4] = List[i].Enable;
+                send[3 + i * 4] = List[i].SubnetID;
+                send[4 + i * 4] = List[i].DeviceID;
+                send[5 + i * 4] = (byte)List[i].ChannelID;
+            }
+            return send;
+        }
     }
 }

@@ -112,25 +112,11 @@ namespace DeviceCommon
         public bool SaveExtraDoorbellInfo(DeviceReadPageDefine PageIndex)
         {
             if (PageIndex != DeviceReadPageDefine.AllInfo && !isSavemyExtendDoorbellInfo) return true;
-            if (!SaveBytes(0xF806, SensorListToBytes(ExtendDoorbellUVConrtolEnable, myExtendDoorbell))) return false;
+            if (!SaveBytes(0xF806, CommonFunction.SensorListToBytes(ExtendDoorbellUVConrtolEnable, myExtendDoorbell))) return false;
             isSavemyExtendDoorbellInfo = false;
             return true;
         }
 
-        private static byte[] SensorListToBytes(byte First, System.Collections.Generic.IList<PanelAC.SensorInfo> List)
-        {
-            byte[] send = new byte[2 + List.Count * 4];
-            send[0] = First;
-            send[1] = (byte)List.Count;
-            for (int i = 0; i < List.Count; i++)
-            {
-                send[2 + i * 4] = List[i].Enable;
-                send[3 + i * 4] = List[i].SubnetID;
-                send[4 + i * 4] = List[i].DeviceID;
-                send[5 + i * 4] = (byte)List[i].ChannelID;
-            }
-            return send;
-        }
         #endregion
 
         #region 字节列表：门铃状态驱动干接点、UV 触发场景
@@ -375,7 +361,7 @@ namespace DeviceCommon
         public bool SaveSensorInfoForNoCardGetPower(DeviceReadPageDefine PageIndex)
         {
             if (PageIndex != DeviceReadPageDefine.AllInfo && !mySensorListForNotCardGetPower.Any(p => p.isSaveSensorInfo)) return true;
-            if (!SaveBytes(0xF81A, SensorListToBytes(0, mySensorListForNotCardGetPower))) return false;
+            if (!SaveBytes(0xF81A, CommonFunction.SensorListToBytes(0, mySensorListForNotCardGetPower))) return false;
             foreach (PanelAC.SensorInfo sensor in mySensorListForNotCardGetPower) sensor.isSaveSensorInfo = false;
             return true;
         }

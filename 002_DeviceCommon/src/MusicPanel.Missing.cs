@@ -98,17 +98,7 @@ namespace DeviceCommon
         public bool SaveMusicZoneInfo(DeviceBasic device, DeviceBasic.DeviceReadPageDefine PageIndex)
         {
             if (PageIndex != DeviceBasic.DeviceReadPageDefine.AllInfo && !this.myMusicZoneInfo.Any(p => p.isSaveSensorInfo)) return true;
-            byte[] para = new byte[2 + this.myMusicZoneInfo.Count * 4];
-            para[0] = (byte)this.LoopID;
-            para[1] = (byte)this.myMusicZoneInfo.Count;
-            for (int i = 0; i < this.myMusicZoneInfo.Count; i++)
-            {
-                PanelAC.SensorInfo zone = this.myMusicZoneInfo[i];
-                para[2 + i * 4] = zone.Enable;
-                para[3 + i * 4] = zone.SubnetID;
-                para[4 + i * 4] = zone.DeviceID;
-                para[5 + i * 4] = (byte)zone.ChannelID;
-            }
+            byte[] para = CommonFunction.SensorListToBytes((byte)this.LoopID, this.myMusicZoneInfo);
             if (HDLUDP.AddBufToSndList(ref para, 0xF846, device.SubnetID, device.DeviceID, false, true,
                 CsConst.minAllWirelessDeviceType.Contains(device.DeviceType), device.DeviceIP, device))
                 CommonFunction.TimeBetwnNext(50, device);
