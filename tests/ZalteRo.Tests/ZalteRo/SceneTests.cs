@@ -35,9 +35,6 @@ namespace ZalteRo.Tests.ZalteRo
             CsConst.myDesPort = server.Port;
             CsConst.mySends = new HDLUDP();
             HDLUDP.IniTheSocket(null);
-            // Run as root the raw capture socket opens and takes over receiving, yet hears no
-            // loopback answers; start the UDP receive the program uses where it can't be opened.
-            HDLUDP.StarAsyncDataReceive();
         }
 
         public void Dispose()

@@ -25,7 +25,6 @@ namespace ZalteRo.Tests.ZalteRo
             CsConst.myDesPort = server.Port;
             CsConst.mySends = new HDLUDP();
             HDLUDP.IniTheSocket(null);
-            HDLUDP.StarAsyncDataReceive();
         }
 
         public void Dispose()
