@@ -1230,6 +1230,8 @@ namespace DeviceCommon
                 else if (mhjCommand == (int)CmdSet.CMD_E5F8) //反馈当前设备状态。
                 {
                     //将UDP命令加入队列
+                    if (CsConst.isModifyDeviceAddressByPressButton)
+                        UDPReceive.CMD_E5F6Queue.Enqueue(session);
                     for (int i = 0; i < UDPReceive.CMD_E5F8Device.Count; i++)
                     {
                         DeviceBasic DeviceBasicTmp = UDPReceive.CMD_E5F8Device[i];

@@ -37,7 +37,7 @@ namespace ZalteRo
                 byte[] bytTmp = null;             //空值OK
                 int intRepeatTimes = 0;                //3次得不到就返回
                 REPEAT_READ:
-                UDPReceive.ClearQueueDataForMAC();   //清空用来查询MAC地址的队列
+                UDPReceive.CMD_E5F6Queue.Clear();   //清空用来查询MAC地址的队列
                 CsConst.mySends.AddBufToSndList(bytTmp, 0xE5F5, 0xFF, 0xFF, false, false, false, false, 0);
                 DateTime dtStartTemp = System.DateTime.Now;
                 DateTime dtCurrentTemp = System.DateTime.Now;
@@ -57,9 +57,9 @@ namespace ZalteRo
                     }
                     else
                     {
-                        if (UDPReceive.receiveQueueForMAC.Count > 0)
+                        if (UDPReceive.CMD_E5F6Queue.Count > 0)
                         {
-                            byte[] arayTemp = UDPReceive.receiveQueueForMAC.Dequeue().arayTmp;
+                            byte[] arayTemp = UDPReceive.CMD_E5F6Queue.Dequeue().BytesData;
                             // Only replies carrying command bytes 0xE5, 0xF6 count as answers.
                             // Other queued packets are dequeued and dropped.
                             if (arayTemp[21] == 0xe5 && arayTemp[22] == 0xf6)
@@ -94,7 +94,7 @@ namespace ZalteRo
                 RENVETOSysPF.SpecialModifyAddress(MyintDeviceType, 0x00, 0xFF, 0xFF, bytTmp);
                 int intRepeatTimes = 0;
                 REPEAT_CHANEL:
-                UDPReceive.ClearQueueDataForMAC();   //清空用来查询MAC地址的队列
+                UDPReceive.CMD_E5F6Queue.Clear();   //清空用来查询MAC地址的队列
                 // The payload is [subnet, device]. A reply with command bytes 0xE5, 0xF8 confirms
                 // the change.
                 CsConst.mySends.AddBufToSndList(bytTmp, 0xE5F7, 0xFF, 0xFF, false, false, false, false, 0);//长按编程键
@@ -117,14 +117,14 @@ namespace ZalteRo
                     }
                     else
                     {
-                        if (UDPReceive.receiveQueueForMAC.Count > 0)
+                        if (UDPReceive.CMD_E5F6Queue.Count > 0)
                         {
-                            var tempVal = UDPReceive.receiveQueueForMAC.Dequeue();
-                            byte[] arayTemp = tempVal.arayTmp;
+                            var tempVal = UDPReceive.CMD_E5F6Queue.Dequeue();
+                            byte[] arayTemp = tempVal.BytesData;
                             if (arayTemp[21] == 0xe5 && arayTemp[22] == 0xf8)
                             {//设备功能类型 MSB, LSB 发来的，
                                 // The source IP of the reply is stored with the new grid row.
-                                strReceiveIP = tempVal.strSourceIP;
+                                strReceiveIP = tempVal.IPAddress;
                                 MyintDeviceType = (int)arayTemp[19] * 256 + (int)arayTemp[20];
                                 Cursor.Current = Cursors.Default;
                                 bResult = true;
@@ -146,6 +146,7 @@ namespace ZalteRo
                     if (CsConst.myOnlines.Count > 0)
                         intOrder = CsConst.myOnlines.Max(x => x.intDIndex);
                     intOrder++;
+                    myFoundOneTemp.intDIndex = intOrder;
                     bool blIsNewFind = true;
                     foreach (DevOnLine x in CsConst.myOnlines)
                     {
@@ -229,7 +230,7 @@ namespace ZalteRo
                 {
                     numSub.Value = bytSubID;
                     numDev.Value = bytDevID;
-                    if (IPmoduleDeviceTypeList.RFIpModuleDeviceType.Contains(MyintDeviceType))       //射频NET的都是0
+                    if (GatewayDeviceTypeList.RFIpModuleDeviceType.Contains(MyintDeviceType))       //射频NET的都是0
                     {
                         // The number is forced to 0 and locked; other types unlock it again.
                         numDev.Value = 0;
@@ -275,6 +276,7 @@ namespace ZalteRo
         private void FrmAddDeviceByPressButton_Load(object sender, EventArgs e)
         {
             LoadControlsText.DisplayTextToFormWhenFirstShow(this);
+            CsConst.isModifyDeviceAddressByPressButton = true;   //按键回复(E5F6/E5F8)放进 UDPReceive.CMD_E5F6Queue
         }
         #region 自动生成
         private void btnAuto_Click(object sender, EventArgs e)
@@ -290,7 +292,7 @@ namespace ZalteRo
                 if (bFlag == 0)
                 {
                     bAutoSum = 0;
-                    btnAuto.Text = CsConst.WholeTextsList[1915].sDisplayName;
+                    btnAuto.Text = ControlCommonCscont.WholeTextsList[1915].sDisplayName;
                     btnAuto.Tag = 0x01;
                     // Auto numbering starts from the device number shown when auto mode begins.
                     bAutoDeviceStartFrom = Convert.ToByte(numDev.Value.ToString());
@@ -306,7 +308,7 @@ namespace ZalteRo
                 {
                     if(AutoModifyAddress != null)
                         AutoModifyAddress.Dispose();
-                    btnAuto.Text = CsConst.WholeTextsList[1316].sDisplayName;
+                    btnAuto.Text = ControlCommonCscont.WholeTextsList[1316].sDisplayName;
                     btnAuto.Tag = 0x00;
                 }
                 // The last read result is cleared on both start and stop.
@@ -336,7 +338,7 @@ namespace ZalteRo
                 lbAutoSum.Text = bAutoSum.ToString();
                 // Only the success text triggers the signal: six beeps (j from 0 to 5), with a
                 // pause after each.
-                if (e.UserState.ToString().Equals(CsConst.WholeTextsList[1560].sDisplayName))
+                if (e.UserState.ToString().Equals(ControlCommonCscont.WholeTextsList[1560].sDisplayName))
                 {
                     for (byte j = 0; j <= 5; j++)
                     {
@@ -361,7 +363,7 @@ namespace ZalteRo
                     {
                         // A failed read is not an error in auto mode. It waits, then listens again
                         // for the next pressed device until the flag is cleared.
-                        AutoModifyAddress.ReportProgress(0, CsConst.WholeTextsList[1975].sDisplayName);
+                        AutoModifyAddress.ReportProgress(0, ControlCommonCscont.WholeTextsList[1975].sDisplayName);
                         HDLUDP.TimeBetwnNext(1000);
                         continue;
                     }
@@ -381,12 +383,12 @@ namespace ZalteRo
                             break;
                         else
                         {
-                            AutoModifyAddress.ReportProgress(0, CsConst.WholeTextsList[1565].sDisplayName);
+                            AutoModifyAddress.ReportProgress(0, ControlCommonCscont.WholeTextsList[1565].sDisplayName);
                             HDLUDP.TimeBetwnNext(1000);
                         }
                     }
                     bAutoSum++;
-                    AutoModifyAddress.ReportProgress(1, CsConst.WholeTextsList[1560].sDisplayName);
+                    AutoModifyAddress.ReportProgress(1, ControlCommonCscont.WholeTextsList[1560].sDisplayName);
                 }
                 AutoModifyAddress.ReportProgress(100);
             }
@@ -401,6 +403,7 @@ namespace ZalteRo
         {
             // This ends the auto loop at its next check of the flag.
             bIsAutoModify = false;
+            CsConst.isModifyDeviceAddressByPressButton = false;
         }
         #endregion
         #endregion

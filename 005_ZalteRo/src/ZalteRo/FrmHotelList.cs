@@ -97,10 +97,10 @@ namespace ZalteRo
                             oldSend = DateTime.Now;
                             CsConst.mySends.AddBufToSndList2(null, 0x2049, 0xFF, 0xFF, false);
                         }
-                        if (UDPReceive.receiveSeachBufferForHotel.Count > 0)
+                        if (UDPReceive.SearchQueue.Count > 0)
                         {
                             #region Function of hotel
-                            byte[] aryByte = UDPReceive.receiveSeachBufferForHotel.Dequeue().arayTmp;
+                            byte[] aryByte = UDPReceive.SearchQueue.Dequeue().BytesData;
 
                             // Only replies whose bytes 21-22 hold 0x20 0x4A are parsed, which is
                             // the request code 0x2049 plus one. The layout read below is IP at
@@ -413,7 +413,7 @@ namespace ZalteRo
             cbSort.Enabled = false;
             // The buffer is cleared and a request is sent on every call. A second click while
             // searching therefore only re-sends, because the worker is started just once per run.
-            UDPReceive.receiveSeachBufferForHotel.Clear();
+            UDPReceive.SearchQueue.Clear();
             CsConst.mySends.AddBufToSndList2(null, 0x2049, 0xFF, 0xFF, false);
             if (isStartSearch) return;
             isStartSearch = true;
