@@ -114,6 +114,8 @@ namespace BusDevice
             foreach (StandInDevice d in addressed)
             {
                 BusFrame answer = d.Answer(request);
+                if (answer == null)
+                    continue;
                 byte[] bytes = answer.ToBytes(ListenAddress.Equals(IPAddress.Any) ? IPAddress.Loopback : ListenAddress);
                 try
                 {

@@ -4,6 +4,7 @@
 //
 //   mono BusDevice.exe [--settings FILE] [--listen IP] [--port N] [--reply-port N]
 //                      [--device SUB,DEV,TYPE[,REMARK]]... [--data SUB,DEV,CMD KEY=DATA]...
+//                      [--pressed SUB,DEV]
 //
 // TYPE is a device type number or one of dimmer, relay, panel, sensor. Without --device and
 // without a settings file, busdevice.ini beside the program is read if it is there, else four
@@ -14,6 +15,7 @@
 //   device=1,10,dimmer,Hall dimmer
 //   data=1,10,F016 03=64 64 64 64
 // "data" sets what device SUB-DEV answers to read command CMD (hex) with payload KEY (hex bytes).
+// "pressed" holds the program button of device SUB-DEV (it answers the address-by-button commands).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -95,7 +97,7 @@ namespace BusDevice
                 if (s.Key == "listen") listen = IPAddress.Parse(s.Value);
                 else if (s.Key == "port") port = int.Parse(s.Value);
                 else if (s.Key == "reply-port") replyPort = int.Parse(s.Value);
-                else if (s.Key != "device" && s.Key != "data") throw new ArgumentException("unknown setting " + s.Key);
+                else if (s.Key != "device" && s.Key != "data" && s.Key != "pressed") throw new ArgumentException("unknown setting " + s.Key);
             }
             BusDeviceServer server = new BusDeviceServer(listen, port);
             server.ReplyPort = replyPort;
@@ -117,6 +119,14 @@ namespace BusDevice
             }
             foreach (var s in settings.Where(s => s.Key == "data"))
                 ApplyData(server, s.Value);
+            foreach (var s in settings.Where(s => s.Key == "pressed"))
+            {
+                string[] parts = s.Value.Split(',');
+                StandInDevice d = server.Devices.FirstOrDefault(x => parts.Length == 2 && x.SubnetID == byte.Parse(parts[0].Trim()) && x.DeviceID == byte.Parse(parts[1].Trim()));
+                if (d == null)
+                    throw new ArgumentException("pressed needs SUB,DEV of a device set up: " + s.Value);
+                d.ButtonPressed = true;
+            }
             return server;
         }
 

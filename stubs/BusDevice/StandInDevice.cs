@@ -16,6 +16,10 @@
 //   0x13 + offset (3 bytes, high first) + data puts the data in the image at offset, answered
 //   0x14 0x00 + the offset; 0x15 ends it, answered 0x16 0x00 when the image has the start's
 //   length and MD5, else 0x16 0xF5. The image is kept (FirmwareImage).
+// Address by button (FrmAddDeviceByPressButton): only a device whose program button is pressed
+// (ButtonPressed) answers the broadcasts 0xE5F5 and 0xE5F7; 0xE5F5 is answered by 0xE5F6 with its
+// subnet id and device id, 0xE5F7 with payload new subnet id, new device id gives it that address
+// and releases the button, answered by 0xE5F8 (new address, 0xF8) from the new address.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -29,6 +33,8 @@ namespace BusDevice
         public const int RemarkLength = 20;
         public const byte Done = 0xF8;
         public const int CMD_UpgradeFirmware = 0xE46A;
+        public const int CMD_ReadAddressByButton = 0xE5F5;
+        public const int CMD_ModifyAddressByButton = 0xE5F7;
 
         class Kept
         {
@@ -42,6 +48,11 @@ namespace BusDevice
         public byte SubnetID { get; private set; }
         public byte DeviceID { get; private set; }
         public int DeviceType { get; private set; }
+
+        /// <summary>
+        /// The device's program button is held: it answers the address-by-button commands.
+        /// </summary>
+        public bool ButtonPressed { get; set; }
 
         byte[] firmwareImage;
         byte[] firmwareMD5;
@@ -104,7 +115,7 @@ namespace BusDevice
         }
 
         /// <summary>
-        /// The answer to request, sent back to the request's source address.
+        /// The answer to request, sent back to the request's source address; null for none.
         /// </summary>
         public BusFrame Answer(BusFrame request)
         {
@@ -114,7 +125,21 @@ namespace BusDevice
             byte[] answer;
             lock (sync)
             {
-                if (command == CMD_UpgradeFirmware && !isBroadcast && payload.Length > 0)
+                if (command == CMD_ReadAddressByButton || command == CMD_ModifyAddressByButton)
+                {
+                    if (!ButtonPressed || (command == CMD_ModifyAddressByButton && payload.Length < 2))
+                        return null;
+                    if (command == CMD_ModifyAddressByButton)
+                    {
+                        SubnetID = payload[0];
+                        DeviceID = payload[1];
+                        ButtonPressed = false;
+                        answer = new byte[] { SubnetID, DeviceID, Done };
+                    }
+                    else
+                        answer = new byte[] { SubnetID, DeviceID };
+                }
+                else if (command == CMD_UpgradeFirmware && !isBroadcast && payload.Length > 0)
                     answer = UpgradeStep(payload);
                 else
                 {
