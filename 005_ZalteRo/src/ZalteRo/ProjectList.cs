@@ -8,7 +8,6 @@ using System.Net.NetworkInformation;
 using System.Security.Cryptography;
 
 using System.Windows.Forms;
-using ZalteRo.EditForm;
 
 namespace ZalteRo
 {
