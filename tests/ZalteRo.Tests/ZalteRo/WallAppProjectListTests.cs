@@ -1,0 +1,46 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ZalteRo.Tests.ZalteRo
+{
+    public class WallAppProjectListTests
+    {
+        /// <summary>
+        /// The wall-app project list as the main window opens it (ProjectList(0, 1)): it lists the
+        /// projects of the iLife data folder, and "new project" opens the project window under the
+        /// next free name and closes the list.
+        /// </summary>
+        [Fact]
+        public void ProjectList_ListsTheSavedProjects_AndNewProjectOpensItsWindow()
+        {
+            string folder = Application.StartupPath + "\\iLifeData\\";
+            Directory.CreateDirectory(folder);
+            string saved = folder + "WallAppListed.dat";
+            File.WriteAllText(saved, "");
+            try
+            {
+                ProjectList list = new ProjectList(0, 1);
+                string[] listed = null;
+                list.Shown += (s, e) =>
+                {
+                    DataGridView grid = (DataGridView)list.Controls.Find("dgvProjectList", true).Single();
+                    listed = grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[2].Value).ToArray();
+                    grid.ContextMenuStrip.Items["newProjectToolStripMenuItem"].PerformClick();
+                };
+                Application.Run(list);
+
+                Assert.Contains("WallAppListed", listed);
+                frmThirdApp opened = Application.OpenForms.OfType<frmThirdApp>().Single();
+                Assert.Equal("New project" + (listed.Length + 1), opened.Text);
+                Assert.True(list.IsDisposed);
+                opened.Close();
+            }
+            finally
+            {
+                File.Delete(saved);
+            }
+        }
+    }
+}
