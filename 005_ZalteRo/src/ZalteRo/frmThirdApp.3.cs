@@ -8,21 +8,7 @@ using System.Linq;
 using System.Net.NetworkInformation;
 using System.Web.Script.Serialization;
 using System.Windows.Forms;
-using ZalteRo.CCTLightShow;
-using ZalteRo.HAVC_S;
-using ZalteRo.HVAC_S;
-using ZalteRo.Lighting_V2;
-using ZalteRo.RelayDoorLock_S;
-using ZalteRo.RGBLightShow;
-using ZalteRo.SecurityModules;
-using ZalteRo.SecurityModules_S;
-using ZalteRo.STB_S;
-using ZalteRo.WiFi_S;
 using ValdaRix;
-using ValdaRix.Model;
-using NPOI.HSSF.UserModel;
-using NPOI.SS.UserModel;
-using ThoughtWorks.QRCode.Codec;
 
 namespace ZalteRo
 {

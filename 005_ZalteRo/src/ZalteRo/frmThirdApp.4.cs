@@ -1,13 +1,5 @@
-using AutoMapper;
-using ZalteRo.Class;
-using ZalteRo.Class.Chiller;
-using ZalteRo.Menu;
 using ValdaRix;
-using Helper;
-using Microsoft.Win32;
 using Newtonsoft.Json;
-using NPOI.HSSF.UserModel;
-using NPOI.SS.UserModel;
 using System;
 using System.Diagnostics;
 using System.Linq;
@@ -15,7 +7,6 @@ using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Security.Cryptography;
 using System.Web.Script.Serialization;
-using System.Windows;
 using System.Windows.Forms;
 
 namespace ZalteRo

@@ -1,21 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using UVCMD;
+using ControlTargets = ZalteRo.UVCMD.ControlTargets;
 using ValdaRix;
 using System.Linq;
-using ZalteRo.Entities;
-using ZalteRo.FrmCommon;
 using Newtonsoft.Json;
-using ZalteRo.PublicClass;
-using ZalteRo.Busniess.DeviceSearch.Impl;
-using ZalteRo.Entities.BusProtocol.Protocal;
-using ZalteRo.Utility;
-using ZalteRo.Utility.ButtonCmd;
-using ZalteRo.Busniess.FileDownload.Impl;
-using ZalteRo.Busniess.BaseUtility.Impl;
-using ZalteRo.Busniess.FileDownload;
-using ZalteRo.Busniess.BaseUtility;
 
 namespace ZalteRo
 {

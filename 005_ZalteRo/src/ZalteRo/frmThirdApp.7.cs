@@ -8,9 +8,6 @@ using System.Drawing;
 using System.Text.RegularExpressions;
 using Newtonsoft.Json;
 using System.Xml.Serialization;
-using struCIPInformation = ZalteRo.RENVETOProtocol.struCIPInformation;
-using ThoughtWorks.QRCode.Codec;
-using ModelFactory = AutoMapper.Mapper;
 namespace ZalteRo
 {
     public partial class frmThirdApp : Form

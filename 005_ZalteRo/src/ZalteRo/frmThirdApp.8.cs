@@ -7,15 +7,11 @@ using System.Windows.Forms;
 using System.Net.Sockets;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using System.Data.OleDb;
 using System.Threading;
-using Microsoft.Win32;
 using ZalteRo.Properties;
-using System.Windows.Forms.DataVisualization.Charting;
 using System.Runtime.Serialization.Json;
 using System.Management;
 using System.Linq.Expressions;
-using System.Device.Location;
 using System.Web.Script.Serialization;
 using System.Text.RegularExpressions;
 

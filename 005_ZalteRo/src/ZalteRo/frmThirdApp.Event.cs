@@ -1,10 +1,5 @@
-using HDLPFMessage;
-using MyEntity.ProjectFile;
-using MyEntity.ProjectFile.Devices;
 using Newtonsoft.Json;
 using Shared;
-using Shared.ControlScene;
-using Shared.Devices;
 using System;
 using System.Collections.Generic;
 using System.Linq;
