@@ -68,7 +68,8 @@ namespace ZalteRo
         private void FrmProcess_Shown(object sender, EventArgs e)
         {
             pbProcess.Visible = isShowProgressBar;
-            intDIndex = CsConst.myOnlines.Count > 0 ? CsConst.myOnlines.Max(p => p.intDIndex) : 0;
+            intDIndex = FoundList.Count > 0 ? FoundList.Max(p => p.intDIndex) : 0;
+            if (isSearchRJ45) FoundList.ForEach(p => p.isOnline = false);
             UDPReceive.SearchQueue.QueueChanged -= SearchQueue_QueueChanged;
             UDPReceive.SearchQueue.QueueChanged += SearchQueue_QueueChanged;
             worker.RunWorkerAsync();
@@ -84,6 +85,7 @@ namespace ZalteRo
                     Thread.Sleep(SearchWaitMilliseconds);
                     worker.ReportProgress((i + 1) * 100 / SearchTimes);
                 }
+                if (isSearchRJ45) ReadNetworkInfoOfFoundModules();
             }
             catch (Exception ex)
             {
@@ -108,12 +110,12 @@ namespace ZalteRo
             AppSession session = T as AppSession;
             if (session == null || session.BytesData == null) return;
             DevOnLine found = AddFoundDevice(session.BytesData, string.IsNullOrEmpty(session.IPAddress) ? strIP : session.IPAddress);
-            if (found != null) AddRowToGrid(found);
+            if (found != null && !isSearchRJ45) AddRowToGrid(found);
         }
 
         /// <summary>
         /// 一个回答(整包：第17、18字节是子网ID、设备ID，19、20是类型，21、22是命令，第25字节起20字节备注)：
-        /// 已经在列表里的设备(子网、设备、类型都一样)标为在线并更新备注，返回 null；新设备加进 CsConst.myOnlines 并返回
+        /// 已经在列表里的设备(子网、设备、类型都一样)标为在线并更新备注，返回 null；新设备加进列表(CsConst.myOnlines，搜网络模块时 CsConst.myOnlineRJ45)并返回
         /// </summary>
         public DevOnLine AddFoundDevice(byte[] BytesData, string strReplyIP)
         {
@@ -123,10 +125,11 @@ namespace ZalteRo
             int intDeviceType = BytesData[19] * 256 + BytesData[20];
             byte[] arayRemark = new byte[20];
             Array.Copy(BytesData, 25, arayRemark, 0, 20);
+            if (isSearchRJ45 && !GatewayDeviceTypeList.HDLIPModuleDeviceTypeLists.Contains(intDeviceType)) return null;
             string strDevName = bytSub.ToString() + "-" + bytDev.ToString() + "\\" + CommonFunction.Byte2String(arayRemark);
             lock (lockFound)
             {
-                DevOnLine old = CsConst.myOnlines.FirstOrDefault(p => p.bytSub == bytSub && p.bytDev == bytDev && p.DeviceType == intDeviceType);
+                DevOnLine old = FoundList.FirstOrDefault(p => p.bytSub == bytSub && p.bytDev == bytDev && p.DeviceType == intDeviceType);
                 if (old != null)
                 {
                     old.isOnline = true;
@@ -143,7 +146,7 @@ namespace ZalteRo
                 online.MAC = strMAC;
                 intDIndex++;
                 online.intDIndex = intDIndex;
-                CsConst.myOnlines.Add(online);
+                FoundList.Add(online);
                 return online;
             }
         }

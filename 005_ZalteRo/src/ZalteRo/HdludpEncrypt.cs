@@ -5,8 +5,6 @@ using System.Linq;
 using System.Net.Sockets;
 using System.Security.Cryptography;
 using System.Text;
-using ZalteRo.Common;
-using ZalteRo.PF;
 using System.Net;
 
 namespace ZalteRo
@@ -413,7 +411,7 @@ namespace ZalteRo
 
         private static void GetReadyEncryBasicParamsWhenFirstRun()
         {
-            String sMacAdress = PF.HDLPF.GetNetworkAdpaterID();
+            String sMacAdress = HDLPF.GetNetworkAdpaterID();
 
             char[] cSplit = { ':' };
 
