@@ -151,23 +151,17 @@ namespace DeviceCommon
         //窗帘
         public static Queue<AppSession> receiveQueueForCurtain = new Queue<AppSession>();
 
-        /// <summary>
-        /// 接收队列(网关请求之前清空)
-        /// </summary>
+        //通用接收队列(网关搜索、IP 模块搜索前清空)
         public static Queue<AppSession> receiveQueue = new Queue<AppSession>();
 
         /// <summary>
-        /// 清空接收队列和搜索队列的数据(发出新的请求之前，只留下它的回复)
+        /// 清空通用接收队列
         /// </summary>
         public static void ClearQueueData()
         {
             lock (receiveQueue)
             {
                 receiveQueue.Clear();
-            }
-            lock (SearchQueue)
-            {
-                SearchQueue.Clear();
             }
         }
     }
