@@ -239,8 +239,8 @@ namespace ZalteRo
                 }
                 request.Abort();
                 sResult = sResult.Trim();
-                UploadProjectInfoToClound.CloundReceiveDataNew cloundReceiveData = new UploadProjectInfoToClound.CloundReceiveDataNew();
-                cloundReceiveData = JsonConvert.DeserializeObject<UploadProjectInfoToClound.CloundReceiveDataNew>(sResult);
+                CloundStruct.CloundReceiveDataNew cloundReceiveData = new CloundStruct.CloundReceiveDataNew();
+                cloundReceiveData = JsonConvert.DeserializeObject<CloundStruct.CloundReceiveDataNew>(sResult);
                 // Server code 0 means success and yields data. Code 200 returns null without a
                 // message, and any other code shows the server's message and returns null.
                 if (cloundReceiveData != null && cloundReceiveData.code == 0)

@@ -1,4 +1,3 @@
-using Povos;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -77,13 +76,13 @@ namespace ZalteRo
 
         public string homeId
         { get; set; }
-        public List<RenvetoMqttG2.MqttGatewayInfo> gateList
+        public List<UploadProjectInfoToClound.GetGatewayListRespone> gateList
         {get;set; }
         public RenvetoMqtt.NewMqttPageResponseData homeInfo
         {get;set; }
-        public List<Libraries.DevOnLine> devices
+        public List<DevOnLine> devices
         { get; set; }
-        public Povos.GateWay gateway
+        public GateWayCommon gateway
         { get; set; }
 
         // Iot project name;
@@ -103,9 +102,9 @@ namespace ZalteRo
         { get; set; }
 
         #region viriables for iot RENVETOMqttg2
-        public RenvetoMqttG2.Oids modules
+        public GateWayCommon.oidLists modules
         { get; set; }
-        public RenvetoMqttG2.Sids functions
+        public GateWayCommon.sidLists functions
         { get; set; }
         #endregion
 
@@ -188,7 +187,7 @@ namespace ZalteRo
     {
         public static IotProjectsCloud myProjects = new IotProjectsCloud();
         // convert to project 
-        public static IotCloud  ConvertToIotProjectInformation(List<Libraries.DevOnLine> onlineDevice)
+        public static IotCloud  ConvertToIotProjectInformation(List<DevOnLine> onlineDevice)
         {
              IotCloud  iotProject = new IotCloud();
             try

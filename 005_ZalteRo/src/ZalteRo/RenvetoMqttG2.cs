@@ -27,7 +27,7 @@ namespace ZalteRo
         /// <summary>
         /// 按 MAC 向云申请设备密钥
         /// </summary>
-        public static string GET_KEY_BY_MAC_API = UploadProjectInfoToClound.strGetKeyByMacFromCloud;
+        public static string GET_KEY_BY_MAC_API = "/home-wisdom/program/device/secret/applyDeviceSecret";
         /// <summary>
         /// 查询住宅下驱动的授权
         /// </summary>

@@ -4,9 +4,7 @@ using System.IO;
 using System.Text;
 using System.Web.UI;
 using System.Windows.Forms;
-using ValdaRix.CommonEntity;
-using ValdaRix.MessageEntity;
-using ZalteRo.Control;
+using static DeviceCommon.GVP;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
@@ -189,7 +187,7 @@ namespace ZalteRo
                 {"UserPassword",Login_UserPassword},
             };
             var requestString = JsonConvert.SerializeObject(requestObj);
-            requestString = CerSecHelper.EncryptAes(requestString, CerSecHelper.AesKey);
+            requestString = EncryptAes(requestString, AesKey);
             var url = "http://" + Http_Url + "/?RENVETORequest=UserLogin";
             if (isNewGVPVersion)
                 url = "http://" + Http_Url + "/?RENVETORequest=BUSAPPLogin";

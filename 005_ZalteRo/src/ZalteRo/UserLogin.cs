@@ -73,7 +73,7 @@ namespace ZalteRo
                 CsConst.myAccountInfo.Account = this.txtEmail.Text;
                 CsConst.myAccountInfo.Password = this.txtPassword.Text;
                 CsConst.myAccountInfo.isSignIned = false;
-                UploadProjectInfoToClound.LoginParam loginParam = new UploadProjectInfoToClound.LoginParam();
+                CloundStruct.LoginParam loginParam = new CloundStruct.LoginParam();
                 loginParam.account = this.txtEmail.Text;
                 loginParam.loginPwd = this.txtPassword.Text;
                 loginParam.grantType = "password";
@@ -96,11 +96,11 @@ namespace ZalteRo
 
         private void upLoadBackgroundWorker_DoWork(object sender, DoWorkEventArgs e)
         {
-            object obj = HttpHelper.GetObjectbyPostURLToCloundNew(UploadProjectInfoToClound.strLogic, this.strLoginParam, CsConst.myAccountInfo);
+            object obj = HttpHelper.GetObjectbyPostURLToCloundNew(RenvetoMqtt.NewMqttGetTokenURL, this.strLoginParam, CsConst.myAccountInfo);
             if (obj != null)
             {
                 CsConst.myAccountInfo.isSignIned = true;
-                UploadProjectInfoToClound.LoginParamRespone loginParamRespone = JsonConvert.DeserializeObject<UploadProjectInfoToClound.LoginParamRespone>(JsonConvert.SerializeObject(obj));
+                CloundStruct.LoginParamRespone loginParamRespone = JsonConvert.DeserializeObject<CloundStruct.LoginParamRespone>(JsonConvert.SerializeObject(obj));
                 CsConst.myAccountInfo.Token = "Bearer " + loginParamRespone.accessToken;
                 this.isLoginSuccee = true;
             }

@@ -71,5 +71,25 @@ namespace ZalteRo.Properties {
                 return ((byte[])(obj));
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap (blank placeholder).
+        /// </summary>
+        internal static System.Drawing.Bitmap sys {
+            get {
+                object obj = ResourceManager.GetObject("sys", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap (blank placeholder).
+        /// </summary>
+        internal static System.Drawing.Bitmap No_sys {
+            get {
+                object obj = ResourceManager.GetObject("No_sys", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
     }
 }
