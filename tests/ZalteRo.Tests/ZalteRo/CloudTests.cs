@@ -1,15 +1,17 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace ZalteRo.Tests.ZalteRo
 {
     /// <summary>
-    /// Cloud sign-in and licence check through the program's own calls, against the cloud stand-in
-    /// (stubs/CloudServer) on 127.0.0.1; the region server addresses are pointed at it as the
-    /// ini settings would.
+    /// Cloud sign-in, project upload and licence check through the program's own calls, against
+    /// the cloud stand-in (stubs/CloudServer) on 127.0.0.1; the region server addresses are pointed
+    /// at it as the ini settings would.
     /// </summary>
     public class CloudTests : IDisposable
     {
@@ -23,6 +25,7 @@ namespace ZalteRo.Tests.ZalteRo
             global::ZalteRo.RenvetoMqttG2.sTestRegionServerURL = Server;
             global::ZalteRo.RenvetoMqtt.sCurrentRegionServerURL = Server;
             global::ZalteRo.RenvetoMqtt.sAccountLoginToken = "";
+            global::DeviceCommon.CsConst.myAccountInfo = new global::DeviceCommon.AccountInfo();
         }
 
         public void Dispose()
@@ -32,7 +35,7 @@ namespace ZalteRo.Tests.ZalteRo
 
         private static string LoginParam(string password)
         {
-            var loginParam = new global::ZalteRo.UploadProjectInfoToClound.LoginParam();
+            var loginParam = new global::DeviceCommon.CloundStruct.LoginParam();
             loginParam.account = "user@site.test";
             loginParam.loginPwd = password;
             loginParam.grantType = "password";
@@ -40,17 +43,61 @@ namespace ZalteRo.Tests.ZalteRo
         }
 
         /// <summary>
-        /// The account login of the login page (UserLogin's request to strLogic) gives the
-        /// account's access token for the right password.
+        /// Runs the login page's request (UserLogin's worker) on this thread; a message box it
+        /// shows is closed and reported.
+        /// </summary>
+        private static bool LoginPage(string password, out bool boxShown)
+        {
+            var page = new global::ZalteRo.UserLogin();
+            typeof(global::ZalteRo.UserLogin).GetField("strLoginParam", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(page, LoginParam(password));
+            bool shown = false;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    shown = true;
+                    box.Close();
+                }
+            };
+            timer.Start();
+            typeof(global::ZalteRo.UserLogin).GetMethod("upLoadBackgroundWorker_DoWork", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(page, new object[] { null, null });
+            timer.Stop();
+            boxShown = shown;
+            return (bool)typeof(global::ZalteRo.UserLogin).GetField("isLoginSuccee", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page);
+        }
+
+        /// <summary>
+        /// The login page (frmLogin) signs in with the right password and keeps the account's
+        /// token; a wrong password is refused with the server's message shown.
+        /// </summary>
+        [Theory]
+        [InlineData("right", true)]
+        [InlineData("wrong", false)]
+        public void LoginPageSignsInOnlyWithTheRightPassword(string password, bool signedIn)
+        {
+            Assert.Equal(signedIn, LoginPage(password, out bool boxShown));
+            Assert.Equal(signedIn, global::DeviceCommon.CsConst.myAccountInfo.isSignIned);
+            Assert.Equal(!signedIn, boxShown);
+            if (signedIn)
+                Assert.StartsWith("Bearer ", global::DeviceCommon.CsConst.myAccountInfo.Token);
+        }
+
+        /// <summary>
+        /// A project uploaded from the project manager becomes a home of the account and reads
+        /// back in the account's project list.
         /// </summary>
         [Fact]
-        public void LoginWithTheRightPasswordGivesAToken()
+        public void UploadedProjectReadsBack()
         {
-            object data = global::ZalteRo.HttpHelper.GetObjectbyPostURLToCloundNew(global::ZalteRo.UploadProjectInfoToClound.strLogic,
-                LoginParam("right"), new global::DeviceCommon.AccountInfo());
+            Assert.True(LoginPage("right", out _));
+            var project = new global::ZalteRo.IotCloud { projectName = "Site A", devices = new List<global::ZalteRo.DevOnLine>() };
 
-            Assert.NotNull(data);
-            Assert.False(string.IsNullOrEmpty((string)JObject.FromObject(data)["accessToken"]));
+            Assert.True(global::ZalteRo.frmProjectManager.UploadProject(project));
+
+            Assert.True(global::ZalteRo.frmProjectManager.ReadProjectListFromCloud());
+            Assert.Contains(global::ZalteRo.RenvetoMqttG2.myNewMqttHomeList.data, home => home.homeName == "Site A");
         }
 
         /// <summary>
