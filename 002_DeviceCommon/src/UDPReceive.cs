@@ -150,5 +150,19 @@ namespace DeviceCommon
 
         //窗帘
         public static Queue<AppSession> receiveQueueForCurtain = new Queue<AppSession>();
+
+        //通用接收队列(网关搜索、IP 模块搜索前清空)
+        public static Queue<AppSession> receiveQueue = new Queue<AppSession>();
+
+        /// <summary>
+        /// 清空通用接收队列
+        /// </summary>
+        public static void ClearQueueData()
+        {
+            lock (receiveQueue)
+            {
+                receiveQueue.Clear();
+            }
+        }
     }
 }

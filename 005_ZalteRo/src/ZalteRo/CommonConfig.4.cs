@@ -4,7 +4,6 @@ using System.Linq;
 using System.Diagnostics;
 using System.Drawing;
 
-using AutoMapper;
 
 namespace ZalteRo
 {

@@ -1170,6 +1170,12 @@ namespace ZalteRo
             0x0890, 0x08D7, 0x08D8, 0x08F1, 0x08A2, 0x08A3, 0x08BD, 0x08E9, 0x08CA, 0x091E, 0x091F
         };
 
+        //方悦系列面板(温湿度、灵敏度按 10 倍显示)；只知道界面代码里点名的这几种
+        public static readonly int[] intFangYueDeviceType = new int[]
+        {
+            2192, 2237, 2281, 2334, 2335
+        };
+
         //二路灯光带CCT的设备类性
         public static readonly int[] intPanelLightWithCCT = new int[]
         {
