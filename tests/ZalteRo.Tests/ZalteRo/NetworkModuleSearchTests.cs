@@ -1,0 +1,88 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using DeviceCommon;
+using Xunit;
+
+namespace ZalteRo.Tests.ZalteRo
+{
+    /// <summary>
+    /// The network (RJ45) module search window against the bus device stand-in: its search finds only
+    /// the IP module and shows the network information the module answers; its lock button, after
+    /// the lock dialog, writes the lock flag and password to the module, which reads them back.
+    /// The window sends to port 6000 while open, so the stand-in listens on 127.0.0.2:6000.
+    /// </summary>
+    public class NetworkModuleSearchTests : IDisposable
+    {
+        readonly global::BusDevice.BusDeviceServer server;
+        readonly System.Collections.Generic.List<DeviceTypeList> catalogue = CsConst.myDeviceTypeLists;
+
+        public NetworkModuleSearchTests()
+        {
+            server = global::BusDevice.Program.FromSettings(new[]
+            {
+                "--listen", "127.0.0.2", "--port", "6000",
+                "--device", "1,5,228,IP Module",
+                "--device", "1,1,relay,Relay 1",
+                // network information 0xF037: IP, router, IP MAC, port 6000, mask
+                "--data", "1,5,F037 =7F 00 00 02 C0 A8 01 01 00 11 22 33 44 55 17 70 FF FF FF 00",
+                "--data", "1,5,303C =00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00",
+            });
+            server.Start();
+            CommonHelper.myLocalIP = "127.0.0.1";
+            CsConst.myDestIP = "127.0.0.2";
+            CsConst.mySends = new HDLUDP();
+            CsConst.myOnlineRJ45 = new System.Collections.Generic.List<DevOnLine>();
+            CsConst.myDeviceTypeLists = new System.Collections.Generic.List<DeviceTypeList> { new DeviceTypeList { DeviceType = 228, Model = "IPM", DescribeInEng = "IP module" } };
+            CsConst.iLanguageId = 0;
+            FrmProcess.SearchTimes = 1;
+            FrmProcess.SearchWaitMilliseconds = 500;
+            HDLUDP.IniTheSocket(null);
+        }
+
+        public void Dispose()
+        {
+            HDLUDP.CloseTheSocket();
+            server.Stop();
+            CsConst.myDeviceTypeLists = catalogue;
+        }
+
+        static T Find<T>(Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
+        [Fact]
+        public void Search_ShowsTheIPModuleWithItsNetworkInfo_ThenLockWritesFlagAndPassword()
+        {
+            using (var frm = new FrmSearchRJ45())
+            {
+                frm.Show();
+                Find<Button>(frm, "btnSearch").PerformClick();
+                DataGridView grid = Find<DataGridView>(frm, "dgvResult");
+                Assert.Equal(new[] { "1 5 IP Module 127.0.0.2 192.168.1.1 255.255.255.0 00.11.22.33.44.55 228 " + CsConst.LockEnableFlag[1][0] },
+                    grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join(" ", new[] { 1, 2, 3, 4, 5, 6, 7, 10, 13 }.Select(c => r.Cells[c].Value))).ToArray());
+
+                // the lock dialog, answered as a user would: lock, password "abc"
+                Timer answer = new Timer { Interval = 200 };
+                answer.Tick += (s, e) =>
+                {
+                    Form dialog = Application.OpenForms["frmEncry"];
+                    if (dialog == null) return;
+                    answer.Stop();
+                    Find<CheckBox>(dialog, "chbLock").Checked = true;
+                    Find<TextBox>(dialog, "txtPassword").Text = "abc";
+                    Find<Button>(dialog, "btnOK").PerformClick();
+                };
+                answer.Start();
+                Find<Button>(frm, "btnLock").PerformClick();
+                answer.Dispose();
+
+                Assert.Equal(CsConst.LockEnableFlag[1][1], grid.Rows[0].Cells[13].Value);
+                Assert.True(CsConst.mySends.AddBufToSndList(null, 0x303C, 1, 5, false, true, true, false, "127.0.0.2"));
+                Assert.Equal(new byte[] { 1, (byte)'a', (byte)'b', (byte)'c', 0 }, CsConst.myReceiveTmp.myRevBuf.Skip(25).Take(5).ToArray());
+                frm.Close();
+            }
+        }
+    }
+}
