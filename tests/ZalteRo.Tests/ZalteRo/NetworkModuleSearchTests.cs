@@ -84,5 +84,35 @@ namespace ZalteRo.Tests.ZalteRo
                 frm.Close();
             }
         }
+
+        [Fact]
+        public void OpenedForTheProject_ListsTheProjectsIPModulesOnly()
+        {
+            var onlines = CsConst.myOnlines;
+            CsConst.myOnlines = new System.Collections.Generic.List<DevOnLine>
+            {
+                new DevOnLine { bytSub = 1, bytDev = 5, DeviceType = 228, DevName = "1-5\\Hall IP", strIP = "10.0.0.5", intDIndex = 1 },
+                new DevOnLine { bytSub = 1, bytDev = 1, DeviceType = 3537, DevName = "1-1\\Relay", intDIndex = 2 },
+            };
+            try
+            {
+                using (var frm = new FrmSearchRJ45(true))
+                {
+                    frm.Show();
+                    for (int i = 0; i < 50 && Find<DataGridView>(frm, "dgvResult").RowCount == 0; i++)
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(20);
+                    }
+                    DataGridView grid = Find<DataGridView>(frm, "dgvResult");
+                    Assert.Equal(new[] { "Hall IP 10.0.0.5" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[3].Value + " " + r.Cells[4].Value).ToArray());
+                    frm.Close();
+                }
+            }
+            finally
+            {
+                CsConst.myOnlines = onlines;
+            }
+        }
     }
 }
