@@ -12,6 +12,10 @@ namespace DeviceCommon
         public static readonly int[] KMLSpeicalBigButtonPanelDeviceType = {  };
         public static readonly int[] NormalButtonPanelBelriRoSeries = {  };
         public static readonly int[] NormalButtonPanelFangZhiSeries = {  };
+        /// <summary>
+        /// Satin series button panels (MP1B/MP2B/MP3B-C-Satin, the types frmQCOTAUpgrade upgrades); their base version is read from the device list's menu.
+        /// </summary>
+        public static readonly int[] NormalButtonPanelSatinSeriesWithBaseVersion = { 2296, 2297, 2298, 2299, 2300, 2301 };
         public static readonly int[] NormalNewWIFIPanelDeviceType = {  };
         public static readonly int[] NormalPanelWithDimmerBaseDevice = {  };
         public static readonly int[] NormalPanelWithRelayBaseDevice = {  };

@@ -13,6 +13,12 @@ namespace ZalteRo
         public static readonly int[] RENVETO2ndRCUModuleDeviceTypeLists = HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList;
 
         /// <summary>
+        /// Second-generation room controllers with their own (custom) MQTT server setting, beside the
+        /// first generation's HotelMixModuleDeviceType.HDLRCUWithMqtt2DeviceTypeList.
+        /// </summary>
+        public static readonly int[] RENVETO2ndRCUModuleDeviceTypeListsMQTT2 = HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoWithCustomMQTTDeviceTypeList;
+
+        /// <summary>
         /// Second-generation models with 51 dry contacts (the library's list of them).
         /// </summary>
         public static readonly int[] RENVETO2nd51ChnHotelHostDeviceTypeLists = HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoWith51DrycontactDeviceTypeLists;
