@@ -17,7 +17,8 @@ namespace CloudServer
     /// /HomeCluster, ...), {code: 200, msg, data}. Sign-in gives a token for a known account with
     /// its password; every other call needs one of the tokens handed out. Whatever is added under
     /// a path ".../add" or ".../sync" is kept and returned by the matching ".../list". Licence
-    /// checks are always refused.
+    /// checks are always refused. The region server list (.../region/globalRegionList) names this
+    /// stand-in as the one region.
     /// </summary>
     public class CloudService
     {
@@ -27,6 +28,7 @@ namespace CloudServer
         readonly Dictionary<string, string> smsCodes = new Dictionary<string, string>();
         readonly object sync = new object();
         HttpListener listener;
+        string regionUrl;
         long nextId = 1000;
 
         public CloudService(Dictionary<string, string> accounts)
@@ -38,6 +40,7 @@ namespace CloudServer
         {
             listener = new HttpListener();
             listener.Prefixes.Add(prefix);
+            regionUrl = prefix.TrimEnd('/');
             listener.Start();
             new Thread(() =>
             {
@@ -105,6 +108,9 @@ namespace CloudServer
                 return AccountService(lower, request);
             if (lower.EndsWith("/login"))
                 return Login(cluster, request);
+            // The region server list: one region, this stand-in.
+            if (lower.EndsWith("/region/globalregionlist"))
+                return Reply(true, 0, new JArray(new JObject { ["regionId"] = "1", ["regionName"] = "local", ["regionUrl"] = regionUrl }), null);
 
             string token = (authorization ?? "").Replace("Bearer ", "").Trim();
             lock (sync)

@@ -30,7 +30,7 @@ namespace ZalteRo
             string sReceive = RenvetoMqtt.NewMqttGet(RenvetoMqtt.NewMqttGetServersListURL, new Dictionary<string, string>());
             CsConst.CloudServerList servers = JsonConvert.DeserializeObject<CsConst.CloudServerList>(sReceive);
             if (servers == null || servers.code != 200)
-                return servers == null ? sReceive : servers.msg;
+                return servers == null || servers.msg == null ? sReceive : servers.msg;
             CsConst.myServerInfos = servers;
             if (servers.data != null)
                 foreach (CloundStruct.GetAccountRegionRespon region in servers.data)

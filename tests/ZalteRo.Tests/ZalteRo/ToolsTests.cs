@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DeviceCommon;
@@ -7,7 +8,7 @@ using Xunit;
 namespace ZalteRo.Tests.ZalteRo
 {
     /// <summary>
-    /// The upgrade menu's test tools against the bus device stand-in on 127.0.0.1.
+    /// The upgrade menu's tools against the bus device and cloud stand-ins on 127.0.0.1.
     /// </summary>
     public class ToolsTests : IDisposable
     {
@@ -44,6 +45,28 @@ namespace ZalteRo.Tests.ZalteRo
 
                 Assert.False(frm.ReadE548(1, 9));
                 Assert.Equal(0, grid.Rows.Count);
+            }
+        }
+
+        [Fact]
+        public void GetServers_KeepsTheRegionListTheLoginChoosesFrom()
+        {
+            var cloud = new global::CloudServer.CloudService(new Dictionary<string, string>());
+            cloud.Start("http://127.0.0.1:18098/");
+            string url = global::ZalteRo.RenvetoMqtt.NewMqttGetServersListURL;
+            global::ZalteRo.RenvetoMqtt.NewMqttGetServersListURL = "http://127.0.0.1:18098/smart-footstone/region/globalRegionList";
+            try
+            {
+                CsConst.myServerInfos = null;
+                using (var frm = new global::ZalteRo.frmServers())
+                    Assert.Equal("", frm.GetServers());
+                Assert.Equal("http://127.0.0.1:18098", CsConst.myServerInfos.data.Single(r => r.regionName == "local").regionUrl);
+            }
+            finally
+            {
+                global::ZalteRo.RenvetoMqtt.NewMqttGetServersListURL = url;
+                CsConst.myServerInfos = null;
+                cloud.Stop();
             }
         }
     }
