@@ -1270,6 +1270,7 @@ namespace ZalteRo
             this.dgvGatewayAList.AllowUserToResizeRows = false;
             this.dgvGatewayAList.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             this.dgvGatewayAList.BackgroundColor = Color.White;
+            this.dgvGatewayAList.ContextMenuStrip = this.cmsAdd;
             dataGridViewCellStyle1.Alignment = DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle1.BackColor = SystemColors.Control;
             dataGridViewCellStyle1.Font = new Font("Calibri", 10.5F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
