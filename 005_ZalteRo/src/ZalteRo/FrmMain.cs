@@ -529,18 +529,18 @@ namespace ZalteRo
                 if (CsConst.isOfficialServer == 0)
                 {
                     CsConst.bIsTestCloud = true;
-                    RenvetoMqttG2.sTestRegionServerURL = "https://test-region.cloud.example";
+                    RenvetoMqttG2.sTestRegionServerURL = CloudSetting.Get("sTestRegionServerURL", "https://test-region.cloud.example");
                     RenvetoMqtt.NewMqttGetRegionByAccountURL =
-                        "https://test-region.cloud.example/smart-footstone/region/regionByAccount";
+                        CloudSetting.Get("sTestRegionServerURL", "https://test-region.cloud.example") + "/smart-footstone/region/regionByAccount";
                     RenvetoMqttG2.APP_KEY = "<APP_KEY_TEST>";
                     RenvetoMqttG2.SECRET_KEY = "<SECRET_KEY_TEST>";
                 }
                 else if (CsConst.isOfficialServer == 1)
                 {
                     CsConst.bIsTestCloud = false;
-                    RenvetoMqttG2.sTestRegionServerURL = "https://region-gateway.cloud.example";
+                    RenvetoMqttG2.sTestRegionServerURL = CloudSetting.Get("sTestRegionServerURL", "https://region-gateway.cloud.example");
                     RenvetoMqtt.NewMqttGetRegionByAccountURL =
-                        "https://nearest.cloud.example/smart-footstone/region/regionByUserAccount";
+                        CloudSetting.Get("sNearestServerURL", "https://nearest.cloud.example") + "/smart-footstone/region/regionByUserAccount";
                     if (CsConst.isIndia)
                     {
                         RenvetoMqttG2.APP_KEY = "<APP_KEY_INDIA>";

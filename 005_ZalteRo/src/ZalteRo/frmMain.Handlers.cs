@@ -109,6 +109,15 @@ namespace ZalteRo
                 new FrmAddDeviceByPressButton().Show();
         }
 
+        /// <summary>
+        /// 搜索网络模块(RJ45)：在线搜索的窗体；工具菜单的 IP/MAC 打开的是项目中的网络模块
+        /// </summary>
+        private void tsmRJ45_Click(object sender, EventArgs e)
+        {
+            if (!RENVETOSysPF.IsAlreadyOpenedForm("FrmSearchRJ45"))
+                new FrmSearchRJ45().Show();
+        }
+
         #endregion
 
         #region 还不在本版本中的功能
@@ -268,11 +277,6 @@ namespace ZalteRo
         }
 
         private void tsmInitialization_Click(object sender, EventArgs e)
-        {
-            ShowNotInBuild(sender);
-        }
-
-        private void tsmRJ45_Click(object sender, EventArgs e)
         {
             ShowNotInBuild(sender);
         }

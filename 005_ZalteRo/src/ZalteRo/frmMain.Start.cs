@@ -226,9 +226,6 @@ namespace ZalteRo
         {
             BackgroundWorker worker = (BackgroundWorker)sender;
             List<DevOnLine> devices = new List<DevOnLine>(CsConst.myOnlines);
-            // 读硬件信息的总线函数(与 frmQCUpgrade 所用的相同)
-            Type functions = typeof(frmMain).Assembly.GetType("ZalteRo.RenvetoUdpPublicFunctions");
-            System.Reflection.MethodInfo readHardware = (functions == null) ? null : functions.GetMethod("ReadDeviceHardwareInformation");
             for (int i = 0; i < devices.Count; i++)
             {
                 if (worker.CancellationPending)
@@ -237,9 +234,8 @@ namespace ZalteRo
                     return;
                 }
                 DevOnLine device = devices[i];
-                if (readHardware == null)
-                    throw new NotSupportedException("RenvetoUdpPublicFunctions.ReadDeviceHardwareInformation: not in this build yet.");
-                device.strHardware = (string)readHardware.Invoke(null, new object[] { device.bytSub, device.bytDev, false, false, device.strIP });
+                // 读硬件信息(与 frmQCUpgrade 所用的相同)
+                device.strHardware = RenvetoUdpPublicFunctions.ReadDeviceHardwareInformation(device.bytSub, device.bytDev, false, false, device.strIP);
                 worker.ReportProgress((i + 1) * 100 / devices.Count, device);
             }
         }
