@@ -10,12 +10,12 @@ namespace ZalteRo
     internal partial class frmMain : Form
     {
         /// <summary>
-        /// 菜单的功能还不在本版本的程序中：告诉用户，不做别的
+        /// 菜单的功能从程序的代码中看不出来：告诉用户，不做别的
         /// </summary>
-        private void ShowNotInBuild(object sender)
+        private void ShowPurposeUnknown(object sender)
         {
             string name = (sender is ToolStripItem && ((ToolStripItem)sender).Text != "") ? ((ToolStripItem)sender).Text : (sender as ToolStripItem)?.Name ?? (sender as Control)?.Name;
-            MessageBox.Show(name + ": not in this build yet.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(name + ": what this item does can't be told from the program's code; it does nothing here.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         #region 在线列表
@@ -31,6 +31,23 @@ namespace ZalteRo
                 dgOnline.Rows[e.RowIndex].Selected = true;
                 dgOnline.CurrentCell = dgOnline[e.ColumnIndex >= 0 ? e.ColumnIndex : 2, e.RowIndex];
             }
+        }
+
+        /// <summary>
+        /// 双击在线设备：按设备类型打开它的配置窗体
+        /// </summary>
+        private void dgOnline_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.RowIndex >= dgOnline.RowCount) return;
+            int intDIndex = Convert.ToInt32(dgOnline[9, e.RowIndex].Value.ToString());
+            DevOnLine online = CsConst.myOnlines.FirstOrDefault(p => p.intDIndex == intDIndex);
+            if (online == null) return;
+            wdDeviceTypeCurrentSelected = online.DeviceType;
+            Cursor.Current = Cursors.WaitCursor;
+            Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType(online.DevName, online.DeviceType, online.intDIndex);
+            Cursor.Current = Cursors.Default;
+            if (frm != null) RENVETOSysPF.FormShow(frm, online.DevName);
+            else MessageBox.Show(online.DevName + ": no configuration form for device type " + online.DeviceType + " in this build.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         /// <summary>
@@ -52,6 +69,57 @@ namespace ZalteRo
         private void DelAll_Click(object sender, EventArgs e)
         {
             DeleteAllDevice();
+        }
+
+        /// <summary>
+        /// 逐个读取在线设备的固件版本(0xEFFD，与 frmQCUpgrade 读版本相同)，结果显示在版本列
+        /// </summary>
+        private void autoReadVersionToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (dgOnline.Rows.Count == 0 || (SearchDevicesVersion != null && SearchDevicesVersion.IsBusy))
+                return;
+            SearchDevicesVersion = new System.ComponentModel.BackgroundWorker();
+            SearchDevicesVersion.DoWork += ReadVersionWorker_DoWork;
+            SearchDevicesVersion.ProgressChanged += ReadVersionWorker_ProgressChanged;
+            SearchDevicesVersion.RunWorkerCompleted += calculationWorker_RunWorkerCompleted7;
+            SearchDevicesVersion.WorkerReportsProgress = true;
+            SearchDevicesVersion.WorkerSupportsCancellation = true;
+            SearchDevicesVersion.RunWorkerAsync();
+        }
+
+        private void ReadVersionWorker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
+        {
+            var worker = (System.ComponentModel.BackgroundWorker)sender;
+            var devices = new System.Collections.Generic.List<DevOnLine>(CsConst.myOnlines);
+            for (int i = 0; i < devices.Count; i++)
+            {
+                if (worker.CancellationPending)
+                {
+                    e.Cancel = true;
+                    return;
+                }
+                DevOnLine device = devices[i];
+                if (CsConst.mySends.AddBufToSndList(null, 0xEFFD, device.bytSub, device.bytDev, false, false, true, false, device.strIP, 0))
+                {
+                    byte[] arayVersion = new byte[22];
+                    Array.Copy(CsConst.myReceiveTmp.myRevBuf, 25, arayVersion, 0, arayVersion.Length);
+                    device.strVersion = HDLPF.Byte2String(arayVersion);
+                }
+                else
+                    device.strVersion = CsConst.mstrUnRead;
+                worker.ReportProgress((i + 1) * 100 / devices.Count, device);
+            }
+        }
+
+        private void ReadVersionWorker_ProgressChanged(object sender, System.ComponentModel.ProgressChangedEventArgs e)
+        {
+            DevOnLine device = (DevOnLine)e.UserState;
+            foreach (DataGridViewRow row in dgOnline.Rows)
+            {
+                if (row.Cells[9].Value.ToString() == device.intDIndex.ToString())
+                    row.Cells[8].Value = device.strVersion;
+            }
+            tlbHint.Text = e.ProgressPercentage.ToString() + "%";
         }
 
         #endregion
@@ -120,200 +188,181 @@ namespace ZalteRo
 
         #endregion
 
-        #region 还不在本版本中的功能
+        #region 功能看不出来的菜单
 
         private void ADV1_Click(object sender, EventArgs e)
         {
-            ShowNotInBuild(sender);
+            ShowPurposeUnknown(sender);
         }
 
         private void ADV3_Click(object sender, EventArgs e)
         {
-            ShowNotInBuild(sender);
+            ShowPurposeUnknown(sender);
         }
 
         private void CmdTest_Click(object sender, EventArgs e)
         {
-            ShowNotInBuild(sender);
+            ShowPurposeUnknown(sender);
         }
 
         private void DlpImage_Click(object sender, EventArgs e)
         {
-            ShowNotInBuild(sender);
-        }
-
-        private void autoReadVersionToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            ShowNotInBuild(sender);
+            ShowPurposeUnknown(sender);
         }
 
         private void autoUpgradeToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ShowNotInBuild(sender);
+            ShowPurposeUnknown(sender);
         }
 
         private void controllerToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ShowNotInBuild(sender);
-        }
-
-        private void dgOnline_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
-        {
-            if (e.RowIndex < 0 || e.RowIndex >= dgOnline.RowCount) return;
-            int intDIndex = Convert.ToInt32(dgOnline[9, e.RowIndex].Value.ToString());
-            DevOnLine online = CsConst.myOnlines.FirstOrDefault(p => p.intDIndex == intDIndex);
-            if (online == null) return;
-            wdDeviceTypeCurrentSelected = online.DeviceType;
-            Cursor.Current = Cursors.WaitCursor;
-            Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType(online.DevName, online.DeviceType, online.intDIndex);
-            Cursor.Current = Cursors.Default;
-            if (frm != null) RENVETOSysPF.FormShow(frm, online.DevName);
-            else ShowNotInBuild(sender);
+            ShowPurposeUnknown(sender);
         }
 
         private void ftmFind_Click(object sender, EventArgs e)
         {
-            ShowNotInBuild(sender);
+            ShowPurposeUnknown(sender);
         }
 
         private void iRLearnerToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ShowNotInBuild(sender);
+            ShowPurposeUnknown(sender);
         }
 
         private void qCToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ShowNotInBuild(sender);
+            ShowPurposeUnknown(sender);
         }
 
         private void tbFast_Click(object sender, EventArgs e)
         {
-            ShowNotInBuild(sender);
+            ShowPurposeUnknown(sender);
         }
 
         private void tbOption_Click(object sender, EventArgs e)
         {
-            ShowNotInBuild(sender);
+            ShowPurposeUnknown(sender);
         }
 
         private void tbUpload_Click(object sender, EventArgs e)
         {
-            ShowNotInBuild(sender);
+            ShowPurposeUnknown(sender);
         }
 
         private void testToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ShowNotInBuild(sender);
+            ShowPurposeUnknown(sender);
         }
 
         private void toolColorDLP_Click(object sender, EventArgs e)
         {
-            ShowNotInBuild(sender);
+            ShowPurposeUnknown(sender);
         }
 
         private void toolStripButton1_Click(object sender, EventArgs e)
         {
-            ShowNotInBuild(sender);
+            ShowPurposeUnknown(sender);
         }
 
         private void tsbExport_Click(object sender, EventArgs e)
         {
-            ShowNotInBuild(sender);
+            ShowPurposeUnknown(sender);
         }
 
         private void tsbMAC_Click(object sender, EventArgs e)
         {
-            ShowNotInBuild(sender);
+            ShowPurposeUnknown(sender);
         }
 
         private void tsm1_Click(object sender, EventArgs e)
         {
-            ShowNotInBuild(sender);
+            ShowPurposeUnknown(sender);
         }
 
         private void tsm2_Click(object sender, EventArgs e)
         {
-            ShowNotInBuild(sender);
+            ShowPurposeUnknown(sender);
         }
 
         private void tsm3_Click(object sender, EventArgs e)
         {
-            ShowNotInBuild(sender);
+            ShowPurposeUnknown(sender);
         }
 
         private void tsmCheckMac_Click(object sender, EventArgs e)
         {
-            ShowNotInBuild(sender);
+            ShowPurposeUnknown(sender);
         }
 
         private void tsmCheck_Click(object sender, EventArgs e)
         {
-            ShowNotInBuild(sender);
+            ShowPurposeUnknown(sender);
         }
 
         private void tsmExport_Click(object sender, EventArgs e)
         {
-            ShowNotInBuild(sender);
+            ShowPurposeUnknown(sender);
         }
 
         private void tsmHardware1_Click(object sender, EventArgs e)
         {
-            ShowNotInBuild(sender);
+            ShowPurposeUnknown(sender);
         }
 
         private void tsmHotel1_Click(object sender, EventArgs e)
         {
-            ShowNotInBuild(sender);
+            ShowPurposeUnknown(sender);
         }
 
         private void tsmHotel2_Click(object sender, EventArgs e)
         {
-            ShowNotInBuild(sender);
+            ShowPurposeUnknown(sender);
         }
 
         private void tsmImport_Click(object sender, EventArgs e)
         {
-            ShowNotInBuild(sender);
+            ShowPurposeUnknown(sender);
         }
 
         private void tsmInitialization_Click(object sender, EventArgs e)
         {
-            ShowNotInBuild(sender);
+            ShowPurposeUnknown(sender);
         }
 
         private void tsmRaw_Click(object sender, EventArgs e)
         {
-            ShowNotInBuild(sender);
+            ShowPurposeUnknown(sender);
         }
 
         private void tsmSerial_Click(object sender, EventArgs e)
         {
-            ShowNotInBuild(sender);
+            ShowPurposeUnknown(sender);
         }
 
         private void tsmSignal_Click(object sender, EventArgs e)
         {
-            ShowNotInBuild(sender);
+            ShowPurposeUnknown(sender);
         }
 
         private void tsmTestLife_Click(object sender, EventArgs e)
         {
-            ShowNotInBuild(sender);
+            ShowPurposeUnknown(sender);
         }
 
         private void tsmUpload_Click(object sender, EventArgs e)
         {
-            ShowNotInBuild(sender);
+            ShowPurposeUnknown(sender);
         }
 
         private void tsmVersion_Click(object sender, EventArgs e)
         {
-            ShowNotInBuild(sender);
+            ShowPurposeUnknown(sender);
         }
 
         private void upgradeDeviceToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ShowNotInBuild(sender);
+            ShowPurposeUnknown(sender);
         }
 
         #endregion
