@@ -91,6 +91,51 @@ namespace ZalteRo.Tests.ZalteRo
         }
 
         /// <summary>
+        /// The list's "auto read version" reads each online device's firmware version (0xEFFD) from
+        /// the bus device stand-in into the grid's version column; a device that doesn't answer shows N/A.
+        /// </summary>
+        [Fact]
+        public void AutoReadVersionFillsTheVersionColumn()
+        {
+            var server = global::BusDevice.Program.FromSettings(new[] { "--port", "0", "--device", "1,1,relay,Relay 1" });
+            byte[] version = new byte[22];
+            System.Text.Encoding.ASCII.GetBytes("IO_V01.02_2026").CopyTo(version, 0);
+            server.Devices[0].Keep(0xEFFD, new byte[0], version);
+            server.Start();
+            try
+            {
+                LoadSettings();
+                CommonHelper.myLocalIP = "127.0.0.1";
+                CsConst.myDestIP = "127.0.0.1";
+                CsConst.myDesPort = server.Port;
+                CsConst.myOnlines.Add(new DevOnLine { bytSub = 1, bytDev = 1, DeviceType = 3537, intDIndex = 1, DevName = "1-1\\Relay 1", strIP = "127.0.0.1" });
+                CsConst.myOnlines.Add(new DevOnLine { bytSub = 1, bytDev = 9, DeviceType = 3537, intDIndex = 2, DevName = "1-9\\", strIP = "127.0.0.1" });
+                var versions = new object[2];
+                var frm = NewMainWindow();
+                frm.Shown += (s, e) =>
+                {
+                    var grid = (DataGridView)frm.Controls.Find("dgOnline", true).Single();
+                    var menu = (ContextMenuStrip)grid.ContextMenuStrip;
+                    menu.Items.Find("tsmAutoVersion", true).Single().PerformClick();
+                    var until = DateTime.Now.AddSeconds(20);
+                    while (DateTime.Now < until && (grid[8, 1].Value ?? "").ToString() != CsConst.mstrUnRead)
+                        Application.DoEvents();
+                    versions[0] = grid[8, 0].Value;
+                    versions[1] = grid[8, 1].Value;
+                    frm.Close();
+                };
+                Application.Run(frm);
+
+                Assert.Equal(new object[] { "IO_V01.02_2026", CsConst.mstrUnRead }, versions);
+            }
+            finally
+            {
+                server.Stop();
+                CsConst.myOnlines.Clear();
+            }
+        }
+
+        /// <summary>
         /// The socket the bus data is sent and received on (HDLUDP's own)
         /// </summary>
         private static Socket BusSocket()
