@@ -65,7 +65,7 @@ namespace ZalteRo
 
                 byte bytMode = 0;
 
-                Panel tempPanel = null;
+                PanelBasic tempPanel = null;
                 EnviroPanel tempEnviroPanel = null;
 
                 // Only drops that carry a grid are handled. A row dropped from RowMergeView is
@@ -153,15 +153,15 @@ namespace ZalteRo
                         // is PanelKey[0]. A channel beyond the list throws.
                         if (NormalPanelDeviceTypeList.RENVETONormalPanelDeviceTypeList.Contains(mintDeviceType) || DLPPanelDeviceTypeList.HDLDLPPanelDeviceTypeList.Contains(mintDeviceType))
                         {
-                            if (CsConst.myPanels != null)
+                            if (RENVETOSysPF.myPublicDevices != null)
                             {
-                                foreach (var tmpPanel in CsConst.myPanels)
+                                foreach (var tmpPanel in OpenedDevices<PanelBasic>(mintDeviceIndex))
                                 {
-                                    if (tmpPanel.DIndex == mintDeviceIndex)
+                                    if (tmpPanel != null)
                                     {
-                                        if (tmpPanel.PanelKey == null || tmpPanel.PanelKey.Count == 0)
-                                            tmpPanel.ReadButtonModeFrmDeviceToBuf();
-                                        bytMode = tmpPanel.PanelKey[mintChannelNum - 1].Mode;
+                                        if (tmpPanel.myButtonList == null || tmpPanel.myButtonList.Count == 0)
+                                            tmpPanel.ReadButtonMode();
+                                        bytMode = tmpPanel.myButtonList[mintChannelNum - 1].Mode;
                                         tempPanel = tmpPanel;
                                         break;
                                     }
@@ -170,32 +170,32 @@ namespace ZalteRo
                         }
                         else if (DoorbellDeviceTypeList.minDoorBellDeviceType.Contains(mintDeviceType))
                         {
-                            if (CsConst.myDoorbells != null)
+                            if (RENVETOSysPF.myPublicDevices != null)
                             {
-                                foreach (var tmpDoorbell in CsConst.myDoorbells)
+                                foreach (var tmpDoorbell in OpenedDevices<PanelBasic>(mintDeviceIndex))
                                 {
-                                    if (tmpDoorbell.DIndex == mintDeviceIndex)
+                                    if (tmpDoorbell != null)
                                     {
-                                        if (tmpDoorbell.PanelKey == null || tmpDoorbell.PanelKey.Count == 0)
-                                            tmpDoorbell.ReadButtonModeFrmDeviceToBuf();
-                                        bytMode = tmpDoorbell.PanelKey[mintChannelNum - 1].Mode;
+                                        if (tmpDoorbell.myButtonList == null || tmpDoorbell.myButtonList.Count == 0)
+                                            tmpDoorbell.ReadButtonMode();
+                                        bytMode = tmpDoorbell.myButtonList[mintChannelNum - 1].Mode;
                                         tempPanel = tmpDoorbell;
                                         break;
                                     }
                                 }
                             }
                         }
-                        else if (MHICDeviceTypeList.RENVETOCardReaderDeviceType.Contains(mintDeviceType))
+                        else if (HotelCardReaderDeviceTypeList.RENVETOCardReaderDeviceType.Contains(mintDeviceType))
                         {
-                            if (CsConst.myCardReader != null)
+                            if (RENVETOSysPF.myPublicDevices != null)
                             {
-                                foreach (var tmpCardReader in CsConst.myCardReader)
+                                foreach (var tmpCardReader in OpenedDevices<PanelBasic>(mintDeviceIndex))
                                 {
-                                    if (tmpCardReader.DIndex == mintDeviceIndex)
+                                    if (tmpCardReader != null)
                                     {
-                                        if (tmpCardReader.PanelKey == null || tmpCardReader.PanelKey.Count == 0)
-                                            tmpCardReader.ReadButtonModeFrmDeviceToBuf();
-                                        bytMode = tmpCardReader.PanelKey[mintChannelNum - 1].Mode;
+                                        if (tmpCardReader.myButtonList == null || tmpCardReader.myButtonList.Count == 0)
+                                            tmpCardReader.ReadButtonMode();
+                                        bytMode = tmpCardReader.myButtonList[mintChannelNum - 1].Mode;
                                         tempPanel = tmpCardReader;
                                         break;
                                     }
@@ -204,15 +204,15 @@ namespace ZalteRo
                         }
                         else if (NormalPanelDeviceTypeList.mintHotelACPanelWithKey.Contains(mintDeviceType))
                         {
-                            if (CsConst.myHotelACPanle != null)
+                            if (RENVETOSysPF.myPublicDevices != null)
                             {
-                                foreach (var tmpHotelACPanel in CsConst.myHotelACPanle)
+                                foreach (var tmpHotelACPanel in OpenedDevices<PanelBasic>(mintDeviceIndex))
                                 {
-                                    if (tmpHotelACPanel.DIndex == mintDeviceIndex)
+                                    if (tmpHotelACPanel != null)
                                     {
-                                        if (tmpHotelACPanel.PanelKey == null || tmpHotelACPanel.PanelKey.Count == 0)
-                                            tmpHotelACPanel.ReadButtonModeFrmDeviceToBuf();
-                                        bytMode = tmpHotelACPanel.PanelKey[mintChannelNum - 1].Mode;
+                                        if (tmpHotelACPanel.myButtonList == null || tmpHotelACPanel.myButtonList.Count == 0)
+                                            tmpHotelACPanel.ReadButtonMode();
+                                        bytMode = tmpHotelACPanel.myButtonList[mintChannelNum - 1].Mode;
                                         tempPanel = tmpHotelACPanel;
                                         break;
                                     }
@@ -221,32 +221,32 @@ namespace ZalteRo
                         }
                         else if (VingcardDeviceTypeList.mintVindcardDviceType.Contains(mintDeviceType))
                         {
-                            if (CsConst.myVingcard != null)
+                            if (RENVETOSysPF.myPublicDevices != null)
                             {
-                                foreach (var tmpVingcard in CsConst.myVingcard)
+                                foreach (var tmpVingcard in OpenedDevices<PanelBasic>(mintDeviceIndex))
                                 {
-                                    if (tmpVingcard.DIndex == mintDeviceIndex)
+                                    if (tmpVingcard != null)
                                     {
-                                        if (tmpVingcard.PanelKey == null || tmpVingcard.PanelKey.Count == 0)
-                                            tmpVingcard.ReadButtonModeFrmDeviceToBuf();
-                                        bytMode = tmpVingcard.PanelKey[mintChannelNum - 1].Mode;
+                                        if (tmpVingcard.myButtonList == null || tmpVingcard.myButtonList.Count == 0)
+                                            tmpVingcard.ReadButtonMode();
+                                        bytMode = tmpVingcard.myButtonList[mintChannelNum - 1].Mode;
                                         tempPanel = tmpVingcard;
                                         break;
                                     }
                                 }
                             }
                         }
-                        else if (EnviroNewDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(mintDeviceType))
+                        else if (EnviroPanelDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(mintDeviceType))
                         {
-                            if (CsConst.myEnviroPanels != null)
+                            if (RENVETOSysPF.myPublicDevices != null)
                             {
-                                foreach (var tmpEnviroPanel in CsConst.myEnviroPanels)
+                                foreach (var tmpEnviroPanel in OpenedDevices<EnviroPanel>(mintDeviceIndex))
                                 {
-                                    if (tmpEnviroPanel.DIndex == mintDeviceIndex)
+                                    if (tmpEnviroPanel != null)
                                     {
-                                        if (tmpEnviroPanel.MyKeys == null || tmpEnviroPanel.MyKeys.Count == 0)
-                                            tmpEnviroPanel.ReadButtonModeFrmDeviceToBuf();
-                                        bytMode = tmpEnviroPanel.MyKeys[mintChannelNum - 1].Mode;
+                                        if (tmpEnviroPanel.myButtonList == null || tmpEnviroPanel.myButtonList.Count == 0)
+                                            tmpEnviroPanel.ReadButtonMode();
+                                        bytMode = tmpEnviroPanel.myButtonList[mintChannelNum - 1].Mode;
                                         tempEnviroPanel = tmpEnviroPanel;
                                         break;
                                     }
@@ -258,19 +258,19 @@ namespace ZalteRo
                         // asked which group to fill. The list must match the mode cases below that
                         // give SaveMaxCount 49, 24 or 48.
                         bool is4ButtonPanel = new byte[] { 9, 10, 11, 14, 16, 17, 18, 19, 21 }.Contains(bytMode);
-                        List<UVCMD.ControlTargets> KeyTargets = null;
+                        IList<ControlTargets> KeyTargets = null;
                         if (tempPanel != null)
                         {
-                            KeyTargets = tempPanel.PanelKey[mintChannelNum - 1].KeyTargets;
+                            KeyTargets = tempPanel.myButtonList[mintChannelNum - 1].KeyTargets;
                         }
                         else if (tempEnviroPanel != null)
                         {
-                            KeyTargets = tempEnviroPanel.MyKeys[mintChannelNum - 1].KeyTargets;
+                            KeyTargets = tempEnviroPanel.myButtonList[mintChannelNum - 1].KeyTargets;
                         }
                         // From here on KeyTargets is never null, so the null checks further down
                         // always pass.
                         if (KeyTargets == null)
-                            KeyTargets = new List<UVCMD.ControlTargets>();
+                            KeyTargets = new List<ControlTargets>();
 
                         // SaveMaxCount is the highest number of targets this button mode can hold.
                         // Mode 0 means no mode is set, so nothing can be saved. Unknown modes keep
@@ -368,7 +368,7 @@ namespace ZalteRo
                                     // choice comes back in CsConst.bl1 to bl4. Only tempPanel is
                                     // used here, so a grouped mode on an Enviro panel, where
                                     // tempPanel is null, throws and is caught.
-                                    FrmChooseKeyTargetType f = new FrmChooseKeyTargetType(tempPanel.PanelKey[mintChannelNum - 1]);
+                                    FrmChooseKeyTargetType f = new FrmChooseKeyTargetType(tempPanel.myButtonList[mintChannelNum - 1]);
                                     f.ShowDialog();
 
                                     // Mode 10 with the first group acts like a single-target
@@ -422,8 +422,8 @@ namespace ZalteRo
                                             {
                                                 if (dl == DialogResult.OK)
                                                 {
-                                                    if (tempPanel != null) tempPanel.PanelKey[mintChannelNum - 1].BackGroundCheckValidTargets(mintSubIDOfKey, mintDeviceIDOfKey, mintDeviceType, mintDeviceIndex);
-                                                    if (tempEnviroPanel != null) tempEnviroPanel.MyKeys[mintChannelNum - 1].BackGroundCheckValidTargets(mintSubIDOfKey, mintDeviceIDOfKey, mintDeviceType, mintDeviceIndex);
+                                                    if (tempPanel != null) tempPanel.myButtonList[mintChannelNum - 1].ReadTargets(tempPanel);
+                                                    if (tempEnviroPanel != null) tempEnviroPanel.myButtonList[mintChannelNum - 1].ReadTargets(tempEnviroPanel);
 
                                                     if (KeyTargets != null)
                                                     {
@@ -437,7 +437,7 @@ namespace ZalteRo
                                                         {
                                                             if (KeyTargets[j].Type == 0 || KeyTargets[j].Type == 255)
                                                             {
-                                                                maxKeyTMPID = KeyTargets[j].ID;
+                                                                maxKeyTMPID = Convert.ToByte(KeyTargets[j].ID);
                                                                 NotFoundRight = false;
                                                                 break;
                                                             }
@@ -467,7 +467,7 @@ namespace ZalteRo
                                                     {
                                                         if (KeyTargets[j].Type == 0 || KeyTargets[j].Type == 255)
                                                         {
-                                                            maxKeyTMPID = KeyTargets[j].ID;
+                                                            maxKeyTMPID = Convert.ToByte(KeyTargets[j].ID);
                                                             NotFoundRight = false;
                                                             break;
                                                         }
@@ -487,8 +487,8 @@ namespace ZalteRo
                                             {
                                                 if (dl == DialogResult.OK)
                                                 {
-                                                    if (tempPanel != null) tempPanel.PanelKey[mintChannelNum - 1].BackGroundCheckValidTargets(mintSubIDOfKey, mintDeviceIDOfKey, mintDeviceType, mintDeviceIndex);
-                                                    else if (tempEnviroPanel != null) tempEnviroPanel.MyKeys[mintChannelNum - 1].BackGroundCheckValidTargets(mintSubIDOfKey, mintDeviceIDOfKey, mintDeviceType, mintDeviceIndex);
+                                                    if (tempPanel != null) tempPanel.myButtonList[mintChannelNum - 1].ReadTargets(tempPanel);
+                                                    else if (tempEnviroPanel != null) tempEnviroPanel.myButtonList[mintChannelNum - 1].ReadTargets(tempEnviroPanel);
 
                                                     if (KeyTargets != null)
                                                     {
@@ -501,7 +501,7 @@ namespace ZalteRo
                                                             {
                                                                 if (KeyTargets[j].Type == 0 || KeyTargets[j].Type == 255)
                                                                 {
-                                                                    maxKeyTMPID = KeyTargets[j].ID;
+                                                                    maxKeyTMPID = Convert.ToByte(KeyTargets[j].ID);
                                                                     NotFoundRight = false;
                                                                     break;
                                                                 }
@@ -534,7 +534,7 @@ namespace ZalteRo
                                                         {
                                                             if (KeyTargets[j].Type == 0 || KeyTargets[j].Type == 255)
                                                             {
-                                                                maxKeyTMPID = KeyTargets[j].ID;
+                                                                maxKeyTMPID = Convert.ToByte(KeyTargets[j].ID);
                                                                 NotFoundRight = false;
                                                                 break;
                                                             }
@@ -555,8 +555,8 @@ namespace ZalteRo
                                             {
                                                 if (dl == DialogResult.OK)
                                                 {
-                                                    if (tempPanel != null) tempPanel.PanelKey[mintChannelNum - 1].BackGroundCheckValidTargets(mintSubIDOfKey, mintDeviceIDOfKey, mintDeviceType, mintDeviceIndex);
-                                                    else if (tempEnviroPanel != null) tempEnviroPanel.MyKeys[mintChannelNum - 1].BackGroundCheckValidTargets(mintSubIDOfKey, mintDeviceIDOfKey, mintDeviceType, mintDeviceIndex);
+                                                    if (tempPanel != null) tempPanel.myButtonList[mintChannelNum - 1].ReadTargets(tempPanel);
+                                                    else if (tempEnviroPanel != null) tempEnviroPanel.myButtonList[mintChannelNum - 1].ReadTargets(tempEnviroPanel);
 
                                                     if (KeyTargets != null)
                                                     {
@@ -567,7 +567,7 @@ namespace ZalteRo
                                                             {
                                                                 if (KeyTargets[j].Type == 0 || KeyTargets[j].Type == 255)
                                                                 {
-                                                                    maxKeyTMPID = KeyTargets[j].ID;
+                                                                    maxKeyTMPID = Convert.ToByte(KeyTargets[j].ID);
                                                                     NotFoundRight = false;
                                                                     break;
                                                                 }
@@ -595,7 +595,7 @@ namespace ZalteRo
                                                         {
                                                             if (KeyTargets[j].Type == 0 || KeyTargets[j].Type == 255)
                                                             {
-                                                                maxKeyTMPID = KeyTargets[j].ID;
+                                                                maxKeyTMPID = Convert.ToByte(KeyTargets[j].ID);
                                                                 NotFoundRight = false;
                                                                 break;
                                                             }
@@ -616,8 +616,8 @@ namespace ZalteRo
                                             {
                                                 if (dl == DialogResult.OK)
                                                 {
-                                                    if (tempPanel != null) tempPanel.PanelKey[mintChannelNum - 1].BackGroundCheckValidTargets(mintSubIDOfKey, mintDeviceIDOfKey, mintDeviceType, mintDeviceIndex);
-                                                    else if (tempEnviroPanel != null) tempEnviroPanel.MyKeys[mintChannelNum - 1].BackGroundCheckValidTargets(mintSubIDOfKey, mintDeviceIDOfKey, mintDeviceType, mintDeviceIndex);
+                                                    if (tempPanel != null) tempPanel.myButtonList[mintChannelNum - 1].ReadTargets(tempPanel);
+                                                    else if (tempEnviroPanel != null) tempEnviroPanel.myButtonList[mintChannelNum - 1].ReadTargets(tempEnviroPanel);
 
                                                     if (KeyTargets != null)
                                                     {
@@ -628,7 +628,7 @@ namespace ZalteRo
                                                             {
                                                                 if (KeyTargets[j].Type == 0 || KeyTargets[j].Type == 255)
                                                                 {
-                                                                    maxKeyTMPID = KeyTargets[j].ID;
+                                                                    maxKeyTMPID = Convert.ToByte(KeyTargets[j].ID);
                                                                     NotFoundRight = false;
                                                                     break;
                                                                 }
@@ -656,7 +656,7 @@ namespace ZalteRo
                                                         {
                                                             if (KeyTargets[j].Type == 0 || KeyTargets[j].Type == 255)
                                                             {
-                                                                maxKeyTMPID = KeyTargets[j].ID;
+                                                                maxKeyTMPID = Convert.ToByte(KeyTargets[j].ID);
                                                                 NotFoundRight = false;
                                                                 break;
                                                             }
@@ -677,8 +677,8 @@ namespace ZalteRo
                                             {
                                                 if (dl == DialogResult.OK)
                                                 {
-                                                    if (tempPanel != null) tempPanel.PanelKey[mintChannelNum - 1].BackGroundCheckValidTargets(mintSubIDOfKey, mintDeviceIDOfKey, mintDeviceType, mintDeviceIndex);
-                                                    else if (tempEnviroPanel != null) tempEnviroPanel.MyKeys[mintChannelNum - 1].BackGroundCheckValidTargets(mintSubIDOfKey, mintDeviceIDOfKey, mintDeviceType, mintDeviceIndex);
+                                                    if (tempPanel != null) tempPanel.myButtonList[mintChannelNum - 1].ReadTargets(tempPanel);
+                                                    else if (tempEnviroPanel != null) tempEnviroPanel.myButtonList[mintChannelNum - 1].ReadTargets(tempEnviroPanel);
 
                                                     if (KeyTargets != null)
                                                     {
@@ -689,7 +689,7 @@ namespace ZalteRo
                                                             {
                                                                 if (KeyTargets[j].Type == 0 || KeyTargets[j].Type == 255)
                                                                 {
-                                                                    maxKeyTMPID = KeyTargets[j].ID;
+                                                                    maxKeyTMPID = Convert.ToByte(KeyTargets[j].ID);
                                                                     NotFoundRight = false;
                                                                     break;
                                                                 }
@@ -717,7 +717,7 @@ namespace ZalteRo
                                                         {
                                                             if (KeyTargets[j].Type == 0 || KeyTargets[j].Type == 255)
                                                             {
-                                                                maxKeyTMPID = KeyTargets[j].ID;
+                                                                maxKeyTMPID = Convert.ToByte(KeyTargets[j].ID);
                                                                 NotFoundRight = false;
                                                                 break;
                                                             }
@@ -764,8 +764,8 @@ namespace ZalteRo
                                         }
                                         if (dl == DialogResult.OK)
                                         {
-                                            if (tempPanel != null) tempPanel.PanelKey[mintChannelNum - 1].BackGroundCheckValidTargets(mintSubIDOfKey, mintDeviceIDOfKey, mintDeviceType, mintDeviceIndex);
-                                            else if (tempEnviroPanel != null) tempEnviroPanel.MyKeys[mintChannelNum - 1].BackGroundCheckValidTargets(mintSubIDOfKey, mintDeviceIDOfKey, mintDeviceType, mintDeviceIndex);
+                                            if (tempPanel != null) tempPanel.myButtonList[mintChannelNum - 1].ReadTargets(tempPanel);
+                                            else if (tempEnviroPanel != null) tempEnviroPanel.myButtonList[mintChannelNum - 1].ReadTargets(tempEnviroPanel);
 
                                             if (KeyTargets != null)
                                             {
@@ -779,7 +779,7 @@ namespace ZalteRo
                                                     {
                                                         if (KeyTargets[j].Type == 0 || KeyTargets[j].Type == 255)
                                                         {
-                                                            maxKeyTMPID = KeyTargets[j].ID;
+                                                            maxKeyTMPID = Convert.ToByte(KeyTargets[j].ID);
                                                             NotFoundRight = false;
                                                             break;
                                                         }
@@ -809,7 +809,7 @@ namespace ZalteRo
                                                 {
                                                     if (KeyTargets[j].Type == 0 || KeyTargets[j].Type == 255)
                                                     {
-                                                        maxKeyTMPID = KeyTargets[j].ID;
+                                                        maxKeyTMPID = Convert.ToByte(KeyTargets[j].ID);
                                                         NotFoundRight = false;
                                                         break;
                                                     }
@@ -848,10 +848,10 @@ namespace ZalteRo
 
                                     // Enviro panels take a 12-byte record with two extra fields
                                     // set by button count, 4/36 or 5/60. Byte 10 stays 0.
-                                    if (EnviroNewDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(mintDeviceType))
+                                    if (EnviroPanelDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(mintDeviceType))
                                     {
                                         Array.Resize(ref BytBufOfTarget, 12);
-                                        if (EnviroNewDeviceTypeList.EnviroPanelHas36Buttons.Contains(mintDeviceType))
+                                        if (EnviroPanelDeviceTypeList.EnviroPanelHas36Buttons.Contains(mintDeviceType))
                                         {
                                             BytBufOfTarget[9] = 4;
                                             BytBufOfTarget[11] = 36;
@@ -888,10 +888,10 @@ namespace ZalteRo
                                     BytBufOfTarget[7] = Convert.ToByte(templist.Param3);
                                     BytBufOfTarget[8] = Convert.ToByte(templist.Param4);
 
-                                    if (EnviroNewDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(mintDeviceType))
+                                    if (EnviroPanelDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(mintDeviceType))
                                     {
                                         Array.Resize(ref BytBufOfTarget, 12);
-                                        if (EnviroNewDeviceTypeList.EnviroPanelHas36Buttons.Contains(mintDeviceType))
+                                        if (EnviroPanelDeviceTypeList.EnviroPanelHas36Buttons.Contains(mintDeviceType))
                                         {
                                             BytBufOfTarget[9] = 4;
                                             BytBufOfTarget[11] = 36;

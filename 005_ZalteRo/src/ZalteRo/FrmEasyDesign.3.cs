@@ -328,8 +328,8 @@ namespace ZalteRo
                                         // Dimmer and DMX channels get a level tag of "0". Other
                                         // channels get CsConst.mstrInvalid.
                                         string strTag = CsConst.mstrInvalid;
-                                        if (DimmerDeviceTypeList.RENVETODimmerDeviceTypeList.Contains(devOnLine.DeviceType) ||
-                                            DMXDeviceTypeList.DMXDeviceType.Contains(devOnLine.DeviceType))
+                                        if (DimmerDeviceType.RENVETODimmerDeviceTypeList.Contains(devOnLine.DeviceType) ||
+                                            DMXDeviceTypeList.HDLDMXDeviceTypeList.Contains(devOnLine.DeviceType))
                                         {
                                             strTag = "0";
                                         }
@@ -361,9 +361,9 @@ namespace ZalteRo
                         // Devices without a simple design are listed only if their type is a
                         // dimmer, relay or DMX type. Their channel count comes from the type's
                         // maximum value.
-                        if (!DimmerDeviceTypeList.RENVETODimmerDeviceTypeList.Contains(devOnLine.DeviceType) 
+                        if (!DimmerDeviceType.RENVETODimmerDeviceTypeList.Contains(devOnLine.DeviceType) 
                             && !RelayDeviceTypeList.RENVETORelayDeviceTypeList.Contains(devOnLine.DeviceType) 
-                            && !DMXDeviceTypeList.DMXDeviceType.Contains(devOnLine.DeviceType)) continue;
+                            && !DMXDeviceTypeList.HDLDMXDeviceTypeList.Contains(devOnLine.DeviceType)) continue;
                         if (clickIndex == 1 && strDeviceTypeShort == strShort
                             || clickIndex == 2 && strName == strDeviceTypeShort
                             || clickIndex == 3 && strDeviceTypeShort == strShort
@@ -385,8 +385,8 @@ namespace ZalteRo
                                     }
                                 }
                                 string strTag = CsConst.mstrInvalid;
-                                if (DimmerDeviceTypeList.RENVETODimmerDeviceTypeList.Contains(devOnLine.DeviceType) ||
-                                    DMXDeviceTypeList.DMXDeviceType.Contains(devOnLine.DeviceType))
+                                if (DimmerDeviceType.RENVETODimmerDeviceTypeList.Contains(devOnLine.DeviceType) ||
+                                    DMXDeviceTypeList.HDLDMXDeviceTypeList.Contains(devOnLine.DeviceType))
                                 {
                                     strTag = "0";
                                 }
@@ -425,15 +425,15 @@ namespace ZalteRo
                 string strSceneRemark = CsConst.mstrUnRead;
                 // Types that are neither normal-motor nor roller curtains, and the ChuangMing
                 // curtain types, start with an invalid remark.
-                if (!CurtainDeviceType.NormalMotorCurtainDeviceType.Contains(devOnLine.DeviceType)
-                 && !CurtainDeviceType.RollerCurtainDeviceType.Contains(devOnLine.DeviceType)
-                 || CurtainDeviceType.ChuangMingCurtainDeviceType.Contains(devOnLine.DeviceType))
+                if (!CurtainDeviceTypeList.NormalMotorCurtainDeviceType.Contains(devOnLine.DeviceType)
+                 && !CurtainDeviceTypeList.RollerCurtainDeviceType.Contains(devOnLine.DeviceType)
+                 || CurtainDeviceTypeList.CMCurtainModuleDeviceType.Contains(devOnLine.DeviceType))
                     strSceneRemark = CsConst.mstrInvalid;
                 string strShort = strDeviceDispay[0];
                 string strName = devOnLine.DevName;
                 // Only curtain module types are listed. Stored remarks are shown only for
                 // NormalCurtainG1 types; other types show CsConst.mstrUnRead.
-                if (CurtainDeviceType.RENVETOCurtainModuleDeviceType.Contains(devOnLine.DeviceType))
+                if (CurtainDeviceTypeList.RENVETOCurtainModuleDeviceType.Contains(devOnLine.DeviceType))
                 {
                     if (clickIndex == 1 && strDeviceTypeShort == strShort
                         || clickIndex == 2 && strName == strDeviceTypeShort)
@@ -442,7 +442,7 @@ namespace ZalteRo
                         for (int i2 = 1; i2 <= iMaxValue; i2++)
                         {
                             strSceneRemark = CsConst.mstrUnRead;
-                            if (CurtainDeviceType.NormalCurtainG1DeviceType.Contains(devOnLine.DeviceType))
+                            if (CurtainDeviceTypeList.NormalCurtainDeviceType.Contains(devOnLine.DeviceType))
                             {
                                 if (devOnLine.myEasyDesignChannelRemark != null && devOnLine.myEasyDesignChannelRemark.Count > 0)
                                 {
@@ -612,7 +612,7 @@ namespace ZalteRo
                     || DLPPanelDeviceTypeList.HDLDLPPanelDeviceTypeList.Contains(devOnLine.DeviceType)
                     || NormalPanelDeviceTypeList.mintHotelACPanelWithKey.Contains(devOnLine.DeviceType)
                     || VingcardDeviceTypeList.mintVindcardDviceType.Contains(devOnLine.DeviceType)
-                    || EnviroNewDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(devOnLine.DeviceType))
+                    || EnviroPanelDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(devOnLine.DeviceType))
                     {
                         if (clickIndex == 1 && strDeviceTypeShort == strShort
                               || clickIndex == 2 && strName == strDeviceTypeShort)
@@ -622,9 +622,9 @@ namespace ZalteRo
                             // panels four times. For example, a base of 4 gives 24 or 16 rows. The
                             // remarks must cover the multiplied count to be shown.
                             if (DLPPanelDeviceTypeList.HDLDLPPanelDeviceTypeList.Contains(devOnLine.DeviceType)
-                                && !DLPPanelDeviceTypeList.minColorDLPDeviceType.Contains(devOnLine.DeviceType))
+                                && !DLPPanelDeviceTypeList.ColorfulDLPDeviceType.Contains(devOnLine.DeviceType))
                                 iMaxValue *= 4;
-                            else if(DLPPanelDeviceTypeList.minColorDLPDeviceType.Contains(devOnLine.DeviceType))
+                            else if(DLPPanelDeviceTypeList.ColorfulDLPDeviceType.Contains(devOnLine.DeviceType))
                                 iMaxValue *= 6;
                             for (int i2 = 1; i2 <= iMaxValue; i2++)
                             {

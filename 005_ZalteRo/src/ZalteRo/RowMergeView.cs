@@ -12,6 +12,9 @@ namespace ZalteRo
     {
         public List<string> MergeColumnNames { get; set; } = new List<string>();
 
+        /// <summary>Back colour of the headers over merged columns.</summary>
+        public Color MergeColumnHeaderBackColor { get; set; } = SystemColors.Control;
+
         protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
         {
             if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && MergeColumnNames.Contains(Columns[e.ColumnIndex].Name))

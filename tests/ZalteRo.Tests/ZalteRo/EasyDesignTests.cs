@@ -1,0 +1,74 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using DeviceCommon;
+using Xunit;
+
+namespace ZalteRo.Tests.ZalteRo
+{
+    /// <summary>
+    /// Target creation (FrmEasyDesign, opened from the main window's Templates menu) lists an online
+    /// dimmer's channels; a channel remark typed in the list is saved to the bus device stand-in
+    /// ("Save current list remark", 0xF010) and read back ("Read all channel remark", 0xF00E).
+    /// </summary>
+    public class EasyDesignTests : IDisposable
+    {
+        readonly global::BusDevice.BusDeviceServer server;
+        readonly DevOnLine online = new DevOnLine { bytSub = 1, bytDev = 1, DeviceType = 606, intDIndex = 9001, DevName = "1-1\\Dimmer 1", strIP = "" };
+
+        public EasyDesignTests()
+        {
+            server = global::BusDevice.Program.FromSettings(new[]
+            {
+                "--port", "0",
+                "--device", "1,1,dimmer,Dimmer 1",
+                "--data", "1,1,F00E 01=" + string.Join(" ", Enumerable.Repeat("00", 20)),
+            });
+            server.Start();
+            if (!CsConst.myDeviceTypeLists.Any(t => t.DeviceType == 606))
+                CsConst.myDeviceTypeLists.Add(new DeviceTypeList { DeviceType = 606, MaxValue = 4 });
+            CsConst.mstrINIDefault = new global::CommonUserControl.IniFile(System.IO.Path.GetTempFileName());
+            CommonHelper.myLocalIP = "127.0.0.1";
+            CsConst.myDestIP = "127.0.0.1";
+            CsConst.myDesPort = server.Port;
+            CsConst.mySends = new HDLUDP();
+            HDLUDP.IniTheSocket(null);
+            CsConst.myOnlines.Add(online);
+        }
+
+        public void Dispose()
+        {
+            CsConst.myOnlines.Remove(online);
+            HDLUDP.CloseTheSocket();
+            server.Stop();
+        }
+
+        static ToolStripItem Item(Control parent, string name)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                ToolStrip strip = c as ToolStrip;
+                if (strip != null && strip.Items.ContainsKey(name)) return strip.Items[name];
+                ToolStripItem found = Item(c, name);
+                if (found != null) return found;
+            }
+            return null;
+        }
+
+        [Fact]
+        public void ChannelRemark_SavedFromTheList_IsReadBackFromTheDevice()
+        {
+            using (FrmEasyDesign frm = new FrmEasyDesign())
+            {
+                frm.Show();
+                Assert.Equal(4, frm.dgvLighting.RowCount);
+                frm.dgvLighting[3, 0].Value = "Hall";
+                Item(frm, "tsL4").PerformClick();
+
+                frm.dgvLighting[3, 0].Value = "";
+                Item(frm, "tsbAllRemark").PerformClick();
+                Assert.Equal("Hall", frm.dgvLighting[3, 0].Value);
+            }
+        }
+    }
+}
