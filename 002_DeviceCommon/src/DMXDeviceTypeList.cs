@@ -49,6 +49,7 @@ namespace DeviceCommon
         /// RENVETO DMX支持512通道
         /// </summary>
         public static readonly int[] DMXWith512DeviceType = new int[] { 21, 24, 4924 };
+        public static readonly int[] DMXWith512NormalDeviceType = new int[] { 21 };
 
         /// <summary>
         /// Holds only model 648, which is also in HDLDMXDeviceTypeList and
