@@ -55,6 +55,16 @@ namespace ZalteRo.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
+        internal static System.Drawing.Bitmap delete {
+            get {
+                object obj = ResourceManager.GetObject("delete", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
         internal static System.Drawing.Bitmap OK {
             get {
                 object obj = ResourceManager.GetObject("OK", resourceCulture);
@@ -79,6 +89,26 @@ namespace ZalteRo.Properties {
             get {
                 object obj = ResourceManager.GetObject("FormIcon", resourceCulture);
                 return ((byte[])(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap (blank placeholder).
+        /// </summary>
+        internal static System.Drawing.Bitmap sys {
+            get {
+                object obj = ResourceManager.GetObject("sys", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap (blank placeholder).
+        /// </summary>
+        internal static System.Drawing.Bitmap No_sys {
+            get {
+                object obj = ResourceManager.GetObject("No_sys", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
             }
         }
     }
