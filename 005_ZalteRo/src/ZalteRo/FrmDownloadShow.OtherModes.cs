@@ -12,6 +12,10 @@ namespace ZalteRo
         {
             switch (bytMode)
             {
+                case 5:
+                    WriteKeyTargets();
+                    isKnown = true;
+                    break;
                 case 19:
                     CsConst.myOnlineRJ45Tmp = CsConst.myOnlines.Where(p => p != null && GatewayDeviceTypeList.HDLIPModuleDeviceTypeLists.Contains(p.DeviceType)).ToList();
                     isKnown = true;

@@ -9,7 +9,9 @@ namespace ZalteRo.Tests.ZalteRo
     /// <summary>
     /// Target creation (FrmEasyDesign, opened from the main window's Templates menu) lists an online
     /// dimmer's channels; a channel remark typed in the list is saved to the bus device stand-in
-    /// ("Save current list remark", 0xF010) and read back ("Read all channel remark", 0xF00E).
+    /// ("Save current list remark", 0xF010) and read back ("Read all channel remark", 0xF00E);
+    /// targets dropped on a panel button are written by the download window (mode 5, 0xE002) and
+    /// the panel then answers the target read (0xE000) with them.
     /// </summary>
     public class EasyDesignTests : IDisposable
     {
@@ -23,6 +25,9 @@ namespace ZalteRo.Tests.ZalteRo
                 "--port", "0",
                 "--device", "1,1,dimmer,Dimmer 1",
                 "--data", "1,1,F00E 01=" + string.Join(" ", Enumerable.Repeat("00", 20)),
+                // button 2 target 1 of the panel 1-2, empty
+                "--device", "1,2,panel,Panel 1",
+                "--data", "1,2,E000 02 01=00 00 00 00 00 00 00",
             });
             server.Start();
             if (!CsConst.myDeviceTypeLists.Any(t => t.DeviceType == 606))
@@ -69,6 +74,23 @@ namespace ZalteRo.Tests.ZalteRo
                 Item(frm, "tsbAllRemark").PerformClick();
                 Assert.Equal("Hall", frm.dgvLighting[3, 0].Value);
             }
+        }
+
+        [Fact]
+        public void TargetsDroppedOnAButton_AreWrittenToThePanel()
+        {
+            // what a drop on button 2 of the panel queues: button, target number, type, subnet, device, parameters 1-4
+            CsConst.TargetsBuf = new System.Collections.Generic.Queue<byte[]>();
+            CsConst.TargetsBuf.Enqueue(new byte[] { 2, 1, 0x59, 1, 1, 3, 100, 0, 0 });
+            CsConst.MyUPload2DownLists = new System.Collections.Generic.List<byte[]> { new byte[] { 1, 2, 0xE0, 0x02, 0, 100, 0, 0, 1, 1, 1, 0, 2 } };
+            CsConst.MyUpload2Down = 5;
+            using (FrmDownloadShow frm = new FrmDownloadShow())
+            {
+                frm.ShowDialog();
+                Assert.Equal(1, frm.SucceededCount);
+            }
+            Assert.True(CsConst.mySends.AddBufToSndList(new byte[] { 2, 1 }, 0xE000, 1, 2, false, false, true, false, "", 0));
+            Assert.Equal(new byte[] { 2, 1, 0x59, 1, 1, 3, 100 }, CsConst.myReceiveTmp.myRevBuf.Skip(25).Take(7).ToArray());
         }
     }
 }
