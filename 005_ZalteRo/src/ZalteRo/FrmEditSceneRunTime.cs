@@ -156,7 +156,7 @@ namespace ZalteRo
                                 // DALI types show their fade time in clS4 and the invalid marker
                                 // in clS3, and all other types do the reverse. CellClick relies on
                                 // that marker to decide which cell can be edited.
-                                if (DimmerDeviceTypeList.DALIDimmerDeviceTypeLists.Contains(DevType))
+                                if (DimmerDeviceType.DALIDimmerDeviceTypeLists.Contains(DevType))
                                 {
                                     //如果是Dali调光回路/带地址类输出/8-54V调光回路/3-in-1 Detector/2-in-1 Detector，则要显示DAli的
                                     string TimeDaliStr = CsConst.arayDALITime[0];
@@ -263,15 +263,15 @@ namespace ZalteRo
                                         // collections are checked in a fixed order (dimmers,
                                         // relays, DMX, RCU, drys), and the first match is used.
                                         int DIndex = myOnline.intDIndex;
-                                        if (CsConst.myDimmers.Where(p => p.DIndex == DIndex).Count() > 0)
+                                        if (OpenedDevices<Dimmer>(DIndex).Count() > 0)
                                         {
-                                            Dimmer myDimmer = CsConst.myDimmers.Where(p => p.DIndex == DIndex).FirstOrDefault();
+                                            Dimmer myDimmer = OpenedDevices<Dimmer>(DIndex).FirstOrDefault();
                                             // Zone data is read again from the device when it was
                                             // never read, when its channel count differs from the
-                                            // expected count, or when Areas is missing.
-                                            if (myDimmer.arayZoneChnInfo == null ||
-                                                myDimmer.arayZoneChnInfo.Length != NeedDeviceLoop ||
-                                                myDimmer.Areas == null)
+                                            // expected count, or when it has no zones (TotalArea 0).
+                                            if (myDimmer.myLightDimmerList == null ||
+                                                myDimmer.myLightDimmerList.Count != NeedDeviceLoop ||
+                                                myDimmer.TotalArea == 0)
                                             {
                                                 // A failed zone read, or a failed write below, ends
                                                 // the whole save here. This scene and every later
@@ -283,12 +283,12 @@ namespace ZalteRo
                                                 myGloableScen[i].myGloableScenSceneLevele[j].Time, myGloableScen[i].myGloableScenSceneLevele[j].DaLiTime))
                                                 return;
                                         }
-                                        else if (CsConst.myRelays.Where(p => p.DIndex == DIndex).Count() > 0)
+                                        else if (OpenedDevices<Relay>(DIndex).Count() > 0)
                                         {
-                                            Relay myRelay = CsConst.myRelays.Where(p => p.DIndex == DIndex).FirstOrDefault();
-                                            if (myRelay.arayZoneChnInfo == null ||
-                                                myRelay.arayZoneChnInfo.Length != NeedDeviceLoop ||
-                                                myRelay.Areas == null)
+                                            Relay myRelay = OpenedDevices<Relay>(DIndex).FirstOrDefault();
+                                            if (myRelay.myLightDimmerList == null ||
+                                                myRelay.myLightDimmerList.Count != NeedDeviceLoop ||
+                                                myRelay.TotalArea == 0)
                                             {
                                                 if (!myRelay.ReadZone(bytSub, bytDev, iDeviceType)) return;
                                             }
@@ -297,12 +297,12 @@ namespace ZalteRo
                                                myGloableScen[i].myGloableScenSceneLevele[j].Time))
                                                 return;
                                         }
-                                        else if (CsConst.myDmxs.Where(p => p.DIndex == DIndex).Count() > 0)
+                                        else if (OpenedDevices<DMX>(DIndex).Count() > 0)
                                         {
-                                            DMX myDmx = CsConst.myDmxs.Where(p => p.DIndex == DIndex).FirstOrDefault();
-                                            if (myDmx.arayZoneChnInfo == null ||
-                                                myDmx.arayZoneChnInfo.Length != NeedDeviceLoop ||
-                                                myDmx.Areas == null)
+                                            DMX myDmx = OpenedDevices<DMX>(DIndex).FirstOrDefault();
+                                            if (myDmx.myLightDimmerList == null ||
+                                                myDmx.myLightDimmerList.Count != NeedDeviceLoop ||
+                                                myDmx.TotalArea == 0)
                                             {
                                                 if (!myDmx.ReadZone(bytSub, bytDev, iDeviceType)) return;
                                             }
@@ -311,12 +311,12 @@ namespace ZalteRo
                                               myGloableScen[i].myGloableScenSceneLevele[j].Time))
                                                 return;
                                         }
-                                        else if (CsConst.myRcuMixModules.Where(p => p.DIndex == DIndex).Count() > 0)
+                                        else if (OpenedDevices<LightDeviceWithZoneScene>(DIndex).Count() > 0)
                                         {
-                                            MHRCU myMHRCU = CsConst.myRcuMixModules.Where(p => p.DIndex == DIndex).FirstOrDefault();
-                                            if (myMHRCU.arayZoneChnInfo == null ||
-                                                myMHRCU.arayZoneChnInfo.Length != NeedDeviceLoop ||
-                                                myMHRCU.Areas == null)
+                                            LightDeviceWithZoneScene myMHRCU = OpenedDevices<LightDeviceWithZoneScene>(DIndex).FirstOrDefault();
+                                            if (myMHRCU.myLightDimmerList == null ||
+                                                myMHRCU.myLightDimmerList.Count != NeedDeviceLoop ||
+                                                myMHRCU.TotalArea == 0)
                                             {
                                                 if (!myMHRCU.ReadZone(bytSub, bytDev, iDeviceType)) return;
                                             }
@@ -325,12 +325,12 @@ namespace ZalteRo
                                               myGloableScen[i].myGloableScenSceneLevele[j].Time))
                                                 return;
                                         }
-                                        else if (CsConst.myDrys.Where(p => p.DIndex == DIndex).Count() > 0)
+                                        else if (OpenedDevices<DryContact>(DIndex).Count() > 0)
                                         {
-                                            MixHotelModuleWithZone myMs04 = CsConst.myDrys.Where(p => p.DIndex == DIndex).FirstOrDefault()as MixHotelModuleWithZone;
-                                            if (myMs04.arayZoneChnInfo == null ||
-                                                myMs04.arayZoneChnInfo.Length != NeedDeviceLoop ||
-                                                myMs04.Areas == null)
+                                            DryContact myMs04 = OpenedDevices<DryContact>(DIndex).FirstOrDefault()as DryContact;
+                                            if (myMs04.myLightDimmerList == null ||
+                                                myMs04.myLightDimmerList.Count != NeedDeviceLoop ||
+                                                myMs04.TotalArea == 0)
                                             {
                                                 if (!myMs04.ReadZone(bytSub, bytDev, iDeviceType)) return;
                                             }
@@ -496,7 +496,7 @@ namespace ZalteRo
                 // Loaded while TimeTextTmp is hidden, so any change event this assignment raises
                 // is ignored by the Visible check in TimeTextTmp_UserControlTextChanged.
                 TimeTextTmp.UserControlText =
-                    HDLPF.GetTimeFromString(dgvScenes[clS3.Index, e.RowIndex].Value.ToString(), ':');
+                    HDLPF.GetTimeFromString(dgvScenes[clS3.Index, e.RowIndex].Value.ToString(), ':').ToString();
                 RENVETOSysPF.addcontrols(clS3.Index, e.RowIndex, TimeTextTmp, dgvScenes);
             }
             else if (e.ColumnIndex == clS4.Index)
@@ -620,7 +620,7 @@ namespace ZalteRo
                                         CsConst.myOnlines.Find(p => p.bytSub == bytSub && p.bytDev == bytDev).Remark;
                                 }
                                 int DevType = myGloableScen[i].myGloableScenSceneLevele[j].DeviceType;
-                                if (DimmerDeviceTypeList.DALIDimmerDeviceTypeLists.Contains(DevType))
+                                if (DimmerDeviceType.DALIDimmerDeviceTypeLists.Contains(DevType))
                                 {
                                     //如果是Dali调光回路/带地址类输出/8-54V调光回路/3-in-1 Detector/2-in-1 Detector，则要显示DAli的
                                     string TimeDaliStr = CsConst.arayDALITime[0];
@@ -737,12 +737,12 @@ namespace ZalteRo
                                             NeedDeviceLoop = 20;
                                     }
                                     int DIndex = myOnline.intDIndex;
-                                    if (CsConst.myDimmers.Where(p => p.DIndex == DIndex).Count() > 0)
+                                    if (OpenedDevices<Dimmer>(DIndex).Count() > 0)
                                     {
-                                        Dimmer myDimmer = CsConst.myDimmers.Where(p => p.DIndex == DIndex).FirstOrDefault();
-                                        if (myDimmer.arayZoneChnInfo == null ||
-                                            myDimmer.arayZoneChnInfo.Length != NeedDeviceLoop ||
-                                            myDimmer.Areas == null)
+                                        Dimmer myDimmer = OpenedDevices<Dimmer>(DIndex).FirstOrDefault();
+                                        if (myDimmer.myLightDimmerList == null ||
+                                            myDimmer.myLightDimmerList.Count != NeedDeviceLoop ||
+                                            myDimmer.TotalArea == 0)
                                         {
                                             // A failure returns at once and leaves this scene and
                                             // all later ones flagged.
@@ -753,12 +753,12 @@ namespace ZalteRo
                                             myGloableScen[i].myGloableScenSceneLevele[j].Time, myGloableScen[i].myGloableScenSceneLevele[j].DaLiTime))
                                             return;
                                     }
-                                    else if (CsConst.myRelays.Where(p => p.DIndex == DIndex).Count() > 0)
+                                    else if (OpenedDevices<Relay>(DIndex).Count() > 0)
                                     {
-                                        Relay myRelay = CsConst.myRelays.Where(p => p.DIndex == DIndex).FirstOrDefault();
-                                        if (myRelay.arayZoneChnInfo == null ||
-                                            myRelay.arayZoneChnInfo.Length != NeedDeviceLoop ||
-                                            myRelay.Areas == null)
+                                        Relay myRelay = OpenedDevices<Relay>(DIndex).FirstOrDefault();
+                                        if (myRelay.myLightDimmerList == null ||
+                                            myRelay.myLightDimmerList.Count != NeedDeviceLoop ||
+                                            myRelay.TotalArea == 0)
                                         {
                                             if (!myRelay.ReadZone(bytSub, bytDev, iDeviceType)) return;
                                         }
@@ -767,12 +767,12 @@ namespace ZalteRo
                                            myGloableScen[i].myGloableScenSceneLevele[j].Time))
                                             return;
                                     }
-                                    else if (CsConst.myDmxs.Where(p => p.DIndex == DIndex).Count() > 0)
+                                    else if (OpenedDevices<DMX>(DIndex).Count() > 0)
                                     {
-                                        DMX myDmx = CsConst.myDmxs.Where(p => p.DIndex == DIndex).FirstOrDefault();
-                                        if (myDmx.arayZoneChnInfo == null ||
-                                            myDmx.arayZoneChnInfo.Length != NeedDeviceLoop ||
-                                            myDmx.Areas == null)
+                                        DMX myDmx = OpenedDevices<DMX>(DIndex).FirstOrDefault();
+                                        if (myDmx.myLightDimmerList == null ||
+                                            myDmx.myLightDimmerList.Count != NeedDeviceLoop ||
+                                            myDmx.TotalArea == 0)
                                         {
                                             if (!myDmx.ReadZone(bytSub, bytDev, iDeviceType)) return;
                                         }
@@ -781,12 +781,12 @@ namespace ZalteRo
                                           myGloableScen[i].myGloableScenSceneLevele[j].Time))
                                             return;
                                     }
-                                    else if (CsConst.myRcuMixModules.Where(p => p.DIndex == DIndex).Count() > 0)
+                                    else if (OpenedDevices<LightDeviceWithZoneScene>(DIndex).Count() > 0)
                                     {
-                                        MHRCU myMHRCU = CsConst.myRcuMixModules.Where(p => p.DIndex == DIndex).FirstOrDefault();
-                                        if (myMHRCU.arayZoneChnInfo == null ||
-                                            myMHRCU.arayZoneChnInfo.Length != NeedDeviceLoop ||
-                                            myMHRCU.Areas == null)
+                                        LightDeviceWithZoneScene myMHRCU = OpenedDevices<LightDeviceWithZoneScene>(DIndex).FirstOrDefault();
+                                        if (myMHRCU.myLightDimmerList == null ||
+                                            myMHRCU.myLightDimmerList.Count != NeedDeviceLoop ||
+                                            myMHRCU.TotalArea == 0)
                                         {
                                             if (!myMHRCU.ReadZone(bytSub, bytDev, iDeviceType)) return;
                                         }
@@ -795,12 +795,12 @@ namespace ZalteRo
                                           myGloableScen[i].myGloableScenSceneLevele[j].Time))
                                             return;
                                     }
-                                    else if (CsConst.myDrys.Where(p => p.DIndex == DIndex).Count() > 0)
+                                    else if (OpenedDevices<DryContact>(DIndex).Count() > 0)
                                     {
-                                        MixHotelModuleWithZone myMs04 = CsConst.myDrys.Where(p => p.DIndex == DIndex).FirstOrDefault() as MixHotelModuleWithZone;
-                                        if (myMs04.arayZoneChnInfo == null ||
-                                            myMs04.arayZoneChnInfo.Length != NeedDeviceLoop ||
-                                            myMs04.Areas == null)
+                                        DryContact myMs04 = OpenedDevices<DryContact>(DIndex).FirstOrDefault() as DryContact;
+                                        if (myMs04.myLightDimmerList == null ||
+                                            myMs04.myLightDimmerList.Count != NeedDeviceLoop ||
+                                            myMs04.TotalArea == 0)
                                         {
                                             if (!myMs04.ReadZone(bytSub, bytDev, iDeviceType)) return;
                                         }
@@ -872,13 +872,13 @@ namespace ZalteRo
                                                 NeedDeviceLoop = 20;
                                         }
                                         int DIndex = myOnline.intDIndex;
-                                        if (CsConst.myDimmers.Where(p => p.DIndex == DIndex).Count() > 0)
+                                        if (OpenedDevices<Dimmer>(DIndex).Count() > 0)
                                         {
                                             Dimmer myDimmer =
-                                                CsConst.myDimmers.Where(p => p.DIndex == DIndex).FirstOrDefault();
-                                            if (myDimmer.arayZoneChnInfo == null ||
-                                                myDimmer.arayZoneChnInfo.Length != NeedDeviceLoop ||
-                                                myDimmer.Areas == null)
+                                                OpenedDevices<Dimmer>(DIndex).FirstOrDefault();
+                                            if (myDimmer.myLightDimmerList == null ||
+                                                myDimmer.myLightDimmerList.Count != NeedDeviceLoop ||
+                                                myDimmer.TotalArea == 0)
                                             {
                                                 // A failure returns at once and leaves this scene
                                                 // and all later ones flagged.
@@ -889,12 +889,12 @@ namespace ZalteRo
                                                 myGloableScen[i].myGloableScenSceneLevele[j].Time, myGloableScen[i].myGloableScenSceneLevele[j].DaLiTime))
                                                 return;
                                         }
-                                        else if (CsConst.myRelays.Where(p => p.DIndex == DIndex).Count() > 0)
+                                        else if (OpenedDevices<Relay>(DIndex).Count() > 0)
                                         {
-                                            Relay myRelay = CsConst.myRelays.Where(p => p.DIndex == DIndex).FirstOrDefault();
-                                            if (myRelay.arayZoneChnInfo == null ||
-                                                myRelay.arayZoneChnInfo.Length != NeedDeviceLoop ||
-                                                myRelay.Areas == null)
+                                            Relay myRelay = OpenedDevices<Relay>(DIndex).FirstOrDefault();
+                                            if (myRelay.myLightDimmerList == null ||
+                                                myRelay.myLightDimmerList.Count != NeedDeviceLoop ||
+                                                myRelay.TotalArea == 0)
                                             {
                                                 if (!myRelay.ReadZone(bytSub, bytDev, iDeviceType)) return;
                                             }
@@ -903,12 +903,12 @@ namespace ZalteRo
                                                myGloableScen[i].myGloableScenSceneLevele[j].Time))
                                                 return;
                                         }
-                                        else if (CsConst.myDmxs.Where(p => p.DIndex == DIndex).Count() > 0)
+                                        else if (OpenedDevices<DMX>(DIndex).Count() > 0)
                                         {
-                                            DMX myDmx = CsConst.myDmxs.Where(p => p.DIndex == DIndex).FirstOrDefault();
-                                            if (myDmx.arayZoneChnInfo == null ||
-                                                myDmx.arayZoneChnInfo.Length != NeedDeviceLoop ||
-                                                myDmx.Areas == null)
+                                            DMX myDmx = OpenedDevices<DMX>(DIndex).FirstOrDefault();
+                                            if (myDmx.myLightDimmerList == null ||
+                                                myDmx.myLightDimmerList.Count != NeedDeviceLoop ||
+                                                myDmx.TotalArea == 0)
                                             {
                                                 if (!myDmx.ReadZone(bytSub, bytDev, iDeviceType)) return;
                                             }
@@ -917,12 +917,12 @@ namespace ZalteRo
                                               myGloableScen[i].myGloableScenSceneLevele[j].Time))
                                                 return;
                                         }
-                                        else if (CsConst.myRcuMixModules.Where(p => p.DIndex == DIndex).Count() > 0)
+                                        else if (OpenedDevices<LightDeviceWithZoneScene>(DIndex).Count() > 0)
                                         {
-                                            MHRCU myMHRCU = CsConst.myRcuMixModules.Where(p => p.DIndex == DIndex).FirstOrDefault();
-                                            if (myMHRCU.arayZoneChnInfo == null ||
-                                                myMHRCU.arayZoneChnInfo.Length != NeedDeviceLoop ||
-                                                myMHRCU.Areas == null)
+                                            LightDeviceWithZoneScene myMHRCU = OpenedDevices<LightDeviceWithZoneScene>(DIndex).FirstOrDefault();
+                                            if (myMHRCU.myLightDimmerList == null ||
+                                                myMHRCU.myLightDimmerList.Count != NeedDeviceLoop ||
+                                                myMHRCU.TotalArea == 0)
                                             {
                                                 if (!myMHRCU.ReadZone(bytSub, bytDev, iDeviceType)) return;
                                             }
@@ -931,12 +931,12 @@ namespace ZalteRo
                                               myGloableScen[i].myGloableScenSceneLevele[j].Time))
                                                 return;
                                         }
-                                        else if (CsConst.myDrys.Where(p => p.DIndex == DIndex).Count() > 0)
+                                        else if (OpenedDevices<DryContact>(DIndex).Count() > 0)
                                         {
-                                            MixHotelModuleWithZone myMs04 = CsConst.myDrys.Where(p => p.DIndex == DIndex).FirstOrDefault() as MixHotelModuleWithZone;
-                                            if (myMs04.arayZoneChnInfo == null ||
-                                                myMs04.arayZoneChnInfo.Length != NeedDeviceLoop ||
-                                                myMs04.Areas == null)
+                                            DryContact myMs04 = OpenedDevices<DryContact>(DIndex).FirstOrDefault() as DryContact;
+                                            if (myMs04.myLightDimmerList == null ||
+                                                myMs04.myLightDimmerList.Count != NeedDeviceLoop ||
+                                                myMs04.TotalArea == 0)
                                             {
                                                 if (!myMs04.ReadZone(bytSub, bytDev, iDeviceType)) return;
                                             }

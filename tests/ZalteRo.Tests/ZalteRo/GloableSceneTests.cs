@@ -1,20 +1,23 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
 using DeviceCommon;
 using Xunit;
 
 namespace ZalteRo.Tests.ZalteRo
 {
     /// <summary>
-    /// A global scene record (GloableScen: zone, its scenes, a channel of the zone's device) sends
-    /// its scene remarks to the device through the program's send path (SysSceneRemarkInzone,
-    /// 0xF026 zone, scene, 20 bytes) and the bus device stand-in then answers the scene remark read
-    /// (0xF024 zone, scene) with them; a scene above the device's scene count is not sent.
+    /// A global scene (GloableScen: a dimmer's zone 1 scene 1 with its channel levels and run time)
+    /// saved from the scene run time window (FrmEditSceneRunTime, Save) goes to the opened dimmer and
+    /// through the program's scene save (SET_SCENE_PARAM) to the bus device stand-in, which then
+    /// answers the scene read (ReadOnesceneConfig) with that run time and those levels.
     /// </summary>
     public class GloableSceneTests : IDisposable
     {
+        const int DIndex = 9101;
         readonly global::BusDevice.BusDeviceServer server;
-        static readonly string Zeros = string.Join(" ", Enumerable.Repeat("00", 20));
+        readonly DevOnLine online = new DevOnLine { bytSub = 1, bytDev = 1, DeviceType = 606, intDIndex = DIndex, DevName = "1-1\\Dimmer 1", strIP = "" };
 
         public GloableSceneTests()
         {
@@ -22,45 +25,67 @@ namespace ZalteRo.Tests.ZalteRo
             {
                 "--port", "0",
                 "--device", "1,1,dimmer,Dimmer 1",
-                "--data", "1,1,F024 02 03=" + Zeros,
-                "--data", "1,1,F024 02 0D=" + Zeros,
+                "--data", string.Format("1,1,{0:X4} 01 01=00 00 00 00 00 00", (int)RENVETO_CMD_SINGLE.READ_SCENE_PARAM),
             });
             server.Start();
+            if (!CsConst.myDeviceTypeLists.Any(t => t.DeviceType == 606))
+                CsConst.myDeviceTypeLists.Add(new DeviceTypeList { DeviceType = 606, MaxValue = 4 });
+            CsConst.mstrINIDefault = new global::CommonUserControl.IniFile(System.IO.Path.GetTempFileName());
             CommonHelper.myLocalIP = "127.0.0.1";
             CsConst.myDestIP = "127.0.0.1";
             CsConst.myDesPort = server.Port;
             CsConst.mySends = new HDLUDP();
             HDLUDP.IniTheSocket(null);
+            CsConst.myOnlines.Add(online);
         }
 
         public void Dispose()
         {
+            CsConst.myOnlines.Remove(online);
             HDLUDP.CloseTheSocket();
             server.Stop();
         }
 
-        static string ReadSceneRemark(byte zone, byte scene)
+        static Dimmer Dimmer()
         {
-            Assert.True(CsConst.mySends.AddBufToSndList(new byte[] { zone, scene }, 0xF024, 1, 1, false, false, true, false, "", 0));
-            byte[] remark = new byte[20];
-            Array.Copy(CsConst.myReceiveTmp.myRevBuf, 27, remark, 0, 20);
-            return CommonFunction.Byte2String(remark);
+            Dimmer dimmer = new Dimmer { SubnetID = 1, DeviceID = 1, DeviceType = 606, DeviceIP = "", TotalArea = 1 };
+            for (int i = 0; i < 4; i++)
+                dimmer.myLightDimmerList.Add(new LightBasic { ZoneID = 1 });
+            return dimmer;
+        }
+
+        static void WaitFor(Func<bool> done)
+        {
+            DateTime end = DateTime.Now.AddSeconds(20);
+            while (!done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
         }
 
         [Fact]
-        public void SceneRemarks_SentForTheZone_AreReadBackFromTheDevice()
+        public void SceneRunTimeAndLevels_SavedFromTheWindow_ReadBackFromTheDevice()
         {
-            GloableScen scene = new GloableScen { ZoneID = 2 };
-            scene.myGloableSceneList.Add(new GloableSceneList { SubnetID = 1, DeviceID = 1, DeviceType = 606, ZoneID = 2, SceneID = 3, SceneRemark = "Dinner" });
-            scene.myGloableSceneList.Add(new GloableSceneList { SubnetID = 1, DeviceID = 1, DeviceType = 606, ZoneID = 2, SceneID = 13, SceneRemark = "Late" });
-            GloableScenChannelList channel = new GloableScenChannelList { SubnetID = 1, DeviceID = 1, DeviceType = 606, ZoneID = 2, ChannleID = 1 };
-            scene.myGloableScenChannelList.Add(channel);
+            RENVETOSysPF.AddBackupsBufferToPublicDevices(Dimmer(), online.DevName, DIndex, true, false, false, 606);
+            GloableScenSceneLevele level = new GloableScenSceneLevele { SubnetID = 1, DeviceID = 1, DeviceType = 606, ZoneID = 1, SceneID = 1, Time = 300, isSaveTime = true };
+            level.LevelList.AddRange(new byte[] { 100, 50, 0, 25 });
+            GloableScen scene = new GloableScen { ZoneID = 1 };
+            scene.myGloableScenSceneLevele.Add(level);
 
-            scene.SysSceneRemarkInzone(channel);
+            using (FrmEditSceneRunTime frm = new FrmEditSceneRunTime(new List<GloableScen> { scene }))
+            {
+                frm.Show();
+                Button btnSave = (Button)frm.Controls.Find("btnSave", true)[0];
+                WaitFor(() => btnSave.Enabled);
+                btnSave.PerformClick();
+                WaitFor(() => !level.isSaveTime && btnSave.Enabled);
+            }
 
-            Assert.Equal("Dinner", ReadSceneRemark(2, 3));
-            // a dimmer of this type holds 12 scenes (RENVETOSysPF.GetDeviceMaxSceneCount)
-            Assert.Equal("", ReadSceneRemark(2, 13));
+            LightSceneClass read = new LightSceneClass { ZoneID = 1, LoopID = 1 };
+            Assert.True(Dimmer().ReadOnesceneConfig(read));
+            Assert.Equal(300, read.SceneRunTime);
+            Assert.Equal(new byte[] { 100, 50, 0, 25 }, read.SceneBrightnessList.Take(4).ToArray());
         }
     }
 }
