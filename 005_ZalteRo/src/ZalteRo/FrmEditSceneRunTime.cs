@@ -121,6 +121,7 @@ namespace ZalteRo
                                         // the same byte used as the high part of Time above.
                                         myGloableScen[i].myGloableScenSceneLevele[e2].DaLiTime = CsConst.myReceiveTmp.myRevBuf[27];
                                     }
+                                    CsConst.IsCheckParam2 = false;
                                 }                                
                             }
                         }
@@ -390,6 +391,7 @@ namespace ZalteRo
                 }
                 strRemark = HDLPF.Byte2String(arayTmp);
             }
+            CsConst.IsCheckParam2 = false;
             return strRemark;
         }
 
