@@ -42,6 +42,7 @@ namespace ZalteRo.Tests.ZalteRo
         public void Dispose()
         {
             CsConst.myOnlines.Remove(online);
+            RENVETOSysPF.myPublicDevices.Remove(DIndex);
             HDLUDP.CloseTheSocket();
             server.Stop();
         }
