@@ -165,10 +165,12 @@ namespace ZalteRo
                 new FrmEasyDesign().Show();
         }
 
+        /// <summary>
+        /// 全局场景：FrmGloableScene 还不能编译(见 README)，告诉用户
+        /// </summary>
         private void tsmGlobelScenes_Click(object sender, EventArgs e)
         {
-            if (!RENVETOSysPF.IsAlreadyOpenedForm("FrmGloableScene"))
-                new FrmGloableScene().Show();
+            MessageBox.Show(tsmGlobelScenes.Text + ": the global scene window (FrmGloableScene) is not in this build.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         private void tsmAutoAddress_Click(object sender, EventArgs e)
