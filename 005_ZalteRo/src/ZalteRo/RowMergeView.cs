@@ -11,6 +11,7 @@ namespace ZalteRo
     public class RowMergeView : DataGridView
     {
         public List<string> MergeColumnNames { get; set; } = new List<string>();
+        public Color MergeColumnHeaderBackColor { get; set; } = SystemColors.Control;
 
         protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
         {
