@@ -1,0 +1,75 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using DeviceCommon;
+using Xunit;
+
+namespace ZalteRo.Tests.ZalteRo
+{
+    /// <summary>
+    /// Third-party gateways opened as the main window's double-click opens them (RENVETOSysPF's
+    /// type dispatch) against the bus device stand-in on 127.0.0.1.
+    /// </summary>
+    public class ThirdPartyGatewayTests : IDisposable
+    {
+        readonly global::BusDevice.BusDeviceServer server;
+
+        public ThirdPartyGatewayTests()
+        {
+            // a Modbus/BACnet AC gateway (4529): BACnet address 300; forwarding on to 192.168.1.5:47808; 2 channels
+            server = global::BusDevice.Program.FromSettings(new[] { "--port", "0",
+                "--device", "1,70,4529,BACnet",
+                "--data", "1,70,BACE =00 00 01 2C",
+                "--data", "1,70,180D =00 01 C0 A8 01 05 BA C0",
+                "--data", "1,70,BAC6 =00 02" });
+            server.Start();
+            CommonHelper.myLocalIP = "127.0.0.1";
+            CsConst.myDestIP = "127.0.0.1";
+            CsConst.myDesPort = server.Port;
+            CsConst.mySends = new HDLUDP();
+            CsConst.MyEditMode = 1;
+            CsConst.mstrINIDefault = new global::CommonUserControl.IniFile(System.IO.Path.GetTempFileName());
+            HDLUDP.IniTheSocket(null);
+        }
+
+        public void Dispose()
+        {
+            HDLUDP.CloseTheSocket();
+            server.Stop();
+        }
+
+        static T Find<T>(Form frm, string name) where T : Control
+        {
+            return (T)frm.Controls.Find(name, true).Single();
+        }
+
+        [Fact]
+        public void ModbusBacnetGateway_NetworkPartReadWhenOpened_AddressSavedAndReadBack()
+        {
+            Form frm = global::ZalteRo.RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-70\\BACnet", 4529, 9701);
+            Assert.IsType<global::ZalteRo.frmRENVETO_Modbus1>(frm);
+            decimal address = -1, port = -1, valid = -1;
+            bool forwarding = false;
+            frm.Shown += (s, e) =>
+            {
+                NumericUpDown numAddress = Find<NumericUpDown>(frm, "numAddress");
+                address = numAddress.Value;
+                port = Find<NumericUpDown>(frm, "numPort").Value;
+                valid = Find<NumericUpDown>(frm, "numValid").Value;
+                forwarding = Find<CheckBox>(frm, "chbEnable").Checked;
+                numAddress.Value = 1000;
+                Find<Button>(frm, "btnSaveTemp").PerformClick();
+                frm.Close();
+            };
+            Application.Run(frm);
+
+            Assert.Equal(300, address);
+            Assert.Equal(47808, port);
+            Assert.Equal(2, valid);
+            Assert.True(forwarding);
+            var again = new global::ZalteRo.RENVETO_Modbus1();
+            Assert.True(again.DownloadConfig(4529, "1-70\\", 1));
+            Assert.Equal(1000, again.Address);
+        }
+    }
+}
