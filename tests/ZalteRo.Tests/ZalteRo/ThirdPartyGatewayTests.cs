@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using DeviceCommon;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace ZalteRo.Tests.ZalteRo
@@ -21,7 +22,10 @@ namespace ZalteRo.Tests.ZalteRo
                 "--device", "1,70,4529,BACnet",
                 "--data", "1,70,BACE =00 00 01 2C",
                 "--data", "1,70,180D =00 01 C0 A8 01 05 BA C0",
-                "--data", "1,70,BAC6 =00 02" });
+                "--data", "1,70,BAC6 =00 02",
+                // a smart-home bridge (61423) whose network settings give its address as 127.0.0.1
+                "--device", "1,71,61423,Bridge",
+                "--data", "1,71,F037 =7F 00 00 01 7F 00 00 01 00 11 22 33 44 55 17 70 FF 00 00 00" });
             server.Start();
             CommonHelper.myLocalIP = "127.0.0.1";
             CsConst.myDestIP = "127.0.0.1";
@@ -41,6 +45,43 @@ namespace ZalteRo.Tests.ZalteRo
         static T Find<T>(Form frm, string name) where T : Control
         {
             return (T)frm.Controls.Find(name, true).Single();
+        }
+
+        [Fact]
+        public void SmartHomeBridge_AddressReadFromTheModule_DeviceListPostedToIt()
+        {
+            // the form reads the module's network settings in edit mode 0 (frmHilink_Shown)
+            CsConst.MyEditMode = 0;
+            var bridge = new global::HilinkBridge.BridgeServer("http://127.0.0.1:8000/");
+            bridge.Start();
+            try
+            {
+                Form frm = global::ZalteRo.RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-71\\Bridge", 61423, 9702);
+                Assert.IsType<global::ZalteRo.frmHilink>(frm);
+                frm.Shown += (s, e) =>
+                {
+                    Find<Button>(frm, "btnAddDeviceType").PerformClick();
+                    DataGridView dgv = Find<DataGridView>(frm, "dgvDevices");
+                    dgv[1, 0].Value = "Lamp";
+                    dgv[2, 0].Value = "1";
+                    dgv[3, 0].Value = "80";
+                    Find<Button>(frm, "btnDownload").PerformClick();
+                    frm.Close();
+                };
+                Application.Run(frm);
+            }
+            finally
+            {
+                bridge.Stop();
+            }
+
+            JObject config = JObject.Parse(bridge.Config);
+            Assert.Equal("hilink_knx", (string)config["devices"]["name"]);
+            JToken device = config["devices"]["objects"].Single();
+            Assert.Equal("Lamp", (string)device["name"]);
+            Assert.Equal(1, (int)device["subnet"]);
+            Assert.Equal(80, (int)device["devid"]);
+            Assert.Equal("127.0.0.1", (string)device["remote_address"]);
         }
 
         [Fact]
