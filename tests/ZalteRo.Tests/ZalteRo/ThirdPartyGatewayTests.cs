@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using DeviceCommon;
 using Newtonsoft.Json.Linq;
@@ -23,6 +24,8 @@ namespace ZalteRo.Tests.ZalteRo
                 "--data", "1,70,BACE =00 00 01 2C",
                 "--data", "1,70,180D =00 01 C0 A8 01 05 BA C0",
                 "--data", "1,70,BAC6 =00 02",
+                // channel 1 (read 0x188A with the channel number): remark "Hall AC", AC number 3, then 9 register addresses
+                "--data", "1,70,188A 01=" + Hex("Hall AC") + " 03 00" + string.Concat(Enumerable.Repeat(" 00 00 00 00", 9)),
                 // a smart-home bridge (61423) whose network settings give its address as 127.0.0.1
                 "--device", "1,71,61423,Bridge",
                 "--data", "1,71,F037 =7F 00 00 01 7F 00 00 01 00 11 22 33 44 55 17 70 FF 00 00 00" });
@@ -40,6 +43,11 @@ namespace ZalteRo.Tests.ZalteRo
         {
             HDLUDP.CloseTheSocket();
             server.Stop();
+        }
+
+        static string Hex(string text)
+        {
+            return string.Join(" ", Encoding.Default.GetBytes(text.PadRight(20, '\0')).Select(b => b.ToString("X2")));
         }
 
         static T Find<T>(Form frm, string name) where T : Control
@@ -91,8 +99,10 @@ namespace ZalteRo.Tests.ZalteRo
             Assert.IsType<global::ZalteRo.frmRENVETO_Modbus1>(frm);
             decimal address = -1, port = -1, valid = -1;
             bool forwarding = false;
+            string channel = null;
             frm.Shown += (s, e) =>
             {
+                channel = Find<DataGridView>(frm, "dgvChannel")[1, 0].Value.ToString();
                 NumericUpDown numAddress = Find<NumericUpDown>(frm, "numAddress");
                 address = numAddress.Value;
                 port = Find<NumericUpDown>(frm, "numPort").Value;
@@ -108,6 +118,7 @@ namespace ZalteRo.Tests.ZalteRo
             Assert.Equal(47808, port);
             Assert.Equal(2, valid);
             Assert.True(forwarding);
+            Assert.Equal("Hall AC", channel);
             var again = new global::ZalteRo.RENVETO_Modbus1();
             Assert.True(again.DownloadConfig(4529, "1-70\\", 1));
             Assert.Equal(1000, again.Address);
