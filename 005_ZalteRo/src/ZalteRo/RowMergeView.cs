@@ -11,8 +11,6 @@ namespace ZalteRo
     public class RowMergeView : DataGridView
     {
         public List<string> MergeColumnNames { get; set; } = new List<string>();
-
-        /// <summary>Back colour of the headers over merged columns.</summary>
         public Color MergeColumnHeaderBackColor { get; set; } = SystemColors.Control;
 
         protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
