@@ -1,4 +1,5 @@
 using MQTTnet;
+using System.Windows.Forms;
 using MQTTnet.Protocol;
 
 namespace DeviceCommon
@@ -30,6 +31,15 @@ namespace DeviceCommon
                 Retain = false
             };
             mqttClient.PublishAsync(applicationMessage);
+        }
+
+        /// <summary>
+        /// 在本机 IP 上重新打开共用的收发 socket(关闭网关窗口、断开网关的 TCP 连接之后)
+        /// </summary>
+        public void IniTheSocket(string strLocalIP)
+        {
+            CommonHelper.myLocalIP = strLocalIP;
+            IniTheSocket((Form)null);
         }
     }
 }

@@ -554,7 +554,7 @@ namespace ZalteRo
         [Serializable]
         public class NoticeLogicType
         {
-            public string type { get; set; }
+            public string key { get; set; }
             public string value { get; set; }
         }
         [Serializable]

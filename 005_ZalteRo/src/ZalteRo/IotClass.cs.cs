@@ -82,7 +82,7 @@ namespace ZalteRo
         {get;set; }
         public List<DevOnLine> devices
         { get; set; }
-        public GateWayCommon gateway
+        public GateWay gateway
         { get; set; }
 
         // Iot project name;

@@ -42,6 +42,15 @@ namespace ZalteRo
             }
         }
 
+        /// <summary>
+        /// The separator shown between minute and sencond.
+        /// </summary>
+        public string SplitText
+        {
+            get { return lbSeparator.Text; }
+            set { lbSeparator.Text = value; }
+        }
+
         public string UserControlText
         {
             get

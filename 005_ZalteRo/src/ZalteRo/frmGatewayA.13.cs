@@ -73,7 +73,7 @@ namespace ZalteRo
                                     string path = GetPathInsideFolder(Application.StartupPath + "\\Binfile\\", theNew.driverVersionCode.ToString() + "." + urlattr[urlattr.Length - 1]);
                                     if (path == null)
                                         return;
-                                    if (ZalteRo.Services.HttpHelper.HttpDownload(theNew.driverFileUrl, path))
+                                    if (HttpHelper.HttpDownload(theNew.driverFileUrl, path))
                                     {
                                         MessageBox.Show("下载完成 即将安装");
                                         try

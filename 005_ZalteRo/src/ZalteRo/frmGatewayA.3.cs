@@ -151,7 +151,7 @@ namespace ZalteRo
                                                                 // On these IR device types, sub-module type 3 is
                                                                 // skipped. The counter moves on and the next entry
                                                                 // is tested against the new value.
-                                                                if (IrModuleDeviceTypeList.HDOldIrModuleDeviceTypeLists.Contains(myDev.DeviceType) || IrModuleDeviceTypeList.HDNewIrModuleDeviceTypeLists.Contains(myDev.DeviceType))
+                                                                if (HDLIRSenderDeviceType.HDOldIrModuleDeviceTypeLists.Contains(myDev.DeviceType) || HDLIRSenderDeviceType.HDNewIrModuleDeviceTypeLists.Contains(myDev.DeviceType))
                                                                     if (unitModuleSubID == 3)
                                                                     {
                                                                         iCountHDLRCU++;

@@ -109,7 +109,7 @@ namespace ZalteRo
             this.btnSaveAIplusProjectId = new System.Windows.Forms.Button();
             this.tbProjectId = new System.Windows.Forms.TextBox();
             this.btnGetDataFromCloud = new System.Windows.Forms.Button();
-            this.pnlBottom = new RENVETOControlsLibs.BottomPanel();
+            this.pnlBottom = new BottomPanel();
             this.button17 = new System.Windows.Forms.Button();
             this.button18 = new System.Windows.Forms.Button();
             this.lbBackupRestorePercent = new System.Windows.Forms.Label();
@@ -264,7 +264,7 @@ namespace ZalteRo
             this.lbLogicOutputSid = new System.Windows.Forms.Label();
             this.pnlInput3 = new System.Windows.Forms.Panel();
             this.label15 = new System.Windows.Forms.Label();
-            this.outputDelay = new RENVETOControlsLibs.TimeText();
+            this.outputDelay = new TimeText();
             this.lbLogicDelay = new System.Windows.Forms.Label();
             this.gbCycle = new System.Windows.Forms.GroupBox();
             this.dgvCycle = new System.Windows.Forms.DataGridView();

@@ -91,5 +91,125 @@ namespace ZalteRo.Properties {
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
+            
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap (blank placeholder).
+        /// </summary>
+        internal static System.Drawing.Bitmap sbkLight1 {
+            get {
+                object obj = ResourceManager.GetObject("sbkLight1", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap (blank placeholder).
+        /// </summary>
+        internal static System.Drawing.Bitmap sbkLight2 {
+            get {
+                object obj = ResourceManager.GetObject("sbkLight2", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap (blank placeholder).
+        /// </summary>
+        internal static System.Drawing.Bitmap sbkLight3 {
+            get {
+                object obj = ResourceManager.GetObject("sbkLight3", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap (blank placeholder).
+        /// </summary>
+        internal static System.Drawing.Bitmap sbkLight4 {
+            get {
+                object obj = ResourceManager.GetObject("sbkLight4", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap (blank placeholder).
+        /// </summary>
+        internal static System.Drawing.Bitmap sbkLight5 {
+            get {
+                object obj = ResourceManager.GetObject("sbkLight5", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap (blank placeholder).
+        /// </summary>
+        internal static System.Drawing.Bitmap sbkLight6 {
+            get {
+                object obj = ResourceManager.GetObject("sbkLight6", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap (blank placeholder).
+        /// </summary>
+        internal static System.Drawing.Bitmap sbkLight7 {
+            get {
+                object obj = ResourceManager.GetObject("sbkLight7", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap (blank placeholder).
+        /// </summary>
+        internal static System.Drawing.Bitmap sbkLight8 {
+            get {
+                object obj = ResourceManager.GetObject("sbkLight8", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap (blank placeholder).
+        /// </summary>
+        internal static System.Drawing.Bitmap sbkLight9 {
+            get {
+                object obj = ResourceManager.GetObject("sbkLight9", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap (blank placeholder).
+        /// </summary>
+        internal static System.Drawing.Bitmap sbkLight10 {
+            get {
+                object obj = ResourceManager.GetObject("sbkLight10", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap (blank placeholder).
+        /// </summary>
+        internal static System.Drawing.Bitmap sbkLight11 {
+            get {
+                object obj = ResourceManager.GetObject("sbkLight11", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap (blank placeholder).
+        /// </summary>
+        internal static System.Drawing.Bitmap sbkLight12 {
+            get {
+                object obj = ResourceManager.GetObject("sbkLight12", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
     }
 }
