@@ -68,6 +68,7 @@ namespace ZalteRo
             WYR_GatewayDelegateEvent.GroupSearchGateway += WYR_GatewayDelegateEvent_GroupSearchGateway;
             WYR_GatewayDelegateEvent.P2PGetGatewayInfo += WYR_GatewayDelegateEvent_P2PGetGatewayInfo;
             WYR_GatewayDelegateEvent.P2PReadGarewayRemote += WYR_GatewayDelegateEvent_P2PReadGarewayRemote;
+            UDPReceive.SearchQueue.QueueChanged += SearchQueue_QueueChanged;
             dgvGatewayAList.Rows.Clear();
             if (GateWay.myAGatewayList != null)
             {
@@ -286,6 +287,17 @@ namespace ZalteRo
         }
 
         #region 事件
+        /// <summary>
+        /// The receive path leaves a gateway's search reply (its JSON body) in UDPReceive.SearchQueue;
+        /// it is handed on as the search reply event the list handles.
+        /// </summary>
+        private void SearchQueue_QueueChanged(object sender, object T)
+        {
+            AppSession session = T as AppSession;
+            if (session != null && session.strContext != null)
+                WYR_GatewayDelegateEvent.GroupSearchGatewayEvent(session.strContext);
+        }
+
         /// <summary>
         /// Handles search replies. A new MAC is appended to the cached list and the grid. A known
         /// MAC refreshes the cached entry and its row in place.
@@ -652,6 +664,7 @@ namespace ZalteRo
             WYR_GatewayDelegateEvent.GroupSearchGateway -= WYR_GatewayDelegateEvent_GroupSearchGateway;
             WYR_GatewayDelegateEvent.P2PGetGatewayInfo -= WYR_GatewayDelegateEvent_P2PGetGatewayInfo;
             WYR_GatewayDelegateEvent.P2PReadGarewayRemote -= WYR_GatewayDelegateEvent_P2PReadGarewayRemote;
+            UDPReceive.SearchQueue.QueueChanged -= SearchQueue_QueueChanged;
             CsConst.isThisComputerSearchAGateway = false;
         }
 

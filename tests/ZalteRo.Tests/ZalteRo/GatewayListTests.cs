@@ -7,8 +7,9 @@ using Xunit;
 namespace ZalteRo.Tests.ZalteRo
 {
     /// <summary>
-    /// The gateway list as the main menu opens it (in a FrmBorder): a search reply lists a gateway,
-    /// and a later reply from the same gateway updates its row.
+    /// The gateway list as the main menu opens it (in a FrmBorder): a search reply, as the receive
+    /// path leaves it in UDPReceive.SearchQueue, lists a gateway, and a later reply from the same
+    /// gateway updates its row.
     /// </summary>
     public class GatewayListTests
     {
@@ -19,8 +20,10 @@ namespace ZalteRo.Tests.ZalteRo
         {
             List<GateWay> saved = GateWay.myAGatewayList;
             string savedIp = CsConst.myLocalIP;
+            CustomQueue<AppSession> savedQueue = UDPReceive.SearchQueue;
             try
             {
+                UDPReceive.SearchQueue = new CustomQueue<AppSession>();
                 CsConst.myLocalIP = "127.0.0.1";
                 // One gateway already cached: the list shows it and sends no search of its own.
                 GateWay.myAGatewayList = new List<GateWay> { new GateWay() };
@@ -32,9 +35,9 @@ namespace ZalteRo.Tests.ZalteRo
                 object[][] rows = null;
                 border.Shown += (s, e) =>
                 {
-                    WYR_GatewayDelegateEvent.GroupSearchGatewayEvent(Reply.Replace("{0}", "127.0.0.9"));
+                    UDPReceive.SearchQueue.Enqueue(new AppSession { strContext = Reply.Replace("{0}", "127.0.0.9") });
                     // The same MAC again with another address updates its row.
-                    WYR_GatewayDelegateEvent.GroupSearchGatewayEvent(Reply.Replace("{0}", "127.0.0.5"));
+                    UDPReceive.SearchQueue.Enqueue(new AppSession { strContext = Reply.Replace("{0}", "127.0.0.5") });
                     var grid = (DataGridView)list.Controls.Find("dgvGatewayAList", true).Single();
                     rows = grid.Rows.Cast<DataGridViewRow>().Select(r => new[] { r.Cells[0].Value, r.Cells[1].Value, r.Cells[2].Value, r.Cells[3].Value }).ToArray();
                     border.Close();
@@ -48,6 +51,7 @@ namespace ZalteRo.Tests.ZalteRo
             {
                 GateWay.myAGatewayList = saved;
                 CsConst.myLocalIP = savedIp;
+                UDPReceive.SearchQueue = savedQueue;
             }
         }
     }
