@@ -767,7 +767,7 @@ namespace ZalteRo
         }
 
         /// <summary>
-        /// Arms (Tag "1") or disarms (Tag "0") the selected zone.
+        /// Arms (Tag "1") or disarms (Tag "0") the selected zone: the item's Tag is the status sent.
         /// </summary>
         private void toolStripMenuItem8_Click(object sender, EventArgs e)
         {
@@ -778,18 +778,23 @@ namespace ZalteRo
             control.id = myGateway.getMessageID();
             control.time_stamp = RENVETOSysPF.ConvertDateTimeLong13().ToString();
             control.objects = new List<ControlSecurityObj>();
-            control.objects.Add(new ControlSecurityObj { sid = sSid, status = (sender as ToolStripMenuItem).Tag.ToString() == "1" ? "arm" : "disarm" });
+            control.objects.Add(new ControlSecurityObj { sid = sSid, status = (sender as ToolStripMenuItem).Tag.ToString() });
             myGateway.FinalTcpSendArray(control, GateWay.setSecurityStatusTopic, false);
         }
 
         /// <summary>
-        /// Deletes the selected ordinary zone (rows after the three fixed ones) from the gateway.
+        /// Deletes the selected ordinary zone (rows after the three fixed ones) from the gateway, as
+        /// a logic or scene is deleted: its sid in a list sent to the delete topic.
         /// </summary>
         private void btnDeleteSecurity_Click(object sender, EventArgs e)
         {
             if (dgvSecurityList.CurrentRow == null || dgvSecurityList.CurrentRow.Index < 3) return;
             string sSid = Convert.ToString(dgvSecurityList.Rows[dgvSecurityList.CurrentRow.Index].Cells[0].Value);
-            myGateway.DeleteSecurity(3, "", sSid);
+            SecurityList sendSecurity = new SecurityList();
+            sendSecurity.id = myGateway.getMessageID();
+            sendSecurity.time_stamp = RENVETOSysPF.ConvertDateTimeLong13().ToString();
+            sendSecurity.objects = new List<SecurityListObj> { new SecurityListObj { sid = sSid } };
+            myGateway.FinalTcpSendArray(sendSecurity, GateWay.deleteSecurityTopic, false);
             if (myGateway.SecurityLists != null && myGateway.SecurityLists.objects != null)
                 myGateway.SecurityLists.objects.RemoveAll(p => p.sid == sSid);
             dgvSecurityList.Rows.RemoveAt(dgvSecurityList.CurrentRow.Index);
@@ -870,7 +875,7 @@ namespace ZalteRo
         }
 
         /// <summary>
-        /// Turns the selected driver off and writes the driver list to the gateway.
+        /// Turns the selected driver off in the driver list read from the gateway.
         /// </summary>
         private void tsmiUninstallDriver_Click(object sender, EventArgs e)
         {
@@ -882,7 +887,8 @@ namespace ZalteRo
         }
 
         /// <summary>
-        /// Binds the gateway to the home picked in the home list (writes the gateway's home).
+        /// Gives the gateway the home picked in the home list (unbind clears it); the gateway's
+        /// settings carry it when they are written.
         /// </summary>
         private void tsmBind_Click(object sender, EventArgs e)
         {
