@@ -13,6 +13,8 @@ namespace ZalteRo
         /// </summary>
         private void InitializeComponentPart2()
         {
+            FlowLayoutPanel flpGateway = new FlowLayoutPanel();
+            FlowLayoutPanel flpIpMac = new FlowLayoutPanel();
             // 
             // tabControl1
             // 
@@ -31,9 +33,8 @@ namespace ZalteRo
             // 
             // tabPage1
             // 
-            this.tabPage1.AutoScroll = true;
             this.tabPage1.Controls.Add(this.pnlSpeakerBasic);
-            this.tabPage1.Controls.Add(this.tableLayoutPanel1);
+            this.tabPage1.Controls.Add(flpGateway);
             this.tabPage1.Controls.Add(this.pnlBottom);
             this.tabPage1.Name = "tabPage1";
             this.tabPage1.Padding = new Padding(3);
@@ -46,24 +47,11 @@ namespace ZalteRo
             this.pnlSpeakerBasic.Name = "pnlSpeakerBasic";
             this.pnlSpeakerBasic.Visible = false;
             // 
-            // tableLayoutPanel1: two columns of groups
+            // flpGateway: the page's groups side by side, wrapping
             // 
-            this.tableLayoutPanel1.AutoScroll = true;
-            this.tableLayoutPanel1.ColumnCount = 2;
-            this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50F));
-            this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50F));
-            this.tableLayoutPanel1.Controls.Add(this.grpSetup, 0, 0);
-            this.tableLayoutPanel1.Controls.Add(this.pnlNet, 1, 0);
-            this.tableLayoutPanel1.Controls.Add(this.gbMac, 0, 1);
-            this.tableLayoutPanel1.Controls.Add(this.gbWifiSetting, 1, 1);
-            this.tableLayoutPanel1.Controls.Add(this.PnlTime, 0, 2);
-            this.tableLayoutPanel1.Controls.Add(this.PnlLocation, 1, 2);
-            this.tableLayoutPanel1.Controls.Add(this.gbAi, 0, 3);
-            this.tableLayoutPanel1.Controls.Add(this.panel5, 1, 3);
-            this.tableLayoutPanel1.Dock = DockStyle.Top;
-            this.tableLayoutPanel1.AutoSize = true;
-            this.tableLayoutPanel1.Name = "tableLayoutPanel1";
-            this.tableLayoutPanel1.RowCount = 4;
+            flpGateway.AutoScroll = true;
+            flpGateway.Dock = DockStyle.Fill;
+            flpGateway.Controls.AddRange(new Control[] { this.grpSetup, this.pnlNet, this.gbMac, this.gbWifiSetting, this.PnlTime, this.PnlLocation, this.gbAi, this.panel5 });
             // 
             // grpSetup: the gateway's basic settings
             // 
@@ -73,7 +61,6 @@ namespace ZalteRo
             int y = 22;
             y = AddFieldRow(this.grpSetup, y, this.lbType, "Type", this.cbGatewayType);
             y = AddFieldRow(this.grpSetup, y, this.label2, "Name", this.tbGwName);
-            y = AddFieldRow(this.grpSetup, y, this.lbMAC1, "MAC", this.tbMac);
             y = AddFieldRow(this.grpSetup, y, this.label4, "Master", this.cbMaster);
             y = AddFieldRow(this.grpSetup, y, this.label5, "Products", this.cbGateWayList);
             y = AddFieldRow(this.grpSetup, y, this.label7, "Connection", this.cbTypeOnlyWithLocalAndMQTT);
@@ -92,7 +79,7 @@ namespace ZalteRo
             this.cbMaster.Items.AddRange(new object[] { "Master", "Slave", "No configuration" });
             this.cbTypeOnlyWithLocalAndMQTT.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cbTypeOnlyWithLocalAndMQTT.Items.AddRange(new object[] { "Local", "Local and MQTT" });
-            AddButtonRow(this.grpSetup, y, this.btnRead, "Read", this.btnModify, "Save", this.btnReset, "Reset", this.btnMasterBroadcast, "Master");
+            AddButtonRow(this.grpSetup, y, this.btnRead, "Read", this.btnReset, "Reset", this.btnMasterBroadcast, "Master", null, null);
             AddButtonRow(this.grpSetup, y + 32, this.btnReadRemote, "Read remote", this.btnWriteRemote, "Save remote", this.btncnn, "Connect", this.btnbreak, "Disconnect");
             this.btnMasterBroadcast.Click += new System.EventHandler(this.btnMasterBroadcast_Click);
             this.btncnn.Click += new System.EventHandler(this.btncnn_Click);
@@ -113,9 +100,32 @@ namespace ZalteRo
             this.pnlNet.Controls.Add(this.chbAuto);
             this.pnlNet.Controls.Add(this.lbAuto);
             y += 30;
-            y = AddFieldRow(this.pnlNet, y, this.lblGWip, "IP", this.txtSwiIP);
-            y = AddFieldRow(this.pnlNet, y, this.lbMask, "Mask", this.MaskIP);
-            y = AddFieldRow(this.pnlNet, y, this.lbRouterIP, "Router", this.txtSwRoutIP);
+            // tableLayoutPanel1: caption and field per row (IP, router, IP MAC, mask)
+            this.tableLayoutPanel1.ColumnCount = 2;
+            this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 71F));
+            this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
+            this.tableLayoutPanel1.RowCount = 4;
+            for (int i = 0; i < 4; i++) this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Absolute, 35F));
+            this.tableLayoutPanel1.Location = new Point(0, y);
+            this.tableLayoutPanel1.Name = "tableLayoutPanel1";
+            this.tableLayoutPanel1.Size = new Size(540, 140);
+            this.lbRouterIP.Dock = DockStyle.Fill;
+            this.lbRouterIP.Text = "Router IP:";
+            this.lbRouterIP.TextAlign = ContentAlignment.MiddleLeft;
+            this.tableLayoutPanel1.Controls.Add(this.label3, 0, 0);
+            this.tableLayoutPanel1.Controls.Add(this.txtSwiIP, 1, 0);
+            this.tableLayoutPanel1.Controls.Add(this.lbRouterIP, 0, 1);
+            this.tableLayoutPanel1.Controls.Add(this.txtSwRoutIP, 1, 1);
+            this.tableLayoutPanel1.Controls.Add(this.lbMAC, 0, 2);
+            this.tableLayoutPanel1.Controls.Add(flpIpMac, 1, 2);
+            this.tableLayoutPanel1.Controls.Add(this.lbMask, 0, 3);
+            this.tableLayoutPanel1.Controls.Add(this.MaskIP, 1, 3);
+            this.txtSwRoutIP.Size = new Size(189, 22);
+            this.MaskIP.Size = new Size(189, 22);
+            flpIpMac.Dock = DockStyle.Fill;
+            this.pnlNet.Controls.Add(this.tableLayoutPanel1);
+            this.lblGWip.Visible = false;
+            y += 144;
             this.pnlDNS.Location = new Point(0, y);
             this.pnlDNS.Name = "pnlDNS";
             this.pnlDNS.Size = new Size(540, 64);
@@ -123,42 +133,37 @@ namespace ZalteRo
             AddFieldRow(this.pnlDNS, 30, this.lbDns2, "DNS2", this.DNS2);
             this.pnlNet.Controls.Add(this.pnlDNS);
             // 
-            // gbMac: the gateway's MAC in six bytes
+            // gbMac: the gateway's MAC (device_mac) and its change
             // 
             this.gbMac.Name = "gbMac";
             this.gbMac.Text = "MAC";
             this.gbMac.Size = new Size(560, 130);
-            this.lbMAC.Location = new Point(8, 28);
-            this.lbMAC.Name = "lbMAC";
-            this.lbMAC.AutoSize = true;
-            this.gbMac.Controls.Add(this.lbMAC);
             TextBox[] macBytes = { this.txt1, this.txt2, this.txt3, this.txt4, this.txt5, this.txt6 };
             Label[] macDots = { this.lbMac2, this.lbMac3, this.lbMac4, this.label17, this.label18 };
             for (int i = 0; i < macBytes.Length; i++)
             {
-                macBytes[i].Location = new Point(120 + i * 48, 24);
-                macBytes[i].Size = new Size(32, 23);
+                macBytes[i].Size = new Size(28, 23);
                 macBytes[i].MaxLength = 2;
                 macBytes[i].Name = "txt" + (i + 1).ToString();
-                this.gbMac.Controls.Add(macBytes[i]);
+                flpIpMac.Controls.Add(macBytes[i]);
                 if (i < macDots.Length)
                 {
-                    macDots[i].Location = new Point(154 + i * 48, 28);
                     macDots[i].AutoSize = true;
                     macDots[i].Text = ":";
-                    this.gbMac.Controls.Add(macDots[i]);
+                    flpIpMac.Controls.Add(macDots[i]);
                 }
             }
-            this.ckbDataEncode.Location = new Point(8, 60);
+            y = AddFieldRow(this.gbMac, 22, this.lbMAC1, "MAC", this.tbMac);
+            this.ckbDataEncode.Location = new Point(8, y);
             this.ckbDataEncode.Name = "ckbDataEncode";
             this.ckbDataEncode.AutoSize = true;
             this.ckbDataEncode.Text = "Data encode";
-            this.cbEncodeType.Location = new Point(160, 58);
+            this.cbEncodeType.Location = new Point(160, y - 2);
             this.cbEncodeType.Name = "cbEncodeType";
             this.cbEncodeType.Size = new Size(160, 23);
             this.gbMac.Controls.Add(this.ckbDataEncode);
             this.gbMac.Controls.Add(this.cbEncodeType);
-            AddButtonRow(this.gbMac, 92, this.btnModifyMac, "Modify MAC", null, null, null, null, null, null);
+            AddButtonRow(this.gbMac, y + 30, this.btnModifyMac, "Modify MAC", null, null, null, null, null, null);
             // 
             // gbWifiSetting
             // 
