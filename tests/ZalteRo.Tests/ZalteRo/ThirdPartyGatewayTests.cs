@@ -1,0 +1,127 @@
+using System;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using DeviceCommon;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace ZalteRo.Tests.ZalteRo
+{
+    /// <summary>
+    /// Third-party gateways opened as the main window's double-click opens them (RENVETOSysPF's
+    /// type dispatch) against the bus device stand-in on 127.0.0.1.
+    /// </summary>
+    public class ThirdPartyGatewayTests : IDisposable
+    {
+        readonly global::BusDevice.BusDeviceServer server;
+
+        public ThirdPartyGatewayTests()
+        {
+            // a Modbus/BACnet AC gateway (4529): BACnet address 300; forwarding on to 192.168.1.5:47808; 2 channels
+            server = global::BusDevice.Program.FromSettings(new[] { "--port", "0",
+                "--device", "1,70,4529,BACnet",
+                "--data", "1,70,BACE =00 00 01 2C",
+                "--data", "1,70,180D =00 01 C0 A8 01 05 BA C0",
+                "--data", "1,70,BAC6 =00 02",
+                // channel 1 (read 0x188A with the channel number): remark "Hall AC", AC number 3, then 9 register addresses
+                "--data", "1,70,188A 01=" + Hex("Hall AC") + " 03 00" + string.Concat(Enumerable.Repeat(" 00 00 00 00", 9)),
+                // a smart-home bridge (61423) whose network settings give its address as 127.0.0.1
+                "--device", "1,71,61423,Bridge",
+                "--data", "1,71,F037 =7F 00 00 01 7F 00 00 01 00 11 22 33 44 55 17 70 FF 00 00 00" });
+            server.Start();
+            CommonHelper.myLocalIP = "127.0.0.1";
+            CsConst.myDestIP = "127.0.0.1";
+            CsConst.myDesPort = server.Port;
+            CsConst.mySends = new HDLUDP();
+            CsConst.MyEditMode = 1;
+            CsConst.mstrINIDefault = new global::CommonUserControl.IniFile(System.IO.Path.GetTempFileName());
+            HDLUDP.IniTheSocket(null);
+        }
+
+        public void Dispose()
+        {
+            HDLUDP.CloseTheSocket();
+            server.Stop();
+        }
+
+        static string Hex(string text)
+        {
+            return string.Join(" ", Encoding.Default.GetBytes(text.PadRight(20, '\0')).Select(b => b.ToString("X2")));
+        }
+
+        static T Find<T>(Form frm, string name) where T : Control
+        {
+            return (T)frm.Controls.Find(name, true).Single();
+        }
+
+        [Fact]
+        public void SmartHomeBridge_AddressReadFromTheModule_DeviceListPostedToIt()
+        {
+            // the form reads the module's network settings in edit mode 0 (frmHilink_Shown)
+            CsConst.MyEditMode = 0;
+            var bridge = new global::HilinkBridge.BridgeServer("http://127.0.0.1:8000/");
+            bridge.Start();
+            try
+            {
+                Form frm = global::ZalteRo.RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-71\\Bridge", 61423, 9702);
+                Assert.IsType<global::ZalteRo.frmHilink>(frm);
+                frm.Shown += (s, e) =>
+                {
+                    Find<Button>(frm, "btnAddDeviceType").PerformClick();
+                    DataGridView dgv = Find<DataGridView>(frm, "dgvDevices");
+                    dgv[1, 0].Value = "Lamp";
+                    dgv[2, 0].Value = "1";
+                    dgv[3, 0].Value = "80";
+                    Find<Button>(frm, "btnDownload").PerformClick();
+                    frm.Close();
+                };
+                Application.Run(frm);
+            }
+            finally
+            {
+                bridge.Stop();
+            }
+
+            JObject config = JObject.Parse(bridge.Config);
+            Assert.Equal("hilink_knx", (string)config["devices"]["name"]);
+            JToken device = config["devices"]["objects"].Single();
+            Assert.Equal("Lamp", (string)device["name"]);
+            Assert.Equal(1, (int)device["subnet"]);
+            Assert.Equal(80, (int)device["devid"]);
+            Assert.Equal("127.0.0.1", (string)device["remote_address"]);
+        }
+
+        [Fact]
+        public void ModbusBacnetGateway_NetworkPartReadWhenOpened_AddressSavedAndReadBack()
+        {
+            Form frm = global::ZalteRo.RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-70\\BACnet", 4529, 9701);
+            Assert.IsType<global::ZalteRo.frmRENVETO_Modbus1>(frm);
+            decimal address = -1, port = -1, valid = -1;
+            bool forwarding = false;
+            string channel = null;
+            frm.Shown += (s, e) =>
+            {
+                channel = Find<DataGridView>(frm, "dgvChannel")[1, 0].Value.ToString();
+                NumericUpDown numAddress = Find<NumericUpDown>(frm, "numAddress");
+                address = numAddress.Value;
+                port = Find<NumericUpDown>(frm, "numPort").Value;
+                valid = Find<NumericUpDown>(frm, "numValid").Value;
+                forwarding = Find<CheckBox>(frm, "chbEnable").Checked;
+                numAddress.Value = 1000;
+                Find<Button>(frm, "btnSaveTemp").PerformClick();
+                frm.Close();
+            };
+            Application.Run(frm);
+
+            Assert.Equal(300, address);
+            Assert.Equal(47808, port);
+            Assert.Equal(2, valid);
+            Assert.True(forwarding);
+            Assert.Equal("Hall AC", channel);
+            var again = new global::ZalteRo.RENVETO_Modbus1();
+            Assert.True(again.DownloadConfig(4529, "1-70\\", 1));
+            Assert.Equal(1000, again.Address);
+        }
+    }
+}
