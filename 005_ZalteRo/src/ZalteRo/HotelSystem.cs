@@ -62,7 +62,7 @@ namespace ZalteRo
             /// Devices still waiting for an upgrade in this room, kept alongside the base entry
             /// fields.
             /// </summary>
-            public List<DeviceCommon> arayNeedUpgradeDevices = new List<DeviceCommon>();
+            public List<DeviceCommon.DeviceBasic> arayNeedUpgradeDevices = new List<DeviceCommon.DeviceBasic>();
             public bool isError = false;
 
         }

@@ -52,9 +52,9 @@ namespace ZalteRo
 
             L0:
                 {
-                    UDPReceive.receiveQueueForE54D.Clear();
+                    UDPReceive.CMD_E54DQueue.Clear();
                     for (int i = 0; i < 6; i++) // 6 cmd in 1 loop
-                        CsConst.mySends.AddBufToSndList6(null, 0xF82A, bytSubnetID, bytDeviceID, false, sIp, intPort);
+                        HDLUDP.AddBufToSndListWithIPAndPot(null, 0xF82A, bytSubnetID, bytDeviceID, false, sIp, intPort);
 
                     DateTime myTimeReceive = DateTime.Now;
                     while (iPAddressAnd15FEs.Find(p => p.strIPAddress == sIp) != null && iPAddressAnd15FEs.Find(p => p.strIPAddress == sIp).bIsWaitFor15FE)
@@ -272,14 +272,14 @@ namespace ZalteRo
                             {
                                 try
                                 {
-                                    if (CsConst.mySSLConnectObjs.Find(i => i.sQueryIP == tmpRoom.sIp) == null)
+                                    if (CsConst.mySSLConnectObjs.Find(i => i.strCurrentSSLGatewayIpAddress == tmpRoom.sIp) == null)
                                     {
                                         PTPConnectionWithSSL(tmpRoom.sIp);
                                     }
                                     else
                                     {
-                                        if (CsConst.mySSLConnectObjs.Find(i => i.sQueryIP == tmpRoom.sIp).client == null ||
-                                    !CsConst.mySSLConnectObjs.Find(i => i.sQueryIP == tmpRoom.sIp).client.Connected)
+                                        if (CsConst.mySSLConnectObjs.Find(i => i.strCurrentSSLGatewayIpAddress == tmpRoom.sIp).client == null ||
+                                    !CsConst.mySSLConnectObjs.Find(i => i.strCurrentSSLGatewayIpAddress == tmpRoom.sIp).client.Connected)
                                         {
                                             PTPConnectionWithSSL(tmpRoom.sIp);
                                         }
@@ -295,9 +295,9 @@ namespace ZalteRo
                                     {
                                          while (true)
                                            {
-                                              if (CsConst.mySSLConnectObjs.Find(i => i.sQueryIP == tmpRoom.sIp) != null &&
-                                               CsConst.mySSLConnectObjs.Find(i => i.sQueryIP == tmpRoom.sIp).client != null &&
-                                               CsConst.mySSLConnectObjs.Find(i => i.sQueryIP == tmpRoom.sIp).client.Connected)
+                                              if (CsConst.mySSLConnectObjs.Find(i => i.strCurrentSSLGatewayIpAddress == tmpRoom.sIp) != null &&
+                                               CsConst.mySSLConnectObjs.Find(i => i.strCurrentSSLGatewayIpAddress == tmpRoom.sIp).client != null &&
+                                               CsConst.mySSLConnectObjs.Find(i => i.strCurrentSSLGatewayIpAddress == tmpRoom.sIp).client.Connected)
                                                   {
                                                   HDLUDP.ConstPort = 6006;
 
@@ -417,9 +417,9 @@ namespace ZalteRo
                                               {
                                                 if (tt < 2)
                                                 {
-                                                    if (CsConst.mySSLConnectObjs.Find(i => i.sQueryIP == tmpRoom.sIp) == null ||
-                                                     CsConst.mySSLConnectObjs.Find(i => i.sQueryIP == tmpRoom.sIp).client == null ||
-                                                     !CsConst.mySSLConnectObjs.Find(i => i.sQueryIP == tmpRoom.sIp).client.Connected)
+                                                    if (CsConst.mySSLConnectObjs.Find(i => i.strCurrentSSLGatewayIpAddress == tmpRoom.sIp) == null ||
+                                                     CsConst.mySSLConnectObjs.Find(i => i.strCurrentSSLGatewayIpAddress == tmpRoom.sIp).client == null ||
+                                                     !CsConst.mySSLConnectObjs.Find(i => i.strCurrentSSLGatewayIpAddress == tmpRoom.sIp).client.Connected)
                                                     {
                                                         tt++;
                                                         goto L0;
@@ -495,7 +495,7 @@ namespace ZalteRo
                                     booll = true;
                                     iint = CsConst.myReceiveTmp.myRevBuf[19] * 256 + CsConst.myReceiveTmp.myRevBuf[20];
 
-                                    if (IPmoduleDeviceTypeList.IPModuleOnlyWithLocalAndP2PHotel.Contains(iint))
+                                    if (GatewayDeviceTypeList.IPModuleWithHotelP2P.Contains(iint))
                                     {
                                         isHKGWSpecialUpgrade = true;
                                     }
@@ -531,7 +531,7 @@ namespace ZalteRo
                                     return;
                                 }
 
-                                if (!MiniSenserDeviceTypeList.SensorsDeviceTypeList.Contains(iint))
+                                if (!Sensor_MiniDeviceTypeList.RENVETOMiniSenserDeviceTypeList.Contains(iint))
                                 {
                                     int i = 0;
                                     string DevHware = "";
@@ -713,7 +713,7 @@ namespace ZalteRo
                         }
                     L14:
                         for (int i = 0; i < 6; i++) // 6 cmd in 1 loop
-                            CsConst.mySends.AddBufToSndList6(null, 0xF82A, bytSubnetID, bytDeviceID, false, sIp, intPort);
+                            HDLUDP.AddBufToSndListWithIPAndPot(null, 0xF82A, bytSubnetID, bytDeviceID, false, sIp, intPort);
 
                         DateTime myTimeReceive = DateTime.Now;
                         while (iPAddressAnd15FEs.Find(p => p.strIPAddress == sIp) != null && iPAddressAnd15FEs.Find(p => p.strIPAddress == sIp).bIsWaitFor15FE)
