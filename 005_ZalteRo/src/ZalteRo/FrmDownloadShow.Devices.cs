@@ -25,16 +25,6 @@ namespace ZalteRo
                 else
                     isDone = oMC01L1.UploadInfosToDevice(job.DevName, job.DeviceType, job.ActivePage, job.num1, job.num2);
             }
-            else if (job.Device is WirelessReceiver)
-            {
-                isKnown = true;
-                WirelessReceiver oReceiver = (WirelessReceiver)job.Device;
-                if (job.isDownload)
-                    oReceiver.DownLoadWireLessReceiverInfosToBuffer(job.DevName, job.DeviceType, job.ActivePage, job.num1, job.num2, job.num3);
-                else
-                    oReceiver.UploadWireLessReceiverInfosToBuffer(job.DevName, job.DeviceType, job.ActivePage, job.num1, job.num2, job.num3);
-                isDone = true;
-            }
         }
     }
 }

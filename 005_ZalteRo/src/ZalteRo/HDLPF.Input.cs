@@ -60,7 +60,7 @@ namespace ZalteRo
         /// <summary>
         /// Seconds in a time text whose parts are split by chSeparator ("m:s" or "h:m:s").
         /// </summary>
-        public static int GetTimeFromString(string strTime, char chSeparator)
+        public static string GetTimeFromString(string strTime, char chSeparator)
         {
             int total = 0;
             foreach (string part in (strTime ?? "").Split(chSeparator))
@@ -69,7 +69,7 @@ namespace ZalteRo
                 int.TryParse(part.Trim(), out value);
                 total = total * 60 + value;
             }
-            return total;
+            return total.ToString();
         }
     }
 }

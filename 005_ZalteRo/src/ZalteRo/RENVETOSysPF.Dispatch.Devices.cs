@@ -44,18 +44,6 @@ namespace ZalteRo
                 AddBackupsBufferToPublicDevices(oMC01L1, devName, DIndex, true, false, false, deviceType);
                 frm = new FrmMC01L1(oMC01L1, devName, deviceType, DIndex);
             }
-            else if (WireLessReceiverTypeList.RENVETOWireLessReceiverTypeList.Contains(deviceType))
-            {
-                WirelessReceiver oReceiver = oOpened as WirelessReceiver;
-                if (oReceiver == null)
-                {
-                    oReceiver = new WirelessReceiver();
-                    oReceiver.DIndex = DIndex;
-                    oReceiver.ReadDefaultInfo();
-                }
-                AddBackupsBufferToPublicDevices(oReceiver, devName, DIndex, true, false, false, deviceType);
-                frm = new FrmWirelessReceiver(oReceiver, devName, DIndex, deviceType);
-            }
         }
     }
 }
