@@ -1,0 +1,103 @@
+using System;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using DeviceCommon;
+using Xunit;
+
+namespace ZalteRo.Tests.ZalteRo
+{
+    /// <summary>
+    /// A device opened as the main window's double-click opens it (RENVETOSysPF's type dispatch)
+    /// against the bus device stand-in on 127.0.0.1: the form reads the device when shown (through
+    /// FrmDownloadShow and the device class's download), a remark changed in the grid is written
+    /// by the form's save (the device class's upload) and a new read of the stand-in gives it back.
+    /// </summary>
+    public class DeviceFormsTests : IDisposable
+    {
+        readonly global::BusDevice.BusDeviceServer server;
+
+        public DeviceFormsTests()
+        {
+            // a D96 (851) and an MC01L1 (0x1900 = 6400); the MC01L1 is in mode 1, its key 1 named "Entry"
+            server = global::BusDevice.Program.FromSettings(new[] { "--port", "0",
+                "--device", "1,60,851,D96", "--data", "1,60,F00E 01=" + Hex("Stage"),
+                "--device", "1,61,6400,MC", "--data", "1,61,3382 =01", "--data", "1,61,E004 01=" + Hex("Entry") });
+            server.Start();
+            CommonHelper.myLocalIP = "127.0.0.1";
+            CsConst.myDestIP = "127.0.0.1";
+            CsConst.myDesPort = server.Port;
+            CsConst.mySends = new HDLUDP();
+            CsConst.MyEditMode = 1;
+            CsConst.mstrINIDefault = new global::CommonUserControl.IniFile(System.IO.Path.GetTempFileName());
+            HDLUDP.IniTheSocket(null);
+        }
+
+        public void Dispose()
+        {
+            HDLUDP.CloseTheSocket();
+            server.Stop();
+        }
+
+        static string Hex(string text)
+        {
+            return string.Join(" ", Encoding.Default.GetBytes(text.PadRight(20, '\0')).Select(b => b.ToString("X2")));
+        }
+
+        static T Find<T>(Form frm, string name) where T : Control
+        {
+            return (T)frm.Controls.Find(name, true).Single();
+        }
+
+        [Fact]
+        public void D96_ChannelRemarkReadEditedAndWrittenBack()
+        {
+            Form frm = global::ZalteRo.RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-60\\D96", 851, 9601);
+            Assert.IsType<global::ZalteRo.frmD96>(frm);
+            string read = null;
+            frm.Shown += (s, e) =>
+            {
+                DataGridView dgv = Find<DataGridView>(frm, "dgvChannel");
+                read = dgv[1, 0].Value.ToString();
+                dgv.Rows[0].Selected = true;
+                dgv[1, 0].Value = "Bar";
+                Find<Button>(frm, "btnSave1").PerformClick();
+                frm.Close();
+            };
+            Application.Run(frm);
+
+            Assert.Equal("Stage", read);
+            var again = new global::ZalteRo.HDLD96();
+            again.ReadDefaultInfo();
+            Assert.True(again.DownloadD96InfosToBuffer("1-60\\", 1, 851, 0, 0, 0));
+            Assert.Equal("Bar", again.Channels[0].remark);
+        }
+
+        [Fact]
+        public void MC01L1_ModeAndKeyRemarkReadAndTheRemarkWrittenBack()
+        {
+            Form frm = global::ZalteRo.RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-61\\MC", 6400, 9602);
+            Assert.IsType<global::ZalteRo.FrmMC01L1>(frm);
+            int mode = -1;
+            string read = null;
+            frm.Shown += (s, e) =>
+            {
+                mode = Find<ComboBox>(frm, "cbMode").SelectedIndex;
+                TabControl tab = Find<TabControl>(frm, "tabControl");
+                tab.SelectedIndex = 1;
+                DataGridView dgv = Find<DataGridView>(frm, "dgvKey");
+                read = dgv[1, 0].Value.ToString();
+                dgv[1, 0].Value = "Exit";
+                Find<Button>(frm, "btnSave").PerformClick();
+                frm.Close();
+            };
+            Application.Run(frm);
+
+            Assert.Equal(1, mode);
+            Assert.Equal("Entry", read);
+            var again = new global::ZalteRo.MC01L1();
+            Assert.True(again.DownloadInfoFrmDeviceToBuf("1-61\\", 6400, 2, 0, 0));
+            Assert.Equal("Exit", again.myKeys[0].Remark);
+        }
+    }
+}
