@@ -7,7 +7,7 @@
 //   - a write is the read command + 2 (read 0x000E / write 0x0010 for the remark, 0xF016 / 0xF018,
 //     ...): X + 2 with payload K followed by data overwrites the data kept for (X, K) and is answered
 //     by X + 3 with K followed by 0xF8 (done; the program takes 0xF5 as failed), so a later read X
-//     with K returns what was written;
+//     with K returns what was written (a few writes sit two below their read, WritesBelowTheirRead);
 //   - the remark is the data of the search/remark read 0x000E: 20 bytes, answered by 0x000F from
 //     this device's subnet id, device id and device type.
 // A frame sent to subnet 255, device 255 reaches every device and is only ever read.
@@ -143,7 +143,7 @@ namespace BusDevice
                     answer = UpgradeStep(payload);
                 else
                 {
-                    Kept written = isBroadcast ? null : FindWritten(command - 2, payload);
+                    Kept written = isBroadcast ? null : FindWritten(ReadCommandOf(command), payload);
                     if (written != null)
                     {
                         byte[] data = payload.Skip(written.Key.Length).ToArray();
@@ -221,6 +221,20 @@ namespace BusDevice
                     return new byte[] { 0x16, md5.SequenceEqual(firmwareMD5 ?? new byte[0]) ? (byte)0x00 : (byte)0xF5 };
             }
             return new byte[] { payload[0], 0xF5 };
+        }
+
+        /// <summary>
+        /// Writes whose read is two above them instead of below: the curtain motor settings, write
+        /// 0x7030 / read 0x7032 (TrietexCurtainModule).
+        /// </summary>
+        static readonly int[] WritesBelowTheirRead = { 0x7030 };
+
+        /// <summary>
+        /// The read command whose data the write command overwrites.
+        /// </summary>
+        static int ReadCommandOf(int writeCommand)
+        {
+            return WritesBelowTheirRead.Contains(writeCommand) ? writeCommand + 2 : writeCommand - 2;
         }
 
         Kept Find(int readCommand, byte[] key)

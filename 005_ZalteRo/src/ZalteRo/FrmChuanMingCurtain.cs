@@ -97,7 +97,7 @@ namespace ZalteRo
                 CsConst.MyUPload2DownLists.Add(bytDIndex);
                 // 0 comes from Read and Shown, 1 from Save. Only 0 refreshes the controls when the
                 // dialog closes.
-                CsConst.MyUpload2Down = (int)bytTag;
+                CsConst.MyUpload2Down = bytTag;
                 FrmDownloadShow myFrmDownloadShow = new FrmDownloadShow();
                 if (bytTag == 0)
                     myFrmDownloadShow.FormClosing += UpdateDisplayInformationAccordingly;

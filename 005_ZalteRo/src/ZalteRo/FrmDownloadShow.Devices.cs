@@ -1,7 +1,7 @@
 namespace ZalteRo
 {
     /// <summary>
-    /// 灯光、传感器、无线设备的读写：用设备类自己的下载/上传函数
+    /// 灯光、传感器、窗帘电机的读写：用设备类自己的下载/上传函数
     /// </summary>
     public partial class FrmDownloadShow
     {
@@ -24,6 +24,15 @@ namespace ZalteRo
                     isDone = oMC01L1.DownloadInfoFrmDeviceToBuf(job.DevName, job.DeviceType, job.ActivePage, job.num1, job.num2);
                 else
                     isDone = oMC01L1.UploadInfosToDevice(job.DevName, job.DeviceType, job.ActivePage, job.num1, job.num2);
+            }
+            else if (job.Device is Curtain)
+            {
+                isKnown = true;
+                Curtain oCurtain = (Curtain)job.Device;
+                if (job.isDownload)
+                    isDone = oCurtain.DownloadCurtainInfosToBuffer(job.DevName, job.DeviceType, job.ActivePage);
+                else
+                    isDone = oCurtain.UploadCurtainInfosToDevice(job.DevName, job.DeviceType, job.ActivePage);
             }
         }
     }

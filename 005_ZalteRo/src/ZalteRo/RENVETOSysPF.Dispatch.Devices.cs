@@ -44,6 +44,15 @@ namespace ZalteRo
                 AddBackupsBufferToPublicDevices(oMC01L1, devName, DIndex, true, false, false, deviceType);
                 frm = new FrmMC01L1(oMC01L1, devName, deviceType, DIndex);
             }
+            else if (CurtainDeviceType.ChuangMingCurtainDeviceType.Contains(deviceType) || CurtainDeviceType.ChuangMingRollerCurtainDeviceType.Contains(deviceType) ||
+                     CurtainDeviceType.WeiShiDaCurtainDeviceType.Contains(deviceType))
+            {
+                Curtain oCurtain = oOpened as Curtain;
+                if (oCurtain == null) oCurtain = new Curtain();
+                oCurtain.DevicestrIP = strIP;
+                AddBackupsBufferToPublicDevices(oCurtain, devName, DIndex, true, false, false, deviceType);
+                frm = new FrmChuanMingCurtain(oCurtain, devName, DIndex, deviceType);
+            }
         }
     }
 }

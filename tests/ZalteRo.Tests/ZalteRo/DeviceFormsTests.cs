@@ -19,10 +19,12 @@ namespace ZalteRo.Tests.ZalteRo
 
         public DeviceFormsTests()
         {
-            // a D96 (851) and an MC01L1 (0x1900 = 6400); the MC01L1 is in mode 1, its key 1 named "Entry"
+            // a D96 (851) and an MC01L1 (0x1900 = 6400); the MC01L1 is in mode 1, its key 1 named "Entry";
+            // a curtain motor (9700) with drag start and the other direction set in its motor settings (0x7032)
             server = global::BusDevice.Program.FromSettings(new[] { "--port", "0",
                 "--device", "1,60,851,D96", "--data", "1,60,F00E 01=" + Hex("Stage"),
-                "--device", "1,61,6400,MC", "--data", "1,61,3382 =01", "--data", "1,61,E004 01=" + Hex("Entry") });
+                "--device", "1,61,6400,MC", "--data", "1,61,3382 =01", "--data", "1,61,E004 01=" + Hex("Entry"),
+                "--device", "1,62,9700,Curtain", "--data", "1,62,7032 =03" });
             server.Start();
             CommonHelper.myLocalIP = "127.0.0.1";
             CsConst.myDestIP = "127.0.0.1";
@@ -98,6 +100,30 @@ namespace ZalteRo.Tests.ZalteRo
             var again = new global::ZalteRo.MC01L1();
             Assert.True(again.DownloadInfoFrmDeviceToBuf("1-61\\", 6400, 2, 0, 0));
             Assert.Equal("Exit", again.myKeys[0].Remark);
+        }
+
+        [Fact]
+        public void CurtainMotor_SettingsReadAndDragStartClearedWrittenBack()
+        {
+            Form frm = global::ZalteRo.RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-62\\Curtain", 9700, 9603);
+            Assert.IsType<global::ZalteRo.FrmChuanMingCurtain>(frm);
+            bool drag = false, otherWay = false;
+            frm.Shown += (s, e) =>
+            {
+                CheckBox chbDrag = Find<CheckBox>(frm, "chbDrag");
+                drag = chbDrag.Checked;
+                otherWay = Find<RadioButton>(frm, "rb2").Checked;
+                chbDrag.Checked = false;
+                Find<Button>(frm, "btnSave").PerformClick();
+                frm.Close();
+            };
+            Application.Run(frm);
+
+            Assert.True(drag);
+            Assert.True(otherWay);
+            var again = new global::ZalteRo.Curtain();
+            Assert.True(again.DownloadCurtainInfosToBuffer("1-62\\", 9700, 0));
+            Assert.Equal(2, again.arayChuangMingMotelParam[0]);
         }
     }
 }
