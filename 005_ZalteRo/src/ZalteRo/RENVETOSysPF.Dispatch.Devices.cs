@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace ZalteRo
 {
     /// <summary>
-    /// 按类型打开灯光、传感器、无线设备的配置窗体
+    /// 按类型打开灯光、传感器、窗帘电机的配置窗体
     /// </summary>
     public static partial class RENVETOSysPF
     {
