@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace ZalteRo
 {
     /// <summary>
-    /// 按类型打开灯光、传感器、无线设备的配置窗体
+    /// 按类型打开灯光、传感器、窗帘电机的配置窗体
     /// </summary>
     public static partial class RENVETOSysPF
     {
@@ -44,17 +44,14 @@ namespace ZalteRo
                 AddBackupsBufferToPublicDevices(oMC01L1, devName, DIndex, true, false, false, deviceType);
                 frm = new FrmMC01L1(oMC01L1, devName, deviceType, DIndex);
             }
-            else if (WireLessReceiverTypeList.RENVETOWireLessReceiverTypeList.Contains(deviceType))
+            else if (CurtainDeviceType.ChuangMingCurtainDeviceType.Contains(deviceType) || CurtainDeviceType.ChuangMingRollerCurtainDeviceType.Contains(deviceType) ||
+                     CurtainDeviceType.WeiShiDaCurtainDeviceType.Contains(deviceType))
             {
-                WirelessReceiver oReceiver = oOpened as WirelessReceiver;
-                if (oReceiver == null)
-                {
-                    oReceiver = new WirelessReceiver();
-                    oReceiver.DIndex = DIndex;
-                    oReceiver.ReadDefaultInfo();
-                }
-                AddBackupsBufferToPublicDevices(oReceiver, devName, DIndex, true, false, false, deviceType);
-                frm = new FrmWirelessReceiver(oReceiver, devName, DIndex, deviceType);
+                Curtain oCurtain = oOpened as Curtain;
+                if (oCurtain == null) oCurtain = new Curtain();
+                oCurtain.DevicestrIP = strIP;
+                AddBackupsBufferToPublicDevices(oCurtain, devName, DIndex, true, false, false, deviceType);
+                frm = new FrmChuanMingCurtain(oCurtain, devName, DIndex, deviceType);
             }
         }
     }
