@@ -1,7 +1,7 @@
 namespace ZalteRo
 {
     /// <summary>
-    /// 灯光、传感器、无线设备的读写：用设备类自己的下载/上传函数
+    /// 灯光、传感器、窗帘电机的读写：用设备类自己的下载/上传函数
     /// </summary>
     public partial class FrmDownloadShow
     {
@@ -25,15 +25,14 @@ namespace ZalteRo
                 else
                     isDone = oMC01L1.UploadInfosToDevice(job.DevName, job.DeviceType, job.ActivePage, job.num1, job.num2);
             }
-            else if (job.Device is WirelessReceiver)
+            else if (job.Device is Curtain)
             {
                 isKnown = true;
-                WirelessReceiver oReceiver = (WirelessReceiver)job.Device;
+                Curtain oCurtain = (Curtain)job.Device;
                 if (job.isDownload)
-                    oReceiver.DownLoadWireLessReceiverInfosToBuffer(job.DevName, job.DeviceType, job.ActivePage, job.num1, job.num2, job.num3);
+                    isDone = oCurtain.DownloadCurtainInfosToBuffer(job.DevName, job.DeviceType, job.ActivePage);
                 else
-                    oReceiver.UploadWireLessReceiverInfosToBuffer(job.DevName, job.DeviceType, job.ActivePage, job.num1, job.num2, job.num3);
-                isDone = true;
+                    isDone = oCurtain.UploadCurtainInfosToDevice(job.DevName, job.DeviceType, job.ActivePage);
             }
         }
     }
