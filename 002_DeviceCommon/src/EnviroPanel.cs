@@ -653,6 +653,14 @@ namespace DeviceCommon
             fs.Read(lstData, 0, lstData.Length);
             fs.Flush();
             fs.Close();
+            return UploadRawDataFunction(intStartAddress, lstData);
+        }
+
+        /// <summary>
+        /// 把数据从 intStartAddress 起写进面板(Raw 文件、图片)
+        /// </summary>
+        private bool UploadRawDataFunction(int intStartAddress, byte[] lstData)
+        {
             int packets = -1;
             int everyLength = 64;
             // Rounds up, so a partial last chunk still gets a packet.

@@ -16,6 +16,9 @@
 //   0x13 + offset (3 bytes, high first) + data puts the data in the image at offset, answered
 //   0x14 0x00 + the offset; 0x15 ends it, answered 0x16 0x00 when the image has the start's
 //   length and MD5, else 0x16 0xF5. The image is kept (FirmwareImage).
+//   Any other first byte is a memory write (EnviroPanel's raw file and pictures): address (3 bytes,
+//   high first) + data puts the data in the device's memory at that address (Memory), answered by
+//   the address followed by 0xF8.
 // Address by button (FrmAddDeviceByPressButton): only a device whose program button is pressed
 // (ButtonPressed) answers the broadcasts 0xE5F5 and 0xE5F7; 0xE5F5 is answered by 0xE5F6 with its
 // subnet id and device id, 0xE5F7 with payload new subnet id, new device id gives it that address
@@ -56,6 +59,21 @@ namespace BusDevice
 
         byte[] firmwareImage;
         byte[] firmwareMD5;
+        readonly Dictionary<int, byte> memory = new Dictionary<int, byte>();
+
+        /// <summary>
+        /// length bytes of the memory the 0xE46A memory writes filled, from address (never written: 0).
+        /// </summary>
+        public byte[] Memory(int address, int length)
+        {
+            lock (sync)
+            {
+                byte[] data = new byte[length];
+                for (int i = 0; i < length; i++)
+                    memory.TryGetValue(address + i, out data[i]);
+                return data;
+            }
+        }
 
         /// <summary>
         /// The firmware image the last upload (0xE46A) put in this device, null before one started.
@@ -219,6 +237,13 @@ namespace BusDevice
                     using (var hash = System.Security.Cryptography.MD5.Create())
                         md5 = hash.ComputeHash(firmwareImage ?? new byte[0]);
                     return new byte[] { 0x16, md5.SequenceEqual(firmwareMD5 ?? new byte[0]) ? (byte)0x00 : (byte)0xF5 };
+                default:
+                    if (payload.Length <= 3)
+                        break;
+                    int address = (payload[0] << 16) | (payload[1] << 8) | payload[2];
+                    for (int i = 3; i < payload.Length; i++)
+                        memory[address + i - 3] = payload[i];
+                    return new byte[] { payload[0], payload[1], payload[2], Done };
             }
             return new byte[] { payload[0], 0xF5 };
         }

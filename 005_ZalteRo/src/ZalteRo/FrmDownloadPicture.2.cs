@@ -1,4 +1,3 @@
-using ZalteRo.LogicCode;
 using System.ComponentModel;
 using System.Windows.Forms;
 

@@ -11,7 +11,7 @@ namespace ZalteRo
         {
 
             // A false result means no usable reply; the stored style is left unchanged.
-            if (CsConst.mySends.AddBufToSndList(null, 0x19FA, SubnetID, DeviceID, false, true, true, CsConst.minAllWirelessDeviceType.Contains(DeviceType), TmpEnviro.DevicestrIP, 0))
+            if (CsConst.mySends.AddBufToSndList(null, 0x19FA, SubnetID, DeviceID, false, true, true, CsConst.minAllWirelessDeviceType.Contains(DeviceType), TmpEnviro.DeviceIP, 0))
             {
                 // Byte 25 of the shared receive buffer is taken as the style, so this read must
                 // follow the send before another reply overwrites the buffer.

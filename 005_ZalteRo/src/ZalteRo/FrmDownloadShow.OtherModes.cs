@@ -16,6 +16,10 @@ namespace ZalteRo
                     CsConst.myOnlineRJ45Tmp = CsConst.myOnlines.Where(p => p != null && GatewayDeviceTypeList.HDLIPModuleDeviceTypeLists.Contains(p.DeviceType)).ToList();
                     isKnown = true;
                     break;
+                case 3:
+                    UploadPanelPictures();
+                    isKnown = true;
+                    break;
             }
         }
     }

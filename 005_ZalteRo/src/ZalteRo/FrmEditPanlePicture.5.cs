@@ -1,4 +1,3 @@
-using ZalteRo.Components;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -6,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
 using Newtonsoft.Json;
-using HDLAPPCenter.Entity;
 
 namespace ZalteRo
 {

@@ -5,13 +5,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO.Ports;
 using System.Windows.Forms;
-using ZalteRo.Buspro;
-using ZalteRo.COM;
-using ZalteRo.DataGridViewEntity;
-using ZalteRo.Entity;
-using ZalteRo.IPGateway;
-using ZalteRo.PublicInfoClass;
-using ThoughtWorks.QRCode.Codec;
 using System.Net.Sockets;
 
 #pragma warning disable CS0219

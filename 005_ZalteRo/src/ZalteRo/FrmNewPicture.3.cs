@@ -9,9 +9,6 @@ namespace ZalteRo
 {
     public partial class FrmNewPicture : Form
     {
-        byte CurrentPanleStyle;
-        byte SubnetID;
-        byte DeviceID;
         List<byte[]> arayImageStyle;
         List<byte[]> ListPicData;
 
@@ -49,7 +46,7 @@ namespace ZalteRo
 
                 if (dgvLightKeys.RowCount > 0)
                 {
-                    if (EnviroNewDeviceTypeList.EnviroNewPanelHKNewVersionDeviceTypeList194.Contains(DeviceType))
+                    if (EnviroPanelDeviceTypeList.EnviroNewPanelHKNewVersionDeviceTypeList194.Contains(DeviceType))
                     {
                         arayImageStyle = new List<byte[]>();
                         byte bType = 0;
@@ -92,7 +89,7 @@ namespace ZalteRo
                         {
                             byte[] TmpBuf = new byte[1];
                             TmpBuf[0] = i;
-                            if (CsConst.mySends.AddBufToSndList(TmpBuf, 0x19CA, SubnetID, DeviceID, false, true, true, CsConst.minAllWirelessDeviceType.Contains(DeviceType), TmpEnviro.DevicestrIP, 0))
+                            if (CsConst.mySends.AddBufToSndList(TmpBuf, 0x19CA, SubnetID, DeviceID, false, true, true, CsConst.minAllWirelessDeviceType.Contains(DeviceType), TmpEnviro.DeviceIP, 0))
                             {
                                 // The reply length byte at offset 16 minus 11 gives the style
                                 // payload size; the payload starts at offset 25 of the receive
@@ -113,7 +110,7 @@ namespace ZalteRo
                                     bArayTwo = true;
                                     Array.Copy(CsConst.myReceiveTmp.myRevBuf, 25, arayTmp, 0, arayTmp.Length);
                                     TmpBuf[0] = (byte)(TmpBuf[0] + 16);
-                                    if (CsConst.mySends.AddBufToSndList(TmpBuf, 0x19CA, SubnetID, DeviceID, false, true, true, CsConst.minAllWirelessDeviceType.Contains(DeviceType), TmpEnviro.DevicestrIP, 0))
+                                    if (CsConst.mySends.AddBufToSndList(TmpBuf, 0x19CA, SubnetID, DeviceID, false, true, true, CsConst.minAllWirelessDeviceType.Contains(DeviceType), TmpEnviro.DeviceIP, 0))
                                     {
                                         // The combined table keeps the first 67 bytes and appends
                                         // the second reply from offset 26, skipping its leading
@@ -178,7 +175,7 @@ namespace ZalteRo
                                 Tmp.Type = CurrentPanleStyle;
                                 Tmp.picAddress = picaddoff;
 
-                                if (EnviroNewDeviceTypeList.EnviroNewPanelHKNewVersionDeviceTypeList194.Contains(DeviceType))//恒空新款面板
+                                if (EnviroPanelDeviceTypeList.EnviroNewPanelHKNewVersionDeviceTypeList194.Contains(DeviceType))//恒空新款面板
                                 {
                                     if (cbPage.Text.Contains("TV"))
                                     {
@@ -236,7 +233,7 @@ namespace ZalteRo
                                 Tmp.Type = CurrentPanleStyle;
                                 Tmp.picAddress = picaddon;
 
-                                if (EnviroNewDeviceTypeList.EnviroNewPanelHKNewVersionDeviceTypeList194.Contains(DeviceType))//恒空新款面板
+                                if (EnviroPanelDeviceTypeList.EnviroNewPanelHKNewVersionDeviceTypeList194.Contains(DeviceType))//恒空新款面板
                                 {
                                     if (cbPage.Text.Contains("TV"))
                                     {
@@ -285,7 +282,7 @@ namespace ZalteRo
                                 Tmp.Type = CurrentPanleStyle;
                                 Tmp.picAddress = picaddAC;
 
-                                if (EnviroNewDeviceTypeList.EnviroNewPanelHKNewVersionDeviceTypeList194.Contains(DeviceType))//恒空新款面板
+                                if (EnviroPanelDeviceTypeList.EnviroNewPanelHKNewVersionDeviceTypeList194.Contains(DeviceType))//恒空新款面板
                                 {
                                     if (cbPage.Text.Contains("TV"))
                                     {
@@ -338,7 +335,7 @@ namespace ZalteRo
                                 Tmp.Type = CurrentPanleStyle;
                                 Tmp.picAddress = picaddoff;
 
-                                if (EnviroNewDeviceTypeList.EnviroNewPanelHKNewVersionDeviceTypeList194.Contains(DeviceType))//恒空新款面板
+                                if (EnviroPanelDeviceTypeList.EnviroNewPanelHKNewVersionDeviceTypeList194.Contains(DeviceType))//恒空新款面板
                                 {
                                     bool bL8 = false;
                                     if (cbPage.SelectedIndex < arayImageStyle.Count)
@@ -395,13 +392,13 @@ namespace ZalteRo
                                 Tmp.Type = CurrentPanleStyle;
                                 Tmp.picAddress = picaddAC;
 
-                                if (EnviroNewDeviceTypeList.EnviroNewPanelHKNewVersionDeviceTypeList194.Contains(DeviceType))//恒空新款面板
+                                if (EnviroPanelDeviceTypeList.EnviroNewPanelHKNewVersionDeviceTypeList194.Contains(DeviceType))//恒空新款面板
                                 {
                                     Tmp.arayPic = HDLPF.BackgroundColorfulImageToByte((Bitmap)tmpIMG, tmpIMG.Height, tmpIMG.Width);
                                 }
-                                else if (EnviroNewDeviceTypeList.EnviroNewPanleCambodiaDeviceTypeList.Contains(DeviceType))
+                                else if (EnviroPanelDeviceTypeList.EnviroNewPanleCambodiaDeviceTypeList.Contains(DeviceType))
                                 {
-                                    if (EnviroNewDeviceTypeList.EnviroNewPanelCambodiaAcModeDoubleDeviceTypeList.Contains(DeviceType))
+                                    if (EnviroPanelDeviceTypeList.EnviroNewPanelCambodiaAcModeDoubleDeviceTypeList.Contains(DeviceType))
                                     {
                                         // On panels with a double AC mode, rows 0 to 19 are icons
                                         // and later rows backgrounds; on the other panels of this

@@ -44,29 +44,29 @@ namespace ZalteRo
             cl2.Items.Add(CsConst.mstrINIDefault.IniReadValue("Public", "99955", ""));
             cl2.Items.Add(CsConst.mstrINIDefault.IniReadValue("Public", "99957", ""));
             cl2.Items.Add(CsConst.mstrINIDefault.IniReadValue("Public", "99958", ""));
-            if (EnviroNewDeviceTypeList.EnviroPanelWithButtonCombinationEnable.Contains(MyintDeviceType)) {
+            if (EnviroPanelDeviceTypeList.EnviroPanelWithButtonCombinationEnable.Contains(MyintDeviceType)) {
                 // Combination-enabled types replace the generic options with "99955" plus one
                 // option per combinable button, in the same order as arrayButtons.
                 cl2.Items.Clear();
                 cl2.Items.Add(CsConst.mstrINIDefault.IniReadValue("Public", "99955", ""));
                 arrayButtons = new byte[3];
                 arrayButtons[0] = 0;
-                if (TmpEnviro.bytPanleType == 11 || TmpEnviro.bytPanleType == 24) {
+                if (TmpEnviro.HKVersionPanelStyle == 11 || TmpEnviro.HKVersionPanelStyle == 24) {
                     cl2.Items.Add(CsConst.mstrINIDefault.IniReadValue("Public", "99965", "") + "7");
                     cl2.Items.Add(CsConst.mstrINIDefault.IniReadValue("Public", "99965", "") + "8");
                     arrayButtons[1] = 7;
                     arrayButtons[2] = 8;
-                }else if (TmpEnviro.bytPanleType == 12) {
+                }else if (TmpEnviro.HKVersionPanelStyle == 12) {
                     cl2.Items.Add(CsConst.mstrINIDefault.IniReadValue("Public", "99965", "") + "6");
                     cl2.Items.Add(CsConst.mstrINIDefault.IniReadValue("Public", "99965", "") + "7");
                     arrayButtons[1] = 6;
                     arrayButtons[2] = 7;
-                } else if (TmpEnviro.bytPanleType == 22 || TmpEnviro.bytPanleType == 54 || TmpEnviro.bytPanleType == 55 || TmpEnviro.bytPanleType==86 || TmpEnviro.bytPanleType==50) {
+                } else if (TmpEnviro.HKVersionPanelStyle == 22 || TmpEnviro.HKVersionPanelStyle == 54 || TmpEnviro.HKVersionPanelStyle == 55 || TmpEnviro.HKVersionPanelStyle==86 || TmpEnviro.HKVersionPanelStyle==50) {
                     cl2.Items.Add(CsConst.mstrINIDefault.IniReadValue("Public", "99965", "") + "4");
                     cl2.Items.Add(CsConst.mstrINIDefault.IniReadValue("Public", "99965", "") + "5");
                     arrayButtons[1] = 4;
                     arrayButtons[2] = 5;
-                } else if (TmpEnviro.bytPanleType == 58) {
+                } else if (TmpEnviro.HKVersionPanelStyle == 58) {
                     cl2.Items.Add(CsConst.mstrINIDefault.IniReadValue("Public", "99965", "") + "10");
                     cl2.Items.Add(CsConst.mstrINIDefault.IniReadValue("Public", "99965", "") + "11");
                     arrayButtons[1] = 10;
@@ -96,7 +96,7 @@ namespace ZalteRo
             //首先呼面板类型
             if (CsConst.mySends.AddBufToSndList(null, 0x19FA,
                 SubNetID, DeviceID, false, true, true, CsConst.minAllWirelessDeviceType.Contains(MyintDeviceType),
-                TmpEnviro.DevicestrIP))
+                TmpEnviro.DeviceIP))
                 CurrentPanleStyle = CsConst.myReceiveTmp.myRevBuf[25];
             else
             {
@@ -111,7 +111,7 @@ namespace ZalteRo
             CsConst.bytParam1 = DoParamBuffer[0];
             byte[] bufferRead = new byte[0];
             if (CsConst.mySends.AddBufToSndList(DoParamBuffer, 0x19FF, SubNetID, DeviceID, false, true, true,
-                CsConst.minAllWirelessDeviceType.Contains(MyintDeviceType), TmpEnviro.DevicestrIP))
+                CsConst.minAllWirelessDeviceType.Contains(MyintDeviceType), TmpEnviro.DeviceIP))
             {
                 // Takes 21 bytes from reply offset 26, so every bufferRead index used below must
                 // stay under 21.
@@ -147,7 +147,7 @@ namespace ZalteRo
                 dgvLightKeys.Rows.Add(arr);
             }
 
-            if (EnviroNewDeviceTypeList.EnviroPanelWithButtonCombinationEnable.Contains(MyintDeviceType)) 
+            if (EnviroPanelDeviceTypeList.EnviroPanelWithButtonCombinationEnable.Contains(MyintDeviceType)) 
             {
                 string strDefault = CsConst.mstrINIDefault.IniReadValue("Public", "99955", "");
                 // Unmatched panel types leave both entries 0, and this guard keeps the lookup from
@@ -202,7 +202,7 @@ namespace ZalteRo
                     DoParamBuffer[2] = 0x00;
                     DoParamBuffer[3] = 0x00;
                 }
-                if (EnviroNewDeviceTypeList.EnviroPanelWithButtonCombinationEnable.Contains(MyintDeviceType))
+                if (EnviroPanelDeviceTypeList.EnviroPanelWithButtonCombinationEnable.Contains(MyintDeviceType))
                 {
                     if (strTmp == CsConst.mstrINIDefault.IniReadValue("Public", "99965", "") + arrayButtons[1].ToString())
                     {
@@ -229,7 +229,7 @@ namespace ZalteRo
             // The page byte is what the reply check is compared against.
             CsConst.bytParam1 = DoParamBuffer[0];
             if (CsConst.mySends.AddBufToSndList(DoParamBuffer, 0x19F9, SubNetID, DeviceID, false, true, true,
-                CsConst.minAllWirelessDeviceType.Contains(MyintDeviceType), TmpEnviro.DevicestrIP))
+                CsConst.minAllWirelessDeviceType.Contains(MyintDeviceType), TmpEnviro.DeviceIP))
             {
                 CsConst.IsCheckParam1 = false;
             }

@@ -1,4 +1,3 @@
-using ZalteRo.CommonUI;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -25,7 +24,7 @@ namespace ZalteRo
         private int MyintDeviceType;
 
         /// <summary>
-        /// TmpEnviro stays null here, while Load's refresh reads TmpEnviro.DevicestrIP, so showing
+        /// TmpEnviro stays null here, while Load's refresh reads TmpEnviro.DeviceIP, so showing
         /// the form needs the three-argument constructor.
         /// </summary>
         public FrrmEnviroStyle()
@@ -102,7 +101,7 @@ namespace ZalteRo
             // than the previous page's rows.
             dgvLightKeys.Rows.Clear();
             if (CsConst.mySends.AddBufToSndList(null, 0x19BA, SubNetID, DeviceID, false, true, true,
-                CsConst.minAllWirelessDeviceType.Contains(MyintDeviceType), TmpEnviro.DevicestrIP))
+                CsConst.minAllWirelessDeviceType.Contains(MyintDeviceType), TmpEnviro.DeviceIP))
             {
                 // Byte 25 of the reply is taken as the panel style code. Every table below keys on
                 // it, and btnSave_Click reuses it.
@@ -646,7 +645,7 @@ namespace ZalteRo
             if (cl6.Visible)
             {
                 if (CsConst.mySends.AddBufToSndList(bytPara, 0x19D6, SubNetID, DeviceID, false, true, true,
-                CsConst.minAllWirelessDeviceType.Contains(MyintDeviceType), TmpEnviro.DevicestrIP))
+                CsConst.minAllWirelessDeviceType.Contains(MyintDeviceType), TmpEnviro.DeviceIP))
                 {
                     // The sensitivity values start at reply byte 26, one byte per slot, as many as
                     // ButtonCountInOnePage.
@@ -664,7 +663,7 @@ namespace ZalteRo
                 }
             }
             if (CsConst.mySends.AddBufToSndList(bytPara, 0x19CA, SubNetID, DeviceID, false, true, true,
-                CsConst.minAllWirelessDeviceType.Contains(MyintDeviceType), TmpEnviro.DevicestrIP))
+                CsConst.minAllWirelessDeviceType.Contains(MyintDeviceType), TmpEnviro.DeviceIP))
             {
                 bool IsFindLast12 = false;
                 byte[] b2 = new byte[67];
@@ -693,7 +692,7 @@ namespace ZalteRo
                     // CsConst.myReceiveTmp.myRevBuf holds the second reply, so the plain reads at
                     // 26 + i * 3 in the row loop see that reply and not the first one.
                     if (CsConst.mySends.AddBufToSndList(bytPara, 0x19CA, SubNetID, DeviceID, false, true, true,
-                        CsConst.minAllWirelessDeviceType.Contains(MyintDeviceType), TmpEnviro.DevicestrIP))
+                        CsConst.minAllWirelessDeviceType.Contains(MyintDeviceType), TmpEnviro.DeviceIP))
                     {
                         // b2 is sized from byte 16 of the second reply. If that byte is 30, b2
                         // holds 67 + 18 = 85 bytes, and reply bytes 26 to 43 land at b2[67] to
@@ -3237,7 +3236,7 @@ namespace ZalteRo
                 // This writes the page's image flags with 0x19CC. If the write fails, the method
                 // returns with no message and nothing further is sent.
                 if (CsConst.mySends.AddBufToSndList(bTmp, 0x19CC, SubNetID, DeviceID, false, true, true,
-                    CsConst.minAllWirelessDeviceType.Contains(MyintDeviceType), TmpEnviro.DevicestrIP))
+                    CsConst.minAllWirelessDeviceType.Contains(MyintDeviceType), TmpEnviro.DeviceIP))
                 { }
                 else
                 {
@@ -3272,7 +3271,7 @@ namespace ZalteRo
                     IsSuccess = true;
 
                     if (CsConst.mySends.AddBufToSndList(bTmp, 0x19CC, SubNetID, DeviceID, false, true, true,
-                        CsConst.minAllWirelessDeviceType.Contains(MyintDeviceType), TmpEnviro.DevicestrIP))
+                        CsConst.minAllWirelessDeviceType.Contains(MyintDeviceType), TmpEnviro.DeviceIP))
                     { }
                     else
                     {
@@ -3295,7 +3294,7 @@ namespace ZalteRo
                         bTmp[i + 1] = Convert.ToByte(HDLPF.IsNumStringMode(dgvLightKeys[4, i].Value.ToString(), 0, 255));
                     }
                     if (CsConst.mySends.AddBufToSndList(bTmp, 0x19D8, SubNetID, DeviceID, false, true, true,
-                    CsConst.minAllWirelessDeviceType.Contains(MyintDeviceType), TmpEnviro.DevicestrIP))
+                    CsConst.minAllWirelessDeviceType.Contains(MyintDeviceType), TmpEnviro.DeviceIP))
                     { }
                     else
                     {
