@@ -24,9 +24,9 @@ namespace DeviceCommon
         /// </summary>
         public static bool bl1 = false;
         /// <summary>
-        /// 已登陆的云账号(旧版云服务)及其住宅
+        /// 已登陆的云账号(旧版云服务)及其住宅；即 HTTPTransfer 登陆时填入的列表
         /// </summary>
-        public static List<RENVETOCloud.CloudInfo> myCloundInfo = new List<RENVETOCloud.CloudInfo>();
+        public static List<RENVETOCloud.CloudInfo> myCloundInfo = HTTPTransfer.myCloundInfo;
         /// <summary>
         /// 地域服务器列表(按地域名选登陆服务器)
         /// </summary>

@@ -229,12 +229,12 @@ namespace ZalteRo
                 {
                     for(int intA = 0;intA< CsConst.myGloableSceneList.Count;intA++)
                     {
-                        for(int intB =0;intB< CsConst.myGloableSceneList[intA].BindedChannel.Count;intB++)
+                        for(int intB =0;intB< ((GloableSceneList)CsConst.myGloableSceneList[intA]).BindedChannel.Count;intB++)
                         {
-                            DeviceForProject deviceForProject = CsConst.myGloableSceneList[intA].BindedChannel[intB];
+                            DeviceForProject deviceForProject = ((GloableSceneList)CsConst.myGloableSceneList[intA]).BindedChannel[intB];
                             if((object)deviceForProject == objectT)
                             {
-                                CsConst.myGloableSceneList[intA].BindedChannel.Remove(deviceForProject);
+                                ((GloableSceneList)CsConst.myGloableSceneList[intA]).BindedChannel.Remove(deviceForProject);
                                 deviceForProject = null;
                             }
                         }

@@ -180,7 +180,7 @@ namespace ZalteRo
                 {
                     for (int i = 0; i < CsConst.myZoneList.Count; i++)
                     {
-                        if (txtCard.Text.Trim() == CsConst.myZoneList[i].strZoneName)
+                        if (txtCard.Text.Trim() == ((ZoneProperty)CsConst.myZoneList[i]).strZoneName)
                         {
                             MessageBox.Show(CsConst.mstrINIDefault.IniReadValue("Public", "99406", ""), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             return;

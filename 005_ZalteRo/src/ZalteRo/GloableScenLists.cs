@@ -36,6 +36,8 @@ namespace ZalteRo
         /// <summary>DALI 渐变时间（CsConst.arayDALITime 的序号）</summary>
         public byte DALITime;
         public bool isSaveDALITime;
+        /// <summary>Channels of the offline project bound to the scene (RoomInfo unbinds a removed device)</summary>
+        public List<DeviceForProject> BindedChannel = new List<DeviceForProject>();
     }
 
     [Serializable]
