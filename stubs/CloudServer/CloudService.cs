@@ -105,7 +105,7 @@ namespace CloudServer
             string lower = path.ToLowerInvariant();
 
             if (lower.StartsWith("/feerview/") || lower.StartsWith("/api/"))
-                return AccountService(lower, request);
+                return AccountService(lower, request, authorization);
             if (lower.EndsWith("/login"))
                 return Login(cluster, request);
             // The region server list: one region, this stand-in.
@@ -167,7 +167,7 @@ namespace CloudServer
         /// The account service (/FeerView/..., /api/...): account check, SMS code (written to the
         /// console instead of sent), code check, registration and sign-in.
         /// </summary>
-        JObject AccountService(string path, JObject request)
+        JObject AccountService(string path, JObject request, string authorization)
         {
             string account = (string)request["Account"] ?? "";
             string phone = (string)request["Phone"] ?? "";
@@ -197,10 +197,64 @@ namespace CloudServer
                         data["Token"] = token;
                         data["Account"] = account;
                         data["TimeStamp"] = DateTime.UtcNow.ToString("o");
+                        data["Homes"] = new JArray(Records("home").Where(h => (string)h["Account"] == account).Select(h => h.DeepClone()));
                         return State("SUCCESS", data);
                 }
+                return HomeService(path.Substring(path.LastIndexOf('/') + 1), request, authorization);
             }
-            return State("NOT_FOUND", null);
+        }
+
+        List<JObject> Records(string kind)
+        {
+            if (!kept.TryGetValue("/api/" + kind, out List<JObject> list))
+                kept["/api/" + kind] = list = new List<JObject>();
+            return list;
+        }
+
+        /// <summary>
+        /// The cloud window's calls (/api/...: houses, gateways, devices, scenes and their bound
+        /// devices, rooms) for an account given as Basic authorization (e-mail:password). Houses
+        /// are kept per account with a RegionID; the rest by the RegionID (bound devices: SceneID)
+        /// they were sent with, each given an Id (bound devices: SceneOBJId).
+        /// </summary>
+        JObject HomeService(string call, JObject request, string authorization)
+        {
+            string[] basic = Encoding.UTF8.GetString(Convert.FromBase64String((authorization ?? "Basic ").Substring(6))).Split(new[] { ':' }, 2);
+            if (basic.Length < 2 || !accounts.TryGetValue(basic[0], out string known) || known != basic[1])
+                return State("PASSWORD_ERROR", null);
+            string[] kinds = { "home", "gateway", "device", "scene", "binddevice", "room" };
+            string kind = call == "uploaddevices" || call == "delgateway" ? "gateway" : call.EndsWith("todevice") || call.Contains("bind") ? "binddevice"
+                : kinds.FirstOrDefault(k => call.Contains(k)) ?? "";
+            List<JObject> list = Records(kind);
+            string idName = kind == "home" ? "RegionID" : kind == "binddevice" ? "SceneOBJId" : "Id";
+            JObject record = kind == "gateway" && call == "uploaddevices" ? (JObject)request["Gateway"] : request;
+            long id = (long?)record[idName] ?? 0;
+            if (id == 0) id = (long?)record["Id"] ?? 0;
+            JObject old = list.FirstOrDefault(o => (long)o[idName] == id && (kind != "home" || (string)o["Account"] == basic[0]));
+            if (call.StartsWith("delete") || call.StartsWith("del") || call.StartsWith("remove"))
+            {
+                list.Remove(old);
+                return State(old != null ? "SUCCESS" : "NOT_FOUND", null);
+            }
+            if (call.EndsWith("list"))
+            {
+                string by = kind == "home" ? "Account" : kind == "binddevice" ? "SceneID" : "RegionID";
+                JToken value = kind == "home" ? basic[0] : request[by];
+                return State("SUCCESS", new JArray(list.Where(o => JToken.DeepEquals(o[by], value)).Select(o => o.DeepClone())));
+            }
+            if (old == null && !(call.StartsWith("add") || call == "uploaddevices" || call == "binddevicetoscene"))
+                return State("NOT_FOUND", null);
+            if (old == null)
+            {
+                list.Add(old = new JObject());
+                old[idName] = nextId++;
+                if (kind == "home") old["Account"] = basic[0];
+            }
+            foreach (JProperty p in record.Properties().Where(p => p.Name != idName && p.Name != "Id" && p.Value.Type != JTokenType.Null))
+                old[p.Name] = p.Value.DeepClone();
+            if (kind == "home") old["RegionName"] = old["Name"];
+            if (kind == "room") old["RoomName"] = old["RoomMark"];
+            return State("SUCCESS", old.DeepClone());
         }
 
         JObject Login(bool cluster, JObject request)

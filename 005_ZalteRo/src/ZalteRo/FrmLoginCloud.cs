@@ -90,6 +90,7 @@ namespace ZalteRo
         {
             try
             {
+                btnLogin.Enabled = true;
                 if (isLoginSuccee)
                 {
                     CsConst.strUserEmail = txtEmail.Text;
