@@ -9,7 +9,7 @@ namespace ZalteRo
     /// by type, subnet, device and channel.
     /// </summary>
     [Serializable]
-    public class DeviceForProject
+    public partial class DeviceForProject
     {
         public int DeviceType { get; set; }
         public byte SubnetID { get; set; }
