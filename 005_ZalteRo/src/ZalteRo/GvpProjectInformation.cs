@@ -1,6 +1,8 @@
-using ValdaRix.CommonEntity;
-using ValdaRix.DevicesEntity;
+using ZoneInfo = DeviceCommon.GVP.ZoneInfo;
+using ModuleInfo = DeviceCommon.GVP.GVPModuleInfo;
 using ValdaRix.MessageEntity;
+using ResponeMessage = DeviceCommon.GVP.ResponeMessage;
+using CerSecHelper = ZalteRo.UserHelper;
 using HookINCS;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;

@@ -1,3 +1,5 @@
+using ZoneInfo = DeviceCommon.GVP.ZoneInfo;
+using ModuleInfo = DeviceCommon.GVP.GVPModuleInfo;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -5,7 +7,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using ValdaRix;
-using ValdaRix.DevicesEntity;
 
 namespace ZalteRo
 {

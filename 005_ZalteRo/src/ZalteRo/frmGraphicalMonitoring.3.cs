@@ -1,10 +1,10 @@
+using ZoneInfo = DeviceCommon.GVP.ZoneInfo;
+using ModuleInfo = DeviceCommon.GVP.GVPModuleInfo;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using ValdaRix;
-using ValdaRix.CommonEntity;
-using ValdaRix.DevicesEntity;
 using ValdaRix.EnumEntity;
 
 namespace ZalteRo

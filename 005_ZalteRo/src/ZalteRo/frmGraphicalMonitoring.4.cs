@@ -1,12 +1,10 @@
-using ZalteRo.Api;
-using RENVETOProjectApi;
+using ZoneInfo = DeviceCommon.GVP.ZoneInfo;
+using ModuleInfo = DeviceCommon.GVP.GVPModuleInfo;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using static ZalteRo.frmLoading;
-using static ZalteRo.Port.StringUtil;
 
 namespace ZalteRo
 {
@@ -106,7 +104,7 @@ namespace ZalteRo
                         // Column 6 holds the module GUID.
                         string sModuleGuid = dgvBusOtherModule[6, dgvBusOtherModule.SelectedRows[index - 1].Index].Value.ToString();
                         //从project里清理掉该数据
-                        ValdaRix.DevicesEntity.ModuleInfo deviceModuleDataOfBack = myGvpProject.responeObjBackModules.Find(P => P.ModuleGuid == sModuleGuid);
+                        ModuleInfo deviceModuleDataOfBack = myGvpProject.responeObjBackModules.Find(P => P.ModuleGuid == sModuleGuid);
                         // A module missing from responeObjBackModules is still queued below for
                         // gateway deletion, unlike the function tab, which checks
                         // NewAddOrNeedDelete.

@@ -1,11 +1,10 @@
+using ZoneInfo = DeviceCommon.GVP.ZoneInfo;
+using ModuleInfo = DeviceCommon.GVP.GVPModuleInfo;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using DifferLib;
-using ValdaRix.DevicesEntity;
-using ZalteRo.com.HDL.Service;
 using System.ServiceModel;
 using System.Drawing.Imaging;
 using Newtonsoft.Json;
@@ -24,7 +23,7 @@ namespace ZalteRo {
 				// SelectedRows and would shift the positions still to be read.
 				for (int i = selectCount; i >= 1; i--) {
 					string sModuleGuid = dgvBusOtherModule[6, dgvBusOtherModule.SelectedRows[i - 1].Index].Value.ToString();
-					ValdaRix.DevicesEntity.ModuleInfo mInfo = myGvpProject.responeObjBackModules.Find(P => P.ModuleGuid == sModuleGuid);
+					ModuleInfo mInfo = myGvpProject.responeObjBackModules.Find(P => P.ModuleGuid == sModuleGuid);
 					if (mInfo != null)
 						myGvpProject.responeObjBackModules.Remove(mInfo);
 
@@ -97,7 +96,7 @@ namespace ZalteRo {
 						int selectCount = dgvBusOtherModule.Rows.Count;
 						for (int i = selectCount; i >= 1; i--) {
 							string sModuleGuid = dgvBusOtherModule[6, dgvBusOtherModule.Rows[i - 1].Index].Value.ToString();
-							ValdaRix.DevicesEntity.ModuleInfo mInfo = myGvpProject.responeObjBackModules.Find(P => P.ModuleGuid == sModuleGuid);
+							ModuleInfo mInfo = myGvpProject.responeObjBackModules.Find(P => P.ModuleGuid == sModuleGuid);
 							if (mInfo != null)
 								myGvpProject.responeObjBackModules.Remove(mInfo);
 

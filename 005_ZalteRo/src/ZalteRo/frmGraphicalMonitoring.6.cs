@@ -1,4 +1,5 @@
-using ValdaRix.DevicesEntity;
+using ZoneInfo = DeviceCommon.GVP.ZoneInfo;
+using ModuleInfo = DeviceCommon.GVP.GVPModuleInfo;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
