@@ -23,7 +23,7 @@ namespace ZalteRo
 
         public static string Login_UserGuid = "";
 
-        public static string Http_Url= "192.168.1.100:31216";
+        public static string Http_Url= CloudSetting.Get("sGvpServerURL", "192.168.1.100:31216");
 
         public static string AesKey = "YOUR_AES_KEY_PLACEHOLDER";
 
