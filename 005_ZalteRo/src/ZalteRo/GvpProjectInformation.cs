@@ -1,5 +1,5 @@
 using ZoneInfo = DeviceCommon.GVP.ZoneInfo;
-using ModuleInfo = DeviceCommon.GVP.GVPModuleInfo;
+using ValdaRix.DevicesEntity;
 using ValdaRix.MessageEntity;
 using ResponeMessage = DeviceCommon.GVP.ResponeMessage;
 using CerSecHelper = ZalteRo.UserHelper;

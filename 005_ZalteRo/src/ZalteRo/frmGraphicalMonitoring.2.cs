@@ -1,11 +1,11 @@
 using ZoneInfo = DeviceCommon.GVP.ZoneInfo;
-using ModuleInfo = DeviceCommon.GVP.GVPModuleInfo;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using ValdaRix.DevicesEntity;
 using ValdaRix;
 
 namespace ZalteRo
@@ -96,22 +96,22 @@ namespace ZalteRo
                                         // The light sub-type is picked from the child's text. The
                                         // order of the checks matters: a text holding several tags
                                         // takes the first match.
-                                        if (DimmerDeviceTypeList.HDLDimmerDeviceTypeList.Contains(chm) || DMXDeviceTypeList.HDLDMXDeviceTypeList.Contains(chm))
+                                        if (DimmerDeviceType.RENVETODimmerDeviceTypeList.Contains(chm) || DMXDeviceTypeList.HDLDMXDeviceTypeList.Contains(chm))
                                         {
-                                            if (rootchildNode.Text.Contains(string.Format("{0}-", CsConst.LightSmallType.rgb)))
+                                            if (rootchildNode.Text.Contains(string.Format("{0}-", CommonEnum.DeviceConfigLargeAndSmallType.LightSmallType.rgb)))
                                             {
                                                 tempModule.DeviceType = 0x0103;
                                             }
-                                            else if (rootchildNode.Text.Contains(string.Format("{0}-", CsConst.LightSmallType.cct)) ||
+                                            else if (rootchildNode.Text.Contains(string.Format("{0}-", CommonEnum.DeviceConfigLargeAndSmallType.LightSmallType.cct)) ||
                                                      rootchildNode.Text.Contains("dali"))
                                             {
                                                 tempModule.DeviceType = 0x0102;
                                             }
-                                            else if (rootchildNode.Text.Contains(string.Format("{0}-", CsConst.LightSmallType.rgbw)))
+                                            else if (rootchildNode.Text.Contains(string.Format("{0}-", CommonEnum.DeviceConfigLargeAndSmallType.LightSmallType.rgbw)))
                                             {
                                                 tempModule.DeviceType = 0x0104;
                                             }
-                                            else if (rootchildNode.Text.Contains(string.Format("{0}-", CsConst.LightSmallType.button)))
+                                            else if (rootchildNode.Text.Contains(string.Format("{0}-", CommonEnum.DeviceConfigLargeAndSmallType.LightSmallType.button)))
                                             {
                                                 tempModule.DeviceType = 0x0101;
                                             }
@@ -121,7 +121,7 @@ namespace ZalteRo
                                             }
                                             tempModule.DeviceFunctionType = 2;
                                         }
-                                        else if (RelayDeviceTypeList.HDLRelayDeviceTypeList.Contains(chm) || MS04DeviceTypeList.WirelessMS04WithRelayChn.Contains(chm))
+                                        else if (RelayDeviceTypeList.RENVETORelayDeviceTypeList.Contains(chm) || DryContactDeviceType.WirelessMS04WithRelayChn.Contains(chm))
                                         {
                                             tempModule.DeviceType = 0x0101;
 
@@ -133,15 +133,15 @@ namespace ZalteRo
                                             }
                                             tempModule.DeviceFunctionType = 1;
                                         }
-                                        else if (CurtainDeviceType.HDLCurtainModuleDeviceType.Contains(chm) && chm != 0x25EA && chm != 0x25EB)//停用8UAC
+                                        else if (CurtainDeviceTypeList.RENVETOCurtainModuleDeviceType.Contains(chm) && chm != 0x25EA && chm != 0x25EB)//停用8UAC
                                         {
                                             tempModule.DeviceType = 0x0202;
 
-                                            if (CurtainDeviceType.RollerCurtainDeviceType.Contains(chm))
+                                            if (CurtainDeviceTypeList.RollerCurtainDeviceType.Contains(chm))
                                             {
                                                 tempModule.DeviceType = 0x0201;
                                             }
-                                            else if (CurtainDeviceType.NormalMotorCurtainDeviceType.Contains(chm) || CurtainDeviceType.ChuangMingCurtainDeviceType.Contains(chm))
+                                            else if (CurtainDeviceTypeList.NormalMotorCurtainDeviceType.Contains(chm) || CurtainDeviceTypeList.TalvoLioCurtainDeviceType.Contains(chm))
                                             {
                                                 tempModule.DeviceType = 0x0200;
                                             }
@@ -149,7 +149,7 @@ namespace ZalteRo
                                             tempModule.DeviceFunctionType = 3;
                                         
                                         }
-                                        else if (FloorheatingDeviceTypeList.HDLFloorHeatingDeviceType.Contains(chm))
+                                        else if (FloorHeatingDeviceTypeList.RENVETOFloorHeatingDeviceType.Contains(chm))
                                         {
                                             tempModule.DeviceType = 0x0800;
                                             tempModule.DeviceFunctionType = 13;
@@ -163,7 +163,7 @@ namespace ZalteRo
 
                                         }
 
-                                        else if (DigitalElectricMeterDeviceTypeList.HDLDigitalElectricMeterDeviceTypeLists.Contains(chm)
+                                        else if (DigitalElectricMeterDeviceTypeList.RENVETODigitalElectricMeterDeviceTypeLists.Contains(chm)
                                             || EnergyModuleDeviceType.minEnergyModuleDeviceType.Contains(chm))
                                         {
                                             /*数字电表 手动来加*/
@@ -171,11 +171,11 @@ namespace ZalteRo
                                             tempModule.DeviceFunctionType = 8;
 
                                         }
-                                        else if (Twelvein1DeviceTypeList.HDL12in1DeviceType.Contains(chm)
-                                    |Eightin1DeviceTypeList.HDL8in1DeviceType.Contains(chm)
-                                    |Sevenin1DeviceTypeList.HDL7in1DeviceType.Contains(chm)
+                                        else if (Twelvein1DeviceTypeList.RENVETO12in1DeviceType.Contains(chm)
+                                    |Sensor_8In1DeviceTypeList.RENVETO8in1DeviceType.Contains(chm)
+                                    |Sevenin1DeviceTypeList.RENVETO7in1DeviceType.Contains(chm)
                                     |DralatoSensorDeviceTypeList.DralatoSensorDeviceType.Contains(chm)
-                                    |MiniSenserDeviceTypeList.SensorsDeviceTypeList.Contains(chm) || chm == 0x25EA|| chm == 0x25EB)
+                                    |Sensor_MiniDeviceTypeList.RENVETOMiniSenserDeviceTypeList.Contains(chm) || chm == 0x25EA|| chm == 0x25EB)
                                         {
                                             if (tmpDevice.bytSimpleParam != null)
                                             {
@@ -236,7 +236,7 @@ namespace ZalteRo
                                             }
 
                                         }
-                                        else if (Rs232DeviceTypeList.HDLRs232DeviceType.Contains(chm))
+                                        else if (Rs232DeviceTypeList.RENVETORs232DeviceType.Contains(chm))
                                         {
                                             if (chm == 0x0483)
                                             {
@@ -317,7 +317,7 @@ namespace ZalteRo
                                             }
 
                                         }
-                                        else if (MSOUTDeviceTypeList.HDLMSOUTDeviceType.Contains(chm))
+                                        else if (Sensor_MSOUTDeviceTypeList.HDLMSOUTDeviceType.Contains(chm))
                                         {
                                             if (rootchildNode.Text.Contains(string.Format("{0}-", "Temperature")))
                                             {

@@ -1,10 +1,10 @@
 using ZoneInfo = DeviceCommon.GVP.ZoneInfo;
-using ModuleInfo = DeviceCommon.GVP.GVPModuleInfo;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using ValdaRix;
+using ValdaRix.DevicesEntity;
 using ValdaRix.EnumEntity;
 
 namespace ZalteRo
@@ -93,7 +93,7 @@ namespace ZalteRo
 							// added.
 							moduleInfo2.ModuleTypeChineseName = (from P in CsConst.myDeviceTypeLists
 								where P.DeviceType == tmpDevice.DeviceType
-								select P).FirstOrDefault<DeviceTypeList>().DeviceName;
+								select P).FirstOrDefault<DeviceTypeList>().Model;
 							// A device with no name of its own takes the model name from the type
 							// list.
 							bool flag5 = moduleInfo2.ModuleName == null;
@@ -103,19 +103,19 @@ namespace ZalteRo
 							}
 							moduleInfo2.ModuleTypeEnglishName = (from P in CsConst.myDeviceTypeLists
 								where P.DeviceType == tmpDevice.DeviceType
-								select P).FirstOrDefault<DeviceTypeList>().sModelEng;
+								select P).FirstOrDefault<DeviceTypeList>().ModelEng;
 							// Maps the device type to a module class by checking the type lists in
 							// order; the first list that contains it wins, so a type found in two
 							// lists gets the earlier class. A type in none of them keeps the
 							// ModuleType default.
-							bool flag6 = DimmerDeviceTypeList.RENVETODimmerDeviceTypeList.Contains(tmpDevice.DeviceType) || RelayDeviceTypeList.RENVETORelayDeviceTypeList.Contains(tmpDevice.DeviceType) || DMXDeviceTypeList.HDLDMXDeviceTypeList.Contains(tmpDevice.DeviceType) || MS04DeviceTypeList.MS04WirelessSmallDevicesDeviceTypeList.Contains(tmpDevice.DeviceType);
+							bool flag6 = DimmerDeviceType.RENVETODimmerDeviceTypeList.Contains(tmpDevice.DeviceType) || RelayDeviceTypeList.RENVETORelayDeviceTypeList.Contains(tmpDevice.DeviceType) || DMXDeviceTypeList.HDLDMXDeviceTypeList.Contains(tmpDevice.DeviceType) || DryContactDeviceType.MS04WirelessSmallDevicesDeviceTypeList.Contains(tmpDevice.DeviceType);
 							if (flag6)
 							{
 								moduleInfo2.ModuleType = EnumDeviceBigClass.renveto_relay_;
 							}
 							else
 							{
-								bool flag7 = CurtainDeviceType.RENVETOCurtainModuleDeviceType.Contains(tmpDevice.DeviceType) || Rs232DeviceTypeList.RS232DeviceListHasCurtain.Contains(tmpDevice.DeviceType);
+								bool flag7 = CurtainDeviceTypeList.RENVETOCurtainModuleDeviceType.Contains(tmpDevice.DeviceType) || Rs232DeviceTypeList.RS232DeviceListHasCurtain.Contains(tmpDevice.DeviceType);
 								if (flag7)
 								{
 									moduleInfo2.ModuleType = EnumDeviceBigClass.renveto_dimmer_;
@@ -136,7 +136,7 @@ namespace ZalteRo
 										}
 										else
 										{
-											bool flag10 = Twelvein1DeviceTypeList.RENVETO12in1DeviceType.Contains(tmpDevice.DeviceType) || Eightin1DeviceTypeList.RENVETO8in1DeviceType.Contains(tmpDevice.DeviceType) || Sevenin1DeviceTypeList.RENVETO7in1DeviceType.Contains(tmpDevice.DeviceType) || DralatoSensorDeviceTypeList.DralatoSensorDeviceType.Contains(tmpDevice.DeviceType) || MS04DeviceTypeList.HDLMS04DeviceTypeList.Contains(tmpDevice.DeviceType) || MiniSenserDeviceTypeList.SensorsDeviceTypeList.Contains(tmpDevice.DeviceType);
+											bool flag10 = Twelvein1DeviceTypeList.RENVETO12in1DeviceType.Contains(tmpDevice.DeviceType) || Sensor_8In1DeviceTypeList.RENVETO8in1DeviceType.Contains(tmpDevice.DeviceType) || Sevenin1DeviceTypeList.RENVETO7in1DeviceType.Contains(tmpDevice.DeviceType) || DralatoSensorDeviceTypeList.DralatoSensorDeviceType.Contains(tmpDevice.DeviceType) || MS04DeviceTypeList.HDLMS04DeviceTypeList.Contains(tmpDevice.DeviceType) || Sensor_MiniDeviceTypeList.RENVETOMiniSenserDeviceTypeList.Contains(tmpDevice.DeviceType);
 											if (flag10)
 											{
 												moduleInfo2.ModuleType = EnumDeviceBigClass.renveto_Sensor_;
@@ -164,7 +164,7 @@ namespace ZalteRo
 														}
 														else
 														{
-															bool flag14 = FloorheatingDeviceTypeList.RENVETOFloorHeatingDeviceType.Contains(tmpDevice.DeviceType);
+															bool flag14 = FloorHeatingDeviceTypeList.RENVETOFloorHeatingDeviceType.Contains(tmpDevice.DeviceType);
 															if (flag14)
 															{
 																moduleInfo2.ModuleType = EnumDeviceBigClass.renveto_FloorHeating_;

@@ -1,5 +1,4 @@
 using ZoneInfo = DeviceCommon.GVP.ZoneInfo;
-using ModuleInfo = DeviceCommon.GVP.GVPModuleInfo;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -104,7 +103,7 @@ namespace ZalteRo
                         // Column 6 holds the module GUID.
                         string sModuleGuid = dgvBusOtherModule[6, dgvBusOtherModule.SelectedRows[index - 1].Index].Value.ToString();
                         //从project里清理掉该数据
-                        ModuleInfo deviceModuleDataOfBack = myGvpProject.responeObjBackModules.Find(P => P.ModuleGuid == sModuleGuid);
+                        ValdaRix.DevicesEntity.ModuleInfo deviceModuleDataOfBack = myGvpProject.responeObjBackModules.Find(P => P.ModuleGuid == sModuleGuid);
                         // A module missing from responeObjBackModules is still queued below for
                         // gateway deletion, unlike the function tab, which checks
                         // NewAddOrNeedDelete.
@@ -208,8 +207,8 @@ namespace ZalteRo
                 chbWarningVAddressUp.Visible = chbWarningAddressUp.Visible = eibWarningVAddressUp.Visible = eibWarningAddressUp.Visible = false;
                 // These texts replace the values read from the INI file just above, so the entries
                 // from WholeTextsList are the ones shown.
-                chbWarningAddress.Text = CsConst.WholeTextsList[4786].sDisplayName;//告警地址
-                chbWarningVAddress.Text = CsConst.WholeTextsList[4787].sDisplayName;//告警返回地址
+                chbWarningAddress.Text = ControlCommonCscont.WholeTextsList[4786].sDisplayName;//告警地址
+                chbWarningVAddress.Text = ControlCommonCscont.WholeTextsList[4787].sDisplayName;//告警返回地址
 
 
                 switch (iSelectFuntion)
@@ -369,10 +368,10 @@ namespace ZalteRo
                         chbWarningVAddress.Visible = true;
                         // For function 8 the four warning checkboxes are relabelled, and the
                         // second pair is shown with its own checkboxes.
-                        chbWarningAddress.Text = CsConst.WholeTextsList[4846].sDisplayName;//   冬天余热告警地址
-                        chbWarningVAddress.Text = CsConst.WholeTextsList[4847].sDisplayName;// 冬天余热告警返回地址
-                        chbWarningAddressUp.Text = CsConst.WholeTextsList[4848].sDisplayName;//  夏天冷量告警地址
-                        chbWarningVAddressUp.Text = CsConst.WholeTextsList[4849].sDisplayName;//  夏天冷量告警返回地址
+                        chbWarningAddress.Text = ControlCommonCscont.WholeTextsList[4846].sDisplayName;//   冬天余热告警地址
+                        chbWarningVAddress.Text = ControlCommonCscont.WholeTextsList[4847].sDisplayName;// 冬天余热告警返回地址
+                        chbWarningAddressUp.Text = ControlCommonCscont.WholeTextsList[4848].sDisplayName;//  夏天冷量告警地址
+                        chbWarningVAddressUp.Text = ControlCommonCscont.WholeTextsList[4849].sDisplayName;//  夏天冷量告警返回地址
                         chbWarningVAddressUp.Visible = chbWarningAddressUp.Visible = eibWarningAddressUp.Visible = eibWarningVAddressUp.Visible = true;
                         break;
                     case 9:   //窗帘电机

@@ -1,9 +1,10 @@
 using ZoneInfo = DeviceCommon.GVP.ZoneInfo;
-using ModuleInfo = DeviceCommon.GVP.GVPModuleInfo;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using ValdaRix.DevicesEntity;
+using ValdaRix.EnumEntity;
 using System.Windows.Forms;
 using System.ServiceModel;
 using System.Drawing.Imaging;
@@ -23,7 +24,7 @@ namespace ZalteRo {
 				// SelectedRows and would shift the positions still to be read.
 				for (int i = selectCount; i >= 1; i--) {
 					string sModuleGuid = dgvBusOtherModule[6, dgvBusOtherModule.SelectedRows[i - 1].Index].Value.ToString();
-					ModuleInfo mInfo = myGvpProject.responeObjBackModules.Find(P => P.ModuleGuid == sModuleGuid);
+					ValdaRix.DevicesEntity.ModuleInfo mInfo = myGvpProject.responeObjBackModules.Find(P => P.ModuleGuid == sModuleGuid);
 					if (mInfo != null)
 						myGvpProject.responeObjBackModules.Remove(mInfo);
 
@@ -96,7 +97,7 @@ namespace ZalteRo {
 						int selectCount = dgvBusOtherModule.Rows.Count;
 						for (int i = selectCount; i >= 1; i--) {
 							string sModuleGuid = dgvBusOtherModule[6, dgvBusOtherModule.Rows[i - 1].Index].Value.ToString();
-							ModuleInfo mInfo = myGvpProject.responeObjBackModules.Find(P => P.ModuleGuid == sModuleGuid);
+							ValdaRix.DevicesEntity.ModuleInfo mInfo = myGvpProject.responeObjBackModules.Find(P => P.ModuleGuid == sModuleGuid);
 							if (mInfo != null)
 								myGvpProject.responeObjBackModules.Remove(mInfo);
 
@@ -218,7 +219,7 @@ namespace ZalteRo {
 									int iAddedDeviceType = (int)dInfo.DeviceType;
 									// Only digital meters and energy modules get channels; other
 									// device types still get their module and set the update flag.
-									if (DigitalElectricMeterDeviceTypeList.HDLDigitalElectricMeterDeviceTypeLists.Contains(iAddedDeviceType) || EnergyModuleDeviceType.minEnergyModuleDeviceType.Contains(iAddedDeviceType)) {
+									if (DigitalElectricMeterDeviceTypeList.RENVETODigitalElectricMeterDeviceTypeLists.Contains(iAddedDeviceType) || EnergyModuleDeviceType.minEnergyModuleDeviceType.Contains(iAddedDeviceType)) {
 										for (int i = 0; i < iChannelsCount; i++) {
 											GraphicalMonitoringDevicesUpload f = new GraphicalMonitoringDevicesUpload();
 											// New channels start as type 3328, which matches index
@@ -461,7 +462,7 @@ namespace ZalteRo {
 						selectFunction.DeviceType = 256;
 					}
 					// The modulo gives the light subtype: 258 % 256 = 2 and 256 % 256 = 0.
-					currentTypeToolStripMenuItem.Text = "Current Type: " + Enum.GetName(typeof(CsConst.LightSmallType), selectFunction.DeviceType % 256);
+					currentTypeToolStripMenuItem.Text = "Current Type: " + Enum.GetName(typeof(CommonEnum.DeviceConfigLargeAndSmallType.LightSmallType), selectFunction.DeviceType % 256);
 					myGvpProject.bIsNeedUpdate[4] = true;
 				}
 

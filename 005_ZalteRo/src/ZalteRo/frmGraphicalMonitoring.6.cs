@@ -1,5 +1,4 @@
-using ZoneInfo = DeviceCommon.GVP.ZoneInfo;
-using ModuleInfo = DeviceCommon.GVP.GVPModuleInfo;
+using ValdaRix.DevicesEntity;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

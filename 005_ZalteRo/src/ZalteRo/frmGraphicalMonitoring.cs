@@ -1,5 +1,4 @@
 using ZoneInfo = DeviceCommon.GVP.ZoneInfo;
-using ModuleInfo = DeviceCommon.GVP.GVPModuleInfo;
 using System;
 using System.Windows.Forms;
 using Newtonsoft.Json;
@@ -67,7 +66,7 @@ namespace ZalteRo
                         // The heartbeat belongs to the module, not the function, so the module is
                         // looked up by ModuleGuid in the project's module list. When no module
                         // matches, the heartbeat controls are left untouched.
-                        ModuleInfo md = myGvpProject.responeObjBackModules.Find(p => p.ModuleGuid == selectFunction.ModuleGuid);
+                        ValdaRix.DevicesEntity.ModuleInfo md = myGvpProject.responeObjBackModules.Find(p => p.ModuleGuid == selectFunction.ModuleGuid);
                         if (md != null)
                         {
                             if (md.HeartBeat != null)
