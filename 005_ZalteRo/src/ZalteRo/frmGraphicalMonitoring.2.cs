@@ -1,12 +1,11 @@
-using ZoneInfo = DeviceCommon.GVP.ZoneInfo;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using ValdaRix.DevicesEntity;
 using ValdaRix;
+using ValdaRix.DevicesEntity;
 
 namespace ZalteRo
 {

@@ -1,4 +1,3 @@
-using ZoneInfo = DeviceCommon.GVP.ZoneInfo;
 using System;
 using System.Collections.Generic;
 using System.Linq;

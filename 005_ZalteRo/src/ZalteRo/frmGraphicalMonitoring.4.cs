@@ -1,4 +1,3 @@
-using ZoneInfo = DeviceCommon.GVP.ZoneInfo;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

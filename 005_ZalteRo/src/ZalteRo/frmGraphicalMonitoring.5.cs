@@ -1,11 +1,10 @@
-using ZoneInfo = DeviceCommon.GVP.ZoneInfo;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Windows.Forms;
 using ValdaRix.DevicesEntity;
 using ValdaRix.EnumEntity;
-using System.Windows.Forms;
 using System.ServiceModel;
 using System.Drawing.Imaging;
 using Newtonsoft.Json;

@@ -1,4 +1,3 @@
-using ZoneInfo = DeviceCommon.GVP.ZoneInfo;
 using System;
 using System.Windows.Forms;
 using Newtonsoft.Json;
