@@ -84,10 +84,17 @@ namespace GvpServer
             if (name != "CheckOnline")
                 answer = Compress(answer);
             byte[] bytes = Encoding.UTF8.GetBytes(answer);
-            context.Response.ContentType = "application/json";
-            context.Response.ContentLength64 = bytes.Length;
-            context.Response.OutputStream.Write(bytes, 0, bytes.Length);
-            context.Response.OutputStream.Close();
+            try
+            {
+                context.Response.ContentType = "application/json";
+                context.Response.ContentLength64 = bytes.Length;
+                context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                context.Response.OutputStream.Close();
+            }
+            catch (ObjectDisposedException)
+            {
+                // The listener has answered this request itself already (411 for a POST without a length).
+            }
         }
 
         JObject Answer(string name, JToken request, string token)
