@@ -1,12 +1,8 @@
-using ZalteRo.Api;
-using RENVETOProjectApi;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using static ZalteRo.frmLoading;
-using static ZalteRo.Port.StringUtil;
 
 namespace ZalteRo
 {
@@ -210,8 +206,8 @@ namespace ZalteRo
                 chbWarningVAddressUp.Visible = chbWarningAddressUp.Visible = eibWarningVAddressUp.Visible = eibWarningAddressUp.Visible = false;
                 // These texts replace the values read from the INI file just above, so the entries
                 // from WholeTextsList are the ones shown.
-                chbWarningAddress.Text = CsConst.WholeTextsList[4786].sDisplayName;//告警地址
-                chbWarningVAddress.Text = CsConst.WholeTextsList[4787].sDisplayName;//告警返回地址
+                chbWarningAddress.Text = ControlCommonCscont.WholeTextsList[4786].sDisplayName;//告警地址
+                chbWarningVAddress.Text = ControlCommonCscont.WholeTextsList[4787].sDisplayName;//告警返回地址
 
 
                 switch (iSelectFuntion)
@@ -371,10 +367,10 @@ namespace ZalteRo
                         chbWarningVAddress.Visible = true;
                         // For function 8 the four warning checkboxes are relabelled, and the
                         // second pair is shown with its own checkboxes.
-                        chbWarningAddress.Text = CsConst.WholeTextsList[4846].sDisplayName;//   冬天余热告警地址
-                        chbWarningVAddress.Text = CsConst.WholeTextsList[4847].sDisplayName;// 冬天余热告警返回地址
-                        chbWarningAddressUp.Text = CsConst.WholeTextsList[4848].sDisplayName;//  夏天冷量告警地址
-                        chbWarningVAddressUp.Text = CsConst.WholeTextsList[4849].sDisplayName;//  夏天冷量告警返回地址
+                        chbWarningAddress.Text = ControlCommonCscont.WholeTextsList[4846].sDisplayName;//   冬天余热告警地址
+                        chbWarningVAddress.Text = ControlCommonCscont.WholeTextsList[4847].sDisplayName;// 冬天余热告警返回地址
+                        chbWarningAddressUp.Text = ControlCommonCscont.WholeTextsList[4848].sDisplayName;//  夏天冷量告警地址
+                        chbWarningVAddressUp.Text = ControlCommonCscont.WholeTextsList[4849].sDisplayName;//  夏天冷量告警返回地址
                         chbWarningVAddressUp.Visible = chbWarningAddressUp.Visible = eibWarningAddressUp.Visible = eibWarningVAddressUp.Visible = true;
                         break;
                     case 9:   //窗帘电机

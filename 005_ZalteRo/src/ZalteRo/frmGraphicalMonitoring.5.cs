@@ -3,9 +3,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using DifferLib;
 using ValdaRix.DevicesEntity;
-using ZalteRo.com.HDL.Service;
+using ValdaRix.EnumEntity;
 using System.ServiceModel;
 using System.Drawing.Imaging;
 using Newtonsoft.Json;
@@ -219,7 +218,7 @@ namespace ZalteRo {
 									int iAddedDeviceType = (int)dInfo.DeviceType;
 									// Only digital meters and energy modules get channels; other
 									// device types still get their module and set the update flag.
-									if (DigitalElectricMeterDeviceTypeList.HDLDigitalElectricMeterDeviceTypeLists.Contains(iAddedDeviceType) || EnergyModuleDeviceType.minEnergyModuleDeviceType.Contains(iAddedDeviceType)) {
+									if (DigitalElectricMeterDeviceTypeList.RENVETODigitalElectricMeterDeviceTypeLists.Contains(iAddedDeviceType) || EnergyModuleDeviceType.minEnergyModuleDeviceType.Contains(iAddedDeviceType)) {
 										for (int i = 0; i < iChannelsCount; i++) {
 											GraphicalMonitoringDevicesUpload f = new GraphicalMonitoringDevicesUpload();
 											// New channels start as type 3328, which matches index
@@ -462,7 +461,7 @@ namespace ZalteRo {
 						selectFunction.DeviceType = 256;
 					}
 					// The modulo gives the light subtype: 258 % 256 = 2 and 256 % 256 = 0.
-					currentTypeToolStripMenuItem.Text = "Current Type: " + Enum.GetName(typeof(CsConst.LightSmallType), selectFunction.DeviceType % 256);
+					currentTypeToolStripMenuItem.Text = "Current Type: " + Enum.GetName(typeof(CommonEnum.DeviceConfigLargeAndSmallType.LightSmallType), selectFunction.DeviceType % 256);
 					myGvpProject.bIsNeedUpdate[4] = true;
 				}
 

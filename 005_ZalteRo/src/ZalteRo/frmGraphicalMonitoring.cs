@@ -65,7 +65,7 @@ namespace ZalteRo
                         // The heartbeat belongs to the module, not the function, so the module is
                         // looked up by ModuleGuid in the project's module list. When no module
                         // matches, the heartbeat controls are left untouched.
-                        DevicesEntity.ModuleInfo md = myGvpProject.responeObjBackModules.Find(p => p.ModuleGuid == selectFunction.ModuleGuid);
+                        ValdaRix.DevicesEntity.ModuleInfo md = myGvpProject.responeObjBackModules.Find(p => p.ModuleGuid == selectFunction.ModuleGuid);
                         if (md != null)
                         {
                             if (md.HeartBeat != null)
