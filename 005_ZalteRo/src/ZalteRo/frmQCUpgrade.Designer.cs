@@ -59,12 +59,18 @@ namespace ZalteRo
         private ComboBox cboType;
         private DataGridView dgvListA;
         private DataGridView dgvBulkUpgrade;
+        private Button btnFile;
+        private Button btnStart;
+        private OpenFileDialog openFileDialog1;
 
         private void InitializeComponent()
         {
             this.cboType = new ComboBox();
             this.dgvListA = new DataGridView();
             this.dgvBulkUpgrade = new DataGridView();
+            this.btnFile = new Button();
+            this.btnStart = new Button();
+            this.openFileDialog1 = new OpenFileDialog();
             ((System.ComponentModel.ISupportInitialize)(this.dgvListA)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgvBulkUpgrade)).BeginInit();
             this.SuspendLayout();
@@ -76,6 +82,20 @@ namespace ZalteRo
             this.cboType.Location = new System.Drawing.Point(12, 12);
             this.cboType.Name = "cboType";
             this.cboType.Size = new System.Drawing.Size(90, 21);
+            //
+            // btnFile: the firmware file of the ticked rows; btnStart: upgrade them
+            //
+            this.btnFile.Location = new System.Drawing.Point(110, 10);
+            this.btnFile.Name = "btnFile";
+            this.btnFile.Size = new System.Drawing.Size(80, 24);
+            this.btnFile.Text = "Firmware";
+            this.btnFile.Click += new System.EventHandler(this.btnFile_Click);
+            this.btnStart.Location = new System.Drawing.Point(195, 10);
+            this.btnStart.Name = "btnStart";
+            this.btnStart.Size = new System.Drawing.Size(80, 24);
+            this.btnStart.Text = "Start";
+            this.btnStart.Click += new System.EventHandler(this.btnStart_Click);
+            this.openFileDialog1.Filter = "*.*|*.*";
             //
             // dgvListA: devices (tick, remark, IP, subnet, device, model, status, firmware file)
             //
@@ -102,9 +122,11 @@ namespace ZalteRo
             // frmQCUpgrade
             //
             this.ClientSize = new System.Drawing.Size(784, 462);
-            this.Controls.AddRange(new Control[] { this.cboType, this.dgvListA, this.dgvBulkUpgrade });
+            this.Controls.AddRange(new Control[] { this.cboType, this.btnFile, this.btnStart, this.dgvListA, this.dgvBulkUpgrade });
             this.Name = "frmQCUpgrade";
             this.Text = "System Upgrade";
+            this.Load += new System.EventHandler(this.frmQCUpgrade_Load);
+            this.FormClosing += new FormClosingEventHandler(this.frmQCUpgrade_FormClosing);
             ((System.ComponentModel.ISupportInitialize)(this.dgvListA)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgvBulkUpgrade)).EndInit();
             this.ResumeLayout(false);

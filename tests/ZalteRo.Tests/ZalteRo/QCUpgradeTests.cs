@@ -1,0 +1,75 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using DeviceCommon;
+using Xunit;
+
+namespace ZalteRo.Tests.ZalteRo
+{
+    /// <summary>
+    /// System upgrade (frmQCUpgrade) of an imported room's device over the LAN: the form's own checks
+    /// (model read by 0x000E must be in the file name, chip read by 0xEFFD too), then the file block by
+    /// block to the bus device stand-in on 127.0.0.1, which keeps the image.
+    /// </summary>
+    public class QCUpgradeTests : IDisposable
+    {
+        readonly global::BusDevice.BusDeviceServer server;
+        readonly string folder = Path.Combine(Path.GetTempPath(), "QCUpgradeTests_" + Guid.NewGuid().ToString("N"));
+        readonly List<DeviceTypeList> catalogue = CsConst.myDeviceTypeLists;
+        readonly global::CommonUserControl.IniFile texts = CsConst.mstrINIDefault;
+
+        public QCUpgradeTests()
+        {
+            server = global::BusDevice.Program.FromSettings(new[] { "--port", "0", "--device", "1,3,panel,Panel 1" });
+            byte[] version = new byte[22];
+            Encoding.Default.GetBytes("STM32F103_V01").CopyTo(version, 0);
+            server.Devices[0].Keep(0xEFFD, new byte[0], version);
+            server.Start();
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "texts.ini"), "");
+            CsConst.mstrINIDefault = new global::CommonUserControl.IniFile(Path.Combine(folder, "texts.ini"));
+            CommonHelper.myLocalIP = "127.0.0.1";
+            CsConst.myDestIP = "127.0.0.1";
+            CsConst.myDesPort = server.Port;
+            CsConst.mySends = new HDLUDP();
+            HDLUDP.IniTheSocket(null);
+            CsConst.myDeviceTypeLists = new List<DeviceTypeList> { new DeviceTypeList { DeviceType = 154, Model = "DLP-T", ModelEng = "DLP-T" } };
+            HotelSystem.RoomListWithNeedUpgradeDevicesList room = new HotelSystem.RoomListWithNeedUpgradeDevicesList { sRoomName = "101", sIp = "127.0.0.1" };
+            room.arayNeedUpgradeDevices.Add(new DeviceBasic { SubnetID = 1, DeviceID = 3 });
+            CsConst.myRoomListWithNeedUpgradeDevicesList = new List<HotelSystem.RoomListWithNeedUpgradeDevicesList> { room };
+        }
+
+        public void Dispose()
+        {
+            CsConst.myRoomListWithNeedUpgradeDevicesList.Clear();
+            CsConst.myDeviceTypeLists = catalogue;
+            CsConst.mstrINIDefault = texts;
+            HDLUDP.CloseTheSocket();
+            server.Stop();
+            Directory.Delete(folder, true);
+        }
+
+        [Theory]
+        [InlineData("FW_DLP_T_STM32_V02.bin", true)]
+        [InlineData("FW_DLP_T_APM32_V02.bin", false)]  // the device's chip is STM
+        [InlineData("FW_MPL8_STM32_V02.bin", false)]   // another model's file
+        public void UpgradeTickedRows_SendsTheFileOnlyWhenModelAndChipMatch(string fileName, bool isSent)
+        {
+            byte[] firmware = new byte[200];
+            new Random(3).NextBytes(firmware);
+            string file = Path.Combine(folder, fileName);
+            File.WriteAllBytes(file, firmware);
+
+            using (frmQCUpgrade frm = new frmQCUpgrade())
+            {
+                frm.Show();
+                frm.SetFirmwareFile(file);
+                frm.UpgradeTickedRows();
+                frm.Close();
+            }
+
+            Assert.Equal(isSent ? firmware : null, server.Devices[0].FirmwareImage);
+        }
+    }
+}
