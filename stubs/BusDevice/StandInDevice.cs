@@ -16,6 +16,9 @@
 //   0x13 + offset (3 bytes, high first) + data puts the data in the image at offset, answered
 //   0x14 0x00 + the offset; 0x15 ends it, answered 0x16 0x00 when the image has the start's
 //   length and MD5, else 0x16 0xF5. The image is kept (FirmwareImage).
+// Any other first byte is a raw write (EnviroPanel.UploadEnviroPanleRawFile): 3 address bytes (high
+//   first) + data, put in the device's memory at that address (ReadMemory) and answered by the 3
+//   address bytes (so addresses 0x11xxxx, 0x13xxxx and 0x15xxxx are taken as the steps above).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -52,6 +55,22 @@ namespace BusDevice
         public byte[] FirmwareImage
         {
             get { lock (sync) return firmwareImage == null ? null : (byte[])firmwareImage.Clone(); }
+        }
+
+        byte[] memory = new byte[0];
+
+        /// <summary>
+        /// length bytes of the memory raw writes (0xE46A) filled, from address on; zeros where none wrote.
+        /// </summary>
+        public byte[] ReadMemory(int address, int length)
+        {
+            lock (sync)
+            {
+                byte[] data = new byte[length];
+                if (address < memory.Length)
+                    Array.Copy(memory, address, data, 0, Math.Min(length, memory.Length - address));
+                return data;
+            }
         }
 
         public StandInDevice(byte subnetID, byte deviceID, int deviceType, string remark)
@@ -194,6 +213,14 @@ namespace BusDevice
                     using (var hash = System.Security.Cryptography.MD5.Create())
                         md5 = hash.ComputeHash(firmwareImage ?? new byte[0]);
                     return new byte[] { 0x16, md5.SequenceEqual(firmwareMD5 ?? new byte[0]) ? (byte)0x00 : (byte)0xF5 };
+            }
+            if (payload.Length > 3)
+            {
+                int address = (payload[0] << 16) | (payload[1] << 8) | payload[2];
+                if (memory.Length < address + payload.Length - 3)
+                    Array.Resize(ref memory, address + payload.Length - 3);
+                Array.Copy(payload, 3, memory, address, payload.Length - 3);
+                return payload.Take(3).ToArray();
             }
             return new byte[] { payload[0], 0xF5 };
         }

@@ -10,7 +10,8 @@ namespace ZalteRo.Tests.ZalteRo
     /// <summary>
     /// System upgrade (frmQCUpgrade) of an imported room's device over the LAN: the form's own checks
     /// (model read by 0x000E must be in the file name, chip read by 0xEFFD too), then the file block by
-    /// block to the bus device stand-in on 127.0.0.1, which keeps the image.
+    /// block to the bus device stand-in on 127.0.0.1, which keeps the image; and the raw upgrade of an
+    /// Enviro panel (frmSysUpgradeRaw), whose file the stand-in keeps in its memory.
     /// </summary>
     public class QCUpgradeTests : IDisposable
     {
@@ -70,6 +71,19 @@ namespace ZalteRo.Tests.ZalteRo
             }
 
             Assert.Equal(isSent ? firmware : null, server.Devices[0].FirmwareImage);
+        }
+
+        [Fact]
+        public void UpgradeRaw_PutsTheFileInThePanelFromTheRawAddressOn()
+        {
+            // 130 bytes: blocks of 64, 64 and 2 at 0x041DB0, 0x041DF0, 0x041E30
+            byte[] raw = new byte[130];
+            new Random(5).NextBytes(raw);
+            string file = Path.Combine(folder, "panel.raw");
+            File.WriteAllBytes(file, raw);
+
+            Assert.True(frmSysUpgradeRaw.UpgradeRaw(1, 3, file, null));
+            Assert.Equal(raw, server.Devices[0].ReadMemory(0x041DB0, raw.Length));
         }
     }
 }
