@@ -17,7 +17,7 @@ namespace ZalteRo
                 try
                 {
                     CsConst.myDestIps.Clear();
-                    CsConst.mySSLConnectObjs = new List<HDLUDP.SSLConnectObj>();
+                    CsConst.mySSLConnectObjs = new List<CsConst.SSLConnectObj>();
                     // Removes the temporary UpgradeRecord.xls next to the executable on close.
                     // Failures here are ignored so the rest of shutdown still runs.
                     string text = AppDomain.CurrentDomain.BaseDirectory + "UpgradeRecord.xls";
@@ -111,17 +111,17 @@ namespace ZalteRo
                     }
                     // The list and the ten receive queues are emptied after the links close, so no
                     // stale replies carry into the next run.
-                    CsConst.mySSLConnectObjs = new List<HDLUDP.SSLConnectObj>();
-                    UDPReceive.receiveQueueForE54DSSL1.Clear();
-                    UDPReceive.receiveQueueForE54DSSL2.Clear();
-                    UDPReceive.receiveQueueForE54DSSL3.Clear();
-                    UDPReceive.receiveQueueForE54DSSL4.Clear();
-                    UDPReceive.receiveQueueForE54DSSL5.Clear();
-                    UDPReceive.receiveQueueForE54DSSL6.Clear();
-                    UDPReceive.receiveQueueForE54DSSL7.Clear();
-                    UDPReceive.receiveQueueForE54DSSL8.Clear();
-                    UDPReceive.receiveQueueForE54DSSL9.Clear();
-                    UDPReceive.receiveQueueForE54DSSL10.Clear();
+                    CsConst.mySSLConnectObjs = new List<CsConst.SSLConnectObj>();
+                    UDPReceive.CMD_E54DQueue.Clear();
+                    UDPReceive.CMD_E54DQueue.Clear();
+                    UDPReceive.CMD_E54DQueue.Clear();
+                    UDPReceive.CMD_E54DQueue.Clear();
+                    UDPReceive.CMD_E54DQueue.Clear();
+                    UDPReceive.CMD_E54DQueue.Clear();
+                    UDPReceive.CMD_E54DQueue.Clear();
+                    UDPReceive.CMD_E54DQueue.Clear();
+                    UDPReceive.CMD_E54DQueue.Clear();
+                    UDPReceive.CMD_E54DQueue.Clear();
                 }
                 this.updateDeviceList.Clear();
                 for (int j = 0; j < this.dgvBulkUpgrade.Rows.Count; j++)
@@ -216,10 +216,10 @@ namespace ZalteRo
                                             {
                                                 '-'
                                             })[1]);
-                                            item.arayNeedUpgradeDevices.Add(new DeviceCommon
+                                            item.arayNeedUpgradeDevices.Add(new DeviceBasic
                                             {
-                                                bytSubnetID = bytSubnetID,
-                                                bytDeviceID = bytDeviceID
+                                                SubnetID = bytSubnetID,
+                                                DeviceID = bytDeviceID
                                             });
                                             // num counts devices, not rooms. It drives the
                                             // total-devices label.
@@ -736,8 +736,8 @@ namespace ZalteRo
                                 !CsConst.myRoomListWithNeedUpgradeDevicesList[num].isError,
                                 CsConst.myRoomListWithNeedUpgradeDevicesList[num].sRoomName,
                                 CsConst.myRoomListWithNeedUpgradeDevicesList[num].sIp,
-                                CsConst.myRoomListWithNeedUpgradeDevicesList[num].arayNeedUpgradeDevices[frmQCOTAUpgrade.iCurrentIndexOfDeviceListsOfMaxDevciesCount].bytSubnetID,
-                                CsConst.myRoomListWithNeedUpgradeDevicesList[num].arayNeedUpgradeDevices[frmQCOTAUpgrade.iCurrentIndexOfDeviceListsOfMaxDevciesCount].bytDeviceID,
+                                CsConst.myRoomListWithNeedUpgradeDevicesList[num].arayNeedUpgradeDevices[frmQCOTAUpgrade.iCurrentIndexOfDeviceListsOfMaxDevciesCount].SubnetID,
+                                CsConst.myRoomListWithNeedUpgradeDevicesList[num].arayNeedUpgradeDevices[frmQCOTAUpgrade.iCurrentIndexOfDeviceListsOfMaxDevciesCount].DeviceID,
                                 "",
                                 CsConst.mstrINIDefault.IniReadValue("public", "99927", ""),
                                 value,

@@ -90,7 +90,7 @@ namespace ZalteRo
                                 }
                                 byte[] buffer3 = new byte[0x42];
                                 byte[] sourceArray = new byte[8];
-                                byte[] buffer6 = ZalteRo.HDLUDP.StringToByte(tmpRoom.sRoomName);
+                                byte[] buffer6 = HDLUDP.StringToByte(tmpRoom.sRoomName);
                                 if (buffer6.Length <= 0x14)
                                 {
                                     Array.Copy(buffer6, 0, buffer3, 0, buffer6.Length);
@@ -99,7 +99,7 @@ namespace ZalteRo
                                 {
                                     Array.Copy(buffer6, 0, buffer3, 0, 20);
                                 }
-                                buffer6 = ZalteRo.HDLUDP.StringToByte(tmpRoom.sUserName);
+                                buffer6 = HDLUDP.StringToByte(tmpRoom.sUserName);
                                 if (buffer6.Length <= 8)
                                 {
                                     Array.Copy(buffer6, 0, buffer3, 20, buffer6.Length);
@@ -114,7 +114,7 @@ namespace ZalteRo
                                     random.GetBytes(buffer6);
                                 }
                                 Array.Copy(buffer6, 0, buffer3, 0x24, buffer6.Length);
-                                byte[] bytes = ZalteRo.HDLUDP.StringToByte(tmpRoom.sPassword);
+                                byte[] bytes = HDLUDP.StringToByte(tmpRoom.sPassword);
                                 if (bytes.Length <= 8)
                                 {
                                     bytes.CopyTo(sourceArray, 0);
@@ -131,9 +131,9 @@ namespace ZalteRo
                                 buffer3[0x2f] = (byte) DateTime.Now.Hour;
                                 buffer3[0x30] = (byte) DateTime.Now.Minute;
                                 buffer3[0x31] = (byte) DateTime.Now.Second;
-                                sourceArray = ZalteRo.HDLUDP.StringToByte("Easy Design");
+                                sourceArray = HDLUDP.StringToByte("Easy Design");
                                 Array.Copy(sourceArray, 0, buffer3, 50, sourceArray.Length);
-                                sourceArray = ZalteRo.HDLUDP.StringToByte("V1.29");
+                                sourceArray = HDLUDP.StringToByte("V1.29");
                                 Array.Copy(sourceArray, 0, buffer3, 60, sourceArray.Length);
 
                                 CsConst.MyQCUpgradeBlnFinish = false;
@@ -215,14 +215,14 @@ namespace ZalteRo
                             blnRetryConnection = false;
                             try
                             {
-                                if (CsConst.mySSLConnectObjs.Find(o => o.strIp == tmpRoom.sIp) == null)
+                                if (CsConst.mySSLConnectObjs.Find(o => o.strCurrentSSLGatewayIpAddress == tmpRoom.sIp) == null)
                                 {
                                     PTPConnectionWithSSL(tmpRoom.sIp);
 
                                 }
                                 else
                                 {
-                                    if ((CsConst.mySSLConnectObjs.Find(o => o.strIp == tmpRoom.sIp).client == null) || !CsConst.mySSLConnectObjs.Find(o => o.strIp == tmpRoom.sIp).client.Connected)
+                                    if ((CsConst.mySSLConnectObjs.Find(o => o.strCurrentSSLGatewayIpAddress == tmpRoom.sIp).client == null) || !CsConst.mySSLConnectObjs.Find(o => o.strCurrentSSLGatewayIpAddress == tmpRoom.sIp).client.Connected)
                                     {
                                         PTPConnectionWithSSL(tmpRoom.sIp);
 
@@ -235,7 +235,7 @@ namespace ZalteRo
                                 {
                                     while (true)
                                     {
-                                        if ((CsConst.mySSLConnectObjs.Find(o => o.strIp == tmpRoom.sIp) != null) && ((CsConst.mySSLConnectObjs.Find(o => o.strIp == tmpRoom.sIp).client != null) && CsConst.mySSLConnectObjs.Find(o => o.strIp == tmpRoom.sIp).client.Connected))
+                                        if ((CsConst.mySSLConnectObjs.Find(o => o.strCurrentSSLGatewayIpAddress == tmpRoom.sIp) != null) && ((CsConst.mySSLConnectObjs.Find(o => o.strCurrentSSLGatewayIpAddress == tmpRoom.sIp).client != null) && CsConst.mySSLConnectObjs.Find(o => o.strCurrentSSLGatewayIpAddress == tmpRoom.sIp).client.Connected))
                                         {
                                             HDLUDP.ConstPort = 6006;
                                             byte[] dest = new byte[12];
@@ -257,7 +257,7 @@ namespace ZalteRo
                                             }
                                             byte[] buffer3 = new byte[0x42];
                                             byte[] sourceArray = new byte[8];
-                                            byte[] buffer5 = ZalteRo.HDLUDP.StringToByte(tmpRoom.sRoomName);
+                                            byte[] buffer5 = HDLUDP.StringToByte(tmpRoom.sRoomName);
                                             if (buffer5.Length <= 0x14)
                                             {
                                                 Array.Copy(buffer5, 0, buffer3, 0, buffer5.Length);
@@ -266,7 +266,7 @@ namespace ZalteRo
                                             {
                                                 Array.Copy(buffer5, 0, buffer3, 0, 20);
                                             }
-                                            buffer5 = ZalteRo.HDLUDP.StringToByte(tmpRoom.sUserName);
+                                            buffer5 = HDLUDP.StringToByte(tmpRoom.sUserName);
                                             if (buffer5.Length <= 8)
                                             {
                                                 Array.Copy(buffer5, 0, buffer3, 20, buffer5.Length);
@@ -281,7 +281,7 @@ namespace ZalteRo
                                                 random2.GetBytes(buffer5);
                                             }
                                             Array.Copy(buffer5, 0, buffer3, 0x24, buffer5.Length);
-                                            byte[] buffer6 = ZalteRo.HDLUDP.StringToByte(tmpRoom.sPassword);
+                                            byte[] buffer6 = HDLUDP.StringToByte(tmpRoom.sPassword);
                                             if (buffer6.Length <= 8)
                                             {
                                                 buffer6.CopyTo(sourceArray, 0);
@@ -298,9 +298,9 @@ namespace ZalteRo
                                             buffer3[0x2f] = (byte) DateTime.Now.Hour;
                                             buffer3[0x30] = (byte) DateTime.Now.Minute;
                                             buffer3[0x31] = (byte) DateTime.Now.Second;
-                                            sourceArray = ZalteRo.HDLUDP.StringToByte("Easy Design");
+                                            sourceArray = HDLUDP.StringToByte("Easy Design");
                                             Array.Copy(sourceArray, 0, buffer3, 50, sourceArray.Length);
-                                            sourceArray = ZalteRo.HDLUDP.StringToByte("V1.29");
+                                            sourceArray = HDLUDP.StringToByte("V1.29");
                                             Array.Copy(sourceArray, 0, buffer3, 60, sourceArray.Length);
                                             iCheckValueChangeCount = 0;
                                             CsConst.MyQCUpgradeBlnFinish = false;
@@ -343,13 +343,13 @@ namespace ZalteRo
                                     {
                                         if (num4 < 2)
                                         {
-                                            if (CsConst.mySSLConnectObjs.Find(o => o.strIp == tmpRoom.sIp) == null)
+                                            if (CsConst.mySSLConnectObjs.Find(o => o.strCurrentSSLGatewayIpAddress == tmpRoom.sIp) == null)
                                             {
                                                 num4++;
                                                 blnRetryConnection = true;
                                                 break;
                                             }
-                                            if ((CsConst.mySSLConnectObjs.Find(o => o.strIp == tmpRoom.sIp).client == null) || !CsConst.mySSLConnectObjs.Find(o => o.strIp == tmpRoom.sIp).client.Connected)
+                                            if ((CsConst.mySSLConnectObjs.Find(o => o.strCurrentSSLGatewayIpAddress == tmpRoom.sIp).client == null) || !CsConst.mySSLConnectObjs.Find(o => o.strCurrentSSLGatewayIpAddress == tmpRoom.sIp).client.Connected)
                                             {
                                                 num4++;
                                                 blnRetryConnection = true;
@@ -421,7 +421,7 @@ namespace ZalteRo
                             successFlag = true;
                             result = CsConst.myReceiveTmp.myRevBuf[0x13] * 0x100;
                             result += CsConst.myReceiveTmp.myRevBuf[20];
-                            if (IPmoduleDeviceTypeList.IPModuleOnlyWithLocalAndP2PHotel.Contains(result))
+                            if (GatewayDeviceTypeList.IPModuleWithHotelP2P.Contains(result))
                             {
                                 isHKGWSpecialUpgrade = true;
                             }
@@ -474,7 +474,7 @@ namespace ZalteRo
                             dgvBulkUpgrade[6, intRowIndex].Value = CsConst.mstrINIDefault.IniReadValue("P2PHotelUpgrade", "00005", "");
                             return;
                         }
-                        if (!MiniSenserDeviceTypeList.SensorsDeviceTypeList.Contains(result))
+                        if (!Sensor_MiniDeviceTypeList.RENVETOMiniSenserDeviceTypeList.Contains(result))
                         {
                             int num12 = 0;
                             string str4;
@@ -656,7 +656,7 @@ namespace ZalteRo
                     bufSend[1] = Convert.ToByte(((long) (num16 & 0xff0000)) >> 0x10);
                     bufSend[2] = Convert.ToByte((int) ((num16 & 0xff00) >> 8));
                     bufSend[3] = Convert.ToByte((int) (num16 & 0xff));
-                    CsConst.mySends.AddBufToSndList6(bufSend, 0x35ff, sSubnetID, sDeviceID, false, str, num);
+                    HDLUDP.AddBufToSndListWithIPAndPot(bufSend, 0x35ff, sSubnetID, sDeviceID, false, str, num);
                 }
             }
             catch (Exception exception)
