@@ -16,9 +16,6 @@
 //   0x13 + offset (3 bytes, high first) + data puts the data in the image at offset, answered
 //   0x14 0x00 + the offset; 0x15 ends it, answered 0x16 0x00 when the image has the start's
 //   length and MD5, else 0x16 0xF5. The image is kept (FirmwareImage).
-// Any other first byte is a raw write (EnviroPanel.UploadEnviroPanleRawFile): 3 address bytes (high
-//   first) + data, put in the device's memory at that address (ReadMemory) and answered by the 3
-//   address bytes (so addresses 0x11xxxx, 0x13xxxx and 0x15xxxx are taken as the steps above).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -214,6 +211,9 @@ namespace BusDevice
                         md5 = hash.ComputeHash(firmwareImage ?? new byte[0]);
                     return new byte[] { 0x16, md5.SequenceEqual(firmwareMD5 ?? new byte[0]) ? (byte)0x00 : (byte)0xF5 };
             }
+            // Any other first byte is a raw write (EnviroPanel.UploadEnviroPanleRawFile): 3 address bytes
+            // (high first) + data, put in the device's memory at that address (ReadMemory) and answered
+            // by the 3 address bytes (so addresses 0x11xxxx, 0x13xxxx and 0x15xxxx are taken as steps).
             if (payload.Length > 3)
             {
                 int address = (payload[0] << 16) | (payload[1] << 8) | payload[2];
