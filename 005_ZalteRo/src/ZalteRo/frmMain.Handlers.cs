@@ -124,6 +124,115 @@ namespace ZalteRo
 
         #endregion
 
+        #region 升级
+
+        /// <summary>
+        /// 工具菜单的设备升级：与升级菜单的 sysUpda 相同，打开 frmQCUpgrade
+        /// </summary>
+        private void upgradeDeviceToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            sysUpdaToolStripMenuItem_Click(sender, e);
+        }
+
+        /// <summary>
+        /// 升级菜单的 Raw：与 upgradeEnviroRaw 相同，打开 frmSysUpgradeRaw
+        /// </summary>
+        private void tsmRaw_Click(object sender, EventArgs e)
+        {
+            upgradeEnviroRawToolStripMenuItem_Click(sender, e);
+        }
+
+        #endregion
+
+        #region 面板图片
+
+        /// <summary>
+        /// 彩色面板的图片(FrmNewPicture，上传时标记 CsConst.UploadColorDLPType)：作用于在线列表中选中的面板
+        /// </summary>
+        private void toolColorDLP_Click(object sender, EventArgs e)
+        {
+            if (dgOnline.CurrentRow == null) return;
+            int intDIndex = Convert.ToInt32(dgOnline[9, dgOnline.CurrentRow.Index].Value.ToString());
+            DevOnLine online = CsConst.myOnlines.FirstOrDefault(p => p.intDIndex == intDIndex);
+            if (online == null) return;
+            EnviroPanel oPanel = RENVETOSysPF.GetPublicDevice(intDIndex) as EnviroPanel;
+            if (oPanel == null)
+            {
+                oPanel = new EnviroPanel { SubnetID = online.bytSub, DeviceID = online.bytDev, DeviceType = online.DeviceType, DeviceIP = online.strIP, DIndex = intDIndex };
+                RENVETOSysPF.AddBackupsBufferToPublicDevices(oPanel, online.DevName, intDIndex, true, false, false, online.DeviceType);
+            }
+            new FrmNewPicture(online.DevName, online.DeviceType, oPanel).ShowDialog();
+        }
+
+        /// <summary>
+        /// 面板图片编辑(FrmEditPanlePicture)：还不能编译(见 README)，告诉用户
+        /// </summary>
+        private void DlpImage_Click(object sender, EventArgs e)
+        {
+            MessageBox.Show(DlpImage.Text + ": the panel picture editor (FrmEditPanlePicture) is not in this build.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        #endregion
+
+        #region 导出与导入
+
+        /// <summary>
+        /// 把在线设备表格导出到 Excel 文件(状态图片列没有文字，不导出)
+        /// </summary>
+        private void tsbExport_Click(object sender, EventArgs e)
+        {
+            if (dgOnline.RowCount == 0) return;
+            SaveFileDialog saveFileDialog = new SaveFileDialog();
+            saveFileDialog.DefaultExt = "xls";
+            saveFileDialog.Filter = "Excel(*.xls)|*.xls|Excel(*.xlsx)|*.xlsx";
+            saveFileDialog.FileName = "OnlineDevices.xls";
+            if (saveFileDialog.ShowDialog() != DialogResult.OK) return;
+            System.Data.DataTable dt = ExcelHelp.GetDgvToTable(dgOnline);
+            dt.Columns.RemoveAt(1);
+            ExcelUtility.DataTableToExcel(dt, saveFileDialog.FileName);
+        }
+
+        private void tsmExport_Click(object sender, EventArgs e)
+        {
+            tsbExport_Click(sender, e);
+        }
+
+        /// <summary>
+        /// 从导出的 Excel 文件读回设备，加到在线列表
+        /// </summary>
+        private void tsmImport_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog openFileDialog = new OpenFileDialog();
+            openFileDialog.Filter = "Excel(*.xls;*.xlsx)|*.xls;*.xlsx";
+            if (openFileDialog.ShowDialog() != DialogResult.OK) return;
+            ImportOnlineDevices(ExcelUtility.ExcelToDataTable(openFileDialog.FileName, true));
+        }
+
+        /// <summary>
+        /// 导出表的列：0 选择, 1 序号, 2 子网, 3 设备, 4 型号, 5 备注, 6 描述, 7 版本, 8 DIndex, 12 IP, 13 硬件
+        /// </summary>
+        private void ImportOnlineDevices(System.Data.DataTable dt)
+        {
+            if (dt == null) return;
+            foreach (System.Data.DataRow dr in dt.Rows)
+            {
+                DevOnLine temp = new DevOnLine();
+                temp.bytSub = Convert.ToByte(dr[2]);
+                temp.bytDev = Convert.ToByte(dr[3]);
+                temp.DevName = temp.bytSub.ToString() + "-" + temp.bytDev.ToString() + "\\" + dr[5].ToString();
+                DeviceTypeList type = CsConst.myDeviceTypeLists.FirstOrDefault(P => DeviceTypeList.GetDeviceModel(P.DeviceType) == dr[4].ToString());
+                temp.DeviceType = type == null ? 0 : type.DeviceType;
+                temp.strVersion = dr[7].ToString();
+                temp.strIP = dr[12].ToString();
+                temp.strHardware = dr[13].ToString();
+                temp.intDIndex = (CsConst.myOnlines.Count > 0 ? CsConst.myOnlines.Max(x => x.intDIndex) : 0) + 1;
+                CsConst.myOnlines.Add(temp);
+            }
+            UpdateDataGridViewOfOnlineDevice();
+        }
+
+        #endregion
+
         #region 帮助
 
         private void tbHelp_Click(object sender, EventArgs e)
@@ -207,11 +316,6 @@ namespace ZalteRo
             ShowPurposeUnknown(sender);
         }
 
-        private void DlpImage_Click(object sender, EventArgs e)
-        {
-            ShowPurposeUnknown(sender);
-        }
-
         private void autoUpgradeToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ShowPurposeUnknown(sender);
@@ -257,17 +361,7 @@ namespace ZalteRo
             ShowPurposeUnknown(sender);
         }
 
-        private void toolColorDLP_Click(object sender, EventArgs e)
-        {
-            ShowPurposeUnknown(sender);
-        }
-
         private void toolStripButton1_Click(object sender, EventArgs e)
-        {
-            ShowPurposeUnknown(sender);
-        }
-
-        private void tsbExport_Click(object sender, EventArgs e)
         {
             ShowPurposeUnknown(sender);
         }
@@ -302,11 +396,6 @@ namespace ZalteRo
             ShowPurposeUnknown(sender);
         }
 
-        private void tsmExport_Click(object sender, EventArgs e)
-        {
-            ShowPurposeUnknown(sender);
-        }
-
         private void tsmHardware1_Click(object sender, EventArgs e)
         {
             ShowPurposeUnknown(sender);
@@ -322,17 +411,7 @@ namespace ZalteRo
             ShowPurposeUnknown(sender);
         }
 
-        private void tsmImport_Click(object sender, EventArgs e)
-        {
-            ShowPurposeUnknown(sender);
-        }
-
         private void tsmInitialization_Click(object sender, EventArgs e)
-        {
-            ShowPurposeUnknown(sender);
-        }
-
-        private void tsmRaw_Click(object sender, EventArgs e)
         {
             ShowPurposeUnknown(sender);
         }
@@ -358,11 +437,6 @@ namespace ZalteRo
         }
 
         private void tsmVersion_Click(object sender, EventArgs e)
-        {
-            ShowPurposeUnknown(sender);
-        }
-
-        private void upgradeDeviceToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ShowPurposeUnknown(sender);
         }
