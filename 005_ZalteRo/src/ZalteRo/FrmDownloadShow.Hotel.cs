@@ -1,7 +1,7 @@
 namespace ZalteRo
 {
     /// <summary>
-    /// 酒店设备的读写：用设备类自己的下载/上传函数(新总线 RCU、门卡取电接口、第二代 RCU、混合 RCU)
+    /// 酒店设备的读写：用设备类自己的下载/上传函数(新总线 RCU、第二代 RCU、混合 RCU；门卡取电接口在 FrmDownloadShow.Vingcard.cs)
     /// </summary>
     public partial class FrmDownloadShow
     {
@@ -16,15 +16,6 @@ namespace ZalteRo
                 else
                     oRCU.UploadPanelInfosToDevice(job.DevName, job.DeviceType, job.ActivePage, job.num1, job.num2);
                 isDone = true;
-            }
-            else if (job.Device is Vingcard)
-            {
-                isKnown = true;
-                Vingcard oVingcard = (Vingcard)job.Device;
-                if (job.isDownload)
-                    isDone = oVingcard.DownloadInfosToDevice(job.DevName, job.DeviceType, job.ActivePage);
-                else
-                    isDone = oVingcard.UploadInfosToDevice(job.DevName, job.DeviceType, job.ActivePage);
             }
             else if (job.Device is HotelModule2nd && !job.isDownload)
             {

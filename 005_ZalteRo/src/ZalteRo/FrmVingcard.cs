@@ -565,10 +565,10 @@ namespace ZalteRo
         {
             try
             {
-                bool IsOpen = RENVETOSysPF.IsAlreadyOpenedForm("frmUpgradeMcu");
+                bool IsOpen = RENVETOSysPF.IsAlreadyOpenedForm("frmQCUpgrade");
                 if (IsOpen != true)
                 {
-                    frmUpgradeMcu myfrmupgrademcu = new frmUpgradeMcu();
+                    frmQCUpgrade myfrmupgrademcu = new frmQCUpgrade();
                     myfrmupgrademcu.Show();
                 }
             }

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace ZalteRo
 {
     /// <summary>
-    /// 按类型打开酒店设备的配置窗体：酒店主机(第一代)用 frmHotelMain，门卡取电接口用 FrmVingcard
+    /// 按类型打开酒店设备的配置窗体：酒店主机(第一代)用 frmHotelMain(门卡取电接口在 RENVETOSysPF.Dispatch.Vingcard.cs)
     /// </summary>
     public static partial class RENVETOSysPF
     {
@@ -30,19 +30,6 @@ namespace ZalteRo
                 oHotel.intDeviceType = deviceType;
                 AddBackupsBufferToPublicDevices(oHotel, devName, DIndex, true, false, false, deviceType);
                 frm = new frmHotelMain(oHotel, devName, deviceType, DIndex);
-            }
-            else if (VingcardDeviceTypeList.mintVindcardDeviceType4504.Contains(deviceType))
-            {
-                Vingcard oVingcard = oOpened as Vingcard;
-                if (oVingcard == null)
-                {
-                    oVingcard = new Vingcard();
-                    oVingcard.strName = devName;
-                    oVingcard.ReadDefaultVingcardInfo();
-                }
-                oVingcard.DeviceType = deviceType;
-                AddBackupsBufferToPublicDevices(oVingcard, devName, DIndex, true, false, false, deviceType);
-                frm = new FrmVingcard(oVingcard, devName, DIndex, deviceType);
             }
         }
     }
