@@ -39,6 +39,20 @@ namespace ZalteRo
             public List<Scene> Scen;
         }
 
+        /// <summary>
+        /// 区域里的一个场景：场景号、备注、时间(两字节，高位在前)和各回路的亮度
+        /// </summary>
+        [Serializable]
+        public class Scene
+        {
+            public byte ID;
+            public string Remark = "";
+            public bool isSaveRemark;
+            public int Time;
+            public List<byte> light;
+            public bool isSaveLightValue;
+        }
+
         [Serializable]
         public class Curtain
         {
