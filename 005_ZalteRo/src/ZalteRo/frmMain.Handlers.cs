@@ -240,6 +240,14 @@ namespace ZalteRo
             toolStripMenuItem9.Visible = tsmAuto.Visible;
         }
 
+        /// <summary>
+        /// 版本(工具栏的 tsbUpdate 与帮助菜单的 tsmVersion)：显示程序的版本
+        /// </summary>
+        private void tsmVersion_Click(object sender, EventArgs e)
+        {
+            MessageBox.Show(CsConst.softwareverson, tsmVersion.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
         private void aboutZalteRoToolStripMenuItem_Click(object sender, EventArgs e)
         {
             System.Reflection.AssemblyName name = typeof(frmMain).Assembly.GetName();
@@ -436,10 +444,6 @@ namespace ZalteRo
             ShowPurposeUnknown(sender);
         }
 
-        private void tsmVersion_Click(object sender, EventArgs e)
-        {
-            ShowPurposeUnknown(sender);
-        }
 
         #endregion
     }
