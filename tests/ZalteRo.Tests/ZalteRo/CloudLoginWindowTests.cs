@@ -17,6 +17,30 @@ namespace ZalteRo.Tests.ZalteRo
         private const string Server = "http://127.0.0.1:18094";
 
         /// <summary>
+        /// Hands the windows' background-worker completions to this thread (Mono's own context
+        /// sends them to the thread that first made one, which need not be the test's).
+        /// </summary>
+        private sealed class ThisThreadContext : SynchronizationContext
+        {
+            private readonly Control pump = new Control();
+
+            public ThisThreadContext()
+            {
+                pump.CreateControl();
+            }
+
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                pump.BeginInvoke(d, state);
+            }
+
+            public override SynchronizationContext CreateCopy()
+            {
+                return this;
+            }
+        }
+
+        /// <summary>
         /// The right password opens the cloud window with the account's houses; a wrong one shows
         /// the service's refusal and opens nothing.
         /// </summary>
@@ -31,6 +55,7 @@ namespace ZalteRo.Tests.ZalteRo
             var ini = new global::CommonUserControl.IniFile(Application.StartupPath + "\\ini\\Default.ini");
             ini.IniWriteValue("Remote", "sCloudServiceURL", Server);
             ini.IniWriteValue("Remote", "sDeveloperServerURL", Server);
+            SynchronizationContext context = SynchronizationContext.Current;
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
             bool boxShown = false;
             timer.Tick += (s, e) =>
@@ -52,6 +77,7 @@ namespace ZalteRo.Tests.ZalteRo
                 login.Controls.Find("txtPassword", true).Single().Text = password;
                 Control btnLogin = login.Controls.Find("btnLogin", true).Single();
                 timer.Start();
+                SynchronizationContext.SetSynchronizationContext(new ThisThreadContext());
                 typeof(global::ZalteRo.FrmLoginCloud).GetMethod("btnLogin_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(login, new object[] { null, null });
                 DateTime until = DateTime.Now.AddSeconds(20);
                 while (!login.IsDisposed && !btnLogin.Enabled && DateTime.Now < until)
@@ -73,6 +99,7 @@ namespace ZalteRo.Tests.ZalteRo
             finally
             {
                 timer.Stop();
+                SynchronizationContext.SetSynchronizationContext(context);
                 ini.IniWriteValue("Remote", "sCloudServiceURL", "");
                 ini.IniWriteValue("Remote", "sDeveloperServerURL", "");
                 cloud.Stop();
