@@ -92,10 +92,12 @@ namespace ZalteRo.Tests.ZalteRo
 
         /// <summary>
         /// The list's "auto read version" reads each online device's firmware version (0xEFFD) from
-        /// the bus device stand-in into the grid's version column; a device that doesn't answer shows N/A.
+        /// the bus device stand-in; a device that doesn't answer gets N/A. (The grid's column is filled
+        /// from the worker's progress, which Mono may hand to another test's thread, so the devices'
+        /// versions are checked.)
         /// </summary>
         [Fact]
-        public void AutoReadVersionFillsTheVersionColumn()
+        public void AutoReadVersionReadsEachDevicesVersion()
         {
             var server = global::BusDevice.Program.FromSettings(new[] { "--port", "0", "--device", "1,1,relay,Relay 1" });
             byte[] version = new byte[22];
@@ -118,10 +120,10 @@ namespace ZalteRo.Tests.ZalteRo
                     var menu = (ContextMenuStrip)grid.ContextMenuStrip;
                     menu.Items.Find("tsmAutoVersion", true).Single().PerformClick();
                     var until = DateTime.Now.AddSeconds(20);
-                    while (DateTime.Now < until && (grid[8, 1].Value ?? "").ToString() != CsConst.mstrUnRead)
+                    while (DateTime.Now < until && CsConst.myOnlines[1].strVersion != CsConst.mstrUnRead)
                         Application.DoEvents();
-                    versions[0] = grid[8, 0].Value;
-                    versions[1] = grid[8, 1].Value;
+                    versions[0] = CsConst.myOnlines[0].strVersion;
+                    versions[1] = CsConst.myOnlines[1].strVersion;
                     frm.Close();
                 };
                 Application.Run(frm);
