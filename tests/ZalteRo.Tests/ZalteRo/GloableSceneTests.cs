@@ -74,13 +74,22 @@ namespace ZalteRo.Tests.ZalteRo
             GloableScen scene = new GloableScen { ZoneID = 1 };
             scene.myGloableScenSceneLevele.Add(level);
 
-            using (FrmEditSceneRunTime frm = new FrmEditSceneRunTime(new List<GloableScen> { scene }))
+            var context = System.Threading.SynchronizationContext.Current;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new ThisThreadContext());
+            try
             {
-                frm.Show();
-                Button btnSave = (Button)frm.Controls.Find("btnSave", true)[0];
-                WaitFor(() => btnSave.Enabled);
-                btnSave.PerformClick();
-                WaitFor(() => !level.isSaveTime && btnSave.Enabled);
+                using (FrmEditSceneRunTime frm = new FrmEditSceneRunTime(new List<GloableScen> { scene }))
+                {
+                    frm.Show();
+                    Button btnSave = (Button)frm.Controls.Find("btnSave", true)[0];
+                    WaitFor(() => btnSave.Enabled);
+                    btnSave.PerformClick();
+                    WaitFor(() => !level.isSaveTime && btnSave.Enabled);
+                }
+            }
+            finally
+            {
+                System.Threading.SynchronizationContext.SetSynchronizationContext(context);
             }
 
             LightSceneClass read = new LightSceneClass { ZoneID = 1, LoopID = 1 };
