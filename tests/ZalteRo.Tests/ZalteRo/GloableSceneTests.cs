@@ -36,6 +36,9 @@ namespace ZalteRo.Tests.ZalteRo
             CsConst.myDesPort = server.Port;
             CsConst.mySends = new HDLUDP();
             HDLUDP.IniTheSocket(null);
+            // only this test's device: another test's leftovers (types not in the catalogue) would
+            // stop the window's sort by type name
+            CsConst.myOnlines.Clear();
             CsConst.myOnlines.Add(online);
         }
 
