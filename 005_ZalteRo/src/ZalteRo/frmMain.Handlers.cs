@@ -89,26 +89,9 @@ namespace ZalteRo
 
         private void ReadVersionWorker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            var worker = (System.ComponentModel.BackgroundWorker)sender;
-            var devices = new System.Collections.Generic.List<DevOnLine>(CsConst.myOnlines);
-            for (int i = 0; i < devices.Count; i++)
-            {
-                if (worker.CancellationPending)
-                {
-                    e.Cancel = true;
-                    return;
-                }
-                DevOnLine device = devices[i];
-                if (CsConst.mySends.AddBufToSndList(null, 0xEFFD, device.bytSub, device.bytDev, false, false, true, false, device.strIP, 0))
-                {
-                    byte[] arayVersion = new byte[22];
-                    Array.Copy(CsConst.myReceiveTmp.myRevBuf, 25, arayVersion, 0, arayVersion.Length);
-                    device.strVersion = HDLPF.Byte2String(arayVersion);
-                }
-                else
-                    device.strVersion = CsConst.mstrUnRead;
-                worker.ReportProgress((i + 1) * 100 / devices.Count, device);
-            }
+            // 0xEFFD 的版本描述；读不到时为 N/A
+            ReadEachOnlineDevice((System.ComponentModel.BackgroundWorker)sender, e, device =>
+                device.strVersion = RenvetoUdpPublicFunctions.ReadDeviceHardwareInformation(device.bytSub, device.bytDev, false, false, device.strIP));
         }
 
         private void ReadVersionWorker_ProgressChanged(object sender, System.ComponentModel.ProgressChangedEventArgs e)

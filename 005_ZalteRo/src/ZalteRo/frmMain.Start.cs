@@ -224,7 +224,16 @@ namespace ZalteRo
         /// </summary>
         private void calculationWorker_DoWork7(object sender, DoWorkEventArgs e)
         {
-            BackgroundWorker worker = (BackgroundWorker)sender;
+            // 读硬件信息(与 frmQCUpgrade 所用的相同)
+            ReadEachOnlineDevice((BackgroundWorker)sender, e, device =>
+                device.strHardware = RenvetoUdpPublicFunctions.ReadDeviceHardwareInformation(device.bytSub, device.bytDev, false, false, device.strIP));
+        }
+
+        /// <summary>
+        /// 后台逐个读取在线设备(read 读一个并记下结果)，每读完一个报告进度，设备为 UserState
+        /// </summary>
+        private static void ReadEachOnlineDevice(BackgroundWorker worker, DoWorkEventArgs e, Action<DevOnLine> read)
+        {
             List<DevOnLine> devices = new List<DevOnLine>(CsConst.myOnlines);
             for (int i = 0; i < devices.Count; i++)
             {
@@ -233,10 +242,8 @@ namespace ZalteRo
                     e.Cancel = true;
                     return;
                 }
-                DevOnLine device = devices[i];
-                // 读硬件信息(与 frmQCUpgrade 所用的相同)
-                device.strHardware = RenvetoUdpPublicFunctions.ReadDeviceHardwareInformation(device.bytSub, device.bytDev, false, false, device.strIP);
-                worker.ReportProgress((i + 1) * 100 / devices.Count, device);
+                read(devices[i]);
+                worker.ReportProgress((i + 1) * 100 / devices.Count, devices[i]);
             }
         }
 
