@@ -138,6 +138,58 @@ namespace ZalteRo.Tests.ZalteRo
         }
 
         /// <summary>
+        /// The online list's commands on the main window's grid: "Search" on a listed device searches
+        /// the bus (the stand-ins answer; the listed one is kept, the new one added with its address
+        /// and remark), "Delete" removes the selected row and its device, "Clear" empties both.
+        /// </summary>
+        [Fact]
+        public void ListSearchAddsTheAnsweringDevices_DeleteAndClearRemoveThem()
+        {
+            var server = global::BusDevice.Program.FromSettings(new[] { "--port", "0", "--device", "1,1,relay,Relay 1", "--device", "1,2,dimmer,Dimmer 1" });
+            server.Start();
+            try
+            {
+                LoadSettings();
+                CommonHelper.myLocalIP = "127.0.0.1";
+                CsConst.myDestIP = "127.0.0.1";
+                CsConst.myDesPort = server.Port;
+                global::ZalteRo.FrmProcess.SearchTimes = 1;
+                global::ZalteRo.FrmProcess.SearchWaitMilliseconds = 500;
+                CsConst.myOnlines.Clear();
+                CsConst.myOnlines.Add(new DevOnLine { bytSub = 1, bytDev = 1, DeviceType = 3537, intDIndex = 1, DevName = "1-1\\Relay 1", strIP = "127.0.0.1" });
+                string[] found = null;
+                int afterDelete = -1, devicesAfterDelete = -1, afterClear = -1, devicesAfterClear = -1;
+                var frm = NewMainWindow();
+                frm.Shown += (s, e) =>
+                {
+                    var grid = (DataGridView)frm.Controls.Find("dgOnline", true).Single();
+                    var menu = grid.ContextMenuStrip;
+                    grid.CurrentCell = grid[2, 0];
+                    menu.Items.Find("tbSearch", true).Single().PerformClick();
+                    found = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[3].Value + "-" + r.Cells[4].Value + " " + r.Cells[6].Value).OrderBy(x => x).ToArray();
+                    grid.CurrentCell = grid[2, grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[4].Value.ToString() == "2").Index];
+                    menu.Items.Find("DeleteOneDevice", true).Single().PerformClick();
+                    afterDelete = grid.RowCount;
+                    devicesAfterDelete = CsConst.myOnlines.Count;
+                    menu.Items.Find("toolStripMenuItem3", true).Single().PerformClick();
+                    afterClear = grid.RowCount;
+                    devicesAfterClear = CsConst.myOnlines.Count;
+                    frm.Close();
+                };
+                Application.Run(frm);
+
+                Assert.Equal(new[] { "1-1 Relay 1", "1-2 Dimmer 1" }, found);
+                Assert.Equal(new[] { 1, 1 }, new[] { afterDelete, devicesAfterDelete });
+                Assert.Equal(new[] { 0, 0 }, new[] { afterClear, devicesAfterClear });
+            }
+            finally
+            {
+                server.Stop();
+                CsConst.myOnlines.Clear();
+            }
+        }
+
+        /// <summary>
         /// The socket the bus data is sent and received on (HDLUDP's own)
         /// </summary>
         private static Socket BusSocket()
