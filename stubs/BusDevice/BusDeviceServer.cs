@@ -108,8 +108,9 @@ namespace BusDevice
             StandInDevice[] addressed;
             lock (devices)
                 addressed = devices.Where(d => d.IsAddressedBy(request)).ToArray();
-            Log.WriteLine("{0}: command 0x{1:X4} from {2}-{3} to {4}-{5}, {6} payload bytes, {7} device(s)", from, request.Command,
-                request.SourceSubnetID, request.SourceDeviceID, request.TargetSubnetID, request.TargetDeviceID, request.Payload.Length, addressed.Length);
+            Log.WriteLine("{0}: command 0x{1:X4} from {2}-{3} to {4}-{5}, {6} payload bytes, {7} device(s): {8}", from, request.Command,
+                request.SourceSubnetID, request.SourceDeviceID, request.TargetSubnetID, request.TargetDeviceID, request.Payload.Length, addressed.Length,
+                BitConverter.ToString(request.Payload).Replace('-', ' '));
             IPEndPoint to = ReplyPort == 0 ? from : new IPEndPoint(from.Address, ReplyPort);
             foreach (StandInDevice d in addressed)
             {

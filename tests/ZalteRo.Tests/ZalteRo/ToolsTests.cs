@@ -16,7 +16,7 @@ namespace ZalteRo.Tests.ZalteRo
 
         public ToolsTests()
         {
-            server = global::BusDevice.Program.FromSettings(new[] { "--port", "0", "--device", "1,3,panel,Panel 1" });
+            server = global::BusDevice.Program.FromSettings(new[] { "--port", "0", "--device", "1,3,panel,Panel 1", "--device", "1,5,relay,Relay 1" });
             server.Start();
             CommonHelper.myLocalIP = "127.0.0.1";
             CsConst.myDestIP = "127.0.0.1";
@@ -46,6 +46,43 @@ namespace ZalteRo.Tests.ZalteRo
                 Assert.False(frm.ReadE548(1, 9));
                 Assert.Equal(0, grid.Rows.Count);
             }
+        }
+
+        /// <summary>
+        /// The load test (test tools menu) switches the chosen channel of the listed relay on and off
+        /// (0x0031, level 100 then 0) at its interval until it is stopped; the stand-in sees both.
+        /// </summary>
+        [Fact]
+        public void LoadTest_SwitchesTheChosenChannelOnAndOffUntilStopped()
+        {
+            var log = new System.IO.StringWriter();
+            // the synchronized writer's calls hold a lock on it: the log is read under the same lock
+            var synchronizedLog = System.IO.TextWriter.Synchronized(log);
+            server.Log = synchronizedLog;
+            CsConst.mstrINIDefault = new global::CommonUserControl.IniFile(System.IO.Path.GetTempFileName());
+            CsConst.myOnlines.Clear();
+            CsConst.myOnlines.Add(new DevOnLine { bytSub = 1, bytDev = 5, DeviceType = 3537, intDIndex = 1, DevName = "1-5\\Relay 1", strIP = "127.0.0.1" });
+            Func<string[]> switched = () => { lock (synchronizedLog) return log.ToString().Split('\n').Where(l => l.Contains("command 0x0031 from") && l.Contains("to 1-5")).ToArray(); };
+            try
+            {
+                using (var frm = new global::ZalteRo.FrmLoadTest())
+                {
+                    frm.Show();
+                    ((NumericUpDown)frm.Controls.Find("numChn", true)[0]).Value = 2;
+                    ((Button)frm.Controls.Find("btnStart", true)[0]).PerformClick();
+                    var until = DateTime.Now.AddSeconds(10);
+                    while (DateTime.Now < until && switched().Length < 2)
+                        Application.DoEvents();
+                    ((Button)frm.Controls.Find("btnStop", true)[0]).PerformClick();
+                }
+            }
+            finally
+            {
+                CsConst.isStartDimmerRelayLoadTest = false;
+                CsConst.myOnlines.Clear();
+            }
+
+            Assert.Equal(new[] { "02 64 00 00", "02 00 00 00" }, switched().Take(2).Select(l => l.Substring(l.LastIndexOf(": ") + 2).Trim()).ToArray());
         }
 
         [Fact]
