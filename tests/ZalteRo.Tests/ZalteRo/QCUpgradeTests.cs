@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Windows.Forms;
 using System.Text;
 using DeviceCommon;
 using Xunit;
@@ -28,8 +29,8 @@ namespace ZalteRo.Tests.ZalteRo
             server.Devices[0].Keep(0xEFFD, new byte[0], version);
             server.Start();
             Directory.CreateDirectory(folder);
-            File.WriteAllText(Path.Combine(folder, "texts.ini"), "");
-            CsConst.mstrINIDefault = new global::CommonUserControl.IniFile(Path.Combine(folder, "texts.ini"));
+            // the program's English texts, as it ships them
+            CsConst.mstrINIDefault = new global::CommonUserControl.IniFile(Path.Combine(Path.GetDirectoryName(typeof(QCUpgradeTests).Assembly.Location), "ini", "Eng.ini"));
             CommonHelper.myLocalIP = "127.0.0.1";
             CsConst.myDestIP = "127.0.0.1";
             CsConst.myDesPort = server.Port;
@@ -52,25 +53,28 @@ namespace ZalteRo.Tests.ZalteRo
         }
 
         [Theory]
-        [InlineData("FW_DLP_T_STM32_V02.bin", true)]
-        [InlineData("FW_DLP_T_APM32_V02.bin", false)]  // the device's chip is STM
-        [InlineData("FW_MPL8_STM32_V02.bin", false)]   // another model's file
-        public void UpgradeTickedRows_SendsTheFileOnlyWhenModelAndChipMatch(string fileName, bool isSent)
+        [InlineData("FW_DLP_T_STM32_V02.bin", true, "100%")]
+        [InlineData("FW_DLP_T_APM32_V02.bin", false, "The file is not for this device's chip")]  // the device's chip is STM
+        [InlineData("FW_MPL8_STM32_V02.bin", false, "The file is not for this device's model")]   // another model's file
+        public void UpgradeTickedRows_SendsTheFileOnlyWhenModelAndChipMatch_ElseShowsWhy(string fileName, bool isSent, string status)
         {
             byte[] firmware = new byte[200];
             new Random(3).NextBytes(firmware);
             string file = Path.Combine(folder, fileName);
             File.WriteAllBytes(file, firmware);
 
+            object rowStatus;
             using (frmQCUpgrade frm = new frmQCUpgrade())
             {
                 frm.Show();
                 frm.SetFirmwareFile(file);
                 frm.UpgradeTickedRows();
+                rowStatus = ((DataGridView)frm.Controls.Find("dgvBulkUpgrade", true)[0])[6, 0].Value;
                 frm.Close();
             }
 
             Assert.Equal(isSent ? firmware : null, server.Devices[0].FirmwareImage);
+            Assert.Equal(status, rowStatus);
         }
 
         [Fact]
