@@ -40,6 +40,11 @@ namespace BusDevice
 
         public TextWriter Log { get; set; }
 
+        /// <summary>
+        /// When set, the devices also answer bus packets that reach them through an MQTT broker.
+        /// </summary>
+        public MqttGateway Mqtt { get; set; }
+
         public List<StandInDevice> Devices
         {
             get { return devices; }
@@ -60,11 +65,15 @@ namespace BusDevice
             running = true;
             worker = new Thread(Run) { IsBackground = true, Name = "BusDevice" };
             worker.Start();
+            if (Mqtt != null)
+                Mqtt.Start(this);
         }
 
         public void Stop()
         {
             running = false;
+            if (Mqtt != null)
+                Mqtt.Stop();
             if (udp != null)
                 udp.Close();
             if (worker != null)
@@ -98,25 +107,9 @@ namespace BusDevice
 
         void Handle(byte[] data, IPEndPoint from)
         {
-            string error;
-            BusFrame request = BusFrame.Parse(data, data.Length, out error);
-            if (request == null)
-            {
-                Log.WriteLine("{0}: dropped {1} bytes: {2}", from, data.Length, error);
-                return;
-            }
-            StandInDevice[] addressed;
-            lock (devices)
-                addressed = devices.Where(d => d.IsAddressedBy(request)).ToArray();
-            Log.WriteLine("{0}: command 0x{1:X4} from {2}-{3} to {4}-{5}, {6} payload bytes, {7} device(s)", from, request.Command,
-                request.SourceSubnetID, request.SourceDeviceID, request.TargetSubnetID, request.TargetDeviceID, request.Payload.Length, addressed.Length);
             IPEndPoint to = ReplyPort == 0 ? from : new IPEndPoint(from.Address, ReplyPort);
-            foreach (StandInDevice d in addressed)
+            foreach (byte[] bytes in AnswersTo(data, from.ToString()))
             {
-                BusFrame answer = d.Answer(request);
-                if (answer == null)
-                    continue;
-                byte[] bytes = answer.ToBytes(ListenAddress.Equals(IPAddress.Any) ? IPAddress.Loopback : ListenAddress);
                 try
                 {
                     udp.Send(bytes, bytes.Length, to);
@@ -126,6 +119,34 @@ namespace BusDevice
                     Log.WriteLine("{0}: answer not sent: {1}", to, ex.Message);
                 }
             }
+        }
+
+        /// <summary>
+        /// The packets the addressed devices answer a bus packet with (none when its framing or
+        /// check code is wrong); "from" names the sender in the log.
+        /// </summary>
+        public List<byte[]> AnswersTo(byte[] data, string from)
+        {
+            List<byte[]> answers = new List<byte[]>();
+            string error;
+            BusFrame request = BusFrame.Parse(data, data.Length, out error);
+            if (request == null)
+            {
+                Log.WriteLine("{0}: dropped {1} bytes: {2}", from, data.Length, error);
+                return answers;
+            }
+            StandInDevice[] addressed;
+            lock (devices)
+                addressed = devices.Where(d => d.IsAddressedBy(request)).ToArray();
+            Log.WriteLine("{0}: command 0x{1:X4} from {2}-{3} to {4}-{5}, {6} payload bytes, {7} device(s)", from, request.Command,
+                request.SourceSubnetID, request.SourceDeviceID, request.TargetSubnetID, request.TargetDeviceID, request.Payload.Length, addressed.Length);
+            foreach (StandInDevice d in addressed)
+            {
+                BusFrame answer = d.Answer(request);
+                if (answer != null)
+                    answers.Add(answer.ToBytes(ListenAddress.Equals(IPAddress.Any) ? IPAddress.Loopback : ListenAddress));
+            }
+            return answers;
         }
     }
 }

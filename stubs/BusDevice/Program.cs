@@ -4,7 +4,7 @@
 //
 //   mono BusDevice.exe [--settings FILE] [--listen IP] [--port N] [--reply-port N]
 //                      [--device SUB,DEV,TYPE[,REMARK]]... [--data SUB,DEV,CMD KEY=DATA]...
-//                      [--pressed SUB,DEV]
+//                      [--pressed SUB,DEV] [--mqtt HOST:PORT --gateway ID --aes-key KEY]
 //
 // TYPE is a device type number or one of dimmer, relay, panel, sensor. Without --device and
 // without a settings file, busdevice.ini beside the program is read if it is there, else four
@@ -16,6 +16,8 @@
 //   data=1,10,F016 03=64 64 64 64
 // "data" sets what device SUB-DEV answers to read command CMD (hex) with payload KEY (hex bytes).
 // "pressed" holds the program button of device SUB-DEV (it answers the address-by-button commands).
+// "mqtt", "gateway" and "aes-key" let the devices answer over an MQTT broker too, as the remote
+// site of gateway ID with AES key KEY (see MqttGateway).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -92,15 +94,25 @@ namespace BusDevice
             IPAddress listen = IPAddress.Loopback;
             int port = 6000;
             int replyPort = 0;
+            string mqtt = null, gateway = null, aesKey = null;
             foreach (var s in settings)
             {
                 if (s.Key == "listen") listen = IPAddress.Parse(s.Value);
                 else if (s.Key == "port") port = int.Parse(s.Value);
                 else if (s.Key == "reply-port") replyPort = int.Parse(s.Value);
+                else if (s.Key == "mqtt") mqtt = s.Value;
+                else if (s.Key == "gateway") gateway = s.Value;
+                else if (s.Key == "aes-key") aesKey = s.Value;
                 else if (s.Key != "device" && s.Key != "data" && s.Key != "pressed") throw new ArgumentException("unknown setting " + s.Key);
             }
             BusDeviceServer server = new BusDeviceServer(listen, port);
             server.ReplyPort = replyPort;
+            if (mqtt != null)
+            {
+                if (gateway == null || aesKey == null)
+                    throw new ArgumentException("mqtt needs gateway and aes-key too");
+                server.Mqtt = new MqttGateway(mqtt, gateway, aesKey);
+            }
             foreach (var s in settings.Where(s => s.Key == "device"))
             {
                 string[] parts = s.Value.Split(new[] { ',' }, 4);
