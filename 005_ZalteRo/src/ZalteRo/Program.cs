@@ -70,6 +70,9 @@ namespace ZalteRo
             CsConst.myDestIP = iniFile.IniReadValue("ProgramMode", "DestIP", CsConst.myDestIP);
             CsConst.myDesPort = Convert.ToInt32(iniFile.IniReadValue("ProgramMode", "DestPort", CsConst.myDesPort.ToString()));
 
+            // 设备类型目录(本地数据库)：第一次启动时填入，读入 CsConst.myDeviceTypeLists
+            DeviceTypeCatalogue.Load();
+
             System.Reflection.AssemblyName assemblyName = typeof(Program).Assembly.GetName();
             CsConst.softwareverson = assemblyName.Name + " " + assemblyName.Version;
             CsConst.MyEditMode = 1;

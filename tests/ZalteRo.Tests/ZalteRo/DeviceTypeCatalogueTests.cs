@@ -26,7 +26,6 @@ namespace ZalteRo.Tests.ZalteRo
             {
                 DataModule.strDataBasePath = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
                 ZalteRoAssembly.GetType("ZalteRo.Program").GetMethod("LoadSettings").Invoke(null, null);
-                global::ZalteRo.DeviceTypeCatalogue.Load();
                 CommonHelper.myLocalIP = "127.0.0.1";
                 CsConst.myDestIP = "127.0.0.1";
                 CsConst.myDesPort = server.Port;
