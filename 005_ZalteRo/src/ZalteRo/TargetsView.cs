@@ -1,4 +1,6 @@
+using System.Linq;
 using System.Windows.Forms;
+using DeviceCommon;
 
 namespace ZalteRo
 {
@@ -18,7 +20,34 @@ namespace ZalteRo
         public bool isShowControls;
         private readonly int mywdDeviceType;
 
+        /// <summary>Chooser of the last column (column 7), laid over its cell like the type chooser; the forms fill its items.</summary>
+        public ComboBox cbbox4 = new ComboBox();
+        /// <summary>Set by a form while it fills the grid: nothing it puts in counts as changed.</summary>
+        public bool isLoad;
+        /// <summary>Rows (DMX channels) changed in the grid since it was filled; only for the DMX module's types.</summary>
+        public bool[] HDLDMXhadChangedChannel;
+        /// <summary>The most rows the grid takes (the insert item adds none beyond it).</summary>
+        private int myMaxCount = int.MaxValue;
+
         public TargetsView() : this(0) { }
+
+        /// <summary>
+        /// A grid of at most intMaxCount targets; for the DMX module's types (DMXDeviceTypeList.HDLDMXDeviceTypeList)
+        /// one column more, the channel's trigger, and each changed row is marked in HDLDMXhadChangedChannel.
+        /// </summary>
+        public TargetsView(int wdDeviceType, int intMaxCount) : this(wdDeviceType)
+        {
+            myMaxCount = intMaxCount;
+            if (DMXDeviceTypeList.HDLDMXDeviceTypeList.Contains(wdDeviceType))
+            {
+                dgvTarget.Columns.Add("clTrigger", "clTrigger");
+                HDLDMXhadChangedChannel = new bool[intMaxCount];
+                dgvTarget.CellValueChanged += (s, e) =>
+                {
+                    if (!isLoad && e.RowIndex >= 0 && e.RowIndex < HDLDMXhadChangedChannel.Length) HDLDMXhadChangedChannel[e.RowIndex] = true;
+                };
+            }
+        }
 
         public TargetsView(int wdDeviceType)
         {
@@ -28,7 +57,7 @@ namespace ZalteRo
             dgvTarget.RowHeadersVisible = false;
             foreach (string name in new[] { "clNo", "clSubnet", "clDevice", "clType", "clParam1", "clParam2", "clParam3", "clParam4" })
                 dgvTarget.Columns.Add(name, name);
-            tsmInsert.Click += (s, e) => dgvTarget.Rows.Add(dgvTarget.RowCount + 1, "0", "0", "", "0", "0", "0", "0");
+            tsmInsert.Click += (s, e) => { if (dgvTarget.RowCount < myMaxCount) dgvTarget.Rows.Add(dgvTarget.RowCount + 1, "0", "0", "", "0", "0", "0", "0"); };
             dgvTarget.ContextMenuStrip = new ContextMenuStrip();
             dgvTarget.ContextMenuStrip.Items.Add(tsmInsert);
             tsmDelAll.Visible = false;
@@ -42,6 +71,13 @@ namespace ZalteRo
             cbControlType.DropDownStyle = ComboBoxStyle.DropDownList;
             cbControlType.Visible = false;
             dgvTarget.Controls.Add(cbControlType);
+            cbbox4.DropDownStyle = ComboBoxStyle.DropDownList;
+            cbbox4.Visible = false;
+            cbbox4.SelectedIndexChanged += (s, e) =>
+            {
+                if (cbbox4.Visible && dgvTarget.CurrentCell != null && dgvTarget.CurrentCell.ColumnIndex == 7) dgvTarget.CurrentCell.Value = cbbox4.Text;
+            };
+            dgvTarget.Controls.Add(cbbox4);
             Controls.Add(dgvTarget);
         }
 
@@ -49,17 +85,27 @@ namespace ZalteRo
         public void setAllControlVisible(bool isVisible)
         {
             cbControlType.Visible = isVisible;
+            cbbox4.Visible = isVisible;
+        }
+
+        /// <summary>Shows or hides the columns of parameters 3 and 4.</summary>
+        public void setParam34Visible(bool isVisible)
+        {
+            dgvTarget.Columns[6].Visible = isVisible;
+            dgvTarget.Columns[7].Visible = isVisible;
         }
 
         /// <summary>Places the type chooser over the clicked type cell while editing is on.</summary>
         public void dgvTarget_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             cbControlType.Visible = false;
-            if (!isShowControls || e.RowIndex < 0 || e.ColumnIndex != 3) return;
+            cbbox4.Visible = false;
+            if (!isShowControls || e.RowIndex < 0 || (e.ColumnIndex != 3 && e.ColumnIndex != 7)) return;
+            ComboBox cbChooser = e.ColumnIndex == 3 ? cbControlType : cbbox4;
             System.Drawing.Rectangle rect = dgvTarget.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, true);
-            cbControlType.SetBounds(rect.X, rect.Y, rect.Width, rect.Height);
-            cbControlType.Text = System.Convert.ToString(dgvTarget[e.ColumnIndex, e.RowIndex].Value);
-            cbControlType.Visible = true;
+            cbChooser.SetBounds(rect.X, rect.Y, rect.Width, rect.Height);
+            cbChooser.Text = System.Convert.ToString(dgvTarget[e.ColumnIndex, e.RowIndex].Value);
+            cbChooser.Visible = true;
         }
 
         /// <summary>Accepts rows dragged from another grid.</summary>

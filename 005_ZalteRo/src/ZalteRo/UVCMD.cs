@@ -21,6 +21,11 @@ namespace ZalteRo
             public byte Param4;
             /// <summary>Changed in the form and not yet written to the device.</summary>
             public bool isSave;
+            /// <summary>Fifth parameter (a motion sensor's preset targets keep a number 0-255 here).</summary>
+            public byte Param5;
+            /// <summary>The target is in force (ON/OFF column of a motion sensor's targets); isSaveValid: changed, not yet written.</summary>
+            public bool IsValid;
+            public bool isSaveValid;
         }
 
         /// <summary>

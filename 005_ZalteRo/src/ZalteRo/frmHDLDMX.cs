@@ -162,7 +162,7 @@ namespace ZalteRo
                     // A row whose values all match the stored entry is skipped, so info is left
                     // untouched.
                     if (tmpBuf[1] == info.type && tmpBuf[2] == info.subnet && tmpBuf[3] == info.device && tmpBuf[4] == info.param1 && tmpBuf[5] == info.param2 && tmpBuf[6] == info.param3 && tmpBuf[7] == info.param4 && tmpBuf[8] == info.trigger) continue;
-                    info.type = Convert.ToByte(tmpBuf[1]); info.subnet = Convert.ToByte(tmpBuf[2]); info.device = Convert.ToByte(tmpBuf[3]); info.param1 = Convert.ToByte(tmpBuf[4]); info.param2 = Convert.ToByte(tmpBuf[5]); info.param3 = Convert.ToByte(tmpBuf[6]); info.param4 = Convert.ToByte(tmpBuf[7]); info.trigger = Convert.ToByte(tmpBuf[8]);
+                    info.type = Convert.ToByte(tmpBuf[1]); info.subnet = Convert.ToByte(tmpBuf[2]); info.device = Convert.ToByte(tmpBuf[3]); info.param1 = Convert.ToByte(tmpBuf[4]); info.param2 = Convert.ToByte(tmpBuf[5]); info.param3 = Convert.ToByte(tmpBuf[6]); info.param4 = Convert.ToByte(tmpBuf[7]); info.trigger = Convert.ToByte(tmpBuf[8]); info.isSave = true;
                 }
             }
             catch { }
