@@ -57,6 +57,7 @@ namespace ZalteRo
                                 // An empty guid means the device gave no reply. The node turns
                                 // red, counts toward the summary message, and none of its channels
                                 // are added.
+                                AutoAddDbBoxWhenAddFunction(tmpDevice);
                                 string tempSendToModuleGuid = AutoAddDeviceWhenAddFunction(0, tmpDevice, channel);
                                 if (tempSendToModuleGuid == "")
                                 {
@@ -154,7 +155,7 @@ namespace ZalteRo
                                             tempModule.DeviceFunctionType = 13;
                                         }
                                         else if (HVACModuleDeviceTypeList.HDLHVACModuleDeviceTypeLists.Contains(chm) 
-                                            || IraccDeviceTypeList.HDLIRAccDeviceType.Contains(chm) 
+                                            || IRACCDeviceTypeList.HDLIRACCDeviceTypeLists.Contains(chm) 
                                             || tmpDevice.DeviceType == 0xE2C8 | tmpDevice.DeviceType == 0xE2C9)//兼容iraccDA以及M800A
                                         {
                                             tempModule.DeviceType = 0x0700;
@@ -163,7 +164,7 @@ namespace ZalteRo
                                         }
 
                                         else if (DigitalElectricMeterDeviceTypeList.RENVETODigitalElectricMeterDeviceTypeLists.Contains(chm)
-                                            || EnergyModuleDeviceType.minEnergyModuleDeviceType.Contains(chm))
+                                            || EnergyDeviceTypeList.AllEnergyDeviceTypeList.Contains(chm))
                                         {
                                             /*数字电表 手动来加*/
                                             tempModule.DeviceType = 0x0D00;
@@ -342,7 +343,7 @@ namespace ZalteRo
 
                                             tempModule.DeviceFunctionType = 9;
                                         }
-                                        else if (MS04DeviceTypeList.HDLMS04DeviceTypeList.Contains(chm))
+                                        else if (DryContactDeviceType.RENVETODryContactDeviceTypeList.Contains(chm))
                                         {
                                             tempModule.DeviceType = 0x0400;//默认添加通道1 传感器编号1
                                             tempModule.DeviceFunctionType = 11; //plc
@@ -439,7 +440,7 @@ namespace ZalteRo
                                 int chm = tmpDevice2.DeviceType;
 
                                 //only the device can read efficiency we allow them to set it
-                                if (EnergyModuleDeviceType.minEnergyModuleDeviceType.Contains(chm))
+                                if (EnergyDeviceTypeList.AllEnergyDeviceTypeList.Contains(chm))
                                 {
                                     pnlEnergyModulesChannelsCountSetting.Visible = true;
                                 }
@@ -483,7 +484,7 @@ namespace ZalteRo
             for (int i = 0; i < CsConst.myOnlines.Count; i++)
             {
                 //查找对应在线字典里面IP地址与匹配上的IP且模块是WF2的
-                if (CsConst.myOnlines[i].strIP == sIp && IPmoduleDeviceTypeList.IPModuleHasMQTTInformation.Contains(CsConst.myOnlines[i].DeviceType)
+                if (CsConst.myOnlines[i].strIP == sIp && GatewayDeviceTypeList.IPModuleWithNewMqttServerSet.Contains(CsConst.myOnlines[i].DeviceType)
                     &&CsConst.myOnlines[i].DeviceType!=0x11F7)
                 {
                     Cursor.Current = Cursors.WaitCursor;

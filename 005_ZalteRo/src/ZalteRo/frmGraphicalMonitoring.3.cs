@@ -121,21 +121,21 @@ namespace ZalteRo
 								}
 								else
 								{
-									bool flag8 = DigitalElectricMeterDeviceTypeList.RENVETODigitalElectricMeterDeviceTypeLists.Contains(tmpDevice.DeviceType) || EnergyModuleDeviceType.minEnergyModuleDeviceType.Contains(tmpDevice.DeviceType);
+									bool flag8 = DigitalElectricMeterDeviceTypeList.RENVETODigitalElectricMeterDeviceTypeLists.Contains(tmpDevice.DeviceType) || EnergyDeviceTypeList.AllEnergyDeviceTypeList.Contains(tmpDevice.DeviceType);
 									if (flag8)
 									{
 										moduleInfo2.ModuleType = EnumDeviceBigClass.renveto_Electricity_Measurement_Module_;
 									}
 									else
 									{
-										bool flag9 = HVACModuleDeviceTypeList.HDLHVACModuleDeviceTypeLists.Contains(tmpDevice.DeviceType) || IraccDeviceTypeList.HDLIRAccDeviceType.Contains(tmpDevice.DeviceType) || tmpDevice.DeviceType == 58056 || tmpDevice.DeviceType == 58057;
+										bool flag9 = HVACModuleDeviceTypeList.HDLHVACModuleDeviceTypeLists.Contains(tmpDevice.DeviceType) || IRACCDeviceTypeList.HDLIRACCDeviceTypeLists.Contains(tmpDevice.DeviceType) || tmpDevice.DeviceType == 58056 || tmpDevice.DeviceType == 58057;
 										if (flag9)
 										{
 											moduleInfo2.ModuleType = EnumDeviceBigClass.renveto_Air_Conditioner_Control_Module;
 										}
 										else
 										{
-											bool flag10 = Twelvein1DeviceTypeList.RENVETO12in1DeviceType.Contains(tmpDevice.DeviceType) || Sensor_8In1DeviceTypeList.RENVETO8in1DeviceType.Contains(tmpDevice.DeviceType) || Sevenin1DeviceTypeList.RENVETO7in1DeviceType.Contains(tmpDevice.DeviceType) || DralatoSensorDeviceTypeList.DralatoSensorDeviceType.Contains(tmpDevice.DeviceType) || MS04DeviceTypeList.HDLMS04DeviceTypeList.Contains(tmpDevice.DeviceType) || Sensor_MiniDeviceTypeList.RENVETOMiniSenserDeviceTypeList.Contains(tmpDevice.DeviceType);
+											bool flag10 = Twelvein1DeviceTypeList.RENVETO12in1DeviceType.Contains(tmpDevice.DeviceType) || Sensor_8In1DeviceTypeList.RENVETO8in1DeviceType.Contains(tmpDevice.DeviceType) || Sevenin1DeviceTypeList.RENVETO7in1DeviceType.Contains(tmpDevice.DeviceType) || DralatoSensorDeviceTypeList.DralatoSensorDeviceType.Contains(tmpDevice.DeviceType) || DryContactDeviceType.RENVETODryContactDeviceTypeList.Contains(tmpDevice.DeviceType) || Sensor_MiniDeviceTypeList.RENVETOMiniSenserDeviceTypeList.Contains(tmpDevice.DeviceType);
 											if (flag10)
 											{
 												moduleInfo2.ModuleType = EnumDeviceBigClass.renveto_Sensor_;

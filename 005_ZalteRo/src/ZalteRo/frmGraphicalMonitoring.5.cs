@@ -218,7 +218,7 @@ namespace ZalteRo {
 									int iAddedDeviceType = (int)dInfo.DeviceType;
 									// Only digital meters and energy modules get channels; other
 									// device types still get their module and set the update flag.
-									if (DigitalElectricMeterDeviceTypeList.RENVETODigitalElectricMeterDeviceTypeLists.Contains(iAddedDeviceType) || EnergyModuleDeviceType.minEnergyModuleDeviceType.Contains(iAddedDeviceType)) {
+									if (DigitalElectricMeterDeviceTypeList.RENVETODigitalElectricMeterDeviceTypeLists.Contains(iAddedDeviceType) || EnergyDeviceTypeList.AllEnergyDeviceTypeList.Contains(iAddedDeviceType)) {
 										for (int i = 0; i < iChannelsCount; i++) {
 											GraphicalMonitoringDevicesUpload f = new GraphicalMonitoringDevicesUpload();
 											// New channels start as type 3328, which matches index

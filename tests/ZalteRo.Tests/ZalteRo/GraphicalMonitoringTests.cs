@@ -1,43 +1,79 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
+using DeviceCommon;
 using Xunit;
 
 namespace ZalteRo.Tests.ZalteRo
 {
     /// <summary>
-    /// A monitoring project uploaded to the monitoring server stand-in (stubs/GvpServer) on
-    /// 127.0.0.1 and read back, through the program's own calls (GvpProjectInformation).
+    /// A monitoring project built in its window (frmGraphicalMonitoring) and uploaded to the
+    /// monitoring server stand-in (stubs/GvpServer) on 127.0.0.1, then read back through the
+    /// program's own calls (GvpProjectInformation).
     /// </summary>
     public class GraphicalMonitoringTests
     {
+        private static T Find<T>(Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>
+        /// Add project, Add zone, a relay channel of an online device ticked in the device tree and
+        /// added (a bus function of the new area, with its bus module), then Synchronous Data: the
+        /// server has the area under the project, the module and the function. Message boxes (the
+        /// upload's reply) are closed.
+        /// </summary>
         [Fact]
-        public void ProjectAreaAndModuleUploadedAreReadBack()
+        public void AreaWithABusFunctionBuiltInTheWindowUploadsAndReadsBack()
         {
             var server = new global::GvpServer.GvpService(global::ZalteRo.UserHelper.AesKey, new Dictionary<string, string>());
             server.Start("http://127.0.0.1:18098/");
+            var boxes = new Timer { Interval = 50 };
+            boxes.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    box.Close();
+            };
+            boxes.Start();
             try
             {
                 global::ZalteRo.UserHelper.Http_Url = "127.0.0.1:18098";
-                var project = new global::ZalteRo.GvpProjectInformation();
-                project.responeProject = new List<global::ZalteRo.GvpProject> { new global::ZalteRo.GvpProject { ZoneGuid = "p1", ZoneName = "Plant" } };
-                Assert.True(project.CreateNewProject());
-                Assert.True(project.UploadZoneInformationToGvpServer(new global::DeviceCommon.GVP.ZoneInfo { ZoneGuid = "a1", ZoneName = "Hall", ParentZoneGuid = "p1" }));
-
-                var areas = new global::ZalteRo.GvpProjectInformation().ReadAllAreaInformation("p1");
-                Assert.Equal(new[] { "p1/Plant/0", "a1/Hall/p1" }, areas.Select(a => a.ZoneGuid + "/" + a.ZoneName + "/" + a.ParentZoneGuid));
-
-                project.responeObjBackModules = new List<global::ValdaRix.DevicesEntity.ModuleInfo>
+                CsConst.mstrINIDefault = new global::CommonUserControl.IniFile(System.IO.Path.GetTempFileName());
+                CsConst.myOnlines = new List<DevOnLine> { new DevOnLine { intDIndex = 1, bytSub = 1, bytDev = 2, DeviceType = 3537, DevName = "Relay", MAC = "01-02-03-04-05-06-07-08", strIP = "127.0.0.1" } };
+                CsConst.myDeviceTypeLists = new List<DeviceTypeList> { new DeviceTypeList { DeviceType = 3537, MaxValue = 2, Model = "R4", ModelEng = "R4" } };
+                string project, area;
+                using (var form = new global::ZalteRo.frmGraphicalMonitoring())
                 {
-                    new global::ValdaRix.DevicesEntity.ModuleInfo { ModuleGuid = "m1", ModuleName = "KNX line", ProtocolStyle = global::ValdaRix.EnumEntity.EnumProtocolStyle.KNX_, HeartBeat = new byte[] { 0x0A, 0x03 } },
-                };
-                Assert.True(project.UploadModuleInformationToGvpServer());
+                    form.Show();
+                    Find<TextBox>(form, "textBox1").Text = "Plant";
+                    Find<Button>(form, "btnAddParamName").PerformClick();
+                    TreeView areas = Find<TreeView>(form, "tvArea");
+                    project = areas.SelectedNode.Name;
+                    Find<Button>(form, "btnAddZone").PerformClick();
+                    area = areas.SelectedNode.Name;
+
+                    TabControl tabs = Find<TabControl>(form, "tabControl3");
+                    tabs.SelectedTab = tabs.TabPages["tabBus"];
+                    TreeView devices = Find<TreeView>(form, "tvDevices");
+                    devices.Nodes[0].Nodes[1].Checked = true;
+                    devices.ContextMenuStrip.Items["tsmAdd"].PerformClick();
+
+                    Find<Button>(form, "btnUpload").PerformClick();
+                }
+
                 var back = new global::ZalteRo.GvpProjectInformation();
+                Assert.Equal(new[] { project + "/Plant/0", area + "/" + project }, back.ReadAllAreaInformation(project).Select(a => a.ZoneGuid + "/" + (a.ZoneGuid == project ? "Plant/" : "") + a.ParentZoneGuid));
                 Assert.True(back.ReadAllModuleListFromServer());
+                Assert.True(back.ReadAllFunctionListFromServer());
                 var module = Assert.Single(back.responeObjBackModules);
-                Assert.Equal("m1/KNX line/KNX_/0A03", module.ModuleGuid + "/" + module.ModuleName + "/" + module.ProtocolStyle + "/" + module.HeartBeat[0].ToString("X2") + module.HeartBeat[1].ToString("X2"));
+                var function = Assert.Single(back.responeObjBackFunction);
+                Assert.Equal("1-2 01-02-03-04-05-06-07-08 renveto_relay_", module.ModuleSubnet + "-" + module.ModuleDeviceNumber + " " + module.ModuleMac + " " + module.ModuleType);
+                Assert.Equal(module.ModuleGuid + " " + area + " 1-2-2 1", function.ModuleGuid + " " + function.ZoneGuid + " " + function.Bus_SubnetID + "-" + function.Bus_DeviceID + "-" + function.Bus_Channel + " " + function.DeviceFunctionType);
             }
             finally
             {
+                boxes.Dispose();
                 server.Stop();
             }
         }
