@@ -1,7 +1,7 @@
 namespace ZalteRo
 {
     /// <summary>
-    /// 酒店设备的读写：用设备类自己的下载/上传函数(新总线 RCU、第二代 RCU、混合 RCU；门卡取电接口在 FrmDownloadShow.Vingcard.cs)
+    /// 酒店设备的读写：用设备类自己的下载/上传函数(新总线 RCU、第二代 RCU；混合 RCU 在 FrmDownloadShow.MHRCU.cs，门卡取电接口在 FrmDownloadShow.Vingcard.cs)
     /// </summary>
     public partial class FrmDownloadShow
     {
@@ -21,12 +21,6 @@ namespace ZalteRo
             {
                 isKnown = true;
                 isDone = ((HotelModule2nd)job.Device).UploadRCUInfosToDevice(job.DevName, job.DeviceType, job.ActivePage, job.num1, job.num2);
-            }
-            else if (job.Device is MHRCU && !job.isDownload)
-            {
-                isKnown = true;
-                ((MHRCU)job.Device).UploadPanelInfosToDevice(job.DevName, job.DeviceType, job.ActivePage, job.num1, job.num2);
-                isDone = true;
             }
         }
     }

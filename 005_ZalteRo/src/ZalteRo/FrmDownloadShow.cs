@@ -183,6 +183,7 @@ namespace ZalteRo
                 bool isDone = false;
                 DownloadOrUploadLightingAndSensorDevice(job, ref isKnown, ref isDone);
                 if (!isKnown) DownloadOrUploadHotelDevice(job, ref isKnown, ref isDone);
+                if (!isKnown) DownloadOrUploadMHRCU(job, ref isKnown, ref isDone);
                 if (!isKnown) DownloadOrUploadVingcard(job, ref isKnown, ref isDone);
                 if (!isKnown) DownloadOrUploadGatewayDevice(job, ref isKnown, ref isDone);
                 if (isDone) SucceededCount++;
@@ -201,6 +202,7 @@ namespace ZalteRo
         /// </summary>
         partial void DownloadOrUploadLightingAndSensorDevice(DeviceJob job, ref bool isKnown, ref bool isDone);
         partial void DownloadOrUploadHotelDevice(DeviceJob job, ref bool isKnown, ref bool isDone);
+        partial void DownloadOrUploadMHRCU(DeviceJob job, ref bool isKnown, ref bool isDone);
         partial void DownloadOrUploadVingcard(DeviceJob job, ref bool isKnown, ref bool isDone);
         partial void DownloadOrUploadGatewayDevice(DeviceJob job, ref bool isKnown, ref bool isDone);
 

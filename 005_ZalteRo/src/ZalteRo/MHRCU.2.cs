@@ -2035,14 +2035,14 @@ namespace ZalteRo
                             if (!myNewLogic.saveUVState(bytSub, bytDev)) return;
                         }
                         //恢复3527-1-3
-                        if (myNewLogic.MyDesign != null)
+                        if (myNewLogic.myLogicBlock != null)
                         {
                             // Each design slot writes six parts in a fixed order. Progress is 87 +
                             // 6 * i, so from the second slot onward it goes past 90 and then past
                             // 100.
-                            for (byte i = 0; i < myNewLogic.MyDesign.Length; i++)
+                            for (byte i = 0; i < myNewLogic.myLogicBlock.Count; i++)
                             {
-                                if (myNewLogic.MyDesign != null)
+                                if (myNewLogic.myLogicBlock != null)
                                 {
                                     //备份3527-1-5
                                     if (!myNewLogic.saveDesignRemark(bytSub, bytDev, i)) return;

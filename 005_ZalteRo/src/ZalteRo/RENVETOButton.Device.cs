@@ -84,5 +84,13 @@ namespace ZalteRo
             }
             return true;
         }
+
+        /// <summary>
+        /// 备注和目标一起写(ModifyButtonRemark、SaveTargetInfo)
+        /// </summary>
+        public bool UploadButtonRemarkAndCMDToDevice(byte SubnetID, byte DeviceID, int DeviceType, int Address, string strIP, bool blnShow = true)
+        {
+            return ModifyButtonRemark(SubnetID, DeviceID, DeviceType, blnShow, Address, strIP) && SaveTargetInfo(SubnetID, DeviceID, DeviceType, blnShow, Address, strIP);
+        }
     }
 }
