@@ -19,6 +19,7 @@ namespace ZalteRo
             if (string.IsNullOrEmpty(devName) || !devName.Contains("-")) return null;
             OpenLightingAndSensorForms(devName, deviceType, DIndex, ref frm);
             if (frm == null) OpenHotelForms(devName, deviceType, DIndex, ref frm);
+            if (frm == null) OpenMHRCUForm(devName, deviceType, DIndex, ref frm);
             if (frm == null) OpenVingcardForm(devName, deviceType, DIndex, ref frm);
             if (frm == null) OpenGatewayForms(devName, deviceType, DIndex, ref frm);
             return frm;
@@ -32,6 +33,10 @@ namespace ZalteRo
         /// 酒店设备
         /// </summary>
         static partial void OpenHotelForms(string devName, int deviceType, int DIndex, ref Form frm);
+        /// <summary>
+        /// 混合酒店中控(RENVETOSysPF.Dispatch.MHRCU.cs)
+        /// </summary>
+        static partial void OpenMHRCUForm(string devName, int deviceType, int DIndex, ref Form frm);
         static partial void OpenVingcardForm(string devName, int deviceType, int DIndex, ref Form frm);
         /// <summary>
         /// 网关、网络、Zigbee、第三方设备

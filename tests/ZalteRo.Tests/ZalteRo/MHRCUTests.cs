@@ -1,0 +1,68 @@
+using System;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using DeviceCommon;
+using Xunit;
+
+namespace ZalteRo.Tests.ZalteRo
+{
+    /// <summary>
+    /// A mixed hotel room controller (3501) opened as the main window's double-click opens it, against the
+    /// bus device stand-in: its channel page reads the channel names (0xF00E), a name changed in the grid is
+    /// written by the form's save (0xF010) and a new read of the stand-in gives it back.
+    /// </summary>
+    public class MHRCUTests : IDisposable
+    {
+        readonly global::BusDevice.BusDeviceServer server;
+
+        public MHRCUTests()
+        {
+            server = global::BusDevice.Program.FromSettings(new[] { "--port", "0",
+                "--device", "1,70,3501,RCU", "--data", "1,70,F00E 01=" + Hex("Hall") });
+            server.Start();
+            CommonHelper.myLocalIP = "127.0.0.1";
+            CsConst.myDestIP = "127.0.0.1";
+            CsConst.myDesPort = server.Port;
+            CsConst.mySends = new HDLUDP();
+            CsConst.MyEditMode = 1;
+            CsConst.mstrINIDefault = new global::CommonUserControl.IniFile(System.IO.Path.GetTempFileName());
+            HDLUDP.IniTheSocket(null);
+        }
+
+        public void Dispose()
+        {
+            HDLUDP.CloseTheSocket();
+            server.Stop();
+        }
+
+        static string Hex(string text)
+        {
+            return string.Join(" ", Encoding.Default.GetBytes(text.PadRight(20, '\0')).Select(b => b.ToString("X2")));
+        }
+
+        [Fact]
+        public void ChannelNameReadEditedAndWrittenBack()
+        {
+            Form frm = global::ZalteRo.RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-70\\RCU", 3501, 9701);
+            Assert.IsType<global::ZalteRo.FrmMHRCU>(frm);
+            string read = null;
+            frm.Shown += (s, e) =>
+            {
+                ((TabControl)frm.Controls.Find("tabControl", true).Single()).SelectedIndex = 1;
+                DataGridView dgv = (DataGridView)frm.Controls.Find("DgChns", true).Single();
+                read = dgv[1, 0].Value.ToString();
+                dgv[1, 0].Value = "Lobby";
+                ((Button)frm.Controls.Find("btnSaveHeating", true).Single()).PerformClick();
+                frm.Close();
+            };
+            Application.Run(frm);
+
+            Assert.Equal("Hall", read);
+            var again = new global::ZalteRo.MHRCU();
+            again.ReadDefaultInfo();
+            Assert.True(again.DownloadMHRCUInforsFrmDevice("1-70\\", 3501, 3, 0, 0));
+            Assert.Equal("Lobby", again.ChnList[0].Remark);
+        }
+    }
+}
