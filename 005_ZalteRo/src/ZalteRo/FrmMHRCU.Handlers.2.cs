@@ -64,7 +64,6 @@ namespace ZalteRo
             txtSlaveSub.Enabled = chbSlave.Checked;
             txtSlaveDev.Enabled = chbSlave.Checked;
         }
-        private void chbTest_CheckedChanged(object sender, EventArgs e) { grotestmode.Enabled = chbTest.Checked; }
 
         /// <summary>
         /// 传感器 n 勾上时它的子网、设备、回路才能改
@@ -82,7 +81,8 @@ namespace ZalteRo
 
         #region 空调(第 9 页)
         /// <summary>
-        /// 压缩机、风机的四个延时(arayTime 0..3，上传用 0xE3F6 写)，单位秒/分(rbS/rbM)
+        /// 空调延时(myHVAC.arayTime，上传用 0xE3F6 写)：和 002 Relay 的空调延时一样，0 风机启动保护、1 风机关延时、4 压缩机关延时；
+        /// 压缩机启动延时放在 002 不读的第 2 字节
         /// </summary>
         private void SetHVACDelay(int index, ComboBox cb)
         {
@@ -91,18 +91,15 @@ namespace ZalteRo
             myRCU.myHVAC.arayTime[index] = (byte)cb.SelectedIndex;
         }
 
-        private void cbDelay1_SelectedIndexChanged(object sender, EventArgs e) { SetHVACDelay(0, cbDelay1); }
-        private void cbDelay2_SelectedIndexChanged(object sender, EventArgs e) { SetHVACDelay(1, cbDelay2); }
-        private void cbDelay3_SelectedIndexChanged(object sender, EventArgs e) { SetHVACDelay(2, cbDelay3); }
-        private void cbDelay4_SelectedIndexChanged(object sender, EventArgs e) { SetHVACDelay(3, cbDelay4); }
+        private void cbDelay1_SelectedIndexChanged(object sender, EventArgs e) { SetHVACDelay(2, cbDelay1); }
+        private void cbDelay2_SelectedIndexChanged(object sender, EventArgs e) { SetHVACDelay(4, cbDelay2); }
+        private void cbDelay3_SelectedIndexChanged(object sender, EventArgs e) { SetHVACDelay(0, cbDelay3); }
+        private void cbDelay4_SelectedIndexChanged(object sender, EventArgs e) { SetHVACDelay(1, cbDelay4); }
 
         private void rbM_CheckedChanged(object sender, EventArgs e)
         {
             string unit = rbM.Checked ? "(M)" : "(S)";
             lbU1.Text = lbU2.Text = lbU3.Text = lbU4.Text = unit;
-            if (isLoad) return;
-            if (myRCU.myHVAC.arayTime == null || myRCU.myHVAC.arayTime.Length < 5) myRCU.myHVAC.arayTime = new byte[5];
-            myRCU.myHVAC.arayTime[4] = (byte)(rbM.Checked ? 1 : 0);
         }
 
         /// <summary>
@@ -114,11 +111,11 @@ namespace ZalteRo
         }
 
         /// <summary>
-        /// 温度类型(上传用 0xE122 写)
+        /// 几个传感器怎么合用(运算类型)：换了类型重新按勾选放开各传感器的地址
         /// </summary>
         private void cbOper_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (!isLoad && cbOper.SelectedIndex >= 0) myRCU.myHVAC.bytTempType = (byte)cbOper.SelectedIndex;
+            chbSensor1_CheckedChanged(null, null);
         }
 
         private void sbTempAdjust_ValueChanged(object sender, EventArgs e)
@@ -151,19 +148,30 @@ namespace ZalteRo
         private void button3_Click(object sender, EventArgs e) { tsbDown_Click(0); }
 
         /// <summary>
-        /// 测试模式 I..III(arayTest 第 0 字节 1..3)，风速 高/中/低(第 1 字节 1..3)，写空调页
+        /// 继电器测试状态(myHVAC.arayTest，上传用 0xE3F6 后的 0x1C94 写，和 002 HVAC 的 RelayTestStatus 一样三个字节)：
+        /// 0 测试使能(chbTest)，1 模式 I..III，2 风速 高/中/低
         /// </summary>
+        private byte[] RelayTestStatus()
+        {
+            if (myRCU.myHVAC.arayTest == null || myRCU.myHVAC.arayTest.Length < 3) myRCU.myHVAC.arayTest = new byte[3];
+            return myRCU.myHVAC.arayTest;
+        }
+
+        private void chbTest_CheckedChanged(object sender, EventArgs e)
+        {
+            grotestmode.Enabled = chbTest.Checked;
+            if (!isLoad) RelayTestStatus()[0] = (byte)(chbTest.Checked ? 1 : 0);
+        }
+
         private void btnTest1_Click(object sender, EventArgs e)
         {
-            if (myRCU.myHVAC.arayTest == null || myRCU.myHVAC.arayTest.Length < 2) myRCU.myHVAC.arayTest = new byte[2];
-            myRCU.myHVAC.arayTest[0] = (byte)(sender == btnTest1 ? 1 : sender == btnTest2 ? 2 : 3);
+            RelayTestStatus()[1] = (byte)(sender == btnTest1 ? 1 : sender == btnTest2 ? 2 : 3);
             tsbDown_Click(1);
         }
 
         private void btnTest4_Click(object sender, EventArgs e)
         {
-            if (myRCU.myHVAC.arayTest == null || myRCU.myHVAC.arayTest.Length < 2) myRCU.myHVAC.arayTest = new byte[2];
-            myRCU.myHVAC.arayTest[1] = (byte)(sender == btnTest4 ? 1 : sender == btnTest5 ? 2 : 3);
+            RelayTestStatus()[2] = (byte)(sender == btnTest4 ? 1 : sender == btnTest5 ? 2 : 3);
             tsbDown_Click(1);
         }
 
@@ -326,14 +334,14 @@ namespace ZalteRo
         }
 
         /// <summary>
-        /// 逻辑时间：年(两位)、月、日、时、分、秒、星期(arayTime 0..6，上传用 0xDA02 写)
+        /// 逻辑时间：年 - 2000、月、日、时、分、秒(和 frmRENVETOZigbee 的 0xDA02 一样)、星期(arayTime 0..6，上传用 0xDA02 写)
         /// </summary>
         private void SetLogicTime()
         {
             if (isLoad) return;
             DateTime date = numPicker.Value;
             if (myRCU.arayTime == null || myRCU.arayTime.Length < 8) myRCU.arayTime = new byte[8];
-            myRCU.arayTime[0] = (byte)(date.Year % 100);
+            myRCU.arayTime[0] = (byte)(date.Year - 2000);
             myRCU.arayTime[1] = (byte)date.Month;
             myRCU.arayTime[2] = (byte)date.Day;
             myRCU.arayTime[3] = (byte)numLogicTime1.Value;
@@ -375,16 +383,17 @@ namespace ZalteRo
         }
 
         /// <summary>
-        /// 新建 与/或/与非/或非 表：逻辑块里加一个表格(表格类型 按钮 Tag 次序)
+        /// 新建 或/与/与非/或非 表：逻辑块里加一个表格，表格类型是按钮的 Tag(或 0、与 1、与非 3、或非 4)
         /// </summary>
         private void btnOR_Click(object sender, EventArgs e)
         {
             if (myRCU.myNewLogic == null) myRCU.myNewLogic = new DeviceCommon.Logic();
             if (myRCU.myNewLogic.myLogicBlock.Count == 0) myRCU.myNewLogic.myLogicBlock.Add(new DeviceCommon.Logic.LogicBlock { LoopID = 1 });
-            byte tableType = (byte)(sender == btnAND ? 0 : sender == btnOR ? 1 : sender == btnNAND ? 2 : 3);
             DeviceCommon.Logic.LogicBlock block = myRCU.myNewLogic.myLogicBlock[0];
-            DeviceCommon.Logic.LogicTableInfo table = DeviceCommon.Logic.CreatTableStruct(myRCU.myNewLogic, tableType, block);
-            if (table != null) block.isSaveTableCount = true;
+            DeviceCommon.Logic.LogicTableInfo table = DeviceCommon.Logic.CreatTableStruct(myRCU.myNewLogic, Convert.ToByte(((Button)sender).Tag), block);
+            if (table == null) return;
+            block.TableList.Add(table);
+            block.isSaveTableCount = true;
         }
 
         private void gbLogic_Scroll(object sender, ScrollEventArgs e)

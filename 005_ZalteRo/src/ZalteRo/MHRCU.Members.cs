@@ -189,6 +189,7 @@ namespace ZalteRo
             int chanCount = ChannelCountOf(deviceType);
             byte[] reply;
             intDeviceType = deviceType;
+            if (ChnList == null) ChnList = new List<Channel>();
 
             if (CsConst.isBackUp)
             {
@@ -294,12 +295,15 @@ namespace ZalteRo
                 arayZoneChnInfo = new byte[chanCount];
                 Array.Copy(reply, 28, arayZoneChnInfo, 0, chanCount);
                 foreach (Channel tmpchn in ChnList.Where(p => p.ID <= chanCount)) tmpchn.intBelongs = arayZoneChnInfo[tmpchn.ID - 1];
+                // 读过的场景留着(场景页一次只读一个区域的)
+                List<Area> oldAreas = Areas ?? new List<Area>();
                 Areas = new List<Area>();
                 for (byte i = 1; i <= areaCount; i++)
                 {
                     Area tmpArea = new Area();
                     tmpArea.ID = i;
-                    tmpArea.Scen = new List<Scene>();
+                    Area oldArea = oldAreas.FirstOrDefault(p => p.ID == i);
+                    tmpArea.Scen = oldArea != null && oldArea.Scen != null ? oldArea.Scen : new List<Scene>();
                     CsConst.IsCheckParam1 = true;
                     CsConst.bytParam1 = i;
                     reply = ReadFromDevice(new byte[] { i }, 0xF00A, bytSub, bytDev, deviceType);

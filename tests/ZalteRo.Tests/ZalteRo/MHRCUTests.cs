@@ -19,7 +19,7 @@ namespace ZalteRo.Tests.ZalteRo
         public MHRCUTests()
         {
             server = global::BusDevice.Program.FromSettings(new[] { "--port", "0",
-                "--device", "1,70,3501,RCU", "--data", "1,70,F00E 01=" + Hex("Hall") });
+                "--device", "1,70,3501,RCU", "--data", "1,70,F00E 01=" + Hex("Hall"), "--data", "1,70,F00A 01=" + Hex("Zone") });
             server.Start();
             CommonHelper.myLocalIP = "127.0.0.1";
             CsConst.myDestIP = "127.0.0.1";
@@ -63,6 +63,28 @@ namespace ZalteRo.Tests.ZalteRo
             again.ReadDefaultInfo();
             Assert.True(again.DownloadMHRCUInforsFrmDevice("1-70\\", 3501, 3, 0, 0));
             Assert.Equal("Lobby", again.ChnList[0].Remark);
+        }
+
+        [Fact]
+        public void ZoneTable_ChannelsPutInAZone_AreWrittenAndReadBackWithTheZoneName()
+        {
+            var rcu = new global::ZalteRo.MHRCU();
+            rcu.ReadDefaultInfo();
+            Assert.True(rcu.DownloadMHRCUInforsFrmDevice("1-70\\", 3501, 3, 0, 0));
+            Assert.True(rcu.DownloadMHRCUInforsFrmDevice("1-70\\", 3501, 2, 0, 0));
+            Assert.Empty(rcu.Areas);
+            rcu.Areas.Add(new global::ZalteRo.MHRCU.Area { ID = 1, Remark = "Bath", isSaveRemark = true });
+            rcu.ChnList[2].intBelongs = 1;
+            rcu.ChnList[21].intBelongs = 1;
+            rcu.arayZoneChnInfo = null;
+            rcu.UploadPanelInfosToDevice("1-70\\RCU", 3501, 2, 0, 0);
+
+            var again = new global::ZalteRo.MHRCU();
+            again.ReadDefaultInfo();
+            Assert.True(again.DownloadMHRCUInforsFrmDevice("1-70\\", 3501, 3, 0, 0));
+            Assert.True(again.DownloadMHRCUInforsFrmDevice("1-70\\", 3501, 2, 0, 0));
+            Assert.Equal("Bath", again.Areas.Single().Remark);
+            Assert.Equal(new[] { 3, 22 }, again.ChnList.Where(p => p.intBelongs == 1).Select(p => p.ID));
         }
     }
 }
