@@ -117,6 +117,8 @@ namespace ZalteRo
         {
             myRCU.ReadDefaultInfo();
             dgvSceneChn.ContextMenuStrip = cmsScenes;
+            // 区域树是自绘文字(OwnerDrawText)，没有自己的画法：照常画
+            tvZone.DrawNode += (s, ev) => ev.DrawDefault = true;
         }
 
         private void FrmMHRCU_Shown(object sender, EventArgs e)
