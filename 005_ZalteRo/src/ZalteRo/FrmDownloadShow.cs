@@ -185,6 +185,7 @@ namespace ZalteRo
                 if (!isKnown) DownloadOrUploadHotelDevice(job, ref isKnown, ref isDone);
                 if (!isKnown) DownloadOrUploadVingcard(job, ref isKnown, ref isDone);
                 if (!isKnown) DownloadOrUploadGatewayDevice(job, ref isKnown, ref isDone);
+                if (!isKnown) DownloadOrUploadSecurityAndWireless(job, ref isKnown, ref isDone);
                 if (isDone) SucceededCount++;
             }
         }
@@ -203,6 +204,7 @@ namespace ZalteRo
         partial void DownloadOrUploadHotelDevice(DeviceJob job, ref bool isKnown, ref bool isDone);
         partial void DownloadOrUploadVingcard(DeviceJob job, ref bool isKnown, ref bool isDone);
         partial void DownloadOrUploadGatewayDevice(DeviceJob job, ref bool isKnown, ref bool isDone);
+        partial void DownloadOrUploadSecurityAndWireless(DeviceJob job, ref bool isKnown, ref bool isDone);
 
         private void ShowTip(string strTip)
         {

@@ -8,7 +8,7 @@ namespace ZalteRo
     /// <summary>
     /// 面板类设备(门卡取电接口等，基类 PanelDevices.Panel)一个按键的控制目标：
     /// 表格里是按键的 KeyTargets(目标号、类型、子网、设备、参数1..4)；读取从设备读前“数量”个目标，保存把表格写回设备。
-    /// 构造参数：("子网-设备\备注", 设备对象, 页, 按键序号(从 0 起), 设备类型, 保留)
+    /// 构造参数：("子网-设备\备注", 设备对象, 页(无线接收器是遥控地址), 按键序号(从 0 起), 设备类型, 保留)
     /// </summary>
     public partial class FrmPanelKeyTarget : Form
     {
@@ -17,6 +17,10 @@ namespace ZalteRo
         private byte SubnetID;
         private byte DeviceID;
         private int mywdDeviceType;
+        /// <summary>
+        /// 按键所在的遥控地址(无线接收器的按键按地址分组，构造的“页”就是地址；别的面板为 0)
+        /// </summary>
+        private int intAddress = 0;
 
         /// <summary>
         /// 打开这个窗体的设备的 DIndex(同一设备已打开时找回窗体用)
@@ -36,6 +40,16 @@ namespace ZalteRo
                 DIndex = myPanel.DIndex;
                 if (myPanel.PanelKey != null && intKeyIndex >= 0 && intKeyIndex < myPanel.PanelKey.Count)
                     myKey = myPanel.PanelKey[intKeyIndex];
+            }
+            WirelessReceiver oReceiver = obj as WirelessReceiver;
+            if (oReceiver != null && oReceiver.MyAddress != null)
+            {
+                intAddress = bytPage;
+                foreach (WirelessReceiver.Address oAddress in oReceiver.MyAddress)
+                {
+                    if (oAddress.AddressID == bytPage && oAddress.WirelessReceiverKey != null && intKeyIndex >= 0 && intKeyIndex < oAddress.WirelessReceiverKey.Count)
+                        myKey = oAddress.WirelessReceiverKey[intKeyIndex];
+                }
             }
             this.Text = strName + (myKey == null ? "" : " - " + myKey.ID.ToString() + " " + myKey.Remark);
         }
@@ -62,7 +76,7 @@ namespace ZalteRo
             if (myKey == null) return;
             Cursor.Current = Cursors.WaitCursor;
             myKey.KeyTargets = new List<UVCMD.ControlTargets>();
-            myKey.readTargetInfo(SubnetID, DeviceID, mywdDeviceType, true, 0, (int)numCount.Value, myPanel.DevicestrIP);
+            myKey.readTargetInfo(SubnetID, DeviceID, mywdDeviceType, true, intAddress, (int)numCount.Value, myPanel.DevicestrIP);
             ShowTargets();
             Cursor.Current = Cursors.Default;
         }
@@ -88,7 +102,7 @@ namespace ZalteRo
             }
             myKey.KeyTargets = tmpTargets;
             Cursor.Current = Cursors.WaitCursor;
-            myKey.SaveTargetInfo(SubnetID, DeviceID, mywdDeviceType, true, 0, myPanel.DevicestrIP);
+            myKey.SaveTargetInfo(SubnetID, DeviceID, mywdDeviceType, true, intAddress, myPanel.DevicestrIP);
             Cursor.Current = Cursors.Default;
         }
     }

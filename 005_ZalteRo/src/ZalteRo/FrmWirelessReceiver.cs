@@ -520,9 +520,9 @@ namespace ZalteRo
                 {
                     // Reuses a targets window already open for the same device index instead of
                     // opening a second one.
-                    if (okl.Name == "FrmKeyTargets")
+                    if (okl.Name == "FrmPanelKeyTarget")
                     {
-                        if ((okl as FrmKeyTargets).DIndex == mintIDIndex)
+                        if ((okl as FrmPanelKeyTarget).DIndex == mintIDIndex)
                         {
                             oo = okl;
                             oo.TopMost = true;
@@ -539,7 +539,7 @@ namespace ZalteRo
                     // gives 11, passed on as 10.
                     int intIndex = Convert.ToInt32(dgvKey[0, dgvKey.CurrentRow.Index].Value.ToString()) + cmbPage.SelectedIndex * 8;
 
-                    FrmKeyTargets ooo = new FrmKeyTargets(mystrName, oWirelessReceiver, cmbAddress.SelectedIndex, intIndex - 1, mywdDeviceType, null);
+                    FrmPanelKeyTarget ooo = new FrmPanelKeyTarget(mystrName, oWirelessReceiver, (byte)cmbAddress.SelectedIndex, intIndex - 1, mywdDeviceType, 0);
                     ooo.Show();
                 }
 

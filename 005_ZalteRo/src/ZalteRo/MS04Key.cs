@@ -30,9 +30,5 @@ namespace ZalteRo
         //because of RCU2 logic mode, it need keep one key selected.
         //This field is to control which key is selected.
         public Boolean isSelectedForRCULogicMode = false;
-
-        // dimming flag and dimming memory flag of the key (one byte each, as the device stores them)
-        public byte IsDimmer;
-        public byte SaveDimmer;
     }
 }

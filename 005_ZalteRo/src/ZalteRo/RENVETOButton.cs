@@ -17,5 +17,8 @@ namespace ZalteRo
         /// <summary>Key delay in seconds, sent as two bytes (high first).</summary>
         public int Delay;
         public List<UVCMD.ControlTargets> KeyTargets;
+        /// <summary>dimming flag and dimming memory flag of the key (one byte each, as the device stores them)</summary>
+        public byte IsDimmer;
+        public byte SaveDimmer;
     }
 }

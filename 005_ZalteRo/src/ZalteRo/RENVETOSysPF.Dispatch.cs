@@ -21,6 +21,7 @@ namespace ZalteRo
             if (frm == null) OpenHotelForms(devName, deviceType, DIndex, ref frm);
             if (frm == null) OpenVingcardForm(devName, deviceType, DIndex, ref frm);
             if (frm == null) OpenGatewayForms(devName, deviceType, DIndex, ref frm);
+            if (frm == null) OpenSecurityAndWirelessForms(devName, deviceType, DIndex, ref frm);
             return frm;
         }
 
@@ -37,5 +38,9 @@ namespace ZalteRo
         /// 网关、网络、Zigbee、第三方设备
         /// </summary>
         static partial void OpenGatewayForms(string devName, int deviceType, int DIndex, ref Form frm);
+        /// <summary>
+        /// 安防模块、无线接收器(RENVETOSysPF.Dispatch.Security.cs)
+        /// </summary>
+        static partial void OpenSecurityAndWirelessForms(string devName, int deviceType, int DIndex, ref Form frm);
     }
 }
