@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using RENVETOSystemPF;
+
 using System.Diagnostics;
-using UVCMD;
+
 
 namespace ZalteRo
 {
