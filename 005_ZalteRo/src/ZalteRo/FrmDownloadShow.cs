@@ -187,6 +187,7 @@ namespace ZalteRo
                 if (!isKnown) DownloadOrUploadVingcard(job, ref isKnown, ref isDone);
                 if (!isKnown) DownloadOrUploadGatewayDevice(job, ref isKnown, ref isDone);
                 if (!isKnown) DownloadOrUploadMotionSensorAndDmx(job, ref isKnown, ref isDone);
+                if (!isKnown) DownloadOrUploadSecurityAndWireless(job, ref isKnown, ref isDone);
                 if (isDone) SucceededCount++;
             }
         }
@@ -207,6 +208,7 @@ namespace ZalteRo
         partial void DownloadOrUploadVingcard(DeviceJob job, ref bool isKnown, ref bool isDone);
         partial void DownloadOrUploadGatewayDevice(DeviceJob job, ref bool isKnown, ref bool isDone);
         partial void DownloadOrUploadMotionSensorAndDmx(DeviceJob job, ref bool isKnown, ref bool isDone);
+        partial void DownloadOrUploadSecurityAndWireless(DeviceJob job, ref bool isKnown, ref bool isDone);
 
         private void ShowTip(string strTip)
         {

@@ -23,6 +23,7 @@ namespace ZalteRo
             if (frm == null) OpenVingcardForm(devName, deviceType, DIndex, ref frm);
             if (frm == null) OpenGatewayForms(devName, deviceType, DIndex, ref frm);
             if (frm == null) OpenMotionSensorAndDmxForms(devName, deviceType, DIndex, ref frm);
+            if (frm == null) OpenSecurityAndWirelessForms(devName, deviceType, DIndex, ref frm);
             return frm;
         }
 
@@ -47,5 +48,10 @@ namespace ZalteRo
         /// 移动传感器、DMX 模块(RENVETOSysPF.Dispatch.SensorDmx.cs)
         /// </summary>
         static partial void OpenMotionSensorAndDmxForms(string devName, int deviceType, int DIndex, ref Form frm);
+
+        /// <summary>
+        /// 安防模块、无线接收器(RENVETOSysPF.Dispatch.Security.cs)
+        /// </summary>
+        static partial void OpenSecurityAndWirelessForms(string devName, int deviceType, int DIndex, ref Form frm);
     }
 }
