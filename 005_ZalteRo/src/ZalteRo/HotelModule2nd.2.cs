@@ -3027,14 +3027,14 @@ namespace ZalteRo
                         CsConst.calculationWorker.ReportProgress(85);
                     if (CsConst.calculationWorker != null && CsConst.calculationWorker.IsBusy)
                         CsConst.calculationWorker.ReportProgress(86);
-                    if (myNewLogic.MyDesign != null)
+                    if (myNewLogic.myLogicBlock != null)
                     {
                         // Each design table is saved in order: IDs, then remark, then pins. Any
                         // failure aborts the upload. Progress moves in steps of 6 per table, so
                         // more than one table pushes the value past 100.
-                        for (byte i = 0; i < myNewLogic.MyDesign.Length; i++)
+                        for (byte i = 0; i < myNewLogic.myLogicBlock.Count; i++)
                         {
-                            if (myNewLogic.MyDesign != null)
+                            if (myNewLogic.myLogicBlock != null)
                             {
                                 //保存第几个IC
                                 {
