@@ -1,7 +1,7 @@
 namespace ZalteRo
 {
     /// <summary>
-    /// 酒店设备的读写：用设备类自己的下载/上传函数(新总线 RCU、第二代 RCU、混合 RCU；门卡取电接口在 FrmDownloadShow.Vingcard.cs)
+    /// 酒店设备的读写：用设备类自己的下载/上传函数(新总线 RCU、第二代 RCU；混合 RCU 在 FrmDownloadShow.MHRCU.cs，门卡取电接口在 FrmDownloadShow.Vingcard.cs)
     /// </summary>
     public partial class FrmDownloadShow
     {
@@ -17,16 +17,14 @@ namespace ZalteRo
                     oRCU.UploadPanelInfosToDevice(job.DevName, job.DeviceType, job.ActivePage, job.num1, job.num2);
                 isDone = true;
             }
-            else if (job.Device is HotelModule2nd && !job.isDownload)
+            else if (job.Device is HotelModule2nd)
             {
                 isKnown = true;
-                isDone = ((HotelModule2nd)job.Device).UploadRCUInfosToDevice(job.DevName, job.DeviceType, job.ActivePage, job.num1, job.num2);
-            }
-            else if (job.Device is MHRCU && !job.isDownload)
-            {
-                isKnown = true;
-                ((MHRCU)job.Device).UploadPanelInfosToDevice(job.DevName, job.DeviceType, job.ActivePage, job.num1, job.num2);
-                isDone = true;
+                HotelModule2nd oHotel = (HotelModule2nd)job.Device;
+                if (job.isDownload)
+                    isDone = oHotel.DownloadRCUInfosFrmDevice(job.DevName, job.DeviceType, job.ActivePage, job.num1, job.num2);
+                else
+                    isDone = oHotel.UploadRCUInfosToDevice(job.DevName, job.DeviceType, job.ActivePage, job.num1, job.num2);
             }
         }
     }

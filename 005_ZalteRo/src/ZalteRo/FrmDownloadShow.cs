@@ -184,6 +184,7 @@ namespace ZalteRo
                 DownloadOrUploadLightingAndSensorDevice(job, ref isKnown, ref isDone);
                 if (!isKnown) DownloadOrUploadHotelDevice(job, ref isKnown, ref isDone);
                 if (!isKnown) DownloadOrUploadVingcard(job, ref isKnown, ref isDone);
+                if (!isKnown) DownloadOrUploadMHRCU(job, ref isKnown, ref isDone);
                 if (!isKnown) DownloadOrUploadGatewayDevice(job, ref isKnown, ref isDone);
                 if (isDone) SucceededCount++;
             }
@@ -202,6 +203,7 @@ namespace ZalteRo
         partial void DownloadOrUploadLightingAndSensorDevice(DeviceJob job, ref bool isKnown, ref bool isDone);
         partial void DownloadOrUploadHotelDevice(DeviceJob job, ref bool isKnown, ref bool isDone);
         partial void DownloadOrUploadVingcard(DeviceJob job, ref bool isKnown, ref bool isDone);
+        partial void DownloadOrUploadMHRCU(DeviceJob job, ref bool isKnown, ref bool isDone);
         partial void DownloadOrUploadGatewayDevice(DeviceJob job, ref bool isKnown, ref bool isDone);
 
         private void ShowTip(string strTip)

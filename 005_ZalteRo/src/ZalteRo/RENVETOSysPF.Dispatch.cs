@@ -20,6 +20,7 @@ namespace ZalteRo
             OpenLightingAndSensorForms(devName, deviceType, DIndex, ref frm);
             if (frm == null) OpenHotelForms(devName, deviceType, DIndex, ref frm);
             if (frm == null) OpenVingcardForm(devName, deviceType, DIndex, ref frm);
+            if (frm == null) OpenHotel2ndForm(devName, deviceType, DIndex, ref frm);
             if (frm == null) OpenGatewayForms(devName, deviceType, DIndex, ref frm);
             return frm;
         }
@@ -33,6 +34,7 @@ namespace ZalteRo
         /// </summary>
         static partial void OpenHotelForms(string devName, int deviceType, int DIndex, ref Form frm);
         static partial void OpenVingcardForm(string devName, int deviceType, int DIndex, ref Form frm);
+        static partial void OpenHotel2ndForm(string devName, int deviceType, int DIndex, ref Form frm);
         /// <summary>
         /// 网关、网络、Zigbee、第三方设备
         /// </summary>
