@@ -17,10 +17,14 @@ namespace ZalteRo
                     oRCU.UploadPanelInfosToDevice(job.DevName, job.DeviceType, job.ActivePage, job.num1, job.num2);
                 isDone = true;
             }
-            else if (job.Device is HotelModule2nd && !job.isDownload)
+            else if (job.Device is HotelModule2nd)
             {
                 isKnown = true;
-                isDone = ((HotelModule2nd)job.Device).UploadRCUInfosToDevice(job.DevName, job.DeviceType, job.ActivePage, job.num1, job.num2);
+                HotelModule2nd oHotel = (HotelModule2nd)job.Device;
+                if (job.isDownload)
+                    isDone = oHotel.DownloadRCUInfosFrmDevice(job.DevName, job.DeviceType, job.ActivePage, job.num1, job.num2);
+                else
+                    isDone = oHotel.UploadRCUInfosToDevice(job.DevName, job.DeviceType, job.ActivePage, job.num1, job.num2);
             }
         }
     }

@@ -21,6 +21,7 @@ namespace ZalteRo
             if (frm == null) OpenHotelForms(devName, deviceType, DIndex, ref frm);
             if (frm == null) OpenMHRCUForm(devName, deviceType, DIndex, ref frm);
             if (frm == null) OpenVingcardForm(devName, deviceType, DIndex, ref frm);
+            if (frm == null) OpenHotel2ndForm(devName, deviceType, DIndex, ref frm);
             if (frm == null) OpenGatewayForms(devName, deviceType, DIndex, ref frm);
             if (frm == null) OpenMotionSensorAndDmxForms(devName, deviceType, DIndex, ref frm);
             if (frm == null) OpenSecurityAndWirelessForms(devName, deviceType, DIndex, ref frm);
@@ -40,6 +41,7 @@ namespace ZalteRo
         /// </summary>
         static partial void OpenMHRCUForm(string devName, int deviceType, int DIndex, ref Form frm);
         static partial void OpenVingcardForm(string devName, int deviceType, int DIndex, ref Form frm);
+        static partial void OpenHotel2ndForm(string devName, int deviceType, int DIndex, ref Form frm);
         /// <summary>
         /// 网关、网络、Zigbee、第三方设备
         /// </summary>
