@@ -12,6 +12,7 @@ namespace DeviceCommon
         {
             closehjSocket();
             CloseHotelSocket();
+            CloseGatewayReplySocket();
         }
     }
 }

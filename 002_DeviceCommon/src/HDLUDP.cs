@@ -1791,6 +1791,7 @@ namespace DeviceCommon
             {
                 StarAsyncDataReceive();
                 StarAsyncDataReceiveForHotel();
+                StartGatewayReplyReceive();
             }
             row.OnPacketArrival += new RowSocket.PacketArrivedEventHandler(row_OnPacketArrival);
             row.Run();

@@ -1626,8 +1626,8 @@ namespace ZalteRo
                 }
                 else
                 {
-                    CsConst.mySends.SendBufToRemote(buf, "239.0.168.188", 8585);
-                    CsConst.mySends.SendBufToRemote(buf, "255.255.255.255", 8585);
+                    CsConst.mySends.SendBufToRemote(buf, GatewaySetting.SearchIP("239.0.168.188"), 8585);
+                    CsConst.mySends.SendBufToRemote(buf, GatewaySetting.SearchIP("255.255.255.255"), 8585);
                 }
             
       
@@ -2389,7 +2389,7 @@ namespace ZalteRo
                 };
                 string sendString = JsonConvert.SerializeObject(toSend, Newtonsoft.Json.Formatting.None, jsonSerializerSettings);
                 Byte[] buf = System.Text.Encoding.UTF8.GetBytes(sendString);
-                CsConst.mySends.SendBufToRemote(buf, "239.0.168.188", 8585);
+                CsConst.mySends.SendBufToRemote(buf, GatewaySetting.SearchIP("239.0.168.188"), 8585);
 
 
 

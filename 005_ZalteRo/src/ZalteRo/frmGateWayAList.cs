@@ -245,9 +245,9 @@ namespace ZalteRo
                 string strTopic = GateWay.searchGatewayTopic;
                 byte[] send = GateWay.CreatFinalSendContent(strTopic, content);
                 UDPReceive.ClearQueueData();
-                CsConst.mySends.SendBufToRemote(send, "239.0.168.188", 8585);
+                CsConst.mySends.SendBufToRemote(send, GatewaySetting.SearchIP("239.0.168.188"), 8585);
 
-                CsConst.mySends.SendBufToRemote(send, "255.255.255.255", 8585);
+                CsConst.mySends.SendBufToRemote(send, GatewaySetting.SearchIP("255.255.255.255"), 8585);
             }
             catch
             {

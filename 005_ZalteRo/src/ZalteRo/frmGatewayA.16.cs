@@ -915,6 +915,17 @@ namespace ZalteRo
         {
             myGateway.ReadLocation();
         }
+
+        /// <summary>
+        /// The name typed on the gateway page becomes the gateway's name, which the page's save
+        /// (btnSave4: GateWay.UploadDimmerInfosToBuffer, gateway/edit) writes.
+        /// </summary>
+        private void tbGwName_TextChanged(object sender, EventArgs e)
+        {
+            if (myGateway == null) return;
+            isSaveGwName = true;
+            myGateway.objects.device_name = tbGwName.Text;
+        }
         #endregion
 
         /// <summary>

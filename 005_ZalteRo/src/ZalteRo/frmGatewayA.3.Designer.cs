@@ -83,6 +83,7 @@ namespace ZalteRo
             AddButtonRow(this.grpSetup, y + 32, this.btnReadRemote, "Read remote", this.btnWriteRemote, "Save remote", this.btncnn, "Connect", this.btnbreak, "Disconnect");
             this.btnMasterBroadcast.Click += new System.EventHandler(this.btnMasterBroadcast_Click);
             this.btncnn.Click += new System.EventHandler(this.btncnn_Click);
+            this.tbGwName.TextChanged += new System.EventHandler(this.tbGwName_TextChanged);
             // 
             // pnlNet: IP settings
             // 

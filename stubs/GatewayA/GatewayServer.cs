@@ -1,0 +1,257 @@
+// Stand-in for one IP gateway (see Program.cs): the gateway's side of the program's JSON protocol.
+// A message, both ways, is "Topic:" TOPIC CRLF "Length:" N CRLF CRLF and N bytes of UTF-8 JSON
+// (GateWay.CreatFinalSendContent). A reply goes on the request's topic with "_reply" added,
+// carries the request's id, and is one TCP write (the program reads one message per receive).
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using System.Web.Script.Serialization;
+
+namespace GatewayA
+{
+    public class GatewayServer
+    {
+        /// <summary>
+        /// The gateway's settings as the program reads them (GateWay.gateWayOid's field names):
+        /// the search reply and gateway/get answer them, gateway/edit changes them.
+        /// </summary>
+        public readonly Dictionary<string, string> Fields = new Dictionary<string, string>();
+        /// <summary>
+        /// The gateway's location (latitude, longitude): gateway/location/get answers it,
+        /// gateway/location/edit changes it.
+        /// </summary>
+        public readonly Dictionary<string, string> Location = new Dictionary<string, string>();
+
+        public IPAddress ListenAddress { get; private set; }
+        public int UdpPort { get; private set; }
+        public int TcpPort { get; private set; }
+        public int ReplyPort { get; private set; }
+        public TextWriter Log;
+
+        readonly object sync = new object();
+        UdpClient udp;
+        TcpListener tcp;
+        readonly List<TcpClient> clients = new List<TcpClient>();
+        volatile bool running;
+
+        public GatewayServer(IPAddress listen, int udpPort, int tcpPort, int replyPort)
+        {
+            ListenAddress = listen;
+            UdpPort = udpPort;
+            TcpPort = tcpPort;
+            ReplyPort = replyPort;
+            Fields["device_mac"] = "AABBCCDDEEFF";
+            Fields["device_name"] = "Gateway";
+            Fields["device_model"] = "GatewayA";
+            Fields["gatewayType"] = "gateway";
+            Fields["master"] = "true";
+            Fields["remote"] = "false";
+            Fields["dhcp"] = "false";
+            Fields["isLocalEncrypt"] = "false";
+            Fields["IsSetSecret"] = "false";
+            Fields["ip_address"] = listen.ToString();
+        }
+
+        public void Start()
+        {
+            if (!Fields.ContainsKey("gatewayId")) Fields["gatewayId"] = Fields["device_mac"];
+            foreach (string key in new[] { "latitude", "longitude" })
+            {
+                if (Fields.ContainsKey(key)) { Location[key] = Fields[key]; Fields.Remove(key); }
+            }
+            udp = new UdpClient(new IPEndPoint(ListenAddress, UdpPort));
+            tcp = new TcpListener(ListenAddress, TcpPort);
+            tcp.Start();
+            running = true;
+            new Thread(UdpLoop) { IsBackground = true, Name = "GatewayA UDP" }.Start();
+            new Thread(AcceptLoop) { IsBackground = true, Name = "GatewayA TCP" }.Start();
+        }
+
+        public void Stop()
+        {
+            running = false;
+            try { udp.Close(); } catch { }
+            try { tcp.Stop(); } catch { }
+            lock (clients)
+            {
+                foreach (TcpClient c in clients)
+                    try { c.Close(); } catch { }
+                clients.Clear();
+            }
+        }
+
+        void UdpLoop()
+        {
+            while (running)
+            {
+                IPEndPoint from = new IPEndPoint(IPAddress.Any, 0);
+                byte[] data;
+                try { data = udp.Receive(ref from); }
+                catch { if (!running) return; continue; }
+                string topic, json;
+                if (ParseMessage(data, 0, data.Length, out topic, out json) == 0) continue;
+                WriteLog("UDP " + from + " " + topic + " " + json);
+                // The search goes to every gateway (topic /user/all/...); the reply goes to the
+                // searching address at the port the program takes replies on.
+                if (topic != "/user/all/custom/gateway/search") continue;
+                byte[] reply = Message(topic + "_reply", Reply(json, GatewayObjects()));
+                try { udp.Send(reply, reply.Length, new IPEndPoint(from.Address, ReplyPort)); } catch { }
+            }
+        }
+
+        void AcceptLoop()
+        {
+            while (running)
+            {
+                TcpClient client;
+                try { client = tcp.AcceptTcpClient(); }
+                catch { if (!running) return; continue; }
+                lock (clients) clients.Add(client);
+                new Thread(() => ClientLoop(client)) { IsBackground = true, Name = "GatewayA client" }.Start();
+            }
+        }
+
+        void ClientLoop(TcpClient client)
+        {
+            List<byte> pending = new List<byte>();
+            byte[] buffer = new byte[65536];
+            try
+            {
+                NetworkStream stream = client.GetStream();
+                while (running)
+                {
+                    int n = stream.Read(buffer, 0, buffer.Length);
+                    if (n <= 0) break;
+                    pending.AddRange(buffer.Take(n));
+                    while (true)
+                    {
+                        byte[] all = pending.ToArray();
+                        string topic, json;
+                        int used = ParseMessage(all, 0, all.Length, out topic, out json);
+                        if (used == 0) break;
+                        pending.RemoveRange(0, used);
+                        WriteLog("TCP " + topic + " " + json);
+                        byte[] reply = Answer(topic, json);
+                        if (reply != null)
+                            stream.Write(reply, 0, reply.Length);
+                    }
+                }
+            }
+            catch { }
+            finally
+            {
+                lock (clients) clients.Remove(client);
+                try { client.Close(); } catch { }
+            }
+        }
+
+        /// <summary>
+        /// The reply to one request on the TCP connection, or null for a request this stand-in
+        /// does not answer.
+        /// </summary>
+        byte[] Answer(string topic, string json)
+        {
+            string path = topic.Contains("/custom/") ? topic.Substring(topic.IndexOf("/custom/") + 8) : topic;
+            Dictionary<string, object> request = Parse(json);
+            lock (sync)
+            {
+                if (path == "gateway/get")
+                    return Message(topic + "_reply", Reply(json, GatewayObjects()));
+                if (path == "gateway/edit")
+                {
+                    // Only the fields the request carries change (the program leaves the others out).
+                    Store(request, Fields);
+                    return Message(topic + "_reply", Reply(json, null));
+                }
+                if (path == "gateway/location/get")
+                    return Message(topic + "_reply", Reply(json, new Dictionary<string, string>(Location)));
+                if (path == "gateway/location/edit")
+                {
+                    Store(request, Location);
+                    return Message(topic + "_reply", Reply(json, null));
+                }
+            }
+            return null;
+        }
+
+        Dictionary<string, string> GatewayObjects()
+        {
+            lock (sync) return new Dictionary<string, string>(Fields);
+        }
+
+        static void Store(Dictionary<string, object> request, Dictionary<string, string> into)
+        {
+            object objects;
+            if (request == null || !request.TryGetValue("objects", out objects)) return;
+            Dictionary<string, object> values = objects as Dictionary<string, object>;
+            if (values == null) return;
+            foreach (var v in values)
+            {
+                if (v.Value == null || v.Value is Dictionary<string, object> || v.Value is object[] || v.Value is System.Collections.ArrayList) continue;
+                into[v.Key] = v.Value is bool ? v.Value.ToString().ToLower() : Convert.ToString(v.Value, System.Globalization.CultureInfo.InvariantCulture);
+            }
+        }
+
+        /// <summary>
+        /// A reply: the request's id, a 13-digit time stamp, code "0" (success) and the objects.
+        /// </summary>
+        static string Reply(string requestJson, Dictionary<string, string> objects)
+        {
+            Dictionary<string, object> request = Parse(requestJson);
+            object id;
+            Dictionary<string, object> reply = new Dictionary<string, object>();
+            reply["id"] = request != null && request.TryGetValue("id", out id) && id != null ? id.ToString() : "0";
+            reply["time_stamp"] = ((long)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalMilliseconds).ToString();
+            reply["code"] = "0";
+            if (objects != null) reply["objects"] = objects;
+            return new JavaScriptSerializer().Serialize(reply);
+        }
+
+        static Dictionary<string, object> Parse(string json)
+        {
+            try { return new JavaScriptSerializer().DeserializeObject(json) as Dictionary<string, object>; }
+            catch { return null; }
+        }
+
+        static byte[] Message(string topic, string json)
+        {
+            byte[] body = Encoding.UTF8.GetBytes(json);
+            byte[] head = Encoding.UTF8.GetBytes("Topic:" + topic + "\r\nLength:" + body.Length + "\r\n\r\n");
+            return head.Concat(body).ToArray();
+        }
+
+        /// <summary>
+        /// Reads one message from data (its topic and JSON); gives the bytes it took, 0 while the
+        /// message is not complete (or is not one).
+        /// </summary>
+        static int ParseMessage(byte[] data, int offset, int count, out string topic, out string json)
+        {
+            topic = json = null;
+            string text = Encoding.UTF8.GetString(data, offset, count);
+            int end = text.IndexOf("\r\n\r\n");
+            if (end < 0) return 0;
+            string head = text.Substring(0, end);
+            int length = -1;
+            foreach (string line in head.Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                if (line.StartsWith("Topic:")) topic = line.Substring(6).Trim();
+                else if (line.StartsWith("Length:")) int.TryParse(line.Substring(7).Trim(), out length);
+            }
+            int headBytes = Encoding.UTF8.GetByteCount(text.Substring(0, end + 4));
+            if (topic == null || length < 0 || count < headBytes + length) return 0;
+            json = Encoding.UTF8.GetString(data, offset + headBytes, length);
+            return headBytes + length;
+        }
+
+        void WriteLog(string line)
+        {
+            TextWriter log = Log;
+            if (log != null) lock (log) log.WriteLine("GatewayA: " + line);
+        }
+    }
+}
