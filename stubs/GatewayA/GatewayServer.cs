@@ -99,7 +99,7 @@ namespace GatewayA
                 // The search goes to every gateway (topic /user/all/...); the reply goes to the
                 // searching address at the port the program takes replies on.
                 if (topic != "/user/all/custom/gateway/search") continue;
-                byte[] reply = Message(topic + "_reply", Reply(json, GatewayObjects()));
+                byte[] reply = Message(topic + "_reply", Reply(json, SearchObjects()));
                 try { udp.Send(reply, reply.Length, new IPEndPoint(from.Address, ReplyPort)); } catch { }
             }
         }
@@ -177,6 +177,16 @@ namespace GatewayA
                 }
             }
             return null;
+        }
+
+        /// <summary>
+        /// What a search reply tells of the gateway: what the gateway list shows and keeps
+        /// (frmGateWayAList.addRow, GateWay.DownloadDimmerInfosToBuffer's wait for gatewayType).
+        /// </summary>
+        Dictionary<string, string> SearchObjects()
+        {
+            string[] keys = { "device_name", "device_model", "device_mac", "ip_address", "gatewayType", "gatewayId", "master", "isLocalEncrypt", "oid" };
+            lock (sync) return Fields.Where(f => keys.Contains(f.Key)).ToDictionary(f => f.Key, f => f.Value);
         }
 
         Dictionary<string, string> GatewayObjects()

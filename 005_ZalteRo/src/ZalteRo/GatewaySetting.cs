@@ -1,5 +1,3 @@
-using System.Windows.Forms;
-
 namespace ZalteRo
 {
     /// <summary>
@@ -9,17 +7,25 @@ namespace ZalteRo
     /// </summary>
     public static class GatewaySetting
     {
+        /// <summary>
+        /// The setting's value ("" when not set); read from ini\Default.ini on first use.
+        /// </summary>
+        public static string sGatewaySearchIP = null;
+
         public static string SearchIP(string codeAddress)
         {
-            try
+            if (sGatewaySearchIP == null)
             {
-                IniFile iniFile = new IniFile(Application.StartupPath + "\\ini\\Default.ini");
-                string value = iniFile.IniReadValue("ProgramMode", "GatewaySearchIP", "");
-                if (value != null && value.Trim() != "")
-                    return value.Trim();
+                try
+                {
+                    sGatewaySearchIP = new IniFile(Program.DefaultIniPath).IniReadValue("ProgramMode", "GatewaySearchIP", "").Trim();
+                }
+                catch
+                {
+                    sGatewaySearchIP = "";
+                }
             }
-            catch { }
-            return codeAddress;
+            return sGatewaySearchIP != "" ? sGatewaySearchIP : codeAddress;
         }
     }
 }

@@ -83,6 +83,7 @@ namespace ZalteRo
             AddButtonRow(this.grpSetup, y + 32, this.btnReadRemote, "Read remote", this.btnWriteRemote, "Save remote", this.btncnn, "Connect", this.btnbreak, "Disconnect");
             this.btnMasterBroadcast.Click += new System.EventHandler(this.btnMasterBroadcast_Click);
             this.btncnn.Click += new System.EventHandler(this.btncnn_Click);
+            this.tbGwName.Name = "tbGwName";
             this.tbGwName.TextChanged += new System.EventHandler(this.tbGwName_TextChanged);
             // 
             // pnlNet: IP settings
@@ -123,6 +124,7 @@ namespace ZalteRo
             this.tableLayoutPanel1.Controls.Add(this.MaskIP, 1, 3);
             this.txtSwRoutIP.Size = new Size(189, 22);
             this.MaskIP.Size = new Size(189, 22);
+            this.MaskIP.Name = "MaskIP";
             flpIpMac.Dock = DockStyle.Fill;
             this.pnlNet.Controls.Add(this.tableLayoutPanel1);
             this.lblGWip.Visible = false;
