@@ -12,6 +12,10 @@ namespace ZalteRo
         {
             switch (bytMode)
             {
+                case 4:
+                    ReadKeyTargets();
+                    isKnown = true;
+                    break;
                 case 5:
                     WriteKeyTargets();
                     isKnown = true;

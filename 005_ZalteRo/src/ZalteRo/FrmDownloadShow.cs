@@ -188,6 +188,7 @@ namespace ZalteRo
                 if (!isKnown) DownloadOrUploadGatewayDevice(job, ref isKnown, ref isDone);
                 if (!isKnown) DownloadOrUploadMotionSensorAndDmx(job, ref isKnown, ref isDone);
                 if (!isKnown) DownloadOrUploadSecurityAndWireless(job, ref isKnown, ref isDone);
+                if (!isKnown) DownloadOrUploadDLPPanel(job, ref isKnown, ref isDone);
                 if (isDone) SucceededCount++;
             }
         }
@@ -209,6 +210,7 @@ namespace ZalteRo
         partial void DownloadOrUploadGatewayDevice(DeviceJob job, ref bool isKnown, ref bool isDone);
         partial void DownloadOrUploadMotionSensorAndDmx(DeviceJob job, ref bool isKnown, ref bool isDone);
         partial void DownloadOrUploadSecurityAndWireless(DeviceJob job, ref bool isKnown, ref bool isDone);
+        partial void DownloadOrUploadDLPPanel(DeviceJob job, ref bool isKnown, ref bool isDone);
 
         private void ShowTip(string strTip)
         {

@@ -24,6 +24,7 @@ namespace ZalteRo
             if (frm == null) OpenGatewayForms(devName, deviceType, DIndex, ref frm);
             if (frm == null) OpenMotionSensorAndDmxForms(devName, deviceType, DIndex, ref frm);
             if (frm == null) OpenSecurityAndWirelessForms(devName, deviceType, DIndex, ref frm);
+            if (frm == null) OpenDLPPanelForm(devName, deviceType, DIndex, ref frm);
             return frm;
         }
 
@@ -53,5 +54,10 @@ namespace ZalteRo
         /// 安防模块、无线接收器(RENVETOSysPF.Dispatch.Security.cs)
         /// </summary>
         static partial void OpenSecurityAndWirelessForms(string devName, int deviceType, int DIndex, ref Form frm);
+
+        /// <summary>
+        /// DLP 面板(RENVETOSysPF.Dispatch.DLP.cs)
+        /// </summary>
+        static partial void OpenDLPPanelForm(string devName, int deviceType, int DIndex, ref Form frm);
     }
 }

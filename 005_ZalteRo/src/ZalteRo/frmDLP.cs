@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.ServiceModel;
 using System.Device.Location;
-using Message = ZalteRo.Classes.UI.Message;
 using System.Data.OleDb;
 using System.Diagnostics;
-using ZalteRo.Logic.UDPUtils;
 using AutoMapper;
 using Newtonsoft.Json;
 namespace ZalteRo
