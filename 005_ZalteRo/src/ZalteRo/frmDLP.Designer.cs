@@ -92,7 +92,7 @@ namespace ZalteRo
             this.dgvKey.Name = "dgvKey";
             this.dgvKey.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvKey_CellClick);
             this.dgvKey.CellMouseDoubleClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgvKey_CellMouseDoubleClick);
-            this.dgvKey.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvKey_CellEndEdit);
+            this.dgvKey.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvKey_CellValueChanged);
             // 
             // cmKey
             // 

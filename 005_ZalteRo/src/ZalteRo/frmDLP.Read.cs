@@ -109,7 +109,7 @@ namespace ZalteRo
         /// <summary>
         /// 改了备注：记到按键上，保存时写入
         /// </summary>
-        private void dgvKey_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+        private void dgvKey_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
             if (isRead || e.RowIndex < 0 || e.ColumnIndex != 1) return;
             int md = DeviceTypeList.GetMaxValueFromPublicModeGroup(mywdDevicerType);
