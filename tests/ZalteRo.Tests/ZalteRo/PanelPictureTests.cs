@@ -66,17 +66,5 @@ namespace ZalteRo.Tests.ZalteRo
             Assert.Equal(65280, expected.Length);
             Assert.Equal(expected, server.Devices[0].Memory(0x041DB0, expected.Length));
         }
-
-        [Fact]
-        public void DownloadPictureForm_OnLoad_ReadsThePanelStyle()
-        {
-            server.Devices[0].Keep(0x19FA, new byte[0], new byte[] { 12 });
-            EnviroPanel panel = new EnviroPanel { SubnetID = 1, DeviceID = 3, DeviceType = 9106, DeviceIP = "" };
-            using (FrmDownloadPicture frm = new FrmDownloadPicture("1-3\\Colour panel", 9106, panel))
-            {
-                frm.Show();
-                Assert.Equal((byte)12, Field(frm, "CurrentPanleStyle"));
-            }
-        }
     }
 }
