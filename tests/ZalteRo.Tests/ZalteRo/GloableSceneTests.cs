@@ -28,8 +28,7 @@ namespace ZalteRo.Tests.ZalteRo
                 "--data", string.Format("1,1,{0:X4} 01 01=00 00 00 00 00 00", (int)RENVETO_CMD_SINGLE.READ_SCENE_PARAM),
             });
             server.Start();
-            if (!CsConst.myDeviceTypeLists.Any(t => t.DeviceType == 606))
-                CsConst.myDeviceTypeLists.Add(new DeviceTypeList { DeviceType = 606, MaxValue = 4 });
+            CsConst.myDeviceTypeLists.Insert(0, new DeviceTypeList { DeviceType = 606, MaxValue = 4 });
             CsConst.mstrINIDefault = new global::CommonUserControl.IniFile(System.IO.Path.GetTempFileName());
             CommonHelper.myLocalIP = "127.0.0.1";
             CsConst.myDestIP = "127.0.0.1";

@@ -31,7 +31,7 @@ namespace ZalteRo.Tests.ZalteRo
             CsConst.MyEditMode = 1;
             CsConst.mstrINIDefault = new global::CommonUserControl.IniFile(System.IO.Path.GetTempFileName());
             CsConst.myDeviceTypeLists.RemoveAll(p => p.DeviceType == 158);
-            CsConst.myDeviceTypeLists.Add(new DeviceTypeList { DeviceType = 158, MaxValue = 2 });
+            CsConst.myDeviceTypeLists.Insert(0, new DeviceTypeList { DeviceType = 158, MaxValue = 2 });
             HDLUDP.IniTheSocket(null);
         }
 

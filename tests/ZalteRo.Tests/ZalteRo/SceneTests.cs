@@ -28,8 +28,7 @@ namespace ZalteRo.Tests.ZalteRo
             });
             server.Start();
             // the dimmer's channel count as the device type catalogue (defDeviceType) gives it
-            if (!CsConst.myDeviceTypeLists.Any(t => t.DeviceType == 606))
-                CsConst.myDeviceTypeLists.Add(new DeviceTypeList { DeviceType = 606, MaxValue = 4 });
+            CsConst.myDeviceTypeLists.Insert(0, new DeviceTypeList { DeviceType = 606, MaxValue = 4 });
             CommonHelper.myLocalIP = "127.0.0.1";
             CsConst.myDestIP = "127.0.0.1";
             CsConst.myDesPort = server.Port;
