@@ -219,6 +219,20 @@ namespace DeviceCommon
             WRITE_SECURITY_OUTDOORSPECIAL_AND_TARGET = 0xF72E,
             WRITE_SECURITY_VACATIONSETTING = 0xF732,
             WRITE_SECURITY_VACATIONTARGET = 0xF736,
+            // the security form's beep tones, alarm commands, auto dial-out and 9th/10th line parameters (SecurityArea.FormTargets.cs)
+            READ_SECURITY_BEEPTONE_TARGET = 0xF738,
+            WRITE_SECURITY_BEEPTONE_TARGET = 0xF73A,
+            READ_SECURITY_ALARMCOMMAND_TARGET = 0xF73C,
+            WRITE_SECURITY_ALARMCOMMAND_TARGET = 0xF73E,
+            READ_SECURITY_AUTODIALOUT_TARGET = 0xF740,
+            WRITE_SECURITY_AUTODIALOUT_TARGET = 0xF742,
+            READ_SECURITY_AUTODIALOUT_PARAMETERS = 0xF744,
+            WRITE_SECURITY_AUTODIALOUT_PARAMETERS = 0xF746,
+            READ_SECURITY_ADVANCED_PARAMETERS = 0xF748,
+            WRITE_SECURITY_ADVANCED_PARAMETERS = 0xF74A,
+            // the security module's history log (Security.ReadHistoryLog/ClearHistoryLog in 005)
+            READ_SECURITY_HISTORY = 0xF74C,
+            WRITE_SECURITY_HISTORY = 0xF74E,
         }
     }
     /// <summary>

@@ -14,7 +14,7 @@ namespace DeviceCommon
 
 
     [Serializable]
-    public class SecurityArea :FunctionBasic
+    public partial class SecurityArea :FunctionBasic
     {
         #region Json字符串定义区
         /// <summary>

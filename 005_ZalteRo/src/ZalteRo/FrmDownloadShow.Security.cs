@@ -7,7 +7,17 @@ namespace ZalteRo
     {
         partial void DownloadOrUploadSecurityAndWireless(DeviceJob job, ref bool isKnown, ref bool isDone)
         {
-            if (job.Device is WirelessReceiver)
+            if (job.Device is Security)
+            {
+                isKnown = true;
+                Security oSecurity = (Security)job.Device;
+                // 页见 Security(1~9)
+                if (job.isDownload)
+                    isDone = oSecurity.DownloadSecurityInfosToBuffer(job.DevName, job.DeviceType, job.ActivePage);
+                else
+                    isDone = oSecurity.UploadSecurityInfosToDevice(job.DevName, job.DeviceType, job.ActivePage);
+            }
+            else if (job.Device is WirelessReceiver)
             {
                 isKnown = true;
                 WirelessReceiver oReceiver = (WirelessReceiver)job.Device;

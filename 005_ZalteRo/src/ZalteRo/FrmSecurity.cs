@@ -1,8 +1,9 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
 using System.Diagnostics;
+using DeviceCommon;
 
 
 namespace ZalteRo
@@ -63,11 +64,11 @@ namespace ZalteRo
 
                             // Only the first tone whose TypeID equals the mode is updated. When no
                             // tone matches, the edited targets are dropped without notice.
-                            for (int i = 0; i < mySecurity.MyArea[cmbBasicSettingSelectArea.SelectedIndex].MyBeepTone.Count; i++)
+                            for (int i = 0; i < mySecurity.mySecurityArea[cmbBasicSettingSelectArea.SelectedIndex].myBeepTone.Count; i++)
                             {
-                                if (mySecurity.MyArea[cmbBasicSettingSelectArea.SelectedIndex].MyBeepTone[i].TypeID == beepModeTemp)
+                                if (mySecurity.mySecurityArea[cmbBasicSettingSelectArea.SelectedIndex].myBeepTone[i].TypeID == beepModeTemp)
                                 {
-                                    mySecurity.MyArea[cmbBasicSettingSelectArea.SelectedIndex].MyBeepTone[i].DoorWarns = tempCMD;
+                                    SetTargets(mySecurity.mySecurityArea[cmbBasicSettingSelectArea.SelectedIndex].myBeepTone[i].Target, tempCMD);
                                     break;
                                 }
                             }
@@ -77,13 +78,13 @@ namespace ZalteRo
                             // Other rows map to the basic setting entry whose TypeID is the row
                             // index plus one. For example, row 0 goes to TypeID 1 and row 12 to
                             // TypeID 13.
-                            if (mySecurity.MyArea[cmbBasicSettingSelectArea.SelectedIndex].MySecurityBasicSetting != null)
+                            if (mySecurity.mySecurityArea[cmbBasicSettingSelectArea.SelectedIndex].mySecurityBasicAlarm != null)
                             {
-                                for (int i = 0; i < mySecurity.MyArea[cmbBasicSettingSelectArea.SelectedIndex].MySecurityBasicSetting.Count; i++)
+                                for (int i = 0; i < mySecurity.mySecurityArea[cmbBasicSettingSelectArea.SelectedIndex].mySecurityBasicAlarm.Count; i++)
                                 {
-                                    if (mySecurity.MyArea[cmbBasicSettingSelectArea.SelectedIndex].MySecurityBasicSetting[i].TypeID == Convert.ToInt32(dgvBasicSettingType.CurrentRow.Index + 1))
+                                    if (mySecurity.mySecurityArea[cmbBasicSettingSelectArea.SelectedIndex].mySecurityBasicAlarm[i].AlarmType == Convert.ToInt32(dgvBasicSettingType.CurrentRow.Index + 1))
                                     {
-                                        mySecurity.MyArea[cmbBasicSettingSelectArea.SelectedIndex].MySecurityBasicSetting[i].DoorWarns = tempCMD;
+                                        SetTargets(mySecurity.mySecurityArea[cmbBasicSettingSelectArea.SelectedIndex].mySecurityBasicAlarm[i].Target, tempCMD);
                                         break;
                                     }
                                 }
@@ -94,13 +95,13 @@ namespace ZalteRo
                     else if (tabSecurity.SelectedTab == tabArmingSetting)
                     {
                         ConvertorCommandListFromDatagridviewToPublicList(ref tempCMD, myTagetsView2.dgvTarget);
-                        for (int i = 0; i < mySecurity.MyArea[cmbArmingSettingSelectArea.SelectedIndex].MySecurityArmingSetting.Count; i++)
+                        for (int i = 0; i < mySecurity.mySecurityArea[cmbArmingSettingSelectArea.SelectedIndex].mySecurityArmingSetting.Count; i++)
                         {
                             // Arming types also use TypeID = row index + 1. When no entry matches,
                             // nothing is saved.
-                            if (mySecurity.MyArea[cmbArmingSettingSelectArea.SelectedIndex].MySecurityArmingSetting[i].TypeID == Convert.ToInt32(dgvArmingSettingType.CurrentRow.Index + 1))
+                            if (mySecurity.mySecurityArea[cmbArmingSettingSelectArea.SelectedIndex].mySecurityArmingSetting[i].ArmingType == Convert.ToInt32(dgvArmingSettingType.CurrentRow.Index + 1))
                             {
-                                mySecurity.MyArea[cmbArmingSettingSelectArea.SelectedIndex].MySecurityArmingSetting[i].ArmingWarns = tempCMD;
+                                SetTargets(mySecurity.mySecurityArea[cmbArmingSettingSelectArea.SelectedIndex].mySecurityArmingSetting[i].Target, tempCMD);
                                 break;
                             }
                         }
@@ -108,13 +109,13 @@ namespace ZalteRo
                     else if (tabSecurity.SelectedTab == tabAlarmCommands)
                     {
                         ConvertorCommandListFromDatagridviewToPublicList(ref tempCMD, myTagetsView3.dgvTarget);
-                        for (int i = 0; i < mySecurity.MyArea[cmbAlarmCommandsSelectArea.SelectedIndex].MySecurityAlarmingSetting.Count; i++)
+                        for (int i = 0; i < mySecurity.mySecurityArea[cmbAlarmCommandsSelectArea.SelectedIndex].mySecurityAlarmingSetting.Count; i++)
                         {
                             // Alarm command types also use TypeID = row index + 1, the same
                             // mapping as ShowAlarmCommandsTypeInfo uses when it reads.
-                            if (mySecurity.MyArea[cmbAlarmCommandsSelectArea.SelectedIndex].MySecurityAlarmingSetting[i].TypeID == Convert.ToInt32(dgvAlarmCommandsType.CurrentRow.Index)+ 1)
+                            if (mySecurity.mySecurityArea[cmbAlarmCommandsSelectArea.SelectedIndex].mySecurityAlarmingSetting[i].TypeID == Convert.ToInt32(dgvAlarmCommandsType.CurrentRow.Index)+ 1)
                             {
-                                mySecurity.MyArea[cmbAlarmCommandsSelectArea.SelectedIndex].MySecurityAlarmingSetting[i].AlarmingWarns = tempCMD;
+                                SetTargets(mySecurity.mySecurityArea[cmbAlarmCommandsSelectArea.SelectedIndex].mySecurityAlarmingSetting[i].Target, tempCMD);
                                 break;
                             }
                         }
@@ -123,12 +124,12 @@ namespace ZalteRo
                     {
                         ConvertorCommandListFromDatagridviewToPublicList(ref tempCMD, myTagetsView4.dgvTarget);
                         // Vacation targets are indexed by grid row directly, not by TypeID.
-                        // VacationWarns1 holds the ON list and VacationWarns2 the OFF list. With
+                        // OnTarget holds the ON list and OffTarget the OFF list. With
                         // neither radio button checked, the grid is read and then thrown away.
                         if (rdoVacationSettingTargetsON.Checked)
-                            mySecurity.MyArea[cmbVacationSettingSelectArea.SelectedIndex].myVacationSettingTargets[dgvVacationSettingType.CurrentRow.Index].VacationWarns1 = tempCMD;
+                            SetTargets(mySecurity.mySecurityArea[cmbVacationSettingSelectArea.SelectedIndex].mySecurityVacationAlarmSetting[dgvVacationSettingType.CurrentRow.Index].OnTarget, tempCMD);
                         else if (rdoVacationSettingTargetsOFF.Checked)
-                            mySecurity.MyArea[cmbVacationSettingSelectArea.SelectedIndex].myVacationSettingTargets[dgvVacationSettingType.CurrentRow.Index].VacationWarns2 = tempCMD;
+                            SetTargets(mySecurity.mySecurityArea[cmbVacationSettingSelectArea.SelectedIndex].mySecurityVacationAlarmSetting[dgvVacationSettingType.CurrentRow.Index].OffTarget, tempCMD);
                     }
                     else if (tabSecurity.SelectedTab == tabByPassSetting)
                     {
@@ -137,13 +138,11 @@ namespace ZalteRo
                         if (tabByPassSettingType.SelectedTab == tabAlarmByPass)
                         {
                             // Column 0 of the bypass grid holds a type number starting at 1, so
-                            // type 1 maps to slot 0 of MySecurityAlarmByPassParametersTargets.
+                            // type 1 maps to slot 0 of myAlarmByPassParameters.
                             int AlarmByPassType = Convert.ToInt32(dgvAlarmPassType[0, dgvAlarmPassType.CurrentRow.Index].Value.ToString());
                             ConvertorCommandListFromDatagridviewToPublicList(ref tempCMD, myTagetsView5.dgvTarget);
-                            // isSave marks this bypass slot as edited, alongside replacing its
-                            // targets.
-                            mySecurity.MyArea[cmbByPassSettingSelectArea.SelectedIndex].MySecurityAlarmByPassParametersTargets[AlarmByPassType - 1].isSave = true;
-                            mySecurity.MyArea[cmbByPassSettingSelectArea.SelectedIndex].MySecurityAlarmByPassParametersTargets[AlarmByPassType - 1].ArmingWarns = tempCMD;
+                            // SetTargets marks the new targets of this bypass slot as edited.
+                            SetTargets(mySecurity.mySecurityArea[cmbByPassSettingSelectArea.SelectedIndex].myAlarmByPassParameters[AlarmByPassType - 1].Target, tempCMD);
                         }
                     }
                     else if (tabSecurity.SelectedTab == tabAutoDialOut)
@@ -151,7 +150,7 @@ namespace ZalteRo
                         ConvertorCommandListFromDatagridviewToPublicList(ref tempCMD, myTagetsView6.dgvTarget);
                         // Dial-out has a single target list per area, so the whole list is
                         // replaced.
-                        mySecurity.MyArea[cmbAutoDialOutSelectArea.SelectedIndex].MyAutoDialOutParametersTargets = tempCMD;
+                        SetTargets(mySecurity.mySecurityArea[cmbAutoDialOutSelectArea.SelectedIndex].myAutoDialOut.Target, tempCMD);
                     }
                     else if (tabSecurity.SelectedTab == tabAdvancedSecurity)
                     {
@@ -163,7 +162,7 @@ namespace ZalteRo
                             indextemp = 0;
                         if (rdo10th.Checked)
                             indextemp = 1;
-                        mySecurity.MyArea[cmbAdvancedSelectArea.SelectedIndex].MyAdvcancedParametersTargets[indextemp].ArmingWarns = tempCMD;
+                        SetTargets(mySecurity.mySecurityArea[cmbAdvancedSelectArea.SelectedIndex].mySecurityAdvanceAlarmingSetting[indextemp].Target, tempCMD);
                     }
 
                 }
@@ -330,7 +329,8 @@ namespace ZalteRo
 
             // The current box's text is stored. This is reached after clamping, because the parse
             // check above already passed.
-            mySecurity.MyArea[iCurrentAreaID].AreaDelayParameters[TagId] = Convert.ToByte((sender as TextBox).Text);
+            mySecurity.mySecurityArea[iCurrentAreaID].DelayParameters[TagId] = Convert.ToByte((sender as TextBox).Text);
+            mySecurity.mySecurityArea[iCurrentAreaID].isSaveDelayParameters = true;
         }
 
         /// <summary>
@@ -348,9 +348,10 @@ namespace ZalteRo
             int TagId = Convert.ToInt32((sender as CheckBox).Tag.ToString());
 
             if ((sender as CheckBox).Checked)
-                mySecurity.MyArea[iCurrentAreaID].AreaDelayParameters[TagId] = 1;
+                mySecurity.mySecurityArea[iCurrentAreaID].DelayParameters[TagId] = 1;
             else
-                mySecurity.MyArea[iCurrentAreaID].AreaDelayParameters[TagId] = 0;
+                mySecurity.mySecurityArea[iCurrentAreaID].DelayParameters[TagId] = 0;
+            mySecurity.mySecurityArea[iCurrentAreaID].isSaveDelayParameters = true;
         }
 
         /// <summary>
@@ -375,46 +376,46 @@ namespace ZalteRo
                 pnlAutoArming.Visible = true;
                 pnlAutoArming.Dock = DockStyle.Fill;
                 pnlAutoDisArming.Visible = false;
-                Security.SecurityArea myTempArea = mySecurity.MyArea[cmbArmingSettingSelectArea.SelectedIndex];
+                SecurityArea myTempArea = mySecurity.mySecurityArea[cmbArmingSettingSelectArea.SelectedIndex];
                 #region Check Area
 
                 #region Area Mode Parameters
                 // In each entry, byte 0 is the enabled flag, bytes 1 and 2 are the hour and
                 // minute, and byte 3 is the mode.
-                if (myTempArea.MyAreaModeParameters[0].AreaModeParametersTemp[0] == 1)
+                if (myTempArea.mySecurityArmingModeParameters[0].Enable == 1)
                     chkAutoArming1.Checked = true;
                 else
                     chkAutoArming1.Checked = false;
 
-                if (myTempArea.MyAreaModeParameters[1].AreaModeParametersTemp[0] == 1)
+                if (myTempArea.mySecurityArmingModeParameters[1].Enable == 1)
                     chkAutoArming2.Checked = true;
                 else
                     chkAutoArming2.Checked = false;
 
-                if (myTempArea.MyAreaModeParameters[2].AreaModeParametersTemp[0] == 1)
+                if (myTempArea.mySecurityArmingModeParameters[2].Enable == 1)
                     chkAutoArming3.Checked = true;
                 else
                     chkAutoArming3.Checked = false;
 
                 // A value above the spinner's Maximum is skipped, because setting it would throw.
                 // The spinner keeps its old value.
-                if (myTempArea.MyAreaModeParameters[0].AreaModeParametersTemp[1] <= numA11.Maximum)
-                    numA11.Value = Convert.ToDecimal(myTempArea.MyAreaModeParameters[0].AreaModeParametersTemp[1]);
-                if (myTempArea.MyAreaModeParameters[0].AreaModeParametersTemp[2] <= numA12.Maximum)
-                    numA12.Value = Convert.ToDecimal(myTempArea.MyAreaModeParameters[0].AreaModeParametersTemp[2]);
-                if (myTempArea.MyAreaModeParameters[1].AreaModeParametersTemp[1] <= numA21.Maximum)
-                    numA21.Value = Convert.ToDecimal(myTempArea.MyAreaModeParameters[1].AreaModeParametersTemp[1]);
-                if (myTempArea.MyAreaModeParameters[1].AreaModeParametersTemp[2] <= numA22.Maximum)
-                    numA22.Value = Convert.ToDecimal(myTempArea.MyAreaModeParameters[1].AreaModeParametersTemp[2]);
-                if (myTempArea.MyAreaModeParameters[2].AreaModeParametersTemp[1] <= numA31.Maximum)
-                    numA31.Value = Convert.ToDecimal(myTempArea.MyAreaModeParameters[2].AreaModeParametersTemp[1]);
-                if (myTempArea.MyAreaModeParameters[2].AreaModeParametersTemp[2] <= numA32.Maximum)
-                    numA32.Value = Convert.ToDecimal(myTempArea.MyAreaModeParameters[2].AreaModeParametersTemp[2]);
+                if (myTempArea.mySecurityArmingModeParameters[0].Hour <= numA11.Maximum)
+                    numA11.Value = Convert.ToDecimal(myTempArea.mySecurityArmingModeParameters[0].Hour);
+                if (myTempArea.mySecurityArmingModeParameters[0].Minute <= numA12.Maximum)
+                    numA12.Value = Convert.ToDecimal(myTempArea.mySecurityArmingModeParameters[0].Minute);
+                if (myTempArea.mySecurityArmingModeParameters[1].Hour <= numA21.Maximum)
+                    numA21.Value = Convert.ToDecimal(myTempArea.mySecurityArmingModeParameters[1].Hour);
+                if (myTempArea.mySecurityArmingModeParameters[1].Minute <= numA22.Maximum)
+                    numA22.Value = Convert.ToDecimal(myTempArea.mySecurityArmingModeParameters[1].Minute);
+                if (myTempArea.mySecurityArmingModeParameters[2].Hour <= numA31.Maximum)
+                    numA31.Value = Convert.ToDecimal(myTempArea.mySecurityArmingModeParameters[2].Hour);
+                if (myTempArea.mySecurityArmingModeParameters[2].Minute <= numA32.Maximum)
+                    numA32.Value = Convert.ToDecimal(myTempArea.mySecurityArmingModeParameters[2].Minute);
 
                 // The arming mode is a single bit value: 1 Away, 2 Night, 4 Night with guests, 8
                 // Day. Values outside 1..8 fall back to Away. Values 3, 5, 6 and 7 change nothing,
                 // so the old radio selection stays.
-                int tempArea1Mode = myTempArea.MyAreaModeParameters[0].AreaModeParametersTemp[3];
+                int tempArea1Mode = myTempArea.mySecurityArmingModeParameters[0].ModeChoose;
                 if (tempArea1Mode == 1)
                     rdoAutoArming1Away.Checked = true;
                 if (tempArea1Mode == 2)
@@ -426,7 +427,7 @@ namespace ZalteRo
                 if (tempArea1Mode > 8 || tempArea1Mode < 1)
                     rdoAutoArming1Away.Checked = true;
 
-                int tempArea2Mode = myTempArea.MyAreaModeParameters[1].AreaModeParametersTemp[3];
+                int tempArea2Mode = myTempArea.mySecurityArmingModeParameters[1].ModeChoose;
                 if (tempArea2Mode == 1)
                     rdoAutoArming2Away.Checked = true;
                 if (tempArea2Mode == 2)
@@ -438,7 +439,7 @@ namespace ZalteRo
                 if (tempArea2Mode > 8 || tempArea2Mode < 1)
                     rdoAutoArming2Away.Checked = true;
 
-                int tempArea3Mode = myTempArea.MyAreaModeParameters[2].AreaModeParametersTemp[3];
+                int tempArea3Mode = myTempArea.mySecurityArmingModeParameters[2].ModeChoose;
                 if (tempArea3Mode == 1)
                     rdoAutoArming3Away.Checked = true;
                 if (tempArea3Mode == 2)
@@ -458,42 +459,42 @@ namespace ZalteRo
                 pnlAutoDisArming.Visible = true;
                 pnlAutoDisArming.Dock = DockStyle.Fill;
                 pnlAutoArming.Visible = false;
-                Security.SecurityArea myTempArea = mySecurity.MyArea[cmbArmingSettingSelectArea.SelectedIndex];
+                SecurityArea myTempArea = mySecurity.mySecurityArea[cmbArmingSettingSelectArea.SelectedIndex];
                 #region Check Area
 
                 #region Area Mode Parameters
-                if (myTempArea.MyAreaModeParameters[3].AreaModeParametersTemp[0] == 1)
+                if (myTempArea.mySecurityArmingModeParameters[3].Enable == 1)
                     chkAutoDisArming1.Checked = true;
                 else
                     chkAutoDisArming1.Checked = false;
 
-                if (myTempArea.MyAreaModeParameters[4].AreaModeParametersTemp[0] == 1)
+                if (myTempArea.mySecurityArmingModeParameters[4].Enable == 1)
                     chkAutoDisArming2.Checked = true;
                 else
                     chkAutoDisArming2.Checked = false;
 
-                if (myTempArea.MyAreaModeParameters[5].AreaModeParametersTemp[0] == 1)
+                if (myTempArea.mySecurityArmingModeParameters[5].Enable == 1)
                     chkAutoDisArming3.Checked = true;
                 else
                     chkAutoDisArming3.Checked = false;
 
-                if (myTempArea.MyAreaModeParameters[3].AreaModeParametersTemp[1] <= numD11.Maximum)
-                    numD11.Value = Convert.ToDecimal(myTempArea.MyAreaModeParameters[3].AreaModeParametersTemp[1]);
-                if (myTempArea.MyAreaModeParameters[3].AreaModeParametersTemp[2] <= numD12.Maximum)
-                    numD12.Value = Convert.ToDecimal(myTempArea.MyAreaModeParameters[3].AreaModeParametersTemp[2]);
-                if (myTempArea.MyAreaModeParameters[4].AreaModeParametersTemp[1] <= numD21.Maximum)
-                    numD21.Value = Convert.ToDecimal(myTempArea.MyAreaModeParameters[4].AreaModeParametersTemp[1]);
-                if (myTempArea.MyAreaModeParameters[4].AreaModeParametersTemp[2] <= numD22.Maximum)
-                    numD22.Value = Convert.ToDecimal(myTempArea.MyAreaModeParameters[4].AreaModeParametersTemp[2]);
-                if (myTempArea.MyAreaModeParameters[5].AreaModeParametersTemp[1] <= numD31.Maximum)
-                    numD31.Value = Convert.ToDecimal(myTempArea.MyAreaModeParameters[5].AreaModeParametersTemp[1]);
-                if (myTempArea.MyAreaModeParameters[5].AreaModeParametersTemp[2] <= numD32.Maximum)
-                    numD32.Value = Convert.ToDecimal(myTempArea.MyAreaModeParameters[5].AreaModeParametersTemp[2]);
+                if (myTempArea.mySecurityArmingModeParameters[3].Hour <= numD11.Maximum)
+                    numD11.Value = Convert.ToDecimal(myTempArea.mySecurityArmingModeParameters[3].Hour);
+                if (myTempArea.mySecurityArmingModeParameters[3].Minute <= numD12.Maximum)
+                    numD12.Value = Convert.ToDecimal(myTempArea.mySecurityArmingModeParameters[3].Minute);
+                if (myTempArea.mySecurityArmingModeParameters[4].Hour <= numD21.Maximum)
+                    numD21.Value = Convert.ToDecimal(myTempArea.mySecurityArmingModeParameters[4].Hour);
+                if (myTempArea.mySecurityArmingModeParameters[4].Minute <= numD22.Maximum)
+                    numD22.Value = Convert.ToDecimal(myTempArea.mySecurityArmingModeParameters[4].Minute);
+                if (myTempArea.mySecurityArmingModeParameters[5].Hour <= numD31.Maximum)
+                    numD31.Value = Convert.ToDecimal(myTempArea.mySecurityArmingModeParameters[5].Hour);
+                if (myTempArea.mySecurityArmingModeParameters[5].Minute <= numD32.Maximum)
+                    numD32.Value = Convert.ToDecimal(myTempArea.mySecurityArmingModeParameters[5].Minute);
                 // The disarming mode is a bit mask: bit 0 Away, bit 1 Night, bit 2 Night with
                 // guests, bit 3 Day. Any combination of these can be set.
-                byte tempArea1Mode = myTempArea.MyAreaModeParameters[3].AreaModeParametersTemp[3];
-                byte tempArea2Mode = myTempArea.MyAreaModeParameters[4].AreaModeParametersTemp[3];
-                byte tempArea3Mode = myTempArea.MyAreaModeParameters[5].AreaModeParametersTemp[3];
+                byte tempArea1Mode = myTempArea.mySecurityArmingModeParameters[3].ModeChoose;
+                byte tempArea2Mode = myTempArea.mySecurityArmingModeParameters[4].ModeChoose;
+                byte tempArea3Mode = myTempArea.mySecurityArmingModeParameters[5].ModeChoose;
                 if (RENVETOSysPF.GetBit(tempArea1Mode, 0) == 1)
                     chkAutoDisArming1Away.Checked = true;
                 else
@@ -680,19 +681,19 @@ namespace ZalteRo
                 // A stored 0x00 means checked, which is the reverse of the other flags on this
                 // form. This runs before the MyArea emptiness check below, so an empty area list
                 // throws here and is caught.
-                chkAlarmCommandsTriggerWhenLeaving.Checked = mySecurity.MyArea[iCurrentAreaID].Armingtriggerwhenleaving[index] == 0x00;
-                if (mySecurity.MyArea == null || mySecurity.MyArea.Count == 0)
+                chkAlarmCommandsTriggerWhenLeaving.Checked = mySecurity.mySecurityArea[iCurrentAreaID].mySecurityArmingSetting[index].ArmingTriggerEnableWhenLeaving == 0x00;
+                if (mySecurity.mySecurityArea == null || mySecurity.mySecurityArea.Count == 0)
                     return;
-                if (mySecurity.MyArea[iCurrentAreaID].MySecurityArmingSetting == null || mySecurity.MyArea[iCurrentAreaID].MySecurityArmingSetting.Count == 0)
+                if (mySecurity.mySecurityArea[iCurrentAreaID].mySecurityArmingSetting == null || mySecurity.mySecurityArea[iCurrentAreaID].mySecurityArmingSetting.Count == 0)
                     return;
 
 
-                Security.SecurityArea.SecurityArmingSetting temp = null;
-                List<Security.SecurityArea.SecurityArmingSetting> tempSecuritys = mySecurity.MyArea[iCurrentAreaID].MySecurityArmingSetting;
+                SecurityArea.SecurityArmingSetting temp = null;
+                System.Collections.ObjectModel.ObservableCollection<SecurityArea.SecurityArmingSetting> tempSecuritys = mySecurity.mySecurityArea[iCurrentAreaID].mySecurityArmingSetting;
                 for (int i = 0; i < tempSecuritys.Count; i++)
                 {
                     // TypeID = row index + 1, the same mapping the save uses.
-                    if (tempSecuritys[i].TypeID == Convert.ToByte(index + 1))
+                    if (tempSecuritys[i].ArmingType == Convert.ToByte(index + 1))
                     {
                         temp = tempSecuritys[i];
                         break;
@@ -701,9 +702,9 @@ namespace ZalteRo
                 }
                 if (temp != null)
                 {
-                    for (int i = 1; i <= temp.ArmingWarns.Count; i++)
+                    for (int i = 1; i <= temp.Target.Count; i++)
                     {
-                        ControlTargets tempAlarmparameters = temp.ArmingWarns[i - 1];
+                        ControlTargets tempAlarmparameters = temp.Target[i - 1];
 
                         #region Parameters
 
@@ -711,7 +712,7 @@ namespace ZalteRo
                         // The stored target type is turned into the function ID used for the
                         // database lookup of its display name. SetParams then rewrites the type
                         // and the four parameter strings into display form for this device type.
-                        ctrl_Target_ParamsType = RENVETOSysPF.InquireKeyFunTypeStringFromDB(Convert.ToByte(GetIDAccordinglyRightControlType(tempAlarmparameters.Type)));
+                        ctrl_Target_ParamsType = RENVETOSysPF.InquireKeyFunTypeStringFromDB(tempAlarmparameters.Type);
                         String param1Str = tempAlarmparameters.Param1.ToString();
                         String param2Str = tempAlarmparameters.Param2.ToString();
                         String param3Str = tempAlarmparameters.Param3.ToString();
@@ -749,18 +750,18 @@ namespace ZalteRo
             {
                 myTagetsView3.dgvTarget.Rows.Clear();
                 if (mySecurity == null) return;
-                if (mySecurity.MyArea == null || mySecurity.MyArea.Count == 0)
+                if (mySecurity.mySecurityArea == null || mySecurity.mySecurityArea.Count == 0)
                     return;
-                if (mySecurity.MyArea[iCurrentAreaID].MySecurityAlarmingSetting == null || mySecurity.MyArea[iCurrentAreaID].MySecurityAlarmingSetting.Count == 0)
+                if (mySecurity.mySecurityArea[iCurrentAreaID].mySecurityAlarmingSetting == null || mySecurity.mySecurityArea[iCurrentAreaID].mySecurityAlarmingSetting.Count == 0)
                     return;
 
-                Security.SecurityArea.SecurityAlarmingSetting temp = null;
+                SecurityArea.SecurityTypeTargets temp = null;
 
-                for (int i = 0; i < mySecurity.MyArea[iCurrentAreaID].MySecurityAlarmingSetting.Count; i++)
+                for (int i = 0; i < mySecurity.mySecurityArea[iCurrentAreaID].mySecurityAlarmingSetting.Count; i++)
                 {
-                    if (mySecurity.MyArea[iCurrentAreaID].MySecurityAlarmingSetting[i].TypeID == Convert.ToInt32(index + 1))
+                    if (mySecurity.mySecurityArea[iCurrentAreaID].mySecurityAlarmingSetting[i].TypeID == Convert.ToInt32(index + 1))
                     {
-                        temp = mySecurity.MyArea[iCurrentAreaID].MySecurityAlarmingSetting[i];
+                        temp = mySecurity.mySecurityArea[iCurrentAreaID].mySecurityAlarmingSetting[i];
                         break;
                     }
                 }
@@ -768,13 +769,13 @@ namespace ZalteRo
                 {
                     // Editing controls are hidden only when a matching type is found.
                     setAllControlVisible(false);
-                    for (int i = 0; i < temp.AlarmingWarns.Count; i++)
+                    for (int i = 0; i < temp.Target.Count; i++)
                     {
-                        ControlTargets tempAlarmparameters = temp.AlarmingWarns[i];
+                        ControlTargets tempAlarmparameters = temp.Target[i];
                         #region Parameters
 
                         string ctrl_Target_ParamsType = "";
-                        ctrl_Target_ParamsType = RENVETOSysPF.InquireKeyFunTypeStringFromDB(Convert.ToByte(GetIDAccordinglyRightControlType(tempAlarmparameters.Type)));
+                        ctrl_Target_ParamsType = RENVETOSysPF.InquireKeyFunTypeStringFromDB(tempAlarmparameters.Type);
                         String param1Str = tempAlarmparameters.Param1.ToString();
                         String param2Str = tempAlarmparameters.Param2.ToString();
                         String param3Str = tempAlarmparameters.Param3.ToString();
@@ -826,12 +827,13 @@ namespace ZalteRo
             int TagId = Convert.ToInt32((sender as CheckBox).Tag.ToString());
             if ((sender as CheckBox).Checked)
             {
-                mySecurity.MyArea[cmbArmingSettingSelectArea.SelectedIndex].MyAreaModeParameters[TagId].AreaModeParametersTemp[0] = (byte)1;
+                mySecurity.mySecurityArea[cmbArmingSettingSelectArea.SelectedIndex].mySecurityArmingModeParameters[TagId].Enable = (byte)1;
             }
             else
             {
-                mySecurity.MyArea[cmbArmingSettingSelectArea.SelectedIndex].MyAreaModeParameters[TagId].AreaModeParametersTemp[0] = (byte)0;
+                mySecurity.mySecurityArea[cmbArmingSettingSelectArea.SelectedIndex].mySecurityArmingModeParameters[TagId].Enable = (byte)0;
             }
+            mySecurity.mySecurityArea[cmbArmingSettingSelectArea.SelectedIndex].mySecurityArmingModeParameters[TagId].isSaveInfo = true;
         }
         /// <summary>
         /// Auto Arming Time TextChanged
@@ -847,8 +849,9 @@ namespace ZalteRo
             // Convert throws.
             int TagId = Convert.ToInt32((sender as TimeText).Tag.ToString());
             int time = Convert.ToInt32((sender as TimeText).UserControlText);
-            mySecurity.MyArea[cmbArmingSettingSelectArea.SelectedIndex].MyAreaModeParameters[TagId].AreaModeParametersTemp[1] = (byte)(time/60);
-            mySecurity.MyArea[cmbArmingSettingSelectArea.SelectedIndex].MyAreaModeParameters[TagId].AreaModeParametersTemp[2] = (byte)(time % 60);
+            mySecurity.mySecurityArea[cmbArmingSettingSelectArea.SelectedIndex].mySecurityArmingModeParameters[TagId].Hour = (byte)(time/60);
+            mySecurity.mySecurityArea[cmbArmingSettingSelectArea.SelectedIndex].mySecurityArmingModeParameters[TagId].Minute = (byte)(time % 60);
+            mySecurity.mySecurityArea[cmbArmingSettingSelectArea.SelectedIndex].mySecurityArmingModeParameters[TagId].isSaveInfo = true;
 
         }
 
@@ -865,7 +868,8 @@ namespace ZalteRo
             // The Tag holds the entry index times 10 plus the mode bit value. For example, Tag 14
             // gives entry 1 and mode 4.
             int armingmode = Convert.ToInt32((sender as RadioButton).Tag.ToString());
-            mySecurity.MyArea[cmbArmingSettingSelectArea.SelectedIndex].MyAreaModeParameters[armingmode / 10].AreaModeParametersTemp[3] = (byte)(armingmode % 10);
+            mySecurity.mySecurityArea[cmbArmingSettingSelectArea.SelectedIndex].mySecurityArmingModeParameters[armingmode / 10].ModeChoose = (byte)(armingmode % 10);
+            mySecurity.mySecurityArea[cmbArmingSettingSelectArea.SelectedIndex].mySecurityArmingModeParameters[armingmode / 10].isSaveInfo = true;
         }
 
         /// <summary>
@@ -880,24 +884,25 @@ namespace ZalteRo
             // The disarming mode bits of entry 3 are rebuilt from all four check boxes. Only
             // schedule 1 is written here, whichever box raised the event.
             if (mySecurity == null) return;
-            if (mySecurity.MyArea == null) return;
-            if (mySecurity.MyArea[cmbArmingSettingSelectArea.SelectedIndex].MyAreaModeParameters == null) return;
+            if (mySecurity.mySecurityArea == null) return;
+            if (mySecurity.mySecurityArea[cmbArmingSettingSelectArea.SelectedIndex].mySecurityArmingModeParameters == null) return;
 
             // The byte is cleared first, so that an unchecked box also clears its bit.
-            mySecurity.MyArea[cmbArmingSettingSelectArea.SelectedIndex].MyAreaModeParameters[3].AreaModeParametersTemp[3] = 0x00;
+            mySecurity.mySecurityArea[cmbArmingSettingSelectArea.SelectedIndex].mySecurityArmingModeParameters[3].ModeChoose = 0x00;
 
             if (chkAutoDisArming1Away.Checked)
-                mySecurity.MyArea[cmbArmingSettingSelectArea.SelectedIndex].MyAreaModeParameters[3].AreaModeParametersTemp[3] =
-                    RENVETOSysPF.SetBit(mySecurity.MyArea[cmbArmingSettingSelectArea.SelectedIndex].MyAreaModeParameters[3].AreaModeParametersTemp[3], 0);
+                mySecurity.mySecurityArea[cmbArmingSettingSelectArea.SelectedIndex].mySecurityArmingModeParameters[3].ModeChoose =
+                    RENVETOSysPF.SetBit(mySecurity.mySecurityArea[cmbArmingSettingSelectArea.SelectedIndex].mySecurityArmingModeParameters[3].ModeChoose, 0);
             if (chkAutoDisArming1Night.Checked)
-                mySecurity.MyArea[cmbArmingSettingSelectArea.SelectedIndex].MyAreaModeParameters[3].AreaModeParametersTemp[3] =
-                    RENVETOSysPF.SetBit(mySecurity.MyArea[cmbArmingSettingSelectArea.SelectedIndex].MyAreaModeParameters[3].AreaModeParametersTemp[3], 1);
+                mySecurity.mySecurityArea[cmbArmingSettingSelectArea.SelectedIndex].mySecurityArmingModeParameters[3].ModeChoose =
+                    RENVETOSysPF.SetBit(mySecurity.mySecurityArea[cmbArmingSettingSelectArea.SelectedIndex].mySecurityArmingModeParameters[3].ModeChoose, 1);
             if (chkAutoDisArming1NightWithGuests.Checked)
-                mySecurity.MyArea[cmbArmingSettingSelectArea.SelectedIndex].MyAreaModeParameters[3].AreaModeParametersTemp[3] =
-                    RENVETOSysPF.SetBit(mySecurity.MyArea[cmbArmingSettingSelectArea.SelectedIndex].MyAreaModeParameters[3].AreaModeParametersTemp[3], 2);
+                mySecurity.mySecurityArea[cmbArmingSettingSelectArea.SelectedIndex].mySecurityArmingModeParameters[3].ModeChoose =
+                    RENVETOSysPF.SetBit(mySecurity.mySecurityArea[cmbArmingSettingSelectArea.SelectedIndex].mySecurityArmingModeParameters[3].ModeChoose, 2);
             if (chkAutoDisArming1Day.Checked)
-                mySecurity.MyArea[cmbArmingSettingSelectArea.SelectedIndex].MyAreaModeParameters[3].AreaModeParametersTemp[3] =
-                    RENVETOSysPF.SetBit(mySecurity.MyArea[cmbArmingSettingSelectArea.SelectedIndex].MyAreaModeParameters[3].AreaModeParametersTemp[3], 3);
+                mySecurity.mySecurityArea[cmbArmingSettingSelectArea.SelectedIndex].mySecurityArmingModeParameters[3].ModeChoose =
+                    RENVETOSysPF.SetBit(mySecurity.mySecurityArea[cmbArmingSettingSelectArea.SelectedIndex].mySecurityArmingModeParameters[3].ModeChoose, 3);
+            mySecurity.mySecurityArea[cmbArmingSettingSelectArea.SelectedIndex].mySecurityArmingModeParameters[3].isSaveInfo = true;
         }
 
         #endregion
@@ -969,10 +974,10 @@ namespace ZalteRo
             // The count comes from the OFF list only when OFF is checked, and from the ON list in
             // every other case. With neither button checked, tempQCT stays null and no rows are
             // added.
-            int count = mySecurity.MyArea[iCurrentAreaID].myVacationSettingTargets[index].VacationWarns1.Count;
+            int count = mySecurity.mySecurityArea[iCurrentAreaID].mySecurityVacationAlarmSetting[index].OnTarget.Count;
             if (rdoVacationSettingTargetsOFF.Checked)
             {
-                count = mySecurity.MyArea[iCurrentAreaID].myVacationSettingTargets[index].VacationWarns2.Count;
+                count = mySecurity.mySecurityArea[iCurrentAreaID].mySecurityVacationAlarmSetting[index].OffTarget.Count;
             }
 
             for (int j = 0; j < count; j++)
@@ -980,16 +985,16 @@ namespace ZalteRo
                 ControlTargets tempQCT = null;
 
                 if (rdoVacationSettingTargetsON.Checked)
-                    tempQCT = mySecurity.MyArea[iCurrentAreaID].myVacationSettingTargets[index].VacationWarns1[j];
+                    tempQCT = mySecurity.mySecurityArea[iCurrentAreaID].mySecurityVacationAlarmSetting[index].OnTarget[j];
                 else if (rdoVacationSettingTargetsOFF.Checked)
-                    tempQCT = mySecurity.MyArea[iCurrentAreaID].myVacationSettingTargets[index].VacationWarns2[j];
+                    tempQCT = mySecurity.mySecurityArea[iCurrentAreaID].mySecurityVacationAlarmSetting[index].OffTarget[j];
 
                 if (tempQCT != null)
                 {
                     #region Parameters
 
                     string ctrl_Target_ParamsType = "";
-                    ctrl_Target_ParamsType = RENVETOSysPF.InquireKeyFunTypeStringFromDB(Convert.ToByte(GetIDAccordinglyRightControlType(tempQCT.Type)));
+                    ctrl_Target_ParamsType = RENVETOSysPF.InquireKeyFunTypeStringFromDB(tempQCT.Type);
                     string param1Str = "0";
                     string param2Str = "0";
                     string param3Str = "0";

@@ -14,7 +14,16 @@ namespace ZalteRo
             string strIP = online == null || online.strIP == null ? "" : online.strIP;
             object oOpened = GetPublicDevice(DIndex);
 
-            if (WireLessReceiverTypeList.RENVETOWireLessReceiverTypeList.Contains(deviceType)
+            if (SecurityDeviceTypeList.RENVETOSecurityDeviceTypeList.Contains(deviceType))
+            {
+                Security oSecurity = oOpened as Security;
+                if (oSecurity == null) oSecurity = new Security();
+                oSecurity.DeviceType = deviceType;
+                oSecurity.DevicestrIP = strIP;
+                AddBackupsBufferToPublicDevices(oSecurity, devName, DIndex, true, false, false, deviceType);
+                frm = new FrmSecurity(oSecurity, devName, DIndex, deviceType);
+            }
+            else if (WireLessReceiverTypeList.RENVETOWireLessReceiverTypeList.Contains(deviceType)
                 || WireLessReceiverTypeList.RENVETOWireLessReceiverTypeListSpecial2000.Contains(deviceType))
             {
                 WirelessReceiver oReceiver = oOpened as WirelessReceiver;
