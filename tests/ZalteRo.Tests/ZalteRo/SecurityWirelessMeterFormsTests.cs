@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Linq;
 using System.Windows.Forms;
 using DeviceCommon;
@@ -20,7 +20,9 @@ namespace ZalteRo.Tests.ZalteRo
         {
             // a wireless receiver (59) whose first remote-control address is 300 (0xE010: 3 bytes, then 8 addresses, high byte first)
             server = global::BusDevice.Program.FromSettings(new[] { "--port", "0",
-                "--device", "1,70,59,Receiver", "--data", "1,70,E010 =00 00 00 01 2C" + string.Concat(Enumerable.Repeat(" 00", 14)) });
+                "--device", "1,70,59,Receiver", "--data", "1,70,E010 =00 00 00 01 2C" + string.Concat(Enumerable.Repeat(" 00", 14)),
+                // a security module (3046) whose area 1 is enabled and named "Hall" (0xF704), siren delay 30s (0xF724)
+                "--device", "1,80,3046,Security", "--data", "1,80,F704 01=01 48 61 6C 6C" + string.Concat(Enumerable.Repeat(" 00", 16)), "--data", "1,80,F724 01=01 1E 14 0F 05 01" });
             server.Start();
             CommonHelper.myLocalIP = "127.0.0.1";
             CsConst.myDestIP = "127.0.0.1";
@@ -40,6 +42,44 @@ namespace ZalteRo.Tests.ZalteRo
         static T Find<T>(Form frm, string name) where T : Control
         {
             return (T)frm.Controls.Find(name, true).Single();
+        }
+
+        [Fact]
+        public void Security_AreaNameReadEditedAndWrittenBack()
+        {
+            var catalogue = CsConst.myDeviceTypeLists;
+            CsConst.myDeviceTypeLists = new System.Collections.Generic.List<DeviceTypeList> { new DeviceTypeList { DeviceType = 3046, MaxValue = 1 } };
+            try
+            {
+                Form frm = global::ZalteRo.RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-80\\Security", 3046, 9702);
+                Assert.IsType<global::ZalteRo.FrmSecurity>(frm);
+                string name = null, delay = null;
+                frm.Shown += (s, e) =>
+                {
+                    Find<TabControl>(frm, "tabSecurity").SelectedIndex = 1;
+                    TextBox txt = Find<TextBox>(frm, "txtBasicSettingSelectAreaRemark");
+                    name = txt.Text;
+                    delay = Find<TextBox>(frm, "txtSirenDelay").Text;
+                    txt.Text = "Door";
+                    Find<CheckBox>(frm, "chkBasicSettingSelectAreaEnable").Checked = false;
+                    DataGridView types = Find<DataGridView>(frm, "dgvBasicSettingType");
+                    types.CurrentCell = types[1, 0];
+                    Find<Button>(frm, "btnSave").PerformClick();
+                    frm.Close();
+                };
+                Application.Run(frm);
+
+                Assert.Equal("Hall", name);
+                Assert.Equal("30", delay);
+                var again = new global::ZalteRo.Security();
+                Assert.True(again.DownloadSecurityInfosToBuffer("1-80\\", 3046, 1));
+                Assert.Equal("Door", again.mySecurityArea[0].Name);
+                Assert.Equal(0, again.mySecurityArea[0].FunctionEnable);
+            }
+            finally
+            {
+                CsConst.myDeviceTypeLists = catalogue;
+            }
         }
 
         [Fact]
