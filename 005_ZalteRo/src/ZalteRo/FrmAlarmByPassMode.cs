@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
+using DeviceCommon;
 
 namespace ZalteRo {
     /// <summary>
@@ -19,7 +20,7 @@ namespace ZalteRo {
         byte bytAreaID;
         byte SubnetID, DeviceID;
 
-        Security.SecurityArea.AlarmByPassParameters oAlarmByPassParameters = null;
+        SecurityArea.AlarmByPassParameters oAlarmByPassParameters = null;
 
         #region 初始化
         /// <summary>
@@ -30,7 +31,7 @@ namespace ZalteRo {
             InitializeComponent();
         }
         //oTemp是编辑时的原始值
-        public FrmAlarmByPassMode(Security.SecurityArea.AlarmByPassParameters oTemp, byte AreaId, int DeviceType, byte subnetid, byte deviceid) {
+        public FrmAlarmByPassMode(SecurityArea.AlarmByPassParameters oTemp, byte AreaId, int DeviceType, byte subnetid, byte deviceid) {
             // oTemp must not be null. Its three bypass bytes seed the form, and Save writes the
             // new bytes back into it.
             InitializeComponent();
@@ -39,8 +40,8 @@ namespace ZalteRo {
             MyDeviceType = DeviceType;
             bytAreaID = AreaId;
 
-            bytAlarm = oTemp.AlarmByPassAlarm;
-            bytNormal = oTemp.AlarmByPassNormal;
+            bytAlarm = oTemp.AlarmByPassAlarmMode;
+            bytNormal = oTemp.AlarmByPassNormalSetting;
             bytEntryDelayTimes = oTemp.AlarmByPassEntryDelayTimes;
             SubnetID = subnetid;
             DeviceID = deviceid;
@@ -163,13 +164,13 @@ namespace ZalteRo {
                 data[0] = bytAreaID; //区域ID
 
 
-                data[1] = oAlarmByPassParameters.ID; //旁路ID(1 ~ 30)
+                data[1] = (byte)oAlarmByPassParameters.LoopID; //旁路ID(1 ~ 30)
                 data[2] = oAlarmByPassParameters.AlarmByPassAlarmEnable; //Discription:静音报警使能0: 关闭静音报警1: 开启静音报警
-                data[3] = oAlarmByPassParameters.AlarmByPassSubnetID; //需要静音报警的设备子网ID
-                data[4] = oAlarmByPassParameters.AlarmByPassDeviceID; //需要静音报警的设备ID
-                data[5] = oAlarmByPassParameters.AlarmByPassChannelID; //需要静音报警的设备通道ID，部分设备支持。
+                data[3] = oAlarmByPassParameters.ByPassSensorInfo[0].SubnetID; //需要静音报警的设备子网ID
+                data[4] = oAlarmByPassParameters.ByPassSensorInfo[0].DeviceID; //需要静音报警的设备ID
+                data[5] = oAlarmByPassParameters.ByPassSensorInfo[0].ChannelID; //需要静音报警的设备通道ID，部分设备支持。
 
-                data[6] = oAlarmByPassParameters.AlarmByPassBypassEnable; //Discription: Bypass enableRange:BIT0: Button Bypass使能BIT1: Internal Siren MuteBIT2~7: 预留
+                data[6] = oAlarmByPassParameters.ByPassSensorInfo[0].Enable; //Discription: Bypass enableRange:BIT0: Button Bypass使能BIT1: Internal Siren MuteBIT2~7: 预留
                 data[7] = oAlarmByPassParameters.AlarmByPassTrigger; //Discription:探测器触发方式。Range:enum{normalyopen (1);normalyclosed (2);} //一般触发为normalyopen,常开报警触发，参数值取值范围为：normalyopen(1),;常闭报警触发参数值，取值范围为：normalyclosed(2);
                 data[8] = 0; //bytZero; //Discription: 预留手册这个值为0
 
@@ -183,8 +184,8 @@ namespace ZalteRo {
                 if (CsConst.mySends.AddBufToSndList(data, 304, SubnetID, DeviceID, false, true, true, CsConst.minAllWirelessDeviceType.Contains(MyDeviceType), 0)) {
                     HDLUDP.TimeBetwnNext(20);
 
-                    oAlarmByPassParameters.AlarmByPassAlarm = bytAlarm;
-                    oAlarmByPassParameters.AlarmByPassNormal = bytNormal;
+                    oAlarmByPassParameters.AlarmByPassAlarmMode = bytAlarm;
+                    oAlarmByPassParameters.AlarmByPassNormalSetting = bytNormal;
                     oAlarmByPassParameters.AlarmByPassEntryDelayTimes = bytEntryDelayTimes;
                 } else { Cursor.Current = Cursors.Default; return; }
             } catch (Exception ex) {

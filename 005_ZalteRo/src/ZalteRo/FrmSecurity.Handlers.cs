@@ -240,7 +240,7 @@ namespace ZalteRo
         /// </summary>
         private void rdoBeepModeDefault_CheckedChanged(object sender, EventArgs e)
         {
-            if ((sender as RadioButton).Checked)
+            if ((sender as RadioButton).Checked && dgvBasicSettingType.CurrentRow != null && dgvBasicSettingType.CurrentRow.Index == 13)
                 ShowBasicSettingTypeInfo(13);
         }
         #endregion
@@ -424,14 +424,19 @@ namespace ZalteRo
         }
 
         /// <summary>
-        /// 模式列的按钮：切换报警模式(0、1)
+        /// 模式列的按钮：报警旁路模式窗体(它自己写入设备)，关闭后刷新这一行的模式
         /// </summary>
         private void dgvAlarmPassType_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
             SecurityArea area = CurrentArea(cmbByPassSettingSelectArea);
             if (e.RowIndex < 0 || area == null || e.RowIndex >= area.myAlarmByPassParameters.Count || dgvAlarmPassType.Columns[e.ColumnIndex] != dgvbtnAlarmPassTypeMode)
                 return;
-            dgvAlarmPassType[e.ColumnIndex, e.RowIndex].Value = (area.myAlarmByPassParameters[e.RowIndex].AlarmByPassAlarmMode == 0 ? 1 : 0).ToString();
+            SecurityArea.AlarmByPassParameters alarm = area.myAlarmByPassParameters[e.RowIndex];
+            FrmAlarmByPassMode frm = new FrmAlarmByPassMode(alarm, (byte)area.LoopID, mywdDevicerType, SubNetID, DevID);
+            frm.ShowDialog();
+            isRead = true;
+            dgvAlarmPassType[e.ColumnIndex, e.RowIndex].Value = alarm.AlarmByPassAlarmMode.ToString();
+            isRead = false;
         }
 
         /// <summary>

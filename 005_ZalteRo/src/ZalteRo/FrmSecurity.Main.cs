@@ -185,6 +185,11 @@ namespace ZalteRo
         /// </summary>
         private void UpdateDisplayInformationAccordingly(object sender, FormClosingEventArgs e)
         {
+            bool isReadOld = isRead;
+            // 布撤防页的自动布撤防时间由 cmbArmingSettingMode_SelectedIndexChanged 自己显示(它自己标 isRead)
+            SecurityArea armingArea = CurrentArea(cmbArmingSettingSelectArea);
+            if (MyActivePage == 3 && !isReadOld && armingArea != null && armingArea.mySecurityArmingModeParameters.Count >= 6)
+                cmbArmingSettingMode_SelectedIndexChanged(null, null);
             isRead = true;
             try
             {
@@ -193,7 +198,6 @@ namespace ZalteRo
                     case 1: ShowBasicInformation(); break;
                     case 2: ShowBasicSetting(); break;
                     case 3:
-                        cmbArmingSettingMode_SelectedIndexChanged(null, null);
                         if (dgvArmingSettingType.CurrentRow != null) ShowArmingSettingTypeInfo(dgvArmingSettingType.CurrentRow.Index);
                         break;
                     case 4:
@@ -214,7 +218,7 @@ namespace ZalteRo
             }
             finally
             {
-                isRead = false;
+                isRead = isReadOld;
             }
         }
 
