@@ -269,7 +269,7 @@ namespace ZalteRo
                 MyActivePage = tabSecurity.SelectedIndex + 1;
                 iCurrentAreaID = cmbBasicSettingSelectArea.SelectedIndex;
                 // SelectedIndex is -1 when the combo box has no selection, so the index is clamped
-                // to area 0 so it can still be used to index MyArea.
+                // to area 0 so it can still be used to index mySecurityArea.
                 if (iCurrentAreaID < 0)
                     iCurrentAreaID = 0;
                 tsbDown_Click(0);
@@ -294,7 +294,7 @@ namespace ZalteRo
             if (isRead)
                 return;
 
-            // Each delay text box carries its slot in AreaDelayParameters as its Tag.
+            // Each delay text box carries its slot in DelayParameters as its Tag.
             int TagId = Convert.ToInt32((sender as TextBox).Tag.ToString());
             int inputValue;
             // Text that does not parse, such as an empty box while the user is typing, is ignored
@@ -343,7 +343,7 @@ namespace ZalteRo
             if (isRead)
                 return;
 
-            // The check box Tag is its slot in AreaDelayParameters, which is stored as 1 for
+            // The check box Tag is its slot in DelayParameters, which is stored as 1 for
             // checked and 0 for unchecked.
             int TagId = Convert.ToInt32((sender as CheckBox).Tag.ToString());
 
@@ -362,7 +362,7 @@ namespace ZalteRo
         private void cmbArmingSettingMode_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Mode index 0 shows the auto-arming panel and any other index shows the
-            // auto-disarming panel. Each panel is filled from MyAreaModeParameters: entries 0 to 2
+            // auto-disarming panel. Each panel is filled from mySecurityArmingModeParameters: entries 0 to 2
             // hold arming schedules and entries 3 to 5 hold disarming schedules.
             if (isRead)
                 return;
@@ -380,8 +380,7 @@ namespace ZalteRo
                 #region Check Area
 
                 #region Area Mode Parameters
-                // In each entry, byte 0 is the enabled flag, bytes 1 and 2 are the hour and
-                // minute, and byte 3 is the mode.
+                // Each entry holds the enabled flag, the hour and minute, and the mode.
                 if (myTempArea.mySecurityArmingModeParameters[0].Enable == 1)
                     chkAutoArming1.Checked = true;
                 else
@@ -679,7 +678,7 @@ namespace ZalteRo
                 // it.
                 chkAlarmCommandsTriggerWhenLeaving.Visible = (index != 5);
                 // A stored 0x00 means checked, which is the reverse of the other flags on this
-                // form. This runs before the MyArea emptiness check below, so an empty area list
+                // form. This runs before the mySecurityArea emptiness check below, so an empty area list
                 // throws here and is caught.
                 chkAlarmCommandsTriggerWhenLeaving.Checked = mySecurity.mySecurityArea[iCurrentAreaID].mySecurityArmingSetting[index].ArmingTriggerEnableWhenLeaving == 0x00;
                 if (mySecurity.mySecurityArea == null || mySecurity.mySecurityArea.Count == 0)
@@ -823,7 +822,7 @@ namespace ZalteRo
             if (isRead)
                 return;
 
-            // The Tag selects the schedule entry, and byte 0 of that entry is the enabled flag.
+            // The Tag selects the schedule entry, whose Enable is the enabled flag.
             int TagId = Convert.ToInt32((sender as CheckBox).Tag.ToString());
             if ((sender as CheckBox).Checked)
             {
