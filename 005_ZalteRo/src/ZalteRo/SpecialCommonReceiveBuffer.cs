@@ -2,6 +2,8 @@ using System.Windows.Forms;
 
 namespace ZalteRo
 {
+    public delegate void SpecialCommonReceiveBufferEventHandler(byte[] t);
+
     /// <summary>
     /// Wraps a single event that hands a received byte array to whoever subscribed.
     /// </summary>
