@@ -60,7 +60,7 @@ namespace ZalteRo
 
                 // Only these panel types fill the type and channel header and arm the reply check;
                 // for other types bytes 0 to 2 stay zero.
-                if (DLPPanelDeviceTypeList.dlpHumidity.Contains(DeviceType))
+                if (DLPPanelDeviceTypeList.mintDLPJustWithHumidityAndTempDisplayType.Contains(DeviceType))
                 {
                     bytSndCmd[0] = humididy.BigType;
                     bytSndCmd[1] = humididy.SmallType;
@@ -108,7 +108,7 @@ namespace ZalteRo
                 byte[] bytSndCmd = new byte[4];
                 // Only these panel types get the fixed request header; others send four zero
                 // bytes.
-                if (DLPPanelDeviceTypeList.dlpHumidity.Contains(DeviceType))
+                if (DLPPanelDeviceTypeList.mintDLPJustWithHumidityAndTempDisplayType.Contains(DeviceType))
                 {
                     bytSndCmd[0] = 0x07;
                     bytSndCmd[1] = 0x03;
