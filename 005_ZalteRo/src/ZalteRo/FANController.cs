@@ -61,15 +61,15 @@ namespace ZalteRo
                             // project device is found, so only the first match in zone, floor and
                             // room order is used.
                             if (isMatch) { break; }
-                            for (int j = 0; j < CsConst.myZoneList[i].FloorList.Count; j++)
+                            for (int j = 0; j < ((ZoneProperty)CsConst.myZoneList[i]).FloorList.Count; j++)
                             {
                                 if (isMatch) { break; }
-                                for (int k = 0; k < CsConst.myZoneList[i].FloorList[j].RoomList.Count; k++)
+                                for (int k = 0; k < ((ZoneProperty)CsConst.myZoneList[i]).FloorList[j].RoomList.Count; k++)
                                 {
                                     if (isMatch) { break; }
-                                    for (int l = 0; l < CsConst.myZoneList[i].FloorList[j].RoomList[k].myDeviceList.Count; l++)
+                                    for (int l = 0; l < ((ZoneProperty)CsConst.myZoneList[i]).FloorList[j].RoomList[k].myDeviceList.Count; l++)
                                     {
-                                        DeviceForProject myDeviceForProject = CsConst.myZoneList[i].FloorList[j].RoomList[k].myDeviceList[l];
+                                        DeviceForProject myDeviceForProject = ((ZoneProperty)CsConst.myZoneList[i]).FloorList[j].RoomList[k].myDeviceList[l];
                                         if (myDeviceForProject.DeviceDataIndex == this.DIndex && myDeviceForProject.Channel == Channels[m].ID)
                                         {
                                             isMatch = true;
