@@ -589,7 +589,7 @@ namespace ZalteRo
                                 bArray[i] = byte.Parse(mc[i].Value, System.Globalization.NumberStyles.AllowHexSpecifier);
                             // Reversing the parsed bytes puts them back in index order 39..42.
                             // BitConverter then reads them as a little-endian IEEE single on x86.
-                            float c = BitConverter.ToSingle(bArray.Reverse().ToArray(), 0);
+                            float c = BitConverter.ToSingle(Enumerable.Reverse(bArray).ToArray(), 0);
                             DataHistory.Add(c);
                         }
                         // The reply year is an offset from 2000. Out-of-range fields make DateTime
