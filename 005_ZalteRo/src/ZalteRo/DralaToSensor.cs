@@ -1,17 +1,14 @@
-using DataUtils;
-using HDLApi.HdlLibrary;
-using HDLUtils;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using UVCMD;
+using ControlTargets = ZalteRo.UVCMD.ControlTargets;
 
 namespace ZalteRo
 {
     [System.Serializable]
-    public class DralaToSensor : HdlDeviceBackupAndRestore
+    public class DralaToSensor : RenvetoDeviceBackupAndRestore
     {
         [System.Serializable]
         public class SensorInformation
@@ -699,7 +696,7 @@ namespace ZalteRo
                                     System.Text.RegularExpressions.MatchCollection mc = System.Text.RegularExpressions.Regex.Matches(pwm, @"[0-9A-Fa-f]{2}");
                                     byte[] bytes = new byte[mc.Count];
                                     for (int j = 0; j < bytes.Length; j++) bytes[j] = byte.Parse(mc[j].Value, System.Globalization.NumberStyles.AllowHexSpecifier);
-                                    Single tF = BitConverter.ToSingle(bytes.Reverse().ToArray(), 0);
+                                    Single tF = BitConverter.ToSingle(Enumerable.Reverse(bytes).ToArray(), 0);
                                     sCurrentTemperature = tF.ToString() + "°C";
                                 }
                                 else
