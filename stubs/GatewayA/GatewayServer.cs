@@ -32,6 +32,19 @@ namespace GatewayA
         public int TcpPort { get; private set; }
         public int ReplyPort { get; private set; }
         public TextWriter Log;
+        /// <summary>
+        /// Not 0: this stand-in is an IR box (frmWifiIr / frmMAC): after a search it connects from
+        /// its own address to the searching address at this port (the program's TCP listener,
+        /// 8586) and takes the program's box requests on that connection (see AnswerIrBox).
+        /// </summary>
+        public int ProgramPort;
+        /// <summary>
+        /// The IR box's state as the program's requests leave it: the remotes added (device/add),
+        /// the keys learnt (irCodeStudy/down), the last key sent out (thing/property/down).
+        /// </summary>
+        public readonly List<string> Remotes = new List<string>();
+        public readonly List<string> LearntKeys = new List<string>();
+        public string LastKeySent;
 
         readonly object sync = new object();
         UdpClient udp;
@@ -60,6 +73,9 @@ namespace GatewayA
         public void Start()
         {
             if (!Fields.ContainsKey("gatewayId")) Fields["gatewayId"] = Fields["device_mac"];
+            // the IR box window takes a box's gateway id (its topics) from oid, and lists only A_DEVICE
+            if (ProgramPort != 0 && !Fields.ContainsKey("oid")) Fields["oid"] = Fields["gatewayId"];
+            if (ProgramPort != 0 && !Fields.ContainsKey("gateway_type")) Fields["gateway_type"] = "A_DEVICE";
             foreach (string key in new[] { "latitude", "longitude" })
             {
                 if (Fields.ContainsKey(key)) { Location[key] = Fields[key]; Fields.Remove(key); }
@@ -98,9 +114,12 @@ namespace GatewayA
                 WriteLog("UDP " + from + " " + topic + " " + json);
                 // The search goes to every gateway (topic /user/all/...); the reply goes to the
                 // searching address at the port the program takes replies on.
-                if (topic != "/user/all/custom/gateway/search") continue;
-                byte[] reply = Message(topic + "_reply", Reply(json, SearchObjects()));
+                // Another request sent by UDP (the IR box window's gateway/get) is answered the same way.
+                byte[] reply = topic == "/user/all/custom/gateway/search" ? Message(topic + "_reply", Reply(json, SearchObjects())) : Answer(topic, json, null);
+                if (reply == null) continue;
                 try { udp.Send(reply, reply.Length, new IPEndPoint(from.Address, ReplyPort)); } catch { }
+                if (ProgramPort != 0 && topic == "/user/all/custom/gateway/search")
+                    ConnectToProgram(from.Address);
             }
         }
 
@@ -114,6 +133,52 @@ namespace GatewayA
                 lock (clients) clients.Add(client);
                 new Thread(() => ClientLoop(client)) { IsBackground = true, Name = "GatewayA client" }.Start();
             }
+        }
+
+        TcpClient boxConnection;
+
+        /// <summary>
+        /// The IR box connects to the program (the searching address) at ProgramPort, from the
+        /// box's own address (the program tells its boxes apart by their address), trying again
+        /// for a minute: the program opens its listener after its first search. Once connected
+        /// it reports a heartbeat (/custom/gateway/heartbeat) and then every 30 s.
+        /// </summary>
+        void ConnectToProgram(IPAddress program)
+        {
+            lock (sync)
+            {
+                if (boxConnection != null) return;
+                boxConnection = new TcpClient(new IPEndPoint(ListenAddress, 0));
+            }
+            new Thread(() =>
+            {
+                TcpClient client = boxConnection;
+                DateTime until = DateTime.Now.AddSeconds(60);
+                while (running)
+                {
+                    try { client.Connect(program, ProgramPort); break; }
+                    catch
+                    {
+                        client.Close();
+                        if (DateTime.Now > until) { lock (sync) boxConnection = null; return; }
+                        Thread.Sleep(300);
+                        client = boxConnection = new TcpClient(new IPEndPoint(ListenAddress, 0));
+                    }
+                }
+                if (!running) return;
+                WriteLog("connected to " + program + ":" + ProgramPort);
+                lock (clients) clients.Add(client);
+                NetworkStream stream = client.GetStream();
+                Timer heartbeat = new Timer(o => Send(stream, Message("/user/" + Fields["oid"] + "/custom/gateway/heartbeat", Reply("{}", null))), null, 0, 30000);
+                ClientLoop(client);
+                heartbeat.Dispose();
+                lock (sync) boxConnection = null;
+            }) { IsBackground = true, Name = "GatewayA IR box" }.Start();
+        }
+
+        static void Send(NetworkStream stream, byte[] message)
+        {
+            try { lock (stream) stream.Write(message, 0, message.Length); } catch { }
         }
 
         void ClientLoop(TcpClient client)
@@ -136,9 +201,9 @@ namespace GatewayA
                         if (used == 0) break;
                         pending.RemoveRange(0, used);
                         WriteLog("TCP " + topic + " " + json);
-                        byte[] reply = Answer(topic, json);
+                        byte[] reply = Answer(topic, json, stream);
                         if (reply != null)
-                            stream.Write(reply, 0, reply.Length);
+                            Send(stream, reply);
                     }
                 }
             }
@@ -154,12 +219,17 @@ namespace GatewayA
         /// The reply to one request on the TCP connection, or null for a request this stand-in
         /// does not answer.
         /// </summary>
-        byte[] Answer(string topic, string json)
+        byte[] Answer(string topic, string json, NetworkStream stream)
         {
             string path = topic.Contains("/custom/") ? topic.Substring(topic.IndexOf("/custom/") + 8) : topic;
             Dictionary<string, object> request = Parse(json);
             lock (sync)
             {
+                if (ProgramPort != 0 && topic.Split('/').Length > 2 && topic.Split('/')[2] == Fields["oid"])
+                {
+                    byte[] boxReply = AnswerIrBox(topic, path, json, request, stream);
+                    if (boxReply != null || path == "gateway/heartbeat_reply") return boxReply;
+                }
                 if (path == "gateway/get")
                     return Message(topic + "_reply", Reply(json, GatewayObjects()));
                 if (path == "gateway/edit")
@@ -180,12 +250,53 @@ namespace GatewayA
         }
 
         /// <summary>
+        /// The IR box's answers to the requests frmWifiIr and frmMAC send it (wifi_ir's messages),
+        /// on the request's topic with "_reply", code "200" (what the window takes for success);
+        /// null for another request. A key to learn is reported learnt a second after the reply
+        /// (thing/event/irCodeStudyDone/up): no IR is received here.
+        /// </summary>
+        byte[] AnswerIrBox(string topic, string path, string json, Dictionary<string, object> request, NetworkStream stream)
+        {
+            string key = Value(request, "key");
+            if (path == "wifi/set")
+            {
+                Fields["ssid"] = request != null && request.ContainsKey("ssid") ? Convert.ToString(request["ssid"]) : "";
+                Fields["password"] = request != null && request.ContainsKey("password") ? Convert.ToString(request["password"]) : "";
+            }
+            else if (path == "device/add")
+                Remotes.Add(key);
+            else if (topic.EndsWith("/thing/service/irCodeStudy/down") && stream != null)
+            {
+                string done = topic.Substring(0, topic.IndexOf("/thing/")) + "/thing/event/irCodeStudyDone/up";
+                new Timer(o =>
+                {
+                    lock (sync) LearntKeys.Add(key);
+                    Send(stream, Message(done, Reply("{}", new Dictionary<string, string> { { "key", key } }, "200")));
+                }, null, 1000, Timeout.Infinite);
+            }
+            else if (topic.EndsWith("/thing/property/down"))
+                LastKeySent = key;
+            else if (path == "gateway/mac/edit")
+                Fields["device_mac"] = Value(request, "device_mac");
+            else if (path != "gateway/initialize")
+                return null;
+            return Message(topic + "_reply", Reply(json, null, "200"));
+        }
+
+        static string Value(Dictionary<string, object> request, string name)
+        {
+            object objects;
+            Dictionary<string, object> values = request != null && request.TryGetValue("objects", out objects) ? objects as Dictionary<string, object> : null;
+            return values != null && values.ContainsKey(name) ? Convert.ToString(values[name]) : null;
+        }
+
+        /// <summary>
         /// What a search reply tells of the gateway: what the gateway list shows and keeps
         /// (frmGateWayAList.addRow, GateWay.DownloadDimmerInfosToBuffer's wait for gatewayType).
         /// </summary>
         Dictionary<string, string> SearchObjects()
         {
-            string[] keys = { "device_name", "device_model", "device_mac", "ip_address", "gatewayType", "gatewayId", "master", "isLocalEncrypt", "oid" };
+            string[] keys = { "device_name", "device_model", "device_mac", "ip_address", "gatewayType", "gatewayId", "master", "isLocalEncrypt", "oid", "gateway_type", "fw_version" };
             lock (sync) return Fields.Where(f => keys.Contains(f.Key)).ToDictionary(f => f.Key, f => f.Value);
         }
 
@@ -208,16 +319,17 @@ namespace GatewayA
         }
 
         /// <summary>
-        /// A reply: the request's id, a 13-digit time stamp, code "0" (success) and the objects.
+        /// A reply: the request's id, a 13-digit time stamp, the code ("0" success; the IR box's "200")
+        /// and the objects.
         /// </summary>
-        static string Reply(string requestJson, Dictionary<string, string> objects)
+        static string Reply(string requestJson, Dictionary<string, string> objects, string code = "0")
         {
             Dictionary<string, object> request = Parse(requestJson);
             object id;
             Dictionary<string, object> reply = new Dictionary<string, object>();
             reply["id"] = request != null && request.TryGetValue("id", out id) && id != null ? id.ToString() : "0";
             reply["time_stamp"] = ((long)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalMilliseconds).ToString();
-            reply["code"] = "0";
+            reply["code"] = code;
             if (objects != null) reply["objects"] = objects;
             return new JavaScriptSerializer().Serialize(reply);
         }

@@ -323,6 +323,7 @@ namespace ZalteRo
             WYR_GatewayDelegateEvent.GroupSearchGateway += WYR_GatewayDelegateEvent_GroupSearchGateway;
             WYR_GatewayDelegateEvent.P2PGetGatewayInfo += WYR_GatewayDelegateEvent_P2PGetGatewayInfo;
             WYR_GatewayDelegateEvent.P2PReadGarewayRemote += WYR_GatewayDelegateEvent_P2PReadGarewayRemote;
+            UDPReceive.SearchQueue.QueueChanged += SearchQueue_QueueChanged;
 
             dgvGatewayAList.Rows.Clear();
             // 搜索设备
@@ -462,6 +463,17 @@ namespace ZalteRo
             catch (Exception)
             {
             }
+        }
+
+        /// <summary>
+        /// The receive path leaves a gateway's search reply (its JSON body) in UDPReceive.SearchQueue;
+        /// it is handed on as the search reply event (as in frmGateWayAList).
+        /// </summary>
+        private void SearchQueue_QueueChanged(object sender, object T)
+        {
+            AppSession session = T as AppSession;
+            if (session != null && session.strContext != null)
+                WYR_GatewayDelegateEvent.GroupSearchGatewayEvent(session.strContext);
         }
 
         private void WYR_GatewayDelegateEvent_GroupSearchGateway(string sReceiveJson)
@@ -863,8 +875,8 @@ namespace ZalteRo
                 string strSendTopic = GateWay.searchGatewayTopic;
                 byte[] sendStr = GateWay.CreatFinalSendContent(strSendTopic, sMsg);
                 UDPReceive.ClearQueueData();
-                CsConst.mySends.SendBufToRemote(sendStr, "239.0.168.188", 8585);
-                CsConst.mySends.SendBufToRemote(sendStr, "255.255.255.255", 8585);
+                CsConst.mySends.SendBufToRemote(sendStr, GatewaySetting.SearchIP("239.0.168.188"), 8585);
+                CsConst.mySends.SendBufToRemote(sendStr, GatewaySetting.SearchIP("255.255.255.255"), 8585);
             }
             catch
             {
@@ -876,6 +888,7 @@ namespace ZalteRo
             WYR_GatewayDelegateEvent.GroupSearchGateway -= WYR_GatewayDelegateEvent_GroupSearchGateway;
             WYR_GatewayDelegateEvent.P2PGetGatewayInfo -= WYR_GatewayDelegateEvent_P2PGetGatewayInfo;
             WYR_GatewayDelegateEvent.P2PReadGarewayRemote -= WYR_GatewayDelegateEvent_P2PReadGarewayRemote;
+            UDPReceive.SearchQueue.QueueChanged -= SearchQueue_QueueChanged;
             CsConst.isStopWaitWifiIr = true;
             // 这一行很重要，不然界面会退出不成功，客户端还会上报数据
             if (server != null)
