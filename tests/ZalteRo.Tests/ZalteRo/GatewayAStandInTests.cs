@@ -83,7 +83,7 @@ namespace ZalteRo.Tests.ZalteRo
                     foreach (Form f in Application.OpenForms.OfType<global::ZalteRo.FrmBorder>().Where(f => f != border).ToList())
                         f.Close();
                 }
-                border.Close();
+                list.Close(); // the hosted form closes (its Closing drops its event handlers), the frame follows
             };
             border.Shown += (s, e) => timer.Start();
             Application.Run(border);

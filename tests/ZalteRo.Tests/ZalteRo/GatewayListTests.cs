@@ -40,7 +40,7 @@ namespace ZalteRo.Tests.ZalteRo
                     UDPReceive.SearchQueue.Enqueue(new AppSession { strContext = Reply.Replace("{0}", "127.0.0.5") });
                     var grid = (DataGridView)list.Controls.Find("dgvGatewayAList", true).Single();
                     rows = grid.Rows.Cast<DataGridViewRow>().Select(r => new[] { r.Cells[0].Value, r.Cells[1].Value, r.Cells[2].Value, r.Cells[3].Value }).ToArray();
-                    border.Close();
+                    list.Close(); // the hosted form closes (its Closing drops its event handlers), the frame follows
                 };
                 Application.Run(border);
 
