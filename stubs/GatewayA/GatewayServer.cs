@@ -268,11 +268,12 @@ namespace GatewayA
             else if (topic.EndsWith("/thing/service/irCodeStudy/down") && stream != null)
             {
                 string done = topic.Substring(0, topic.IndexOf("/thing/")) + "/thing/event/irCodeStudyDone/up";
-                new Timer(o =>
+                new Thread(() =>
                 {
+                    Thread.Sleep(1000);
                     lock (sync) LearntKeys.Add(key);
                     Send(stream, Message(done, Reply("{}", new Dictionary<string, string> { { "key", key } }, "200")));
-                }, null, 1000, Timeout.Infinite);
+                }) { IsBackground = true }.Start();
             }
             else if (topic.EndsWith("/thing/property/down"))
                 LastKeySent = key;
