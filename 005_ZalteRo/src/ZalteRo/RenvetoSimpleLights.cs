@@ -10,8 +10,13 @@ namespace ZalteRo
     [Serializable]
     public class RenvetoSimpleLights : RenvetoDevice
     {
-        public byte sumChns;
         public List<DimmerChannel> sumLightChns;
+
+        protected override byte[] ChannelStatus(byte iChn)
+        {
+            if (sumLightChns == null || iChn < 1 || iChn > sumLightChns.Count) return null;
+            return sumLightChns[iChn - 1].curStatus;
+        }
     }
 
     /// <summary>
@@ -24,5 +29,9 @@ namespace ZalteRo
         public byte id;
         public byte[] curStatus = new byte[2];
         public string remark;
+        /// <summary>the icon of the channel (its text key in the language file is the index as five digits)</summary>
+        public int ImageIndex;
+        /// <summary>the channel drives a socket, not a light (the grid's load-type box index 1)</summary>
+        public bool isSocket;
     }
 }

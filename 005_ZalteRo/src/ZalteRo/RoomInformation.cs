@@ -13,6 +13,12 @@ namespace ZalteRo
         public string sRoomName;
         public int iRoomId;
         public bool isOneIP;
+        /// <summary>the room made for a security module / a Longxi gateway</summary>
+        public bool isSecurity;
+        public bool isLongxi;
+        /// <summary>the room's floor and picture file</summary>
+        public string sFloor;
+        public string sRoomPicture;
         public List<RenvetoDevice> DevicesList;
     }
 }

@@ -57,7 +57,7 @@ namespace ZalteRo
                     // selected rows. When the form fills uc2 itself, neither box has focus, so the
                     // other selected rows keep their values.
                     if (uc2.txt1.Focused || uc2.txt2.Focused)
-                        ZalteRo.Class.RENVETOSysPF.ModifyMultilinesIfNeeds(strTemp, 5, this.dgvListA);
+                        RENVETOSysPF.ModifyMultilinesIfNeeds(strTemp, 5, this.dgvListA);
                 }
             }
         }
@@ -93,7 +93,7 @@ namespace ZalteRo
 
 
                     if (uc1.txt1.Focused || uc1.txt2.Focused) 
-                        ZalteRo.Class.RENVETOSysPF.ModifyMultilinesIfNeeds(strTemp, 4, this.dgvListA);
+                        RENVETOSysPF.ModifyMultilinesIfNeeds(strTemp, 4, this.dgvListA);
                 }
             }
         }
@@ -229,7 +229,7 @@ namespace ZalteRo
 
 
                 if (txtbox3.Focused) 
-                    ZalteRo.Class.RENVETOSysPF.ModifyMultilinesIfNeeds(strTemp, 6, this.dgvListA);
+                    RENVETOSysPF.ModifyMultilinesIfNeeds(strTemp, 6, this.dgvListA);
             }
         }
 
@@ -266,7 +266,7 @@ namespace ZalteRo
 
                     // Only the minute and sencond boxes count as a typed edit here.
                     if (txtSeries.minute.Focused || txtSeries.sencond.Focused) 
-                        ZalteRo.Class.RENVETOSysPF.ModifyMultilinesIfNeeds(strTemp, 6, this.dgvListA); 
+                        RENVETOSysPF.ModifyMultilinesIfNeeds(strTemp, 6, this.dgvListA); 
                 }
             }
         }
@@ -390,7 +390,7 @@ namespace ZalteRo
 
 
                 if (txtbox2.Focused) 
-                    ZalteRo.Class.RENVETOSysPF.ModifyMultilinesIfNeeds(strTemp, 5, this.dgvListA);
+                    RENVETOSysPF.ModifyMultilinesIfNeeds(strTemp, 5, this.dgvListA);
             }
         }
 
@@ -483,7 +483,7 @@ namespace ZalteRo
 
                 
                 if (txtbox1.Focused) 
-                    ZalteRo.Class.RENVETOSysPF.ModifyMultilinesIfNeeds(strTemp, 4, this.dgvListA);
+                    RENVETOSysPF.ModifyMultilinesIfNeeds(strTemp, 4, this.dgvListA);
             }
         }
 
@@ -509,7 +509,7 @@ namespace ZalteRo
                 this.txtDev.SelectionStart = this.txtDev.Text.Length;
                 dgvListA[2, intCurrentSelectCount].Value = this.txtDev.Text;//Device
                 if (txtDev.Focused)
-                    ZalteRo.Class.RENVETOSysPF.ModifyMultilinesIfNeeds(this.dgvListA[2, intCurrentSelectCount].Value.ToString(), 2, this.dgvListA);
+                    RENVETOSysPF.ModifyMultilinesIfNeeds(this.dgvListA[2, intCurrentSelectCount].Value.ToString(), 2, this.dgvListA);
             }
         }
 
@@ -532,7 +532,7 @@ namespace ZalteRo
                 this.txtSub.SelectionStart = this.txtSub.Text.Length;
                 dgvListA[1, intCurrentSelectCount].Value = this.txtSub.Text;//Subnet
                 if (txtSub.Focused)
-                    ZalteRo.Class.RENVETOSysPF.ModifyMultilinesIfNeeds(this.dgvListA[1, intCurrentSelectCount].Value.ToString(), 1, this.dgvListA);
+                    RENVETOSysPF.ModifyMultilinesIfNeeds(this.dgvListA[1, intCurrentSelectCount].Value.ToString(), 1, this.dgvListA);
             }
         }
 
@@ -572,7 +572,7 @@ namespace ZalteRo
 
                 
                 if (cbbox4.Focused) 
-                    ZalteRo.Class.RENVETOSysPF.ModifyMultilinesIfNeeds(strTemp, 7, this.dgvListA);
+                    RENVETOSysPF.ModifyMultilinesIfNeeds(strTemp, 7, this.dgvListA);
             }
         }
 
@@ -628,7 +628,7 @@ namespace ZalteRo
                 // The copy happens only while cbbox3 has focus, so filling the combo from code
                 // does not spread to the selection.
                 if (cbbox3.Focused) 
-                    ZalteRo.Class.RENVETOSysPF.ModifyMultilinesIfNeeds(strTemp, 6, this.dgvListA);
+                    RENVETOSysPF.ModifyMultilinesIfNeeds(strTemp, 6, this.dgvListA);
             }
         }
         #endregion    

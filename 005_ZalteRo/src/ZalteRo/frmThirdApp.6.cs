@@ -1205,12 +1205,12 @@ namespace ZalteRo
 
                     frmTirdPart TirdPart = new frmTirdPart(myProjectList[0]);
                     TirdPart.ShowDialog();
-                    // Only OK replaces the whole project with CsConst.ProjectDownload and redraws
+                    // Only OK replaces the whole project with ProjectDownload and redraws
                     // the form. Any other result keeps the current project.
                     if (TirdPart.DialogResult == DialogResult.OK)     //Show data
                     {
                         myProjectList = new List<ProjectInformation>();
-                        myProjectList.Add(CsConst.ProjectDownload);
+                        myProjectList.Add(ProjectDownload);
                         DisplayAllProjectInformationToForm();         //Update Data After download   
                     }
 
@@ -1232,7 +1232,7 @@ namespace ZalteRo
                 SaveWholeStructToXmlFiles();
 
                 //场景和房间信息 保存在这里以便自动搜索
-                CsConst.myiLifeRoomList = new List<RoomInformation>();
+                myiLifeRoomList = new List<RoomInformation>();
 
                 if (myProjectList != null && myProjectList.Count > 0)
                 {
@@ -1240,11 +1240,11 @@ namespace ZalteRo
                     {
                         foreach (var item in myProjectList[0].RoomsList)
                         {
-                            CsConst.myiLifeRoomList.Add(item);
+                            myiLifeRoomList.Add(item);
                         }
                     }
 
-                    CsConst.oTmpXiaoBaiDeviceList = new List<RenvetoDevice>();
+                    oTmpXiaoBaiDeviceList = new List<RenvetoDevice>();
 
                     // This loop needs RoomsList to be non-null. Otherwise it throws, the catch
                     // ends the method, and the scene list below keeps what an earlier call put
@@ -1259,16 +1259,16 @@ namespace ZalteRo
 
                         foreach (var item in myProjectList[0].RoomsList[rmIndex].DevicesList)
                         {
-                            CsConst.oTmpXiaoBaiDeviceList.Add(item);
+                            oTmpXiaoBaiDeviceList.Add(item);
                         }
                     }
 
                     // The scene list is rebuilt only when a project exists.
-                    CsConst.oTmpXiaoBaiSceneList = new List<ControlTemplates>();
+                    oTmpXiaoBaiSceneList = new List<ControlTemplates>();
 
                     foreach (var item in myProjectList[0].ScenesList)
                     {
-                        CsConst.oTmpXiaoBaiSceneList.Add(item);
+                        oTmpXiaoBaiSceneList.Add(item);
                     }
                 }
             }

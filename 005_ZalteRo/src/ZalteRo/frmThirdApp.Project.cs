@@ -37,6 +37,8 @@ namespace ZalteRo
         /// </summary>
         public frmThirdApp(string sProjectName, int iTag, int iAppTypeTmp)
         {
+            InitializeComponent();
+            InitializeEditingControls();
             this.sProjectName = sProjectName;
             iFlag = iTag;
             iAppType = iAppTypeTmp;
@@ -63,6 +65,7 @@ namespace ZalteRo
             List<ProjectInformation> importedProject = ReadWholeStructFromXmlFiles(sFileFullName);
             if (importedProject == null || importedProject.Count == 0) return;
             myProjectList = importedProject;
+            DisplayAllProjectInformationToForm();
         }
 
         /// <summary>

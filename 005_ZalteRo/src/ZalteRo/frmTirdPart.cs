@@ -8,6 +8,16 @@ namespace ZalteRo
     public partial class frmTirdPart : Form
     {
         /// <summary>
+        /// The wall-app project the designer hands over (frmThirdApp's tool button, after saving).
+        /// </summary>
+        ProjectInformation oProject;
+
+        public frmTirdPart(ProjectInformation project)
+        {
+            oProject = project;
+        }
+
+        /// <summary>
         /// ON+ 用户和它的 IP
         /// </summary>
         public class HDLONUserAndIp

@@ -15,6 +15,7 @@ namespace ZalteRo.Tests.ZalteRo
         [Fact]
         public void ProjectList_ListsTheSavedProjects_AndNewProjectOpensItsWindow()
         {
+            global::DeviceCommon.CsConst.mstrINIDefault = new global::CommonUserControl.IniFile(Path.GetTempFileName());
             string folder = Application.StartupPath + "\\iLifeData\\";
             Directory.CreateDirectory(folder);
             string saved = folder + "WallAppListed.dat";

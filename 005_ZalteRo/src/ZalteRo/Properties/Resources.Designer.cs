@@ -75,6 +75,13 @@ namespace ZalteRo.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap (blank placeholder).
         /// </summary>
+        internal static System.Drawing.Bitmap Thermostatic_Mixer {
+            get {
+                object obj = ResourceManager.GetObject("Thermostatic_Mixer", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
         internal static System.Drawing.Bitmap Save {
             get {
                 object obj = ResourceManager.GetObject("Save", resourceCulture);

@@ -1,0 +1,102 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DeviceCommon;
+using Xunit;
+
+namespace ZalteRo.Tests.ZalteRo
+{
+    public class WallAppDesignerTests
+    {
+        static T Find<T>(Form frm, string name) where T : Control
+        {
+            return (T)frm.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>
+        /// Opens the list as the main window does (ProjectList(0, 1)); onShown acts on it, and the
+        /// project window it opens is returned.
+        /// </summary>
+        static frmThirdApp OpenFromTheList(System.Action<ProjectList> onShown)
+        {
+            ProjectList list = new ProjectList(0, 1);
+            list.Shown += (s, e) => onShown(list);
+            Application.Run(list);
+            frmThirdApp opened = Application.OpenForms.OfType<frmThirdApp>().Single();
+            Application.DoEvents();
+            return opened;
+        }
+
+        static string ProjectName(frmThirdApp frm)
+        {
+            return frm.Text;
+        }
+
+        /// <summary>
+        /// A new wall-app project gets a room with the bus device found on the bus (the stand-in's
+        /// dimmer 1-60 in the online list, added from the bus tree) and a scene; it is saved, opened
+        /// again from the list with both, and imported into another project by the window's import
+        /// (the list in import mode).
+        /// </summary>
+        [Fact]
+        public void NewProject_RoomWithBusDeviceAndScene_SavedReopenedAndImported()
+        {
+            CsConst.mstrINIDefault = new global::CommonUserControl.IniFile(Path.GetTempFileName());
+            CsConst.myOnlines.Clear();
+            CsConst.myOnlines.Add(new DevOnLine { bytSub = 1, bytDev = 60, DeviceType = 1, DevName = "1-60\\Dimmer", intDIndex = 1 });
+            string folder = Application.StartupPath + "\\iLifeData\\";
+            string first = null, second = null;
+            frmThirdApp app = OpenFromTheList(l => ((DataGridView)l.Controls.Find("dgvProjectList", true).Single()).ContextMenuStrip.Items["newProjectToolStripMenuItem"].PerformClick());
+            first = ProjectName(app);
+            try
+            {
+                Find<Button>(app, "btnAddRoom").PerformClick();
+                TreeView tvAll = Find<TreeView>(app, "tvAll");
+                tvAll.SelectedNode = tvAll.Nodes[0];
+                TreeView tvDevices = Find<TreeView>(app, "tvDevices");
+                tvDevices.Nodes[0].Checked = true;
+                tvDevices.ContextMenuStrip.Items["tsmAdd"].PerformClick();
+                Find<Button>(app, "btnAddScene").PerformClick();
+                Find<ToolStrip>(app, "toolStripXiaobai").Items["toolStripButtonSave"].PerformClick();
+                app.Close();
+
+                frmThirdApp reopened = OpenFromTheList(l =>
+                {
+                    DataGridView grid = (DataGridView)l.Controls.Find("dgvProjectList", true).Single();
+                    grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[2].Value == first).Cells[2];
+                    grid.ContextMenuStrip.Items["runProjectToolStripMenuItem"].PerformClick();
+                });
+                RenvetoDevice device = reopened.myProjectList[0].RoomsList.Single().DevicesList.Single();
+                Assert.Equal(new byte[] { 1, 60 }, new[] { device.subnetID, device.deviceID });
+                Assert.Single(reopened.myProjectList[0].ScenesList);
+                TreeView reopenedTree = Find<TreeView>(reopened, "tvAll");
+                Assert.Equal(new[] { "1-60\\Dimmer" }, reopenedTree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+                reopened.Close();
+
+                frmThirdApp other = OpenFromTheList(l => ((DataGridView)l.Controls.Find("dgvProjectList", true).Single()).ContextMenuStrip.Items["newProjectToolStripMenuItem"].PerformClick());
+                second = ProjectName(other);
+                Application.Idle += PickFirstInImportList;
+                void PickFirstInImportList(object s, System.EventArgs e)
+                {
+                    ProjectList importList = Application.OpenForms.OfType<ProjectList>().FirstOrDefault();
+                    if (importList == null || !importList.Visible) return;
+                    Application.Idle -= PickFirstInImportList;
+                    DataGridView grid = (DataGridView)importList.Controls.Find("dgvProjectList", true).Single();
+                    grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[2].Value == first).Cells[2];
+                    grid.ContextMenuStrip.Items["runProjectToolStripMenuItem"].PerformClick();
+                }
+                Find<ToolStrip>(other, "toolStripXiaobai").Items["tsb2"].PerformClick();
+
+                Assert.Equal(1, other.myProjectList[0].RoomsList.Single().DevicesList.Single().subnetID);
+                Assert.Equal(2, Find<TreeView>(other, "tvAll").Nodes.Count);
+                other.Close();
+            }
+            finally
+            {
+                foreach (string name in new[] { first, second })
+                    if (name != null) File.Delete(folder + name + ".dat");
+                CsConst.myOnlines.Clear();
+            }
+        }
+    }
+}
