@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Xml.Serialization;
 
 namespace ZalteRo
 {
@@ -197,18 +198,20 @@ namespace ZalteRo
     /// A Yale door lock gateway of a wall-app room: its locks.
     /// </summary>
     [Serializable]
+    [XmlType("WallAppYaleDoorLock")]
     public class YaleDoorLock : RenvetoDevice
     {
         public List<Shared.YaleDoorLock> sumChannel;
     }
 
     /// <summary>
-    /// A Hutlon door lock gateway of a wall-app room: its locks.
+    /// A Hutlon door lock gateway of a wall-app room: its locks (kept as the Yale locks are: address, loop and name; the Hutlon lock record holds a dictionary the project file cannot store).
     /// </summary>
     [Serializable]
+    [XmlType("WallAppHutlonDoorLock")]
     public class HutlonDoorLock : RenvetoDevice
     {
-        public List<Shared.HutlonDoorLock> sumChannel;
+        public List<Shared.YaleDoorLock> sumChannel;
     }
 
     /// <summary>

@@ -313,7 +313,7 @@ namespace ZalteRo
             if (myProjectList == null || myProjectList.Count == 0) return;
             ProjectInformation pi = myProjectList[0];
             isRead = true;
-            tbMACMan.Text = pi.sMachineCode;
+            tbMACMan.Text = pi.sMachineCode ?? "";
             isRead = false;
             if (pi.RoomsList != null)
             {
@@ -496,7 +496,7 @@ namespace ZalteRo
                     txtPort.Text = ip.IP1_Port;
                     txtNetSubID.Text = ip.subnetID.ToString();
                     txtNetDeviceID.Text = ip.deviceID.ToString();
-                    tbMACMan.Text = ip.MAC;
+                    tbMACMan.Text = ip.MAC ?? "";
                     isRead = false;
                 }
                 else
@@ -838,7 +838,7 @@ namespace ZalteRo
         private void hutlonDoorLockToolStripMenuItem_Click(object sender, EventArgs e)
         {
             HutlonDoorLock dl = new HutlonDoorLock { subnetID = 1, deviceID = 160, bigType = 18, remark = hutlonDoorLockToolStripMenuItem.Text, sumChns = 1 };
-            dl.sumChannel = new List<Shared.HutlonDoorLock> { new Shared.HutlonDoorLock { SubnetID = 1, DeviceID = 160, PhysicsLoopID = 1, Name = hutlonDoorLockToolStripMenuItem.Text } };
+            dl.sumChannel = new List<Shared.YaleDoorLock> { new Shared.YaleDoorLock { SubnetID = 1, DeviceID = 160, PhysicsLoopID = 1, Name = hutlonDoorLockToolStripMenuItem.Text } };
             AddDeviceToSelectedRoom(dl);
         }
         #endregion
