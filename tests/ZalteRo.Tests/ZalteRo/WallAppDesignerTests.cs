@@ -20,8 +20,15 @@ namespace ZalteRo.Tests.ZalteRo
         static frmThirdApp OpenFromTheList(System.Action<ProjectList> onShown)
         {
             ProjectList list = new ProjectList(0, 1);
-            list.Shown += (s, e) => onShown(list);
+            System.Exception failed = null;
+            list.Shown += (s, e) =>
+            {
+                try { onShown(list); }
+                catch (System.Exception exc) { failed = exc; }
+                if (!list.IsDisposed) list.Close();
+            };
             Application.Run(list);
+            if (failed != null) throw failed;
             frmThirdApp opened = Application.OpenForms.OfType<frmThirdApp>().Single();
             Application.DoEvents();
             return opened;
