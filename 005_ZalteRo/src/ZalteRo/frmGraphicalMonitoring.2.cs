@@ -54,10 +54,10 @@ namespace ZalteRo
                                     continue;
                                 }
                                 int channel = 0;
+                                AutoAddDbBoxWhenAddFunction(tmpDevice);
                                 // An empty guid means the device gave no reply. The node turns
                                 // red, counts toward the summary message, and none of its channels
                                 // are added.
-                                AutoAddDbBoxWhenAddFunction(tmpDevice);
                                 string tempSendToModuleGuid = AutoAddDeviceWhenAddFunction(0, tmpDevice, channel);
                                 if (tempSendToModuleGuid == "")
                                 {

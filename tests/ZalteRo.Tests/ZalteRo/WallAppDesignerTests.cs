@@ -100,6 +100,8 @@ namespace ZalteRo.Tests.ZalteRo
             }
             finally
             {
+                foreach (frmThirdApp open in Application.OpenForms.OfType<frmThirdApp>().ToList())
+                    open.Close();
                 foreach (string name in new[] { first, second })
                     if (name != null) File.Delete(folder + name + ".dat");
                 CsConst.myOnlines.Clear();
