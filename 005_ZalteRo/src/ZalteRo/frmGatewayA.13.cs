@@ -78,57 +78,7 @@ namespace ZalteRo
                                         MessageBox.Show("下载完成 即将安装");
                                         try
                                         {
-                                            CsConst.sFileInitialDirectory = Path.GetDirectoryName(path);
-                                            FileStream fileReader = new FileStream(path, FileMode.Open, FileAccess.Read);
-                                            string fileName = "";
-                                            string[] vers = System.IO.Path.GetFileNameWithoutExtension(path).Split('_');
-                                            for (int i = 0; i < vers.Length; i++)
-                                            {
-                                                fileName += vers[i];
-                                            }
-                                            byte[] array = new byte[fileReader.Length];
-                                            int leng = array.Length;
-                                            fileReader.Read(array, 0, array.Length);
-                                            fileReader.Flush();
-                                            fileReader.Close();
-                                            byte[] encrypt = RenvetoMqtt.AesDecryptByte(array, "");
-                                            string zipFileName = fileName + ".zip\r\n";
-                                            byte[] zipFileNameByte = HDLUDP.StringToByte(zipFileName);
-                                            byte[] dp = new byte[11 + zipFileNameByte.Length + 4 + 2 + 32];
-                                            byte[] sirlen = new byte[4];
-                                            sirlen = BitConverter.GetBytes(zipFileNameByte.Length + 4 + 2 + 32);
-                                            byte[] devStartFlag = HDLUDP.StringToByte("hex");
-                                            dp[0] = devStartFlag[0];
-                                            dp[1] = devStartFlag[1];
-                                            dp[2] = devStartFlag[2];
-                                            dp[5] = 0x01;
-                                            dp[6] = 0x03;
-                                            dp[3] = 0x01;
-                                            dp[4] = 0x01;
-                                            dp[7] = sirlen[3];
-                                            dp[8] = sirlen[2];
-                                            dp[9] = sirlen[1];
-                                            dp[10] = sirlen[0];
-                                            Array.Copy(zipFileNameByte, 0, dp, 11, zipFileNameByte.Length);
-                                            byte[] lens = new byte[4];
-                                            lens = BitConverter.GetBytes(encrypt.Length);
-                                            dp[dp.Length - 38] = lens[3];
-                                            dp[dp.Length - 37] = lens[2];
-                                            dp[dp.Length - 36] = lens[1];
-                                            dp[dp.Length - 35] = lens[0];
-                                            byte[] nextLine = HDLUDP.StringToByte("\r\n");
-                                            dp[dp.Length - 34] = nextLine[0];
-                                            dp[dp.Length - 33] = nextLine[1];
-                                            string md5 = GetMD5HashFromFile(encrypt);
-                                            byte[] md5Toa = HDLUDP.StringToByte(md5);
-                                            for (int i = 0; i < 32; i++)
-                                            {
-                                                dp[dp.Length - 32 + i] = md5Toa[i];
-                                            }
-                                            myGateway.arrayDriverZipFile = encrypt;
-                                            myGateway.isDealWithPacketData = false;
-                                            myGateway.ithisAskPacketNum = 0;
-                                            myGateway.TcpSendData(dp);
+                                            SendDriverFile(path);
                                         }
                                         catch
                                         {
@@ -158,6 +108,65 @@ namespace ZalteRo
             catch
             {
             }
+        }
+
+        /// <summary>
+        /// Sends a driver file to the gateway to install: the "hex" header (file name, length, MD5)
+        /// over TCP, then the gateway asks for the file's packets (myGateway.arrayDriverZipFile).
+        /// </summary>
+        private void SendDriverFile(string path)
+        {
+            CsConst.sFileInitialDirectory = Path.GetDirectoryName(path);
+            FileStream fileReader = new FileStream(path, FileMode.Open, FileAccess.Read);
+            string fileName = "";
+            string[] vers = System.IO.Path.GetFileNameWithoutExtension(path).Split('_');
+            for (int i = 0; i < vers.Length; i++)
+            {
+                fileName += vers[i];
+            }
+            byte[] array = new byte[fileReader.Length];
+            int leng = array.Length;
+            fileReader.Read(array, 0, array.Length);
+            fileReader.Flush();
+            fileReader.Close();
+            byte[] encrypt = RenvetoMqtt.AesDecryptByte(array, "");
+            string zipFileName = fileName + ".zip\r\n";
+            byte[] zipFileNameByte = HDLUDP.StringToByte(zipFileName);
+            byte[] dp = new byte[11 + zipFileNameByte.Length + 4 + 2 + 32];
+            byte[] sirlen = new byte[4];
+            sirlen = BitConverter.GetBytes(zipFileNameByte.Length + 4 + 2 + 32);
+            byte[] devStartFlag = HDLUDP.StringToByte("hex");
+            dp[0] = devStartFlag[0];
+            dp[1] = devStartFlag[1];
+            dp[2] = devStartFlag[2];
+            dp[5] = 0x01;
+            dp[6] = 0x03;
+            dp[3] = 0x01;
+            dp[4] = 0x01;
+            dp[7] = sirlen[3];
+            dp[8] = sirlen[2];
+            dp[9] = sirlen[1];
+            dp[10] = sirlen[0];
+            Array.Copy(zipFileNameByte, 0, dp, 11, zipFileNameByte.Length);
+            byte[] lens = new byte[4];
+            lens = BitConverter.GetBytes(encrypt.Length);
+            dp[dp.Length - 38] = lens[3];
+            dp[dp.Length - 37] = lens[2];
+            dp[dp.Length - 36] = lens[1];
+            dp[dp.Length - 35] = lens[0];
+            byte[] nextLine = HDLUDP.StringToByte("\r\n");
+            dp[dp.Length - 34] = nextLine[0];
+            dp[dp.Length - 33] = nextLine[1];
+            string md5 = GetMD5HashFromFile(encrypt);
+            byte[] md5Toa = HDLUDP.StringToByte(md5);
+            for (int i = 0; i < 32; i++)
+            {
+                dp[dp.Length - 32 + i] = md5Toa[i];
+            }
+            myGateway.arrayDriverZipFile = encrypt;
+            myGateway.isDealWithPacketData = false;
+            myGateway.ithisAskPacketNum = 0;
+            myGateway.TcpSendData(dp);
         }
 
         private static string GetPathInsideFolder(string baseFolder, string fileName)

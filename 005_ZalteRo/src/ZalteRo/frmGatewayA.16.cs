@@ -827,41 +827,7 @@ namespace ZalteRo
             OpenFileDialog ofd = new OpenFileDialog();
             if (CsConst.sFileInitialDirectory != "") ofd.InitialDirectory = CsConst.sFileInitialDirectory;
             if (ofd.ShowDialog() != DialogResult.OK) return;
-            string path = ofd.FileName;
-            CsConst.sFileInitialDirectory = Path.GetDirectoryName(path);
-            byte[] array = File.ReadAllBytes(path);
-            string fileName = string.Join("", Path.GetFileNameWithoutExtension(path).Split('_'));
-            byte[] encrypt = RenvetoMqtt.AesDecryptByte(array, "");
-            byte[] zipFileNameByte = HDLUDP.StringToByte(fileName + ".zip\r\n");
-            byte[] dp = new byte[11 + zipFileNameByte.Length + 4 + 2 + 32];
-            byte[] sirlen = BitConverter.GetBytes(zipFileNameByte.Length + 4 + 2 + 32);
-            byte[] devStartFlag = HDLUDP.StringToByte("hex");
-            dp[0] = devStartFlag[0];
-            dp[1] = devStartFlag[1];
-            dp[2] = devStartFlag[2];
-            dp[3] = 0x01;
-            dp[4] = 0x01;
-            dp[5] = 0x01;
-            dp[6] = 0x03;
-            dp[7] = sirlen[3];
-            dp[8] = sirlen[2];
-            dp[9] = sirlen[1];
-            dp[10] = sirlen[0];
-            Array.Copy(zipFileNameByte, 0, dp, 11, zipFileNameByte.Length);
-            byte[] lens = BitConverter.GetBytes(encrypt.Length);
-            dp[dp.Length - 38] = lens[3];
-            dp[dp.Length - 37] = lens[2];
-            dp[dp.Length - 36] = lens[1];
-            dp[dp.Length - 35] = lens[0];
-            byte[] nextLine = HDLUDP.StringToByte("\r\n");
-            dp[dp.Length - 34] = nextLine[0];
-            dp[dp.Length - 33] = nextLine[1];
-            byte[] md5Toa = HDLUDP.StringToByte(GetMD5HashFromFile(encrypt));
-            Array.Copy(md5Toa, 0, dp, dp.Length - 32, 32);
-            myGateway.arrayDriverZipFile = encrypt;
-            myGateway.isDealWithPacketData = false;
-            myGateway.ithisAskPacketNum = 0;
-            myGateway.TcpSendData(dp);
+            SendDriverFile(ofd.FileName);
         }
 
         /// <summary>
