@@ -23,22 +23,9 @@ namespace ZalteRo
             // above 255 or a non-numeric part throws here.
             byte bytSub = Byte.Parse(strDevName.Split('-')[0].ToString());
             byte bytDev = Byte.Parse(strDevName.Split('-')[1].ToString());
-            // The checks below run in order and each can overwrite chanCount. The 599 check comes
-            // last, so it wins over every earlier list. Per-channel arrays are sized from this
-            // value, and a channel ID larger than it throws further down.
-            int chanCount = 22;
-            if (HotelMixModuleDeviceType.RENVETOMxRCUDevieTypeLists.Contains(deviceType))
-                chanCount = 20;
-            if (HotelMixModuleDeviceType.HDLRCUDeviceTypeJustChannel.Contains(deviceType))
-            {
-                chanCount = 20;
-                if (HotelMixModuleDeviceType.HDLRCUDeviceTypeJustChannel628.Contains(deviceType))
-                    chanCount = 10;
-                else if (HotelMixModuleDeviceType.HDLRCUDeviceTypeJustChannel629.Contains(deviceType))
-                    chanCount = 8;
-            }
-            if (HotelMixModuleDeviceType.HDLRCUDeviceType599.Contains(deviceType))
-                chanCount = 12;
+            // Per-channel arrays are sized from this value, and a channel ID larger than it throws
+            // further down.
+            int chanCount = ChannelCountOf(deviceType);
            
             byte[] arayright = new byte[21];
 

@@ -133,7 +133,8 @@ namespace ZalteRo
         }
 
         /// <summary>
-        /// 回路数：和上传一样按类型
+        /// 回路数(上传与下载共用)：按类型。The checks run in order and each can overwrite the count;
+        /// the 599 check comes last, so it wins over every earlier list.
         /// </summary>
         static int ChannelCountOf(int deviceType)
         {
