@@ -4,6 +4,7 @@
 // carries the request's id, and is one TCP write (the program reads one message per receive).
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -26,6 +27,17 @@ namespace GatewayA
         /// gateway/location/edit changes it.
         /// </summary>
         public readonly Dictionary<string, string> Location = new Dictionary<string, string>();
+        /// <summary>
+        /// The gateway's clock, as its offset from this machine's clock (gateway/time/edit sets it,
+        /// the clock runs on from there), and its broadcast_time: gateway/time/get answers them.
+        /// </summary>
+        public TimeSpan ClockOffset;
+        public string BroadcastTime = "0";
+        /// <summary>
+        /// The driver configurations written by driverconfig/edit, by driver_name (the AI+
+        /// project id and room uuid): driverconfig/read answers a stored one.
+        /// </summary>
+        public readonly Dictionary<string, Dictionary<string, string>> DriverConfigs = new Dictionary<string, Dictionary<string, string>>();
 
         public IPAddress ListenAddress { get; private set; }
         public int UdpPort { get; private set; }
@@ -230,7 +242,7 @@ namespace GatewayA
                     byte[] boxReply = AnswerIrBox(topic, path, json, request, stream);
                     if (boxReply != null || path == "gateway/heartbeat_reply") return boxReply;
                 }
-                if (path == "gateway/get")
+                if (path == "gateway/get" || path == "gateway/remote/get")
                     return Message(topic + "_reply", Reply(json, GatewayObjects()));
                 if (path == "gateway/edit")
                 {
@@ -245,6 +257,39 @@ namespace GatewayA
                     Store(request, Location);
                     return Message(topic + "_reply", Reply(json, null));
                 }
+                if (path == "gateway/time/get")
+                {
+                    DateTime now = DateTime.Now + ClockOffset;
+                    return Message(topic + "_reply", Reply(json, new Dictionary<string, string>
+                    {
+                        { "date", now.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) },
+                        { "time", now.ToString("HH:mm:ss", CultureInfo.InvariantCulture) },
+                        { "broadcast_time", BroadcastTime },
+                    }));
+                }
+                if (path == "gateway/time/edit")
+                {
+                    DateTime set;
+                    if (DateTime.TryParseExact(Value(request, "date") + " " + Value(request, "time"), "yyyy-M-d H:m:s", CultureInfo.InvariantCulture, DateTimeStyles.None, out set))
+                        ClockOffset = set - DateTime.Now;
+                    if (Value(request, "broadcast_time") != null) BroadcastTime = Value(request, "broadcast_time");
+                    return Message(topic + "_reply", Reply(json, null));
+                }
+                if (path == "gateway/mac/edit")
+                {
+                    // The reply goes on the new MAC's topic: the program takes its gateway's MAC from it.
+                    Fields["device_mac"] = Value(request, "device_mac");
+                    return Message("/user/" + Fields["device_mac"] + "/custom/gateway/mac/edit_reply", Reply(json, null));
+                }
+                string driver = request != null && request.ContainsKey("driver_name") ? Convert.ToString(request["driver_name"]) : "";
+                if (path == "driverconfig/edit")
+                {
+                    if (!DriverConfigs.ContainsKey(driver)) DriverConfigs[driver] = new Dictionary<string, string>();
+                    Store(request, DriverConfigs[driver]);
+                    return Message(topic + "_reply", Reply(json, null));
+                }
+                if (path == "driverconfig/read" && DriverConfigs.ContainsKey(driver))
+                    return Message(topic + "_reply", Reply(json, new Dictionary<string, string>(DriverConfigs[driver])));
             }
             return null;
         }

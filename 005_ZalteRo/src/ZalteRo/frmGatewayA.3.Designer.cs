@@ -83,6 +83,7 @@ namespace ZalteRo
             AddButtonRow(this.grpSetup, y + 32, this.btnReadRemote, "Read remote", this.btnWriteRemote, "Save remote", this.btncnn, "Connect", this.btnbreak, "Disconnect");
             this.btnMasterBroadcast.Click += new System.EventHandler(this.btnMasterBroadcast_Click);
             this.btncnn.Click += new System.EventHandler(this.btncnn_Click);
+            this.btnReadRemote.Click += new System.EventHandler(this.btnReadRemote_Click);
             this.tbGwName.Name = "tbGwName";
             this.tbGwName.TextChanged += new System.EventHandler(this.tbGwName_TextChanged);
             // 
@@ -167,6 +168,7 @@ namespace ZalteRo
             this.gbMac.Controls.Add(this.ckbDataEncode);
             this.gbMac.Controls.Add(this.cbEncodeType);
             AddButtonRow(this.gbMac, y + 30, this.btnModifyMac, "Modify MAC", null, null, null, null, null, null);
+            this.btnModifyMac.Click += new System.EventHandler(this.btnModifyMac_Click);
             // 
             // gbWifiSetting
             // 
@@ -217,6 +219,7 @@ namespace ZalteRo
             this.PnlTime.Controls.Add(this.cbBroadcastTime);
             AddButtonRow(this.PnlTime, y + 28, this.btnReadSysTime, "Read", this.btnSaveSysTime, "Save", null, null, null, null);
             this.btnReadSysTime.Click += new System.EventHandler(this.btnReadSysTime_Click);
+            this.btnSaveSysTime.Click += new System.EventHandler(this.btnSaveSysTime_Click);
             // 
             // PnlLocation: the gateway's latitude and longitude
             // 
@@ -228,6 +231,7 @@ namespace ZalteRo
             AddButtonRow(this.PnlLocation, y, this.btnLocation, "Locate", this.btnReadLocation, "Read", this.btnSaveLocation, "Save", null, null);
             this.btnLocation.Click += new System.EventHandler(this.btnLocation_Click);
             this.btnReadLocation.Click += new System.EventHandler(this.btnReadLocation_Click);
+            this.btnSaveLocation.Click += new System.EventHandler(this.btnSaveLocation_Click);
             // 
             // gbAi: the AI+ project and the device upload
             // 
@@ -245,6 +249,7 @@ namespace ZalteRo
             this.chkbUploadAIplus.Visible = false;
             this.gbAi.Controls.Add(this.chkbUploadAIplus);
             AddButtonRow(this.gbAi, y + 28, this.btnSaveAIplusProjectId, "Save", null, null, null, null, null, null);
+            this.btnSaveAIplusProjectId.Click += new System.EventHandler(this.button15_Click);
             // 
             // panel5: backup and restore
             // 
