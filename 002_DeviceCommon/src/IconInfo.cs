@@ -97,6 +97,16 @@ namespace DeviceCommon
 
         public string strMd5 { set; get; }
 
+        /// <summary>
+        /// 图标在面板里的地址(面板图片编辑窗体按它找同一个图标)
+        /// </summary>
+        public long IconAddress { get; set; }
+
+        /// <summary>
+        /// 图标类别(面板图片编辑窗体新加的图标为 0)
+        /// </summary>
+        public byte bytType { get; set; }
+
 
     }
 }

@@ -1215,6 +1215,11 @@ namespace ZalteRo
             0x089C, 0x08B0
         };
 
+        //方泽系列面板(面板图片编辑窗体的图标栏按它们分调光、音乐、温控)：型号代码哪里都没有，列表为空
+        public static readonly int[] intFangZeDeviceType = { };
+        public static readonly int[] intFangZeDimmerDeviceType = { };
+        public static readonly int[] intFangZeMusicDeviceType = { };
+
         #region 新风面板不包含室外和室内温度
 
         //新风面板不包含室外和室内温度红外，温湿度的

@@ -584,19 +584,12 @@ namespace ZalteRo
                 if (dgvDevice.CurrentRow == null) return;
                 if (dgvDevice.CurrentRow.Index < 0) return;
                 long addr = Convert.ToInt64(dgvFresh[4, e.RowIndex].Value.ToString());
-                Panel panObj = null;
+                PanelBasic panObj = null;
                 // SelDeviceType and DIndex are reloaded from columns 7 and 8 of the selected
                 // device row on every added row.
                 SelDeviceType = Convert.ToInt32(dgvDevice[7, dgvDevice.CurrentRow.Index].Value.ToString());
                 DIndex = Convert.ToInt32(dgvDevice[8, dgvDevice.CurrentRow.Index].Value.ToString());
-                for (int i = 0; i < CsConst.myPanels.Count; i++)
-                {
-                    if (CsConst.myPanels[i].DIndex == DIndex)
-                    {
-                        panObj = CsConst.myPanels[i];
-                        break;
-                    }
-                }
+                panObj = RENVETOSysPF.GetPublicDevice(DIndex) as PanelBasic;
                 if (panObj != null)
                 {
                     if (panObj.myIconInfo != null)
@@ -607,7 +600,7 @@ namespace ZalteRo
                             // decoded with the panel's device type.
                             if (panObj.myIconInfo[i].IconAddress == addr)
                             {
-                                Image tmp = HDLPF.ByteToImage(panObj.myIconInfo[i].ImageData, panObj.myIconInfo[i].Width, panObj.myIconInfo[i].Height, SelDeviceType);
+                                Image tmp = HDLPF.ByteToImage(panObj.myIconInfo[i].ImageData.ToArray(), panObj.myIconInfo[i].Width, panObj.myIconInfo[i].Height, SelDeviceType);
                                 dgvFresh[3, e.RowIndex].Value = tmp;
                                 break;
                             }

@@ -200,24 +200,17 @@ namespace ZalteRo
                         dgvFresh[3, m].Value = pBox.Image;
 
                         #region                         
-                        Panel panel = null;
+                        PanelBasic panel = null;
                          // Device type and DIndex are re-read from the selected device row
                          // (columns 7 and 8). This needs a current row in dgvDevice, or it throws.
                          SelDeviceType = Convert.ToInt32(dgvDevice[7, dgvDevice.CurrentRow.Index].Value.ToString());
                          DIndex = Convert.ToInt32(dgvDevice[8, dgvDevice.CurrentRow.Index].Value.ToString());
 
-                        for (int i = 0; i < CsConst.myPanels.Count; i++)
-                        {
-                            if (CsConst.myPanels[i].DIndex == DIndex)
-                            {
-                                panel = CsConst.myPanels[i];
-                                break;
-                            }
-                        }
+                        panel = RENVETOSysPF.GetPublicDevice(DIndex) as PanelBasic;
                         if (panel != null)
                         {
                             if (panel.myIconInfo == null)
-                                panel.myIconInfo = new List<Panel.IconInfo>();
+                                panel.myIconInfo = new System.Collections.ObjectModel.ObservableCollection<IconInfo>();
                             // Column 4 holds the icon's address in the device. Icons are matched
                             // by this address, so one address keeps only one entry.
                             long address = Convert.ToInt64(dgvFresh[4, m].Value.ToString());
@@ -230,17 +223,17 @@ namespace ZalteRo
                                     // The trailing 5 is passed through to HDLPF.ImageToByte
                                     // unchanged. Width and height come from the image, which
                                     // already matched the row resolution.
-                                    panel.myIconInfo[i].ImageData = HDLPF.ImageToByte((Bitmap)pBox.Image, pBox.Image.Width, pBox.Image.Height, 5);
+                                    panel.myIconInfo[i].ImageData = new System.Collections.ObjectModel.ObservableCollection<byte>(HDLPF.ImageToByte((Bitmap)pBox.Image, pBox.Image.Width, pBox.Image.Height, 5));
                                     break;
                                 }
                             }
                             if (bAdd)
                             {
-                                Panel.IconInfo o = new Panel.IconInfo();
+                                IconInfo o = new IconInfo();
                                 o.bytType = 0;
                                 o.Height = intIconHeight;
                                 o.Width = intIconWidth;
-                                o.ImageData = HDLPF.ImageToByte((Bitmap)pBox.Image, pBox.Image.Width, pBox.Image.Height, 5);
+                                o.ImageData = new System.Collections.ObjectModel.ObservableCollection<byte>(HDLPF.ImageToByte((Bitmap)pBox.Image, pBox.Image.Width, pBox.Image.Height, 5));
                                 o.IconAddress = address;
                                 panel.myIconInfo.Add(o);
                             }

@@ -53,9 +53,9 @@ namespace ZalteRo
             ((ISupportInitialize)picTxt).BeginInit();
             ((ISupportInitialize)picTxtTmp).BeginInit();
             panel1.SuspendLayout();
-            tabkeluger.SuspendLayout();
+            tabselvidex.SuspendLayout();
             panel15.SuspendLayout();
-            ((ISupportInitialize)dgvKeluger).BeginInit();
+            ((ISupportInitialize)dgvSelvidex).BeginInit();
             panel14.SuspendLayout();
             pnlView.SuspendLayout();
             ((ISupportInitialize)dgvDevice).BeginInit();
@@ -71,7 +71,7 @@ namespace ZalteRo
             tabControl1.Controls.Add(TabList);
             tabControl1.Controls.Add(tabPicture3);
             tabControl1.Controls.Add(tabFresh);
-            tabControl1.Controls.Add(tabkeluger);
+            tabControl1.Controls.Add(tabselvidex);
             tabControl1.Dock = DockStyle.Fill;
             tabControl1.Font = new Font("Calibri", 10f);
             tabControl1.Location = new Point(0, 0);

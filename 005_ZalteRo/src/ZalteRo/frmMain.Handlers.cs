@@ -148,11 +148,20 @@ namespace ZalteRo
         }
 
         /// <summary>
-        /// 面板图片编辑(FrmEditPanlePicture)：还不能编译(见 README)，告诉用户
+        /// 面板图片编辑(FrmEditPanlePicture)：作用于在线列表中选中的面板；彩屏面板像 toolColorDLP_Click 一样先有面板对象(上传时按 DIndex 找回)
         /// </summary>
         private void DlpImage_Click(object sender, EventArgs e)
         {
-            MessageBox.Show(DlpImage.Text + ": the panel picture editor (FrmEditPanlePicture) is not in this build.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            if (dgOnline.CurrentRow == null) return;
+            int intDIndex = Convert.ToInt32(dgOnline[9, dgOnline.CurrentRow.Index].Value.ToString());
+            DevOnLine online = CsConst.myOnlines.FirstOrDefault(p => p.intDIndex == intDIndex);
+            if (online == null) return;
+            if (EnviroPanelDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(online.DeviceType) && RENVETOSysPF.GetPublicDevice(intDIndex) as EnviroPanel == null)
+            {
+                EnviroPanel oPanel = new EnviroPanel { SubnetID = online.bytSub, DeviceID = online.bytDev, DeviceType = online.DeviceType, DeviceIP = online.strIP, DIndex = intDIndex };
+                RENVETOSysPF.AddBackupsBufferToPublicDevices(oPanel, online.DevName, intDIndex, true, false, false, online.DeviceType);
+            }
+            new FrmEditPanlePicture(online.DevName, online.DeviceType, intDIndex).ShowDialog();
         }
 
         #endregion
