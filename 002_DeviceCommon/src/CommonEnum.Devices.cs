@@ -129,7 +129,8 @@ namespace DeviceCommon
         /// The values are not known from the code: no file sends these operations with a literal code.
         /// They come from a block (0xF600..) the code uses nowhere: a read X has its write at X + 2 (as
         /// the stand-in bus device pairs them), pairs four apart, so no reply X + 1 meets another member;
-        /// they differ from any real device.
+        /// they differ from any real device. rt_read_zb_device_info alone is known: the older Zigbee
+        /// form (frmRENVETOZigbee) sends its find-this-channel's-device request with 0xE442.
         /// </summary>
         public enum parameter
         {
@@ -142,7 +143,7 @@ namespace DeviceCommon
             rt_func_name = 0xF610,
             rt_func_to = 0xF614,
             rt_get_route_no = 0xF60C,
-            rt_read_zb_device_info = 0xF618,
+            rt_read_zb_device_info = 0xE442,
             rt_set_route_no = 0xF60E,
             rt_zb_acc_set = 0xF61C,
             rt_zb_device_accept = 0xF620,

@@ -1497,6 +1497,10 @@ namespace DeviceCommon
                 {
                     UDPReceive.CMD_E441Quene.Add(session);
                 }
+                else if (mhjCommand == (int)CommonEnum.parameter.rt_zb_acc_set + 1)
+                {
+                    UDPReceive.OnSpecialCommand3388Response(BytesData.Skip(blnIsBigPack ? 27 : 25).ToArray());
+                }
 
                 //写日志
                 if (MyBlnCapture || CsConst.isAllowWriteDataInFile)

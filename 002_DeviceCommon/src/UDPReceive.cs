@@ -16,7 +16,7 @@ namespace DeviceCommon
     /// including receive callbacks on pool threads and the UI.
     /// </summary>
     [Serializable]
-    public class UDPReceive
+    public partial class UDPReceive
     {
         //UDP监听队列
         public static CustomQueue<AppSession> SearchQueue = new CustomQueue<AppSession>();

@@ -47,7 +47,7 @@ namespace DeviceCommon
         };
     }
 
-    public class ZigbeeToBusproConverter : DeviceBasic
+    public partial class ZigbeeToBusproConverter : DeviceBasic
     {
 
         /// <summary>

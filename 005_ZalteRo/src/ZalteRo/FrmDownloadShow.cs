@@ -189,6 +189,7 @@ namespace ZalteRo
                 if (!isKnown) DownloadOrUploadMotionSensorAndDmx(job, ref isKnown, ref isDone);
                 if (!isKnown) DownloadOrUploadSecurityAndWireless(job, ref isKnown, ref isDone);
                 if (!isKnown) DownloadOrUploadDLPPanel(job, ref isKnown, ref isDone);
+                if (!isKnown) DownloadOrUploadZigbeeConverter(job, ref isKnown, ref isDone);
                 if (isDone) SucceededCount++;
             }
         }
@@ -211,6 +212,7 @@ namespace ZalteRo
         partial void DownloadOrUploadMotionSensorAndDmx(DeviceJob job, ref bool isKnown, ref bool isDone);
         partial void DownloadOrUploadSecurityAndWireless(DeviceJob job, ref bool isKnown, ref bool isDone);
         partial void DownloadOrUploadDLPPanel(DeviceJob job, ref bool isKnown, ref bool isDone);
+        partial void DownloadOrUploadZigbeeConverter(DeviceJob job, ref bool isKnown, ref bool isDone);
 
         private void ShowTip(string strTip)
         {

@@ -26,6 +26,7 @@ namespace ZalteRo
             if (frm == null) OpenMotionSensorAndDmxForms(devName, deviceType, DIndex, ref frm);
             if (frm == null) OpenSecurityAndWirelessForms(devName, deviceType, DIndex, ref frm);
             if (frm == null) OpenDLPPanelForm(devName, deviceType, DIndex, ref frm);
+            if (frm == null) OpenZigbeeConverterForm(devName, deviceType, DIndex, ref frm);
             return frm;
         }
 
@@ -61,5 +62,10 @@ namespace ZalteRo
         /// DLP 面板(RENVETOSysPF.Dispatch.DLP.cs)
         /// </summary>
         static partial void OpenDLPPanelForm(string devName, int deviceType, int DIndex, ref Form frm);
+
+        /// <summary>
+        /// Zigbee 转 BUSPRO 转换器(RENVETOSysPF.Dispatch.Zigbee.cs)
+        /// </summary>
+        static partial void OpenZigbeeConverterForm(string devName, int deviceType, int DIndex, ref Form frm);
     }
 }

@@ -11,7 +11,7 @@ namespace ZalteRo
     {
         private byte SubNetID = 0;
         private byte DeviceID = 0;
-        private RENVETOZigbee myRENVETOZigbee = null;
+        private ZigbeeToBusproConverter myRENVETOZigbee = null;
         private string myDevName = null;
         private int mywdDevicerType = 0;
         public int mintIDIndex = -1;
@@ -24,7 +24,7 @@ namespace ZalteRo
         private string[] strList3 = new string[100];
         private string[] strList4 = new string[100];
 
-        public frmRENVETOZigbee(RENVETOZigbee oRENVETOZigbee)
+        public frmRENVETOZigbee(ZigbeeToBusproConverter oRENVETOZigbee)
         {
             
             myDevName = oRENVETOZigbee.DeviceName;
@@ -148,7 +148,7 @@ namespace ZalteRo
         {
             try
             {
-                if (CsConst.MyEditMode == (byte)EditMode.inProgramMode)
+                if (CsConst.MyEditMode == 1)
                 {
                     Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
                     CsConst.MyUPload2DownLists = new List<byte[]>();
@@ -190,11 +190,11 @@ namespace ZalteRo
             try
             {
                 // Keys redraws the grid. Basic refills the clock controls with the PC time.
-                if (MyActivePage == (int)RENVETOZigbeeDevice.DeviceActivePage.Keys)
+                if (MyActivePage == (int)DeviceBasic.DeviceReadPageDefine.ZigbeeToBusproConvertsBasic)
                 {
                     ShowKeysInformationPanel();
                 }
-                if (MyActivePage == (int)RENVETOZigbeeDevice.DeviceActivePage.Basic)
+                if (MyActivePage == (int)DeviceBasic.DeviceReadPageDefine.READ_DEVPAGESYSTIME)
                 {
                     btnPC_Click_1(null, null);
                 }
@@ -243,10 +243,10 @@ namespace ZalteRo
 
                 if (e.ColumnIndex == 1)
                 {
-                    // Row index equals the MSKeys index because ShowKeyInfo adds rows in MSKeys
-                    // order. isSaveRemark marks the remark to be written on the next save.
-                    myRENVETOZigbee.MSKeys[e.RowIndex].Remark = strValue;
-                    myRENVETOZigbee.MSKeys[e.RowIndex].isSaveRemark = true;
+                    // Row index equals the myFunctionList index because ShowKeyInfo adds rows in
+                    // myFunctionList order. isSaveName marks the name to be written on the next save.
+                    myRENVETOZigbee.myFunctionList[e.RowIndex].Name = strValue;
+                    myRENVETOZigbee.myFunctionList[e.RowIndex].isSaveName = true;
                 }
             }
             catch
@@ -262,7 +262,7 @@ namespace ZalteRo
                 // while the controls are filled.
                 isLoad = true;
                 //Join / OutNet
-                if (myRENVETOZigbee.JoinLeaveNet == 0)
+                if (myRENVETOZigbee.ZigbeeDeviceAccessStatus == 0)
                 {
                     pbStatus.BackColor = Color.Red;
                     if (RENVETOZigbeeDeviceType.RENVETOZaveDeviceTypeList.Contains(mywdDevicerType))
@@ -274,7 +274,7 @@ namespace ZalteRo
                         btnInOutNet.Text = CsConst.mstrINIDefault.IniReadValue("HDLzigbee", "00000", "");
                     }
                 }
-                else if (myRENVETOZigbee.JoinLeaveNet == 1)
+                else if (myRENVETOZigbee.ZigbeeDeviceAccessStatus == 1)
                 {
                     pbStatus.BackColor = Color.Green;
                     if (RENVETOZigbeeDeviceType.RENVETOZaveDeviceTypeList.Contains(mywdDevicerType))
@@ -292,12 +292,12 @@ namespace ZalteRo
                     pnlChannel.Visible = false;
 
                     pnlStartRemove.Visible = true;
-                    if (myRENVETOZigbee.OpenCloseDeviceRemoval == 0)
+                    if (myRENVETOZigbee.EnableDeleteDeviceStatus == 0)
                     {
                         pbRemoval.BackColor = Color.Red;
                         btnTurnOnDeviceRemoval.Text = CsConst.mstrINIDefault.IniReadValue("HDLzigbee", "00003", "");
                     }
-                    else if (myRENVETOZigbee.OpenCloseDeviceRemoval == 1)
+                    else if (myRENVETOZigbee.EnableDeleteDeviceStatus == 1)
                     {
                         pbRemoval.BackColor = Color.Green;
                         btnTurnOnDeviceRemoval.Text = CsConst.mstrINIDefault.IniReadValue("HDLzigbee", "00004", "");
@@ -309,21 +309,21 @@ namespace ZalteRo
                 }
 
                 btnChannelChange.Text = CsConst.mstrINIDefault.IniReadValue("HDLzigbee", "00002", "");
-                tbChannel.Text = myRENVETOZigbee.Channel.ToString();
+                tbChannel.Text = myRENVETOZigbee.RouteValue.ToString();
                 dgvKey.Rows.Clear();
-                List<MS04Key> oRENVETOZigbeeKeys = null;
-                oRENVETOZigbeeKeys = myRENVETOZigbee.MSKeys;
+                IList<FunctionBasic> oRENVETOZigbeeKeys = null;
+                oRENVETOZigbeeKeys = myRENVETOZigbee.myFunctionList;
                 for (int i = 0; i < oRENVETOZigbeeKeys.Count; i++)
                 {
-                    MS04Key ms04KeyI = oRENVETOZigbeeKeys[i];
-                    // MSKeysLargeSmallTypes is read in step with MSKeys and must hold at least as
-                    // many entries.
-                    RENVETOZigbee.ChannelLargeTypeSmallType oChannelLargeTypeSmallType = myRENVETOZigbee.MSKeysLargeSmallTypes[i];
+                    FunctionBasic ms04KeyI = oRENVETOZigbeeKeys[i];
+                    // The channel's function type holds the large type in its high byte and the
+                    // small type in its low byte.
+                    int intFunctionType = (int)ms04KeyI.Type;
                     // The type key is the large type as three hex digits plus the small type as
                     // two decimal digits: large 14, small 4 gives "00E04"; large 8, small 0 gives
                     // "00800".
-                    string strSmallType = oChannelLargeTypeSmallType.bytLargeType.ToString("X3") + oChannelLargeTypeSmallType.bytSmallType.ToString("D2");
-                    string strButton = ms04KeyI.ID.ToString();
+                    string strSmallType = (intFunctionType / 256).ToString("X3") + (intFunctionType % 256).ToString("D2");
+                    string strButton = ms04KeyI.LoopID.ToString();
                     string strIsExistDevice = CsConst.mstrInvalid;
                     string strIsOnAbsent = CsConst.mstrInvalid;
                     string strDeviceType = CsConst.mstrINIDefault.IniReadValue("APPControlDeviceType", strSmallType, "");
@@ -333,18 +333,18 @@ namespace ZalteRo
                     }
                     if (RENVETOZigbeeDeviceType.RENVETOZigbeeDeviceTypeList.Contains(mywdDevicerType))
                     {
-                        if (ms04KeyI.Mode == 0)
+                        if (ms04KeyI.Type == CommonEnum.FunctionList.UnKown)
                         {
                             strIsExistDevice = CsConst.mstrInvalid;
                             strIsOnAbsent = CsConst.mstrInvalid;
                         }
                     }
-                    object[] ooDatas = { strButton, ms04KeyI.Remark, strDeviceType };
+                    object[] ooDatas = { strButton, ms04KeyI.Name, strDeviceType };
                     // Status-capable types get five cells, with the 99553 text as a placeholder
                     // until replies arrive; other types get three.
                     if (RENVETOZigbeeDeviceType.RENVETOZigbeeDeviceWithReadDeviceStatusTypeList.Contains(mywdDevicerType))
                     {
-                        object[] ooDatas2 = { strButton, ms04KeyI.Remark, strDeviceType, CsConst.mstrINIDefault.IniReadValue("Public", "99553", ""), CsConst.mstrINIDefault.IniReadValue("Public", "99553", "") };
+                        object[] ooDatas2 = { strButton, ms04KeyI.Name, strDeviceType, CsConst.mstrINIDefault.IniReadValue("Public", "99553", ""), CsConst.mstrINIDefault.IniReadValue("Public", "99553", "") };
                         ooDatas = ooDatas2;
                     }
 
@@ -360,15 +360,15 @@ namespace ZalteRo
                 }
 
 
-                // 255 asks for every sub-device at once. The replies arrive through
-                // UDPReceive_mySpecialCommand3388ResponseEventHandler and fill the Status and
-                // Battery columns.
+                // No channel (sent as 255) asks for every sub-device at once. The replies arrive
+                // through UDPReceive_mySpecialCommand3388ResponseEventHandler and fill the Status
+                // and Battery columns.
                 if (RENVETOZigbeeDeviceType.RENVETOZigbeeDeviceWithReadDeviceStatusTypeList.Contains(mywdDevicerType))
                 {
-                    myRENVETOZigbee.ReadDeviceStatus(255);
+                    myRENVETOZigbee.ReadDeviceStatus(null);
                     // A pause between the status request and the battery request.
                     HDLUDP.TimeBetwnNext(100);
-                    myRENVETOZigbee.ReadDeviceBatteryPercent(255);
+                    myRENVETOZigbee.ReadDeviceBatteryStatus(null);
                 }
             }
             catch
@@ -386,14 +386,13 @@ namespace ZalteRo
 
         private void btnInOutNet_Click(object sender, EventArgs e)//开/关Join/Leave命令
         {
-            // Join/Leave stores the requested state before ChangeJoinLeaveStatus runs and rolls it
-            // back if the call returns false.
-            if (myRENVETOZigbee.JoinLeaveNet == 0)
+            // SaveZigbeeDeviceAccessStatus sends the inverse of the current state and stores it
+            // when sent; the state is rolled back if the call returns false.
+            if (myRENVETOZigbee.ZigbeeDeviceAccessStatus == 0)
             {
-                myRENVETOZigbee.JoinLeaveNet = 1;
-                if (myRENVETOZigbee.ChangeJoinLeaveStatus())
+                if (myRENVETOZigbee.SaveZigbeeDeviceAccessStatus())
                 {
-                    myRENVETOZigbee.JoinLeaveNet = 1;
+                    myRENVETOZigbee.ZigbeeDeviceAccessStatus = 1;
                     pbStatus.BackColor = Color.Green;
                     if (RENVETOZigbeeDeviceType.RENVETOZaveDeviceTypeList.Contains(mywdDevicerType))
                     {
@@ -406,16 +405,15 @@ namespace ZalteRo
                 }
                 else
                 { 
-                    myRENVETOZigbee.JoinLeaveNet = 0; 
+                    myRENVETOZigbee.ZigbeeDeviceAccessStatus = 0; 
                     MessageBox.Show("Modify failed"); 
                 }
             }
-            else if (myRENVETOZigbee.JoinLeaveNet == 1)
+            else if (myRENVETOZigbee.ZigbeeDeviceAccessStatus == 1)
             {
-                myRENVETOZigbee.JoinLeaveNet = 0;
-                if (myRENVETOZigbee.ChangeJoinLeaveStatus())
+                if (myRENVETOZigbee.SaveZigbeeDeviceAccessStatus())
                 {
-                    myRENVETOZigbee.JoinLeaveNet = 0;
+                    myRENVETOZigbee.ZigbeeDeviceAccessStatus = 0;
                     pbStatus.BackColor = Color.Red;
                     if (RENVETOZigbeeDeviceType.RENVETOZaveDeviceTypeList.Contains(mywdDevicerType))
                     {
@@ -428,7 +426,7 @@ namespace ZalteRo
                 }
                 else
                 { 
-                    myRENVETOZigbee.JoinLeaveNet = 1; 
+                    myRENVETOZigbee.ZigbeeDeviceAccessStatus = 1; 
                     MessageBox.Show("Modify failed"); 
                 }
             }
@@ -438,9 +436,9 @@ namespace ZalteRo
         {
             // The channel typed in tbChannel already reached the model through
             // tbChannel_TextChanged.
-            if (myRENVETOZigbee.ChannelChange())
+            if (myRENVETOZigbee.SaveRouteValue())
             {
-                tbChannel.Text = myRENVETOZigbee.Channel.ToString();
+                tbChannel.Text = myRENVETOZigbee.RouteValue.ToString();
             }
             else
             {
@@ -459,7 +457,7 @@ namespace ZalteRo
                 // tbChannel_Leave.
                 if (byte.TryParse(this.tbChannel.Text, out bytChannel))
                 {
-                    myRENVETOZigbee.Channel = bytChannel;
+                    myRENVETOZigbee.RouteValue = bytChannel;
                 }
             }
         }
@@ -532,23 +530,23 @@ namespace ZalteRo
 
             try
             {
-                if (CsConst.MyEditMode == (byte)EditMode.inProgramMode)
+                if (CsConst.MyEditMode == 1)
                 {
                     Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
                     byte[] ScenesTime = new byte[6];
 
                     if (myRENVETOZigbee == null) return;
-                    if (myRENVETOZigbee.myLockParam == null) return;
+                    if (myRENVETOZigbee.mySystemTime == null) return;
 
                     Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 
-                    // When lock parameters exist, their time bytes are sent. These are kept in
-                    // step with the controls by the ValueChanged handlers. Otherwise the controls
-                    // are read directly.
-                    if (myRENVETOZigbee.myLockParam != null && myRENVETOZigbee.myLockParam.Count > 0)
+                    // When the converter's clock exists, its time is sent. It is kept in step
+                    // with the controls by the ValueChanged handlers. Otherwise the controls are
+                    // read directly.
+                    if (myRENVETOZigbee.mySystemTime != null)
                     {
-                        // arayTime must be no longer than six bytes for CopyTo to fit.
-                        myRENVETOZigbee.myLockParam[0].arayTime.CopyTo(ScenesTime, 0);
+                        SystemTime oTime = myRENVETOZigbee.mySystemTime;
+                        new byte[] { oTime.Year, oTime.Month, oTime.Day, oTime.Hour, oTime.Minute, oTime.Second }.CopyTo(ScenesTime, 0);
                     }
                     else
                     {
@@ -562,7 +560,7 @@ namespace ZalteRo
                         ScenesTime[5] = System.Convert.ToByte(this.numTime3.Value);
                     }
 
-                    if (CsConst.mySends.AddBufToSndList(ScenesTime, 0xDA02, SubNetID, DeviceID, false, true, true, CsConst.minAllWirelessDeviceType.Contains(mywdDevicerType), myRENVETOZigbee.DevicestrIP, 0))
+                    if (CsConst.mySends.AddBufToSndList(ScenesTime, 0xDA02, SubNetID, DeviceID, false, true, true, CsConst.minAllWirelessDeviceType.Contains(mywdDevicerType), myRENVETOZigbee.DeviceIP, 0))
                     {
                     }
                 }
@@ -584,14 +582,14 @@ namespace ZalteRo
 
                 if (isLoad) return;
                 if (myRENVETOZigbee == null) return;
-                if (myRENVETOZigbee.myLockParam == null) return;
-                if (myRENVETOZigbee.myLockParam != null && myRENVETOZigbee.myLockParam.Count > 0)
+                if (myRENVETOZigbee.mySystemTime == null) return;
+                if (myRENVETOZigbee.mySystemTime != null)
                 {
-                    // The date picker writes only the date bytes 0 to 2; the time bytes 3 to 5
-                    // come from numTime1_ValueChanged.
-                    myRENVETOZigbee.myLockParam[0].arayTime[0] = System.Convert.ToByte(this.DatePicker.Value.Year - 2000);
-                    myRENVETOZigbee.myLockParam[0].arayTime[1] = System.Convert.ToByte(this.DatePicker.Value.Month);
-                    myRENVETOZigbee.myLockParam[0].arayTime[2] = System.Convert.ToByte(this.DatePicker.Value.Day);
+                    // The date picker writes only the date; the time comes from
+                    // numTime1_ValueChanged.
+                    myRENVETOZigbee.mySystemTime.Year = System.Convert.ToByte(this.DatePicker.Value.Year - 2000);
+                    myRENVETOZigbee.mySystemTime.Month = System.Convert.ToByte(this.DatePicker.Value.Month);
+                    myRENVETOZigbee.mySystemTime.Day = System.Convert.ToByte(this.DatePicker.Value.Day);
                 }
             }
             catch
@@ -605,14 +603,14 @@ namespace ZalteRo
             {
                 if (isLoad) return;
                 if (myRENVETOZigbee == null) return;
-                if (myRENVETOZigbee.myLockParam == null) return;
-                if (myRENVETOZigbee.myLockParam != null && myRENVETOZigbee.myLockParam.Count > 0)
+                if (myRENVETOZigbee.mySystemTime == null) return;
+                if (myRENVETOZigbee.mySystemTime != null)
                 {
                     // All three time boxes share this handler, so each change rewrites hour,
                     // minute and second together.
-                    myRENVETOZigbee.myLockParam[0].arayTime[3] = System.Convert.ToByte(this.numTime1.Value);
-                    myRENVETOZigbee.myLockParam[0].arayTime[4] = System.Convert.ToByte(this.numTime2.Value);
-                    myRENVETOZigbee.myLockParam[0].arayTime[5] = System.Convert.ToByte(this.numTime3.Value);
+                    myRENVETOZigbee.mySystemTime.Hour = System.Convert.ToByte(this.numTime1.Value);
+                    myRENVETOZigbee.mySystemTime.Minute = System.Convert.ToByte(this.numTime2.Value);
+                    myRENVETOZigbee.mySystemTime.Second = System.Convert.ToByte(this.numTime3.Value);
                 }
             }
             catch
@@ -626,15 +624,15 @@ namespace ZalteRo
             {
                 CsConst.bIsSmartReadCommands = false;
                 if (tabControl1.SelectedTab == this.tabChannel)
-                    this.MyActivePage = (byte)RENVETOZigbeeDevice.DeviceActivePage.Keys;
+                    this.MyActivePage = (byte)DeviceBasic.DeviceReadPageDefine.ZigbeeToBusproConvertsBasic;
                 else if (tabControl1.SelectedTab == this.tabBasic)
-                    this.MyActivePage = (byte)RENVETOZigbeeDevice.DeviceActivePage.Basic;
+                    this.MyActivePage = (byte)DeviceBasic.DeviceReadPageDefine.READ_DEVPAGESYSTIME;
 
-                if (CsConst.MyEditMode == (byte)EditMode.inProgramMode)
+                if (CsConst.MyEditMode == 1)
                 {
-                    // Page values start at 1. A page is read from the device only while its read
-                    // flag is unset; after that it is only redrawn.
-                    if (!myRENVETOZigbee.MyRead2UpFlags[MyActivePage - 1]) { tsbDown_Click(0); }
+                    // A page is read from the device only while it is not among the converter's
+                    // read pages; after that it is only redrawn.
+                    if (!myRENVETOZigbee.ReadedPages.Contains(MyActivePage)) { tsbDown_Click(0); }
                     else UpdateDisplayInformationAccordingly(null, null);
                 }
             }
@@ -646,7 +644,7 @@ namespace ZalteRo
         private void frmRENVETOZigbee_Shown(object sender, EventArgs e)
         {
             // The first display always reads the Keys page from the device.
-            this.MyActivePage = (byte)RENVETOZigbeeDevice.DeviceActivePage.Keys;
+            this.MyActivePage = (byte)DeviceBasic.DeviceReadPageDefine.ZigbeeToBusproConvertsBasic;
             tsbDown_Click(0);
         }
 
@@ -709,9 +707,9 @@ namespace ZalteRo
 
         private void button1_Click(object sender, EventArgs e)
         {
-            // Sub-devices are numbered from 1, so grid row 0 is device 1. The same numbering is
-            // used for status, battery and find.
-            if (myRENVETOZigbee.DeleteDevice(System.Convert.ToByte(dgvKey.CurrentRow.Index + 1)))
+            // Grid row i is the converter's channel i + 1 (myFunctionList[i]). The same row to
+            // channel mapping is used for status, battery and find.
+            if (myRENVETOZigbee.DeleteAccessDevice(myRENVETOZigbee.myFunctionList[dgvKey.CurrentRow.Index]))
             {
                 MessageBox.Show(CsConst.mstrINIDefault.IniReadValue("public", "99465", ""));
             }
@@ -738,10 +736,10 @@ namespace ZalteRo
             try
             {
                 bool bl = true;
-                bl = RENVETOSysPF.IsAlreadyOpenedForm("frmUpgradeMcu");
+                bl = RENVETOSysPF.IsAlreadyOpenedForm("frmQCUpgrade");
                 if (!bl)
                 {
-                    frmUpgradeMcu oFrmUpgradeMcu = new frmUpgradeMcu();
+                    frmQCUpgrade oFrmUpgradeMcu = new frmQCUpgrade();
                     oFrmUpgradeMcu.Show();
                 }
             }
@@ -755,31 +753,31 @@ namespace ZalteRo
             try
             {
                 // Unlike Join/Leave, the removal flag changes only after the call succeeds.
-                if (myRENVETOZigbee.OpenCloseDeviceRemoval == 0)
+                if (myRENVETOZigbee.EnableDeleteDeviceStatus == 0)
                 {
-                    if (myRENVETOZigbee.ChangeOpenCloseDeviceRemovalStatus())
+                    if (myRENVETOZigbee.EnableExitAccessMode())
                     {
                         pbRemoval.BackColor = Color.Green;
-                        myRENVETOZigbee.OpenCloseDeviceRemoval = 1;
+                        myRENVETOZigbee.EnableDeleteDeviceStatus = 1;
                         btnTurnOnDeviceRemoval.Text = CsConst.mstrINIDefault.IniReadValue("HDLzigbee", "00004", "");
                     }
                     else
                     { 
-                        myRENVETOZigbee.OpenCloseDeviceRemoval = 0; 
+                        myRENVETOZigbee.EnableDeleteDeviceStatus = 0; 
                         MessageBox.Show("Modify failed"); 
                     }
                 }
-                else if (myRENVETOZigbee.OpenCloseDeviceRemoval == 1)
+                else if (myRENVETOZigbee.EnableDeleteDeviceStatus == 1)
                 {
-                    if (myRENVETOZigbee.ChangeOpenCloseDeviceRemovalStatus())
+                    if (myRENVETOZigbee.EnableExitAccessMode())
                     {
                         pbRemoval.BackColor = Color.Red;
-                        myRENVETOZigbee.OpenCloseDeviceRemoval = 0;
+                        myRENVETOZigbee.EnableDeleteDeviceStatus = 0;
                         btnTurnOnDeviceRemoval.Text = CsConst.mstrINIDefault.IniReadValue("HDLzigbee", "00003", "");
                     }
                     else
                     {
-                        myRENVETOZigbee.OpenCloseDeviceRemoval = 1;
+                        myRENVETOZigbee.EnableDeleteDeviceStatus = 1;
                         MessageBox.Show("Modify failed");
                     }
                 }
@@ -793,7 +791,7 @@ namespace ZalteRo
         {
             try
             {
-                myRENVETOZigbee.ReadDeviceStatus(System.Convert.ToByte(dgvKey.CurrentRow.Index + 1));
+                myRENVETOZigbee.ReadDeviceStatus(myRENVETOZigbee.myFunctionList[dgvKey.CurrentRow.Index]);
             }
             catch
             {
@@ -814,7 +812,7 @@ namespace ZalteRo
         {
             try
             {
-                myRENVETOZigbee.ReadDeviceBatteryPercent(System.Convert.ToByte(dgvKey.CurrentRow.Index + 1));
+                myRENVETOZigbee.ReadDeviceBatteryStatus(myRENVETOZigbee.myFunctionList[dgvKey.CurrentRow.Index]);
             }
             catch
             {
@@ -839,14 +837,10 @@ namespace ZalteRo
                 {
                     return;
                 }
-                if (CsConst.MyEditMode == (byte)EditMode.inProgramMode)
+                if (CsConst.MyEditMode == 1)
                 {
-                    byte[] abyte = new byte[2];
-                    abyte[0] = (byte)RENVETOZigBeeLock.cmdFindIt;
-                    // Payload is the find command followed by the 1-based device number.
-                    abyte[1] = System.Convert.ToByte(dgvKey.CurrentRow.Index + 1);
-
-                    CsConst.mySends.AddBufToSndList(abyte, 0xE442, myRENVETOZigbee.bytSubID, myRENVETOZigbee.bytDevID, false, false, true, false, myRENVETOZigbee.DevicestrIP, 0);
+                    // The converter sends the find command followed by the channel number.
+                    myRENVETOZigbee.FindDeviceByChannel(myRENVETOZigbee.myFunctionList[dgvKey.CurrentRow.Index]);
                 }
             }
             catch

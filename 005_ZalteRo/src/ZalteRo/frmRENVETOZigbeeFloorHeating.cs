@@ -73,10 +73,10 @@ namespace ZalteRo
         private HScrollBar sbHeatTemp1;
         private CheckBox chbHeatSwitch;
         //My properties
-        private RENVETOZigbee myRENVETOZigbee = null;
+        private ZigbeeToBusproConverter myRENVETOZigbee = null;
         private bool isLoad = false;
 
-        private int MyActivePage = 6;
+        private int MyActivePage = (int)DeviceBasic.DeviceReadPageDefine.ZigbeeToBusproConvertsFloorHeatSet;
         private byte LockID = 0;
 
         private int mywdDevicerType = 0;
@@ -89,7 +89,7 @@ namespace ZalteRo
         /// LockID is the zero-based channel. The title shows it plus one, and every packet sends it
         /// plus one as the channel byte.
         /// </summary>
-        public frmRENVETOZigbeeFloorHeating(byte iPhysicalNo, RENVETOZigbee myZigbeeTemp)
+        public frmRENVETOZigbeeFloorHeating(byte iPhysicalNo, ZigbeeToBusproConverter myZigbeeTemp)
         {
             InitializeComponent();
             myRENVETOZigbee = myZigbeeTemp;
@@ -110,7 +110,7 @@ namespace ZalteRo
             {
                 isLoad = true;
 
-                this.Text = myRENVETOZigbee.strRemark + "(" + (LockID + 1).ToString() + ")" + myRENVETOZigbee.MSKeys[LockID].Remark;
+                this.Text = myRENVETOZigbee.Remark + "(" + (LockID + 1).ToString() + ")" + myRENVETOZigbee.myFunctionList[LockID].Name;
 
                 cbCurrentMode.Items.Clear();
                 // Four entries, so mode byte 1 to 4 maps to combo index 0 to 3 in both the status
@@ -124,7 +124,7 @@ namespace ZalteRo
         /// <summary>
         /// bytTag 0 reads from the device and refreshes the controls. 1 writes. isLoad stays true
         /// throughout, so the change handlers do not copy the refreshed control values back into
-        /// MSKeys.
+        /// myFunctionList.
         /// </summary>
         private void tsbDown_Click(byte bytTag)
         {
@@ -134,7 +134,7 @@ namespace ZalteRo
                 if (CsConst.MyEditMode == 1)
                 { //如果为编程模式，则调用编程窗口
                     CsConst.MyUPload2DownLists = new List<byte[]>();
-                    // 13-byte job header: subnet, device, device type high/low, page 6, index
+                    // 13-byte job header: subnet, device, device type high/low, floor-heat page, index
                     // high/low, channel, then five zero bytes.
                     byte[] bytBufTmp ={ SubNetID, DeviceID, (byte)(mywdDevicerType / 256), (byte)(mywdDevicerType % 256),
                                       (byte)MyActivePage, (byte)(mintIDIndex / 256), (byte)(mintIDIndex % 256),LockID, 0x00,0x00,0x00,0x00,0x00};
@@ -176,48 +176,48 @@ namespace ZalteRo
         {
             if (myRENVETOZigbee != null)
             {
-                if (myRENVETOZigbee.MSKeys != null && myRENVETOZigbee.MSKeys.Count > LockID)
+                if (myRENVETOZigbee.myFunctionList != null && myRENVETOZigbee.myFunctionList.Count > LockID)
                 {
-                    MS04Key m = myRENVETOZigbee.MSKeys[LockID];
+                    FunctionBasic m = myRENVETOZigbee.myFunctionList[LockID];
                     // 0, 1 and 2 select Unlocked, Weak and Strong child lock. Any other value
                     // leaves the radios as they were.
-                    if(m.IsLEDON==0)
+                    if(m.bytStatus==0)
                     {
                         radioButton1.Checked = true;
                     }
-                    else if(m.IsLEDON == 1)
+                    else if(m.bytStatus == 1)
                     {
                         radioButton2.Checked = true;
                     }
-                    else if(m.IsLEDON == 2)
+                    else if(m.bytStatus == 2)
                     {
                         radioButton3.Checked = true;
                     }
 
-                    if(m.InputOrOutputType==0)
+                    if(m.bytChannelType==0)
                     {
                         radioButton5.Checked = true;
                     }
-                    else if(m.InputOrOutputType==1)
+                    else if(m.bytChannelType==1)
                     {
                         radioButton4.Checked = true;
                     }
 
-                    // aryClock holds the sensor source. [1] is the enable flag, [2] to [4] are
+                    // ThirdPartConfig holds the sensor source. [1] is the enable flag, [2] to [4] are
                     // subnet, device and channel. Other lengths are neither shown nor edited.
-                    if(m.aryClock!=null&&m.aryClock.Length==5)
+                    if(m.ThirdPartConfig!=null&&m.ThirdPartConfig.Count==5)
                     {
-                        if(m.aryClock[1]==0)
+                        if(m.ThirdPartConfig[1]==0)
                         {
                             rbDisable.Checked = true;
                         }
-                        else if(m.aryClock[1]==1)
+                        else if(m.ThirdPartConfig[1]==1)
                         {
                             rbEnable.Checked = true;
                         }
-                        NumSub1.Value = m.aryClock[2];
-                        NumDev1.Value = m.aryClock[3];
-                        NumChn1.Value = m.aryClock[4];
+                        NumSub1.Value = m.ThirdPartConfig[2];
+                        NumDev1.Value = m.ThirdPartConfig[3];
+                        NumChn1.Value = m.ThirdPartConfig[4];
                     }
                 }
             }
@@ -247,7 +247,7 @@ namespace ZalteRo
 
         private void button2_Click(object sender, EventArgs e)
         {
-            if(CsConst.mySends.AddBufToSndList(null,0x33, SubNetID, DeviceID, false, true, true, CsConst.minAllWirelessDeviceType.Contains(myRENVETOZigbee.DeviceType), myRENVETOZigbee.DevicestrIP))
+            if(CsConst.mySends.AddBufToSndList(null,0x33, SubNetID, DeviceID, false, true, true, CsConst.minAllWirelessDeviceType.Contains(myRENVETOZigbee.DeviceType), myRENVETOZigbee.DeviceIP))
             {
                 // The reply has one percent byte per channel from offset 26, e.g. channel index 2
                 // reads byte 28. numPercentValue keeps the default 0 to 100 range, so a byte above
@@ -262,7 +262,7 @@ namespace ZalteRo
             byte[] data = new byte[4];
             data[0] = (byte)(LockID + 1);
             data[1] = (byte)numPercentValue.Value;
-            if (CsConst.mySends.AddBufToSndList(data,0x31, SubNetID, DeviceID, false, true, true, CsConst.minAllWirelessDeviceType.Contains(myRENVETOZigbee.DeviceType), myRENVETOZigbee.DevicestrIP))
+            if (CsConst.mySends.AddBufToSndList(data,0x31, SubNetID, DeviceID, false, true, true, CsConst.minAllWirelessDeviceType.Contains(myRENVETOZigbee.DeviceType), myRENVETOZigbee.DeviceIP))
             {
 
             }
@@ -284,7 +284,7 @@ namespace ZalteRo
             // then two zero bytes.
             byte[] data ={(byte)(LockID+1),isOpen,0,currentMode,
                                 aryTemp[0],aryTemp[1],aryTemp[2],aryTemp[3],0,0};
-            if (CsConst.mySends.AddBufToSndList(data, 0x1C38, SubNetID, DeviceID, false, true, true, CsConst.minAllWirelessDeviceType.Contains(myRENVETOZigbee.DeviceType), myRENVETOZigbee.DevicestrIP))
+            if (CsConst.mySends.AddBufToSndList(data, 0x1C38, SubNetID, DeviceID, false, true, true, CsConst.minAllWirelessDeviceType.Contains(myRENVETOZigbee.DeviceType), myRENVETOZigbee.DeviceIP))
             {
                 HDLUDP.TimeBetwnNext(50);
             }
@@ -297,7 +297,7 @@ namespace ZalteRo
             // the reply.
             CsConst.IsCheckParam1 = true;
             CsConst.bytParam1 = data[0];
-            if (CsConst.mySends.AddBufToSndList(data, 0x1C3A, SubNetID, DeviceID, false, true, true, CsConst.minAllWirelessDeviceType.Contains(myRENVETOZigbee.DeviceType), myRENVETOZigbee.DevicestrIP))
+            if (CsConst.mySends.AddBufToSndList(data, 0x1C3A, SubNetID, DeviceID, false, true, true, CsConst.minAllWirelessDeviceType.Contains(myRENVETOZigbee.DeviceType), myRENVETOZigbee.DeviceIP))
             {
                 if(CsConst.myReceiveTmp.myRevBuf[26]==1)
                 {
@@ -342,20 +342,20 @@ namespace ZalteRo
             if (isLoad) return;
             if (myRENVETOZigbee != null)
             {
-                if (myRENVETOZigbee.MSKeys != null && myRENVETOZigbee.MSKeys.Count > LockID)
+                if (myRENVETOZigbee.myFunctionList != null && myRENVETOZigbee.myFunctionList.Count > LockID)
                 {
-                    MS04Key m = myRENVETOZigbee.MSKeys[LockID];
+                    FunctionBasic m = myRENVETOZigbee.myFunctionList[LockID];
                     if (radioButton1.Checked)
                     {
-                        m.IsLEDON = 0;
+                        m.bytStatus = 0;
                     }
                     else if (radioButton2.Checked)
                     {
-                        m.IsLEDON = 1;
+                        m.bytStatus = 1;
                     }
                     else if (radioButton3.Checked)
                     {
-                        m.IsLEDON = 2;
+                        m.bytStatus = 2;
                     }
                 }
             }
@@ -370,16 +370,16 @@ namespace ZalteRo
             if (isLoad) return;
             if (myRENVETOZigbee != null)
             {
-                if (myRENVETOZigbee.MSKeys != null && myRENVETOZigbee.MSKeys.Count > LockID)
+                if (myRENVETOZigbee.myFunctionList != null && myRENVETOZigbee.myFunctionList.Count > LockID)
                 {
-                    MS04Key m = myRENVETOZigbee.MSKeys[LockID];
+                    FunctionBasic m = myRENVETOZigbee.myFunctionList[LockID];
                     if (radioButton5.Checked)
                     {
-                        m.InputOrOutputType = 0;
+                        m.bytChannelType = 0;
                     }
                     else if (radioButton4.Checked)
                     {
-                        m.InputOrOutputType = 1;
+                        m.bytChannelType = 1;
                     }
                 }
             }
@@ -394,18 +394,18 @@ namespace ZalteRo
             if (isLoad) return;
             if (myRENVETOZigbee != null)
             {
-                if (myRENVETOZigbee.MSKeys != null && myRENVETOZigbee.MSKeys.Count > LockID)
+                if (myRENVETOZigbee.myFunctionList != null && myRENVETOZigbee.myFunctionList.Count > LockID)
                 {
-                    MS04Key m = myRENVETOZigbee.MSKeys[LockID];
-                    if(m.aryClock!=null&&m.aryClock.Length==5)
+                    FunctionBasic m = myRENVETOZigbee.myFunctionList[LockID];
+                    if(m.ThirdPartConfig!=null&&m.ThirdPartConfig.Count==5)
                     {
                         if(rbDisable.Checked)
                         {
-                            m.aryClock[1] = 0x00;
+                            m.ThirdPartConfig[1] = 0x00;
                         }
                         else if(rbEnable.Checked)
                         {
-                            m.aryClock[1] = 0x01;
+                            m.ThirdPartConfig[1] = 0x01;
                         }
                     }
                 }
@@ -416,14 +416,14 @@ namespace ZalteRo
             if (isLoad) return;
             if (myRENVETOZigbee != null)
             {
-                if (myRENVETOZigbee.MSKeys != null && myRENVETOZigbee.MSKeys.Count > LockID)
+                if (myRENVETOZigbee.myFunctionList != null && myRENVETOZigbee.myFunctionList.Count > LockID)
                 {
-                    MS04Key m = myRENVETOZigbee.MSKeys[LockID];
-                    if (m.aryClock != null && m.aryClock.Length == 5)
+                    FunctionBasic m = myRENVETOZigbee.myFunctionList[LockID];
+                    if (m.ThirdPartConfig != null && m.ThirdPartConfig.Count == 5)
                     {
                         // NumSub1, NumDev1 and NumChn1 allow 0 to 255, so the byte cast never
                         // truncates.
-                        m.aryClock[2] = (byte)NumSub1.Value;
+                        m.ThirdPartConfig[2] = (byte)NumSub1.Value;
                     }
                 }
             }
@@ -434,12 +434,12 @@ namespace ZalteRo
             if (isLoad) return;
             if (myRENVETOZigbee != null)
             {
-                if (myRENVETOZigbee.MSKeys != null && myRENVETOZigbee.MSKeys.Count > LockID)
+                if (myRENVETOZigbee.myFunctionList != null && myRENVETOZigbee.myFunctionList.Count > LockID)
                 {
-                    MS04Key m = myRENVETOZigbee.MSKeys[LockID];
-                    if (m.aryClock != null && m.aryClock.Length == 5)
+                    FunctionBasic m = myRENVETOZigbee.myFunctionList[LockID];
+                    if (m.ThirdPartConfig != null && m.ThirdPartConfig.Count == 5)
                     {
-                        m.aryClock[3] = (byte)NumDev1.Value;
+                        m.ThirdPartConfig[3] = (byte)NumDev1.Value;
                     }
                 }
             }
@@ -450,12 +450,12 @@ namespace ZalteRo
             if (isLoad) return;
             if (myRENVETOZigbee != null)
             {
-                if (myRENVETOZigbee.MSKeys != null && myRENVETOZigbee.MSKeys.Count > LockID)
+                if (myRENVETOZigbee.myFunctionList != null && myRENVETOZigbee.myFunctionList.Count > LockID)
                 {
-                    MS04Key m = myRENVETOZigbee.MSKeys[LockID];
-                    if (m.aryClock != null && m.aryClock.Length == 5)
+                    FunctionBasic m = myRENVETOZigbee.myFunctionList[LockID];
+                    if (m.ThirdPartConfig != null && m.ThirdPartConfig.Count == 5)
                     {
-                        m.aryClock[4] = (byte)NumChn1.Value;
+                        m.ThirdPartConfig[4] = (byte)NumChn1.Value;
                     }
                 }
             }
