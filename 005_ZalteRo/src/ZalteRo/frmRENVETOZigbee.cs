@@ -69,8 +69,8 @@ namespace ZalteRo
             {
                 // isLoad stays true while the grid is written, so dgvKey_CellValueChanged does not
                 // copy the status or battery text into every selected row.
-                this.isLoad = true;
                 if (dgvKey.Rows == null || dgvKey.Rows.Count <= 0) return;
+                this.isLoad = true;
                 // A reply with T[0] 64 carries a status byte in T[2]; 65 carries a battery
                 // percentage.
                 if (T[0] == 64)

@@ -1,0 +1,72 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DeviceCommon;
+using Xunit;
+
+namespace ZalteRo.Tests.ZalteRo
+{
+    /// <summary>
+    /// A Zigbee converter (1162) opened as the main window's double-click opens it (RENVETOSysPF's
+    /// type dispatch -> frmRENVETOZigbee on 002's ZigbeeToBusproConverter) against the bus device
+    /// stand-in on 127.0.0.1: the form reads the converter through FrmDownloadShow, a channel changed
+    /// in the form is written by its change button and a new read of the converter gives it back.
+    /// </summary>
+    public class ZigbeeConverterFormTests : IDisposable
+    {
+        readonly global::BusDevice.BusDeviceServer server;
+
+        public ZigbeeConverterFormTests()
+        {
+            // route (channel) 15; device access allowed (1)
+            server = global::BusDevice.Program.FromSettings(new[] { "--port", "0",
+                "--device", "1,60,1162,Zigbee", "--data", "1,60,F60C =0F", "--data", "1,60,F620 =01 00" });
+            server.Start();
+            CommonHelper.myLocalIP = "127.0.0.1";
+            CsConst.myDestIP = "127.0.0.1";
+            CsConst.myDesPort = server.Port;
+            CsConst.mySends = new HDLUDP();
+            CsConst.MyEditMode = 1;
+            CsConst.mstrINIDefault = new global::CommonUserControl.IniFile(System.IO.Path.GetTempFileName());
+            HDLUDP.IniTheSocket(null);
+        }
+
+        public void Dispose()
+        {
+            HDLUDP.CloseTheSocket();
+            server.Stop();
+        }
+
+        static T Find<T>(Form frm, string name) where T : Control
+        {
+            return (T)frm.Controls.Find(name, true).Single();
+        }
+
+        [Fact]
+        public void Converter_ChannelAndAccessRead_ChannelChangeWrittenBack()
+        {
+            Form frm = global::ZalteRo.RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-60\\Zigbee", 1162, 9621);
+            Assert.IsType<global::ZalteRo.frmRENVETOZigbee>(frm);
+            string channel = null;
+            Color access = Color.Empty;
+            frm.Shown += (s, e) =>
+            {
+                TextBox tbChannel = Find<TextBox>(frm, "tbChannel");
+                channel = tbChannel.Text;
+                access = Find<PictureBox>(frm, "pbStatus").BackColor;
+                tbChannel.Text = "20";
+                Find<Button>(frm, "btnChannelChange").PerformClick();
+                frm.Close();
+            };
+            Application.Run(frm);
+
+            Assert.Equal("15", channel);
+            Assert.Equal(Color.Green, access);
+            var again = new ZigbeeToBusproConverter { SubnetID = 1, DeviceID = 60, DeviceType = 1162, DeviceIP = "" };
+            Assert.True(again.ReadDeviceConfig(DeviceBasic.DeviceReadPageDefine.ZigbeeToBusproConvertsBasic));
+            Assert.Equal(20, again.RouteValue);
+            Assert.Equal(1, again.ZigbeeDeviceAccessStatus);
+        }
+    }
+}
