@@ -11,7 +11,7 @@ using static DeviceCommon.PanelAC;
 
 namespace DeviceCommon
 {
-    public class RS232 : DeviceBasic
+    public partial class RS232 : DeviceBasic
     {
         [JsonProperty]
         private readonly string _RS232JsonMark = "RS232";

@@ -9,7 +9,7 @@ using ZalteRo;
 
 namespace DeviceCommon
 {
-    public class SH5106BG : RS232
+    public partial class SH5106BG : RS232
     {
         /// <summary>
         /// This marker is serialised to JSON alongside the other data.

@@ -76,9 +76,9 @@ namespace ZalteRo
                 // The module edited from here on is the entry found in the shared CsConst list by
                 // DIndex. If none matches, oMHRCU stays null and every later branch keyed on it is
                 // skipped.
-                if (CsConst.myRcuMixModules != null)
+                if (RENVETOSysPF.GetPublicDevices<MHRCU>() != null)
                 {
-                    foreach (MHRCU mhrcu in CsConst.myRcuMixModules)
+                    foreach (MHRCU mhrcu in RENVETOSysPF.GetPublicDevices<MHRCU>())
                     {
                         if (mhrcu.DIndex == (MyActiveObj as MHRCU).DIndex)
                         {
@@ -89,11 +89,11 @@ namespace ZalteRo
                     }
                 }
             }
-            else if (MyActiveObj is RS232)
+            else if (MyActiveObj is RS232 && !(MyActiveObj is SH5106BG))
             {
-                if (CsConst.myRS232 != null)
+                if (RENVETOSysPF.GetPublicDevices<RS232>() != null)
                 {
-                    foreach (RS232 rs232m in CsConst.myRS232)
+                    foreach (RS232 rs232m in RENVETOSysPF.GetPublicDevices<RS232>())
                     {
                         if (rs232m.DIndex == (MyActiveObj as RS232).DIndex)
                         {
@@ -106,11 +106,11 @@ namespace ZalteRo
             }
             else if (MyActiveObj is SH5106BG)
             {
-                if (CsConst.mySH5106BG != null)
+                if (RENVETOSysPF.GetPublicDevices<SH5106BG>() != null)
                 {
                     // There is no break here, unlike the other two branches, so if several entries
                     // share the DIndex the last one is kept.
-                    foreach (SH5106BG sh5106bg in CsConst.mySH5106BG)
+                    foreach (SH5106BG sh5106bg in RENVETOSysPF.GetPublicDevices<SH5106BG>())
                     {
                         if (sh5106bg.DIndex == (MyActiveObj as SH5106BG).DIndex)
                         {
@@ -180,13 +180,13 @@ namespace ZalteRo
             if (oRS232 != null)
             {
                 // The command numbers offered depend on the device type. Reply-capable types with
-                // ArayExtra[0] == 0 are limited to 1-99, otherwise the full 200 or 250 are
+                // ProRS232Mode[0] == 0 are limited to 1-99, otherwise the full 200 or 250 are
                 // offered. Item text is the 1-based number, so SelectedIndex is number - 1.
                 if (Rs232DeviceTypeList.RS232DeviceLisRS232tWith200CMD.Contains(MyintDeviceType))
                 {
                     if (Rs232DeviceTypeList.RS232DeviceListWithReply.Contains(MyintDeviceType))//仅仅该返回回复，多路效果的DeviceType返回232回复。动态命令区域在1-99
                     {
-                        if (oRS232.ArayExtra[0] == 0)
+                        if (oRS232.ProRS232Mode[0] == 0)
                         {
                             for (int i = 1; i <= 99; i++)
                             {
@@ -213,7 +213,7 @@ namespace ZalteRo
                 {
                     if (Rs232DeviceTypeList.RS232DeviceListWithReply.Contains(MyintDeviceType))//仅仅该返回回复，多路效果的DeviceType返回232回复。动态命令区域在1-99
                     {
-                        if (oRS232.ArayExtra[0] == 0)
+                        if (oRS232.ProRS232Mode[0] == 0)
                         {
                             for (int i = 1; i <= 99; i++)
                             {
@@ -405,12 +405,12 @@ namespace ZalteRo
                 // SH5106BG case, so that list is left as it is.
                 if (oRS232 != null)
                 {
-                    foreach (RS232.RS2BUS rs232 in oRS232.myRS2BUS)
+                    foreach (RS232ToBus rs232 in oRS232.myRS232ToBus)
                     {
                         //为了防止从这里又进去Targets，导致Targets多次,更新之前先清空链表
-                        if (rs232.ID == Convert.ToByte(cbCommand.Text))
+                        if (rs232.LoopID == Convert.ToByte(cbCommand.Text))
                         {
-                            rs232.BUSCMD = new List<UVCMD.ControlTargets>();
+                            rs232.Targets.Clear();
                         }
                     }
                 }
@@ -427,12 +427,12 @@ namespace ZalteRo
                 }
                 else if (oSH5106BG != null)
                 {
-                    foreach (RS232.RS2BUS rs232 in oSH5106BG.myRS2BUS)
+                    foreach (RS232ToBus rs232 in oSH5106BG.myRS232ToBus)
                     {
                         //为了防止从这里又进去Targets，导致Targets多次,更新之前先清空链表
-                        if (rs232.ID == Convert.ToByte(cbCommand.Text))
+                        if (rs232.LoopID == Convert.ToByte(cbCommand.Text))
                         {
-                            rs232.BUSCMD = new List<UVCMD.ControlTargets>();
+                            rs232.Targets.Clear();
                         }
                     }
                 }
@@ -442,12 +442,12 @@ namespace ZalteRo
                 TagSN = 0xDA55;//55893//RS485-BUS Targets;
                 if (oRS232 != null)
                 {
-                    foreach (RS232.RS2BUS rs232 in oRS232.my4852BUS)
+                    foreach (RS232ToBus rs232 in oRS232.myRS485ToBus)
                     {
                         //为了防止从这里又进去Targets，导致Targets多次,更新之前先清空链表
-                        if (rs232.ID == Convert.ToByte(cbCommand.Text))
+                        if (rs232.LoopID == Convert.ToByte(cbCommand.Text))
                         {
-                            rs232.BUSCMD = new List<UVCMD.ControlTargets>();
+                            rs232.Targets.Clear();
                         }
                     }
                 }
@@ -654,21 +654,21 @@ namespace ZalteRo
                                     {
                                         if (Type == 1)
                                         {
-                                            foreach (RS232.RS2BUS rs232 in oRS232.myRS2BUS)
+                                            foreach (RS232ToBus rs232 in oRS232.myRS232ToBus)
                                             {
-                                                if (rs232.ID == Convert.ToByte(cbCommand.Text))
+                                                if (rs232.LoopID == Convert.ToByte(cbCommand.Text))
                                                 {
-                                                    rs232.BUSCMD.Add(CT);
+                                                    rs232.Targets.Add(ToBusTarget(CT));
                                                 }
                                             }
                                         }
                                         else if (Type == 2)
                                         {
-                                            foreach (RS232.RS2BUS rs232 in oRS232.my4852BUS)
+                                            foreach (RS232ToBus rs232 in oRS232.myRS485ToBus)
                                             {
-                                                if (rs232.ID == Convert.ToByte(cbCommand.Text))
+                                                if (rs232.LoopID == Convert.ToByte(cbCommand.Text))
                                                 {
-                                                    rs232.BUSCMD.Add(CT);
+                                                    rs232.Targets.Add(ToBusTarget(CT));
                                                 }
                                             }
                                         }
@@ -700,11 +700,11 @@ namespace ZalteRo
                                     {
                                         if (Type == 1)
                                         {
-                                            foreach (RS232.RS2BUS rs232 in oSH5106BG.myRS2BUS)
+                                            foreach (RS232ToBus rs232 in oSH5106BG.myRS232ToBus)
                                             {
-                                                if (rs232.ID == Convert.ToByte(cbCommand.Text))
+                                                if (rs232.LoopID == Convert.ToByte(cbCommand.Text))
                                                 {
-                                                    rs232.BUSCMD.Add(CT);
+                                                    rs232.Targets.Add(ToBusTarget(CT));
                                                 }
                                             }
                                         }
@@ -777,21 +777,21 @@ namespace ZalteRo
                 {
                     if (Type == 1)
                     {
-                        foreach (RS232.RS2BUS rs232 in oRS232.myRS2BUS)
+                        foreach (RS232ToBus rs232 in oRS232.myRS232ToBus)
                         {
-                            if (rs232.ID == Convert.ToByte(cbCommand.Text))
+                            if (rs232.LoopID == Convert.ToByte(cbCommand.Text))
                             {
-                                rs232.BUSCMD = new List<UVCMD.ControlTargets>();
+                                rs232.Targets.Clear();
                             }
                         }
                     }
                     else if (Type == 2)
                     {
-                        foreach (RS232.RS2BUS rs232 in oRS232.my4852BUS)
+                        foreach (RS232ToBus rs232 in oRS232.myRS485ToBus)
                         {
-                            if (rs232.ID == Convert.ToByte(cbCommand.Text))
+                            if (rs232.LoopID == Convert.ToByte(cbCommand.Text))
                             {
-                                rs232.BUSCMD = new List<UVCMD.ControlTargets>();
+                                rs232.Targets.Clear();
                             }
                         }
                     }
@@ -823,11 +823,11 @@ namespace ZalteRo
                 {
                     if (Type == 1)
                     {
-                        foreach (RS232.RS2BUS rs232 in oSH5106BG.myRS2BUS)
+                        foreach (RS232ToBus rs232 in oSH5106BG.myRS232ToBus)
                         {
-                            if (rs232.ID == Convert.ToByte(cbCommand.Text))
+                            if (rs232.LoopID == Convert.ToByte(cbCommand.Text))
                             {
-                                rs232.BUSCMD = new List<UVCMD.ControlTargets>();
+                                rs232.Targets.Clear();
                             }
                         }
                     }
@@ -1275,21 +1275,21 @@ namespace ZalteRo
                         }
                         if (Type == 1)
                         {
-                            foreach (RS232.RS2BUS rs232 in oRS232.myRS2BUS)
+                            foreach (RS232ToBus rs232 in oRS232.myRS232ToBus)
                             {
-                                if (rs232.ID == Convert.ToByte(cbCommand.Text))
+                                if (rs232.LoopID == Convert.ToByte(cbCommand.Text))
                                 {
-                                    rs232.BUSCMD.Add(CT);
+                                    rs232.Targets.Add(ToBusTarget(CT));
                                 }
                             }
                         }
                         else if (Type == 2)
                         {
-                            foreach (RS232.RS2BUS rs232 in oRS232.my4852BUS)
+                            foreach (RS232ToBus rs232 in oRS232.myRS485ToBus)
                             {
-                                if (rs232.ID == Convert.ToByte(cbCommand.Text))
+                                if (rs232.LoopID == Convert.ToByte(cbCommand.Text))
                                 {
-                                    rs232.BUSCMD.Add(CT);
+                                    rs232.Targets.Add(ToBusTarget(CT));
                                 }
                             }
                         }
@@ -1321,11 +1321,11 @@ namespace ZalteRo
                     {
                         if (Type == 1)
                         {
-                            foreach (RS232.RS2BUS rs232 in oSH5106BG.myRS2BUS)
+                            foreach (RS232ToBus rs232 in oSH5106BG.myRS232ToBus)
                             {
-                                if (rs232.ID == Convert.ToByte(cbCommand.Text))
+                                if (rs232.LoopID == Convert.ToByte(cbCommand.Text))
                                 {
-                                    rs232.BUSCMD.Add(CT);
+                                    rs232.Targets.Add(ToBusTarget(CT));
                                 }
                             }
                         }
@@ -1468,5 +1468,14 @@ namespace ZalteRo
             }
         }
         #endregion
+
+        /// <summary>
+        /// 002 串口设备(RS232ToBus.Targets)里的目标：同一目标的各字节
+        /// </summary>
+        private static ControlTargets ToBusTarget(UVCMD.ControlTargets CT)
+        {
+            return new ControlTargets { ID = CT.ID, Type = CT.Type, SubnetID = CT.SubnetID, DeviceID = CT.DeviceID,
+                Param1 = CT.Param1, Param2 = CT.Param2, Param3 = CT.Param3, Param4 = CT.Param4 };
+        }
     }
 }

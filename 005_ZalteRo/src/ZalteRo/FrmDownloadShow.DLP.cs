@@ -23,7 +23,7 @@ namespace ZalteRo
 
         /// <summary>
         /// 做法 4，读按键的目标：列表每项是 子网、设备、命令高位、命令低位、类型(2)、DIndex(2)、第一个目标号、最后一个目标号、
-        /// 回复里目标数据的起点(27)、请求的字节数(2：按键号、目标号)、按键号；
+        /// 回复里目标数据的起点(27)、请求的字节数(2：按键号、目标号；3：命令号高位、低位、目标号，串口转总线的目标)、按键号(3 时命令号的两个字节)；
         /// 读到的目标一个一个放进 CsConst.TargetsBuf(目标号、类型、子网、设备、参数1..4)，由窗体的后台线程取走显示。
         /// CsConst.bIsSmartReadCommands 和 isCheckInvalidTargetsCount 置位时连续读到三个无效目标就不再往下读；
         /// 发送失败时这一项剩下的目标不再读。读完后等窗体取完，置 CsConst.isStopDealReadTargets
@@ -42,7 +42,7 @@ namespace ZalteRo
                 bool isDone = true;
                 for (int intID = cmd[8]; intID <= cmd[9]; intID++)
                 {
-                    byte[] arayID = new byte[] { cmd[12], (byte)intID };
+                    byte[] arayID = cmd[11] == 3 ? new byte[] { cmd[12], cmd[13], (byte)intID } : new byte[] { cmd[12], (byte)intID };
                     ShowTip(cmd[0].ToString() + "-" + cmd[1].ToString() + " " + intID.ToString() + "/" + cmd[9].ToString());
                     CsConst.IsCheckParam2 = true;
                     CsConst.bytParam1 = arayID[0];

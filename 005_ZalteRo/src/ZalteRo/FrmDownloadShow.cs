@@ -190,6 +190,7 @@ namespace ZalteRo
                 if (!isKnown) DownloadOrUploadSecurityAndWireless(job, ref isKnown, ref isDone);
                 if (!isKnown) DownloadOrUploadDLPPanel(job, ref isKnown, ref isDone);
                 if (!isKnown) DownloadOrUploadZigbeeConverter(job, ref isKnown, ref isDone);
+                if (!isKnown) DownloadOrUploadRS232Converter(job, ref isKnown, ref isDone);
                 if (isDone) SucceededCount++;
             }
         }
@@ -213,6 +214,7 @@ namespace ZalteRo
         partial void DownloadOrUploadSecurityAndWireless(DeviceJob job, ref bool isKnown, ref bool isDone);
         partial void DownloadOrUploadDLPPanel(DeviceJob job, ref bool isKnown, ref bool isDone);
         partial void DownloadOrUploadZigbeeConverter(DeviceJob job, ref bool isKnown, ref bool isDone);
+        partial void DownloadOrUploadRS232Converter(DeviceJob job, ref bool isKnown, ref bool isDone);
 
         private void ShowTip(string strTip)
         {

@@ -10,8 +10,8 @@ namespace ZalteRo
     public partial class FrmSH5106BG : Form
     {
         /// <summary>
-        /// Grid rows map to myConfig9.myList by row index, so the grid must list entries in the
-        /// same order as myList. Column 1 is the remark; columns 2 to 5 are bytes.
+        /// Grid rows map to myPort9List by row index, so the grid must list entries in the
+        /// same order as the list. Column 1 is the remark; columns 2 to 5 are bytes.
         /// </summary>
         private void dgv9_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
@@ -41,28 +41,28 @@ namespace ZalteRo
                 }
                 if (e.ColumnIndex == 1)
                 {
-                    oSH5106BG.myConfig9.myList[e.RowIndex].strRemark = strValue;
+                    oSH5106BG.myPort9List[e.RowIndex].Name = strValue;
                 }
                 else if (e.ColumnIndex == 2)
                 {
                     // Text is limited to 0 to 255 before the byte conversion. If a conversion
                     // throws, the catch skips the isSave flag for this row.
-                    oSH5106BG.myConfig9.myList[e.RowIndex].bytBusID1 = Convert.ToByte(HDLPF.IsNumStringMode(strValue, 0, 255));
+                    oSH5106BG.myPort9List[e.RowIndex].ThirdPartConfig[0] = Convert.ToByte(HDLPF.IsNumStringMode(strValue, 0, 255));
                 }
                 else if (e.ColumnIndex == 3)
                 {
-                    oSH5106BG.myConfig9.myList[e.RowIndex].bytParam1 = Convert.ToByte(HDLPF.IsNumStringMode(strValue, 0, 255));
+                    oSH5106BG.myPort9List[e.RowIndex].ThirdPartConfig[1] = Convert.ToByte(HDLPF.IsNumStringMode(strValue, 0, 255));
                 }
                 else if (e.ColumnIndex == 4)
                 {
-                    oSH5106BG.myConfig9.myList[e.RowIndex].bytParam2 = Convert.ToByte(HDLPF.IsNumStringMode(strValue, 0, 255));
+                    oSH5106BG.myPort9List[e.RowIndex].ThirdPartConfig[2] = Convert.ToByte(HDLPF.IsNumStringMode(strValue, 0, 255));
                 }
                 else if (e.ColumnIndex == 5)
                 {
-                    oSH5106BG.myConfig9.myList[e.RowIndex].bytExtend = Convert.ToByte(HDLPF.IsNumStringMode(strValue, 0, 255));
+                    oSH5106BG.myPort9List[e.RowIndex].ThirdPartConfig[3] = Convert.ToByte(HDLPF.IsNumStringMode(strValue, 0, 255));
                 }
                 // isSave is set for every column change, the remark included.
-                oSH5106BG.myConfig9.myList[e.RowIndex].isSave = true;
+                oSH5106BG.myPort9List[e.RowIndex].isSaveName = true;
             }
             catch
             {
@@ -71,7 +71,7 @@ namespace ZalteRo
         }
 
         /// <summary>
-        /// Same rules as dgv9_CellValueChanged, writing into myConfig8.
+        /// Same rules as dgv9_CellValueChanged, writing into myPort8List.
         /// </summary>
         private void dgv8_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
@@ -94,25 +94,25 @@ namespace ZalteRo
                 }
                 if (e.ColumnIndex == 1)
                 {
-                    oSH5106BG.myConfig8.myList[e.RowIndex].strRemark = strValue;
+                    oSH5106BG.myPort8List[e.RowIndex].Name = strValue;
                 }
                 else if (e.ColumnIndex == 2)
                 {
-                    oSH5106BG.myConfig8.myList[e.RowIndex].bytBusID1 = Convert.ToByte(HDLPF.IsNumStringMode(strValue, 0, 255));
+                    oSH5106BG.myPort8List[e.RowIndex].ThirdPartConfig[0] = Convert.ToByte(HDLPF.IsNumStringMode(strValue, 0, 255));
                 }
                 else if (e.ColumnIndex == 3)
                 {
-                    oSH5106BG.myConfig8.myList[e.RowIndex].bytParam1 = Convert.ToByte(HDLPF.IsNumStringMode(strValue, 0, 255));
+                    oSH5106BG.myPort8List[e.RowIndex].ThirdPartConfig[1] = Convert.ToByte(HDLPF.IsNumStringMode(strValue, 0, 255));
                 }
                 else if (e.ColumnIndex == 4)
                 {
-                    oSH5106BG.myConfig8.myList[e.RowIndex].bytParam2 = Convert.ToByte(HDLPF.IsNumStringMode(strValue, 0, 255));
+                    oSH5106BG.myPort8List[e.RowIndex].ThirdPartConfig[2] = Convert.ToByte(HDLPF.IsNumStringMode(strValue, 0, 255));
                 }
                 else if (e.ColumnIndex == 5)
                 {
-                    oSH5106BG.myConfig8.myList[e.RowIndex].bytExtend = Convert.ToByte(HDLPF.IsNumStringMode(strValue, 0, 255));
+                    oSH5106BG.myPort8List[e.RowIndex].ThirdPartConfig[3] = Convert.ToByte(HDLPF.IsNumStringMode(strValue, 0, 255));
                 }
-                oSH5106BG.myConfig8.myList[e.RowIndex].isSave = true;
+                oSH5106BG.myPort8List[e.RowIndex].isSaveName = true;
             }
             catch
             {
@@ -121,7 +121,7 @@ namespace ZalteRo
         }
 
         /// <summary>
-        /// Same rules as dgv9_CellValueChanged, writing into myConfig7.
+        /// Same rules as dgv9_CellValueChanged, writing into myPort7List.
         /// </summary>
         private void dgv7_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
@@ -144,25 +144,25 @@ namespace ZalteRo
                 }
                 if (e.ColumnIndex == 1)
                 {
-                    oSH5106BG.myConfig7.myList[e.RowIndex].strRemark = strValue;
+                    oSH5106BG.myPort7List[e.RowIndex].Name = strValue;
                 }
                 else if (e.ColumnIndex == 2)
                 {
-                    oSH5106BG.myConfig7.myList[e.RowIndex].bytBusID1 = Convert.ToByte(HDLPF.IsNumStringMode(strValue, 0, 255));
+                    oSH5106BG.myPort7List[e.RowIndex].ThirdPartConfig[0] = Convert.ToByte(HDLPF.IsNumStringMode(strValue, 0, 255));
                 }
                 else if (e.ColumnIndex == 3)
                 {
-                    oSH5106BG.myConfig7.myList[e.RowIndex].bytParam1 = Convert.ToByte(HDLPF.IsNumStringMode(strValue, 0, 255));
+                    oSH5106BG.myPort7List[e.RowIndex].ThirdPartConfig[1] = Convert.ToByte(HDLPF.IsNumStringMode(strValue, 0, 255));
                 }
                 else if (e.ColumnIndex == 4)
                 {
-                    oSH5106BG.myConfig7.myList[e.RowIndex].bytParam2 = Convert.ToByte(HDLPF.IsNumStringMode(strValue, 0, 255));
+                    oSH5106BG.myPort7List[e.RowIndex].ThirdPartConfig[2] = Convert.ToByte(HDLPF.IsNumStringMode(strValue, 0, 255));
                 }
                 else if (e.ColumnIndex == 5)
                 {
-                    oSH5106BG.myConfig7.myList[e.RowIndex].bytExtend = Convert.ToByte(HDLPF.IsNumStringMode(strValue, 0, 255));
+                    oSH5106BG.myPort7List[e.RowIndex].ThirdPartConfig[3] = Convert.ToByte(HDLPF.IsNumStringMode(strValue, 0, 255));
                 }
-                oSH5106BG.myConfig7.myList[e.RowIndex].isSave = true;
+                oSH5106BG.myPort7List[e.RowIndex].isSaveName = true;
             }
             catch
             {
@@ -248,7 +248,7 @@ namespace ZalteRo
         }
 
         /// <summary>
-        /// Column 0 holds the entry ID. A cached, non-empty BUSCMD is shown from memory; otherwise
+        /// Column 0 holds the entry ID. A cached, non-empty Targets list is shown from memory; otherwise
         /// the targets are read from the device.
         /// </summary>
         private void dgv232ToBus_CellClick(object sender, DataGridViewCellEventArgs e)
@@ -259,11 +259,11 @@ namespace ZalteRo
                 int selectIndex = Convert.ToInt32(dgv232ToBus[0, e.RowIndex].Value.ToString());
                 #region Smart
                 bool isSmartRead = false;
-                foreach (RS232.RS2BUS myRS2BUS in oSH5106BG.myRS2BUS)
+                foreach (RS232ToBus myRS2BUS in oSH5106BG.myRS232ToBus)
                 {
-                    if (myRS2BUS.ID == selectIndex)
+                    if (myRS2BUS.LoopID == selectIndex)
                     {
-                        if (myRS2BUS.BUSCMD != null && myRS2BUS.BUSCMD.Count > 0)
+                        if (myRS2BUS.Targets != null && myRS2BUS.Targets.Count > 0)
                         {
                             DisplayRs232BusCommandsGroup(selectIndex);
                             isSmartRead = true;
@@ -285,20 +285,20 @@ namespace ZalteRo
         }
 
         /// <summary>
-        /// The target grid is cleared first, so a missing entry or an empty BUSCMD leaves it empty.
+        /// The target grid is cleared first, so a missing entry or an empty Targets list leaves it empty.
         /// </summary>
         private void DisplayRs232BusCommandsGroup(int id)
         {
             try
             {
                 dgv232ToBusTarget.Rows.Clear();
-                if (oSH5106BG.myRS2BUS == null || oSH5106BG.myRS2BUS.Count == 0) return;
-                foreach (RS232.RS2BUS myRS2BUS in oSH5106BG.myRS2BUS)
+                if (oSH5106BG.myRS232ToBus == null || oSH5106BG.myRS232ToBus.Count == 0) return;
+                foreach (RS232ToBus myRS2BUS in oSH5106BG.myRS232ToBus)
                 {
-                    if (myRS2BUS.ID == id)
+                    if (myRS2BUS.LoopID == id)
                     {
-                        if (myRS2BUS.BUSCMD == null || myRS2BUS.BUSCMD.Count == 0) return;
-                        foreach (UVCMD.ControlTargets myController in myRS2BUS.BUSCMD)
+                        if (myRS2BUS.Targets == null || myRS2BUS.Targets.Count == 0) return;
+                        foreach (ControlTargets myController in myRS2BUS.Targets)
                         {
                             string strType = RENVETOSysPF.InquireKeyFunTypeStringFromDB(Convert.ToInt32(myController.Type));
                             #region Rs232DeviceTypeList.RS232SpecialDeviceTypeAsModbus
@@ -337,7 +337,7 @@ namespace ZalteRo
 
         /// <summary>
         /// Reads the bus targets of one serial-to-bus entry one slot per request. Type 1 first
-        /// empties that entry's cached BUSCMD and the target grid, then stores and shows every
+        /// empties that entry's cached Targets list and the target grid, then stores and shows every
         /// reply; any other Type sends the same requests but keeps nothing.
         /// </summary>
         private void readRS232BUSTargets(int SelectIndex, int Type)
@@ -349,11 +349,11 @@ namespace ZalteRo
                 int type_addr = 0xE414;
                 if (Type == 1)
                 {
-                    foreach (RS232.RS2BUS myRS2BUS in oSH5106BG.myRS2BUS)
+                    foreach (RS232ToBus myRS2BUS in oSH5106BG.myRS232ToBus)
                     {
-                        if (myRS2BUS.ID == SelectIndex)
+                        if (myRS2BUS.LoopID == SelectIndex)
                         {
-                            myRS2BUS.BUSCMD = new List<UVCMD.ControlTargets>();
+                            myRS2BUS.Targets.Clear();
                         }
                     }
                     dgv232ToBusTarget.Rows.Clear();
@@ -385,7 +385,7 @@ namespace ZalteRo
                     Command[2] = (byte)j;
                     if (CsConst.mySends.AddBufToSndList(Command,
                          type_addr, SubNetID, DeviceID, false, true, true,
-                         CsConst.minAllWirelessDeviceType.Contains(mintDeviceType), oSH5106BG.DevicestrIP, 0))
+                         CsConst.minAllWirelessDeviceType.Contains(mintDeviceType), oSH5106BG.DeviceIP, 0))
                     {
                         string param2value = "";
                         string strSubnetIDLast = "0";
@@ -401,7 +401,7 @@ namespace ZalteRo
                         // param2value carries the type text shown in the type column; SetParams
                         // may rewrite it and the parameter texts for this device type.
                         param2value = RENVETOSysPF.InquireKeyFunTypeStringFromDB(Convert.ToInt32(CsConst.myReceiveTmp.myRevBuf[(25 + mintLenth)]));
-                        UVCMD.ControlTargets myController = new UVCMD.ControlTargets();
+                        ControlTargets myController = new ControlTargets();
                         myController.ID = Convert.ToByte(j);
                         myController.Type = CsConst.myReceiveTmp.myRevBuf[(25 + mintLenth)];
                         myController.SubnetID = CsConst.myReceiveTmp.myRevBuf[(26 + mintLenth)];
@@ -430,11 +430,11 @@ namespace ZalteRo
                                         };
                         if (Type == 1)
                         {
-                            foreach (RS232.RS2BUS myRS2BUS in oSH5106BG.myRS2BUS)
+                            foreach (RS232ToBus myRS2BUS in oSH5106BG.myRS232ToBus)
                             {
-                                if (myRS2BUS.ID == SelectIndex)
+                                if (myRS2BUS.LoopID == SelectIndex)
                                 {
-                                    myRS2BUS.BUSCMD.Add(myController);
+                                    myRS2BUS.Targets.Add(myController);
                                 }
                             }
                             dgv232ToBusTarget.Rows.Add(o1);
@@ -517,7 +517,7 @@ namespace ZalteRo
         }
 
         /// <summary>
-        /// Same rules as dgv9_CellValueChanged, writing into myConfig11.
+        /// Same rules as dgv9_CellValueChanged, writing into myFreshAirList (port 11).
         /// </summary>
         private void dgvDakinFreshAir_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
@@ -540,25 +540,25 @@ namespace ZalteRo
                 }
                 if (e.ColumnIndex == 1)
                 {
-                    oSH5106BG.myConfig11.myList[e.RowIndex].strRemark = strValue;
+                    oSH5106BG.myFreshAirList[e.RowIndex].Name = strValue;
                 }
                 else if (e.ColumnIndex == 2)
                 {
-                    oSH5106BG.myConfig11.myList[e.RowIndex].bytBusID1 = Convert.ToByte(HDLPF.IsNumStringMode(strValue, 0, 255));
+                    oSH5106BG.myFreshAirList[e.RowIndex].ThirdPartConfig[0] = Convert.ToByte(HDLPF.IsNumStringMode(strValue, 0, 255));
                 }
                 else if (e.ColumnIndex == 3)
                 {
-                    oSH5106BG.myConfig11.myList[e.RowIndex].bytParam1 = Convert.ToByte(HDLPF.IsNumStringMode(strValue, 0, 255));
+                    oSH5106BG.myFreshAirList[e.RowIndex].ThirdPartConfig[1] = Convert.ToByte(HDLPF.IsNumStringMode(strValue, 0, 255));
                 }
                 else if (e.ColumnIndex == 4)
                 {
-                    oSH5106BG.myConfig11.myList[e.RowIndex].bytParam2 = Convert.ToByte(HDLPF.IsNumStringMode(strValue, 0, 255));
+                    oSH5106BG.myFreshAirList[e.RowIndex].ThirdPartConfig[2] = Convert.ToByte(HDLPF.IsNumStringMode(strValue, 0, 255));
                 }
                 else if (e.ColumnIndex == 5)
                 {
-                    oSH5106BG.myConfig11.myList[e.RowIndex].bytExtend = Convert.ToByte(HDLPF.IsNumStringMode(strValue, 0, 255));
+                    oSH5106BG.myFreshAirList[e.RowIndex].ThirdPartConfig[3] = Convert.ToByte(HDLPF.IsNumStringMode(strValue, 0, 255));
                 }
-                oSH5106BG.myConfig11.myList[e.RowIndex].isSave = true;
+                oSH5106BG.myFreshAirList[e.RowIndex].isSaveName = true;
             }
             catch
             {
@@ -582,9 +582,9 @@ namespace ZalteRo
             if (isRead == true)
                 return;
             if (oSH5106BG == null) return;
-            oSH5106BG.myConfig11.isSaveTime = true;
+            oSH5106BG.GetPortSetting(11).isSaveThirdPardRefreshInterval = true;
             // The numeric value must fit a byte, or Convert.ToByte throws.
-            oSH5106BG.myConfig11.Time = Convert.ToByte(Convert.ToInt32(numTableDakinFreshAir.Value));
+            oSH5106BG.GetPortSetting(11).ThirdPardRefreshInterval = Convert.ToByte(Convert.ToInt32(numTableDakinFreshAir.Value));
         }
 
         private void txtCountDakinFreshAir_KeyPress(object sender, KeyPressEventArgs e)
@@ -608,8 +608,8 @@ namespace ZalteRo
                 if (isRead == true)
                     return;
                 if (oSH5106BG == null) return;
-                oSH5106BG.myConfig11.Count = Convert.ToByte((sender as TextBox).Text);
-                oSH5106BG.myConfig11.isSaveCount = true;
+                oSH5106BG.GetPortSetting(11).ThirdPardConfigCount = Convert.ToByte((sender as TextBox).Text);
+                oSH5106BG.GetPortSetting(11).isSaveThirdPardConfigCount = true;
             }
             catch
             {
@@ -623,8 +623,7 @@ namespace ZalteRo
             // Stages the shown interval first, so the save uses it even if ValueChanged never
             // fired.
             numTableDakinFreshAir_ValueChanged(null, null);
-            oSH5106BG.saveInterval(SubNetID, DeviceID, mintDeviceType,
-                oSH5106BG.myConfig11);
+            oSH5106BG.SavePortInterver(DeviceBasic.DeviceReadPageDefine.RS232ThirPartPage, oSH5106BG.GetPortSetting(11));
             System.Windows.Forms.Cursor.Current = Cursors.Default;
         }
 
@@ -635,7 +634,7 @@ namespace ZalteRo
                 System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
                 // Stages the typed count before saving, in case the box never lost focus.
                 txtCountDakinFreshAir_Leave(txtCountDakinFreshAir, null);
-                if (oSH5106BG.saveCount(SubNetID, DeviceID, mintDeviceType, oSH5106BG.myConfig11))
+                if (oSH5106BG.SavePortCount(DeviceBasic.DeviceReadPageDefine.RS232ThirPartPage, oSH5106BG.GetPortSetting(11)))
                 {
 
                     // Only when saveCount reports success are the page and its contents refreshed.

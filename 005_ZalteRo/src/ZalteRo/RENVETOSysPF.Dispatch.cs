@@ -27,6 +27,7 @@ namespace ZalteRo
             if (frm == null) OpenSecurityAndWirelessForms(devName, deviceType, DIndex, ref frm);
             if (frm == null) OpenDLPPanelForm(devName, deviceType, DIndex, ref frm);
             if (frm == null) OpenZigbeeConverterForm(devName, deviceType, DIndex, ref frm);
+            if (frm == null) OpenRS232ConverterForm(devName, deviceType, DIndex, ref frm);
             return frm;
         }
 
@@ -67,5 +68,10 @@ namespace ZalteRo
         /// Zigbee 转 BUSPRO 转换器(RENVETOSysPF.Dispatch.Zigbee.cs)
         /// </summary>
         static partial void OpenZigbeeConverterForm(string devName, int deviceType, int DIndex, ref Form frm);
+
+        /// <summary>
+        /// 串口转换器 SH5106BG 系列(RENVETOSysPF.Dispatch.RS232.cs)
+        /// </summary>
+        static partial void OpenRS232ConverterForm(string devName, int deviceType, int DIndex, ref Form frm);
     }
 }

@@ -49,6 +49,17 @@ namespace ZalteRo
             }
         }
 
+        /// <summary>
+        /// 串口转总线目标(FrmRS232BUSTargets)：目标号范围在窗体的 txtFrm、txtTo 里，最多的行数是 lbMaxCount 显示的数(窗体加载时填入)
+        /// </summary>
+        public TargetsView(int wdDeviceType, TextBox txtFrm, TextBox txtTo, Label lbMaxCount) : this(wdDeviceType)
+        {
+            myMaxCountLabel = lbMaxCount;
+        }
+
+        /// <summary>The label whose number, when set, is the most rows the grid takes.</summary>
+        private readonly Label myMaxCountLabel;
+
         public TargetsView(int wdDeviceType)
         {
             mywdDeviceType = wdDeviceType;
@@ -57,7 +68,7 @@ namespace ZalteRo
             dgvTarget.RowHeadersVisible = false;
             foreach (string name in new[] { "clNo", "clSubnet", "clDevice", "clType", "clParam1", "clParam2", "clParam3", "clParam4" })
                 dgvTarget.Columns.Add(name, name);
-            tsmInsert.Click += (s, e) => { if (dgvTarget.RowCount < myMaxCount) dgvTarget.Rows.Add(dgvTarget.RowCount + 1, "0", "0", "", "0", "0", "0", "0"); };
+            tsmInsert.Click += (s, e) => { int intMax; if (myMaxCountLabel == null || !int.TryParse(myMaxCountLabel.Text, out intMax)) intMax = myMaxCount; if (dgvTarget.RowCount < intMax) dgvTarget.Rows.Add(dgvTarget.RowCount + 1, "0", "0", "", "0", "0", "0", "0"); };
             dgvTarget.ContextMenuStrip = new ContextMenuStrip();
             dgvTarget.ContextMenuStrip.Items.Add(tsmInsert);
             tsmDelAll.Visible = false;
