@@ -1,0 +1,69 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using DeviceCommon;
+using Xunit;
+
+namespace ZalteRo.Tests.ZalteRo
+{
+    /// <summary>
+    /// A serial converter (SH5106BG family, 4534) opened as the main window's double-click opens it
+    /// (RENVETOSysPF's type dispatch -> FrmSH5106BG on 002's SH5106BG) against the bus device stand-in
+    /// on 127.0.0.1: the RS485 port 7 page reads its list through FrmDownloadShow, a bus ID changed in
+    /// the grid is written by the save button and a new read of the port gives it back.
+    /// </summary>
+    public class SerialConverterFormTests : IDisposable
+    {
+        readonly global::BusDevice.BusDeviceServer server;
+
+        public SerialConverterFormTests()
+        {
+            // port 7: interval 5, 2 entries; entry 1: bus ID 10, params 1 2, extend 3, name "Hall"
+            server = global::BusDevice.Program.FromSettings(new[] { "--port", "0",
+                "--device", "1,70,4534,Converter", "--data", "1,70,6004 07=05", "--data", "1,70,6008 07=02",
+                "--data", "1,70,600C 07 01=0A 01 02 03 48 61 6C 6C 00 00 00 00 00 00" });
+            server.Start();
+            CommonHelper.myLocalIP = "127.0.0.1";
+            CsConst.myDestIP = "127.0.0.1";
+            CsConst.myDesPort = server.Port;
+            CsConst.mySends = new HDLUDP();
+            CsConst.MyEditMode = 1;
+            CsConst.mstrINIDefault = new global::CommonUserControl.IniFile(System.IO.Path.GetTempFileName());
+            HDLUDP.IniTheSocket(null);
+        }
+
+        public void Dispose()
+        {
+            HDLUDP.CloseTheSocket();
+            server.Stop();
+        }
+
+        [Fact]
+        public void Converter_Port7ListRead_BusIDChangeWrittenBack()
+        {
+            Form frm = global::ZalteRo.RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-70\\Converter", 4534, 9622);
+            Assert.IsType<global::ZalteRo.FrmSH5106BG>(frm);
+            string[] row = null;
+            int rows = 0;
+            frm.Shown += (s, e) =>
+            {
+                TabControl tabs = (TabControl)frm.Controls.Find("tabControl1", true).Single();
+                tabs.SelectedTab = (TabPage)frm.Controls.Find("tabPort7", true).Single();
+                DataGridView dgv7 = (DataGridView)frm.Controls.Find("dgv7", true).Single();
+                rows = dgv7.RowCount;
+                row = dgv7.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)).ToArray();
+                dgv7[2, 0].Value = "20";
+                ((Button)frm.Controls.Find("btnSave", true).Single()).PerformClick();
+                frm.Close();
+            };
+            Application.Run(frm);
+
+            Assert.Equal(2, rows);
+            Assert.Equal(new[] { "1", "Hall", "10", "1", "2", "3" }, row);
+            var again = new SH5106BG { SubnetID = 1, DeviceID = 70, DeviceType = 4534, DeviceIP = "" };
+            Assert.True(again.ReadPortList(7));
+            Assert.Equal(new byte[] { 20, 1, 2, 3 }, again.myPort7List[0].ThirdPartConfig.ToArray());
+            Assert.Equal("Hall", again.myPort7List[0].Name);
+        }
+    }
+}
