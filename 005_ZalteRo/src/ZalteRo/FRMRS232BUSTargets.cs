@@ -365,10 +365,11 @@ namespace ZalteRo
         /// <returns></returns>
         private void BackGroundReadTargets()
         {
-            // The flag and the queue are reset before the worker starts. The worker ends only when
+            // The end flag (isStopDealReadTargets, which the download form sets when its read is
+            // done) and the queue are reset before the worker starts. The worker ends only when
             // the flag is set and the queue is empty, so a flag or packets left from a previous
             // run would end or disturb the new read.
-            CsConst.isEndDealTargetsBackground = false;
+            CsConst.isStopDealReadTargets = false;
             CsConst.TargetsBuf = new Queue<byte[]>();
             myTagetsView.dgvTarget.Rows.Clear();
             myTagetsView.setAllControlVisible(false);
@@ -554,7 +555,7 @@ namespace ZalteRo
                     {
                         // The read ends only when the end flag is set and every packet has been
                         // consumed. Packets still queued after the flag is set are still shown.
-                        if (CsConst.isEndDealTargetsBackground && CsConst.TargetsBuf.Count == 0)
+                        if (CsConst.isStopDealReadTargets && CsConst.TargetsBuf.Count == 0)
                         {
                             isEnd = true;
                             break;

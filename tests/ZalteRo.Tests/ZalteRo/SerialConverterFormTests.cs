@@ -10,7 +10,9 @@ namespace ZalteRo.Tests.ZalteRo
     /// A serial converter (SH5106BG family, 4534) opened as the main window's double-click opens it
     /// (RENVETOSysPF's type dispatch -> FrmSH5106BG on 002's SH5106BG) against the bus device stand-in
     /// on 127.0.0.1: the RS485 port 7 page reads its list through FrmDownloadShow, a bus ID changed in
-    /// the grid is written by the save button and a new read of the port gives it back.
+    /// the grid is written by the save button and a new read of the port gives it back; the targets of
+    /// an RS232->bus command are read by FrmRS232BUSTargets through FrmDownloadShow's target read
+    /// (command number in two bytes, then the target number) into the converter's command.
     /// </summary>
     public class SerialConverterFormTests : IDisposable
     {
@@ -21,7 +23,9 @@ namespace ZalteRo.Tests.ZalteRo
             // port 7: interval 5, 2 entries; entry 1: bus ID 10, params 1 2, extend 3, name "Hall"
             server = global::BusDevice.Program.FromSettings(new[] { "--port", "0",
                 "--device", "1,70,4534,Converter", "--data", "1,70,6004 07=05", "--data", "1,70,6008 07=02",
-                "--data", "1,70,600C 07 01=0A 01 02 03 48 61 6C 6C 00 00 00 00 00 00" });
+                "--data", "1,70,600C 07 01=0A 01 02 03 48 61 6C 6C 00 00 00 00 00 00",
+                // command 1: target 1 type 0x59 to 1-2, target 2 to 1-3
+                "--data", "1,70,E414 00 01 01=00 59 01 02 03 04 05 06", "--data", "1,70,E414 00 01 02=00 59 01 03 03 04 05 06" });
             server.Start();
             CommonHelper.myLocalIP = "127.0.0.1";
             CsConst.myDestIP = "127.0.0.1";
@@ -64,6 +68,28 @@ namespace ZalteRo.Tests.ZalteRo
             Assert.True(again.ReadPortList(7));
             Assert.Equal(new byte[] { 20, 1, 2, 3 }, again.myPort7List[0].ThirdPartConfig.ToArray());
             Assert.Equal("Hall", again.myPort7List[0].Name);
+        }
+
+        [Fact]
+        public void TargetsForm_CommandTargetsRead()
+        {
+            global::ZalteRo.RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-70\\Converter", 4534, 9623);
+            var converter = (SH5106BG)global::ZalteRo.RENVETOSysPF.GetPublicDevice(9623);
+            Assert.True(converter.ReadRS232ToBusList(1, 1));
+            var frm = new global::ZalteRo.FrmRS232BUSTargets("1-70\\Converter", converter, 4534, 1, 20, 1, new DataGridView());
+            frm.Shown += (s, e) =>
+            {
+                ((TextBox)frm.Controls.Find("txtFrm", true).Single()).Text = "1";
+                ((TextBox)frm.Controls.Find("txtTo", true).Single()).Text = "3";
+                ((Button)frm.Controls.Find("btnSure", true).Single()).PerformClick();
+                frm.Close();
+            };
+            Application.Run(frm);
+
+            var targets = converter.myRS232ToBus.First(p => p.LoopID == 1).Targets;
+            Assert.Equal(3, targets.Count);
+            Assert.Equal(new[] { 0x59, 0x59, 0 }, targets.Select(t => (int)t.Type));
+            Assert.Equal(new[] { 2, 3, 0 }, targets.Select(t => (int)t.DeviceID));
         }
     }
 }
