@@ -89,6 +89,7 @@ namespace ZalteRo
                     }
                 }
             }
+            // SH5106BG is an RS232 (002's model); it has its own branch below.
             else if (MyActiveObj is RS232 && !(MyActiveObj is SH5106BG))
             {
                 if (RENVETOSysPF.GetPublicDevices<RS232>() != null)
