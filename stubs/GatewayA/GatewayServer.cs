@@ -14,7 +14,7 @@ using System.Web.Script.Serialization;
 
 namespace GatewayA
 {
-    public class GatewayServer
+    public partial class GatewayServer
     {
         /// <summary>
         /// The gateway's settings as the program reads them (GateWay.gateWayOid's field names):
@@ -196,6 +196,14 @@ namespace GatewayA
                     while (true)
                     {
                         byte[] all = pending.ToArray();
+                        int frame = HexFrame(all);
+                        if (frame == 0) break;
+                        if (frame > 0)
+                        {
+                            pending.RemoveRange(0, frame);
+                            AnswerHex(all.Take(frame).ToArray(), stream);
+                            continue;
+                        }
                         string topic, json;
                         int used = ParseMessage(all, 0, all.Length, out topic, out json);
                         if (used == 0) break;

@@ -4531,6 +4531,40 @@ namespace ZalteRo
             }
             return bloSuccess;
         }
+
+        /// <summary>
+        /// 还原网关: the backup file goes into arrayForBackupOrRestore and the gateway is asked to
+        /// start the restore (0x02 0x03: the file's length, 4 bytes big-endian, then CRLF). The
+        /// gateway answers with the packet count (0x02 0x04) and asks for each packet (0x02 0x05).
+        /// </summary>
+        public void RestoreGateWay(string path)
+        {
+            arrayForBackupOrRestore = File.ReadAllBytes(path);
+            Byte[] buf = new byte[17];
+            Byte[] bufLength = BitConverter.GetBytes(6);
+            Byte[] by2 = HDLUDP.StringToByte("hex");
+            buf[0] = by2[0];
+            buf[1] = by2[1];
+            buf[2] = by2[2];
+            buf[3] = 0x01;
+            buf[4] = 0x01;
+            buf[5] = 0x02;
+            buf[6] = 0x03;
+            buf[7] = bufLength[3];
+            buf[8] = bufLength[2];
+            buf[9] = bufLength[1];
+            buf[10] = bufLength[0];
+            Byte[] fileLength = BitConverter.GetBytes(arrayForBackupOrRestore.Length);
+            buf[11] = fileLength[3];
+            buf[12] = fileLength[2];
+            buf[13] = fileLength[1];
+            buf[14] = fileLength[0];
+            buf[15] = 13;
+            buf[16] = 10;
+            isDealWithPacketData = false;
+            ithisAskPacketNum = 0;
+            TcpSendData(buf);
+        }
         #endregion
         #region - 发送驱动数据 -
         public bool SendPacket(byte iPackid1, byte iPackid2)

@@ -639,8 +639,16 @@ namespace ZalteRo
         {
         }
 
+        /// <summary>
+        /// Restores a backup file into the selected row's gateway (GateWay.RestoreGateWay), as the
+        /// gateway window's Restore does.
+        /// </summary>
         private void restoreToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (dgvGatewayAList.CurrentRow == null) return;
+            OpenFileDialog ofd = new OpenFileDialog();
+            if (ofd.ShowDialog() != DialogResult.OK) return;
+            ((GateWay)dgvGatewayAList.Rows[dgvGatewayAList.CurrentRow.Index].Cells[Column1.Index].Value).RestoreGateWay(ofd.FileName);
         }
 
         private void deleteToolStripMenuItem_Click(object sender, EventArgs e)

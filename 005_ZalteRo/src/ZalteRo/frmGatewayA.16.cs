@@ -883,6 +883,28 @@ namespace ZalteRo
         }
 
         /// <summary>
+        /// Backs the gateway up into the folder chosen here: the gateway's file is written there
+        /// when the backup succeeds (WYR_GatewayDelegateEvent_BackupSuccess).
+        /// </summary>
+        private void btnBackup_Click(object sender, EventArgs e)
+        {
+            strFileName = SelectPath();
+            isSaveFile = false;
+            myGateway.AskGatewayForBackUpData(myGateway.objects.ip_address);
+        }
+
+        /// <summary>
+        /// Restores the backup file chosen here into the gateway (GateWay.RestoreGateWay); the
+        /// gateway asks for the file's packets and reports the restore (AddResponseState).
+        /// </summary>
+        private void btnRestore_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog ofd = new OpenFileDialog();
+            if (ofd.ShowDialog() != DialogResult.OK) return;
+            myGateway.RestoreGateWay(ofd.FileName);
+        }
+
+        /// <summary>
         /// The name typed on the gateway page becomes the gateway's name, which the page's save
         /// (btnSave4: GateWay.UploadDimmerInfosToBuffer, gateway/edit) writes.
         /// </summary>

@@ -278,8 +278,8 @@ namespace ZalteRo
             {
                 if (isRead)
                 {
-                    // Only the first successful backup per form instance is written; isSaveFile is
-                    // never reset in this class, so later BackupSuccess events are ignored.
+                    // Only the first successful backup after each Backup click is written; the click
+                    // resets isSaveFile, so later BackupSuccess events are ignored until the next one.
                     if (isSaveFile) return;
                     if (myGateway.sBackupFileNameFromGateway == "")
                     {
@@ -297,11 +297,10 @@ namespace ZalteRo
                     {
                         strFileName = SelectPath();
                     }
-                    // The gateway's file name is appended to the folder chosen earlier or picked
-                    // now, so strFileName ends up holding the full path; a second backup in the
-                    // same form would append to that path, though isSaveFile already stops repeat
-                    // writes after the first success.
-                    strFileName = strFileName + "\\" + sBackupName;
+                    // The gateway's file name is appended to the folder chosen earlier (the Backup
+                    // click chooses it again) or picked now, so strFileName ends up holding the
+                    // full path.
+                    strFileName = Path.Combine(strFileName, sBackupName);
                     // An empty backup array creates no file and leaves isSaveFile false, so a
                     // later BackupSuccess can still save.
                     if (myGateway.arrayForBackupOrRestore.Length != 0)

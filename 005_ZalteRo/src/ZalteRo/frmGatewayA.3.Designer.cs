@@ -252,6 +252,10 @@ namespace ZalteRo
             this.panel5.BorderStyle = BorderStyle.FixedSingle;
             this.panel5.Size = new Size(560, 150);
             AddButtonRow(this.panel5, 8, this.btnBackup, "Backup", this.btnRestore, "Restore", this.btnPC, "PC", null, null);
+            this.btnBackup.Name = "btnBackup";
+            this.btnRestore.Name = "btnRestore";
+            this.btnBackup.Click += new System.EventHandler(this.btnBackup_Click);
+            this.btnRestore.Click += new System.EventHandler(this.btnRestore_Click);
             Label[] backupLabels = { this.lbBackupRestoreTest, this.lbBackupRestorePercent, this.lbhint };
             for (int i = 0; i < backupLabels.Length; i++)
             {

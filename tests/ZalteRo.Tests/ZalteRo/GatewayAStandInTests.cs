@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -80,8 +81,7 @@ namespace ZalteRo.Tests.ZalteRo
                     Find<TextBox>(form, "tbGwName").Text = "";
                     Find<Button>(form, "btnRef4").PerformClick();
                     nameReadBack = Find<TextBox>(form, "tbGwName").Text;
-                    foreach (Form f in Application.OpenForms.OfType<global::ZalteRo.FrmBorder>().Where(f => f != border).ToList())
-                        f.Close();
+                    form.Close(); // its FormClosed drops its event handlers, the frame follows
                 }
                 list.Close(); // the hosted form closes (its Closing drops its event handlers), the frame follows
             };
@@ -92,6 +92,104 @@ namespace ZalteRo.Tests.ZalteRo
             Assert.Equal("Hall gateway", nameRead);
             Assert.Equal("255.255.255.0", maskRead);
             Assert.Equal("Lobby gateway", nameReadBack);
+        }
+
+        /// <summary>
+        /// Backup and restore (the gateway's "hex" frames over TCP 8586): gateway A's settings,
+        /// backed up through its window's Backup into the chosen folder, restored through gateway
+        /// B's (127.0.0.3, found by a second search) window's Restore, read back from B by its
+        /// window's read. The folder and file dialogs are answered, the message boxes counted.
+        /// </summary>
+        [Fact]
+        public void ABackupRestoredIntoAnotherGateway_ReadsBackAsItsName()
+        {
+            var gatewayB = global::GatewayA.Program.FromSettings(new[] { "--listen", "127.0.0.3", "--mac", "B1B2C3D4E5F6", "--name", "Stair gateway" });
+            gatewayB.Start();
+            string folder = Path.Combine(Path.GetTempPath(), "gwbackup" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            string backup = null, nameBefore = null, nameAfter = null;
+            var answered = new HashSet<Form>();
+            int boxes = 0;
+            var answer = new Timer { Interval = 100 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !answered.Contains(f)).ToList())
+                {
+                    object dialog = f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f);
+                    if (dialog is FolderBrowserDialog) ((FolderBrowserDialog)dialog).SelectedPath = folder;
+                    else if (dialog is OpenFileDialog) // the file name typed, Open clicked
+                    {
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).Text = backup;
+                        f.BeginInvoke(new Action(((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).PerformClick));
+                    }
+                    else if (f.GetType().Name == "MessageBoxForm") boxes++;
+                    else continue; // the read's progress window
+                    answered.Add(f);
+                    if (!(dialog is OpenFileDialog))
+                        f.BeginInvoke(new Action(() => f.DialogResult = DialogResult.OK)); // a box may be on the gateway's receive thread
+                }
+            };
+            var list = new global::ZalteRo.frmGateWayAList();
+            var border = new global::ZalteRo.FrmBorder(list);
+            var grid = (DataGridView)list.Controls.Find("dgvGatewayAList", true).Single();
+            Func<int, global::ZalteRo.frmGatewayA> open = row =>
+            {
+                grid.CurrentCell = grid.Rows[row].Cells[0];
+                typeof(global::ZalteRo.frmGateWayAList).GetMethod("dgvGatewayAList_CellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(list, new object[] { grid, new DataGridViewCellEventArgs(0, row) });
+                return Application.OpenForms.Cast<Form>().SelectMany(f => f.Controls.Find("frmGatewayA", true)).OfType<global::ZalteRo.frmGatewayA>().First();
+            };
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                timer.Stop();
+                WaitFor(() => grid.Rows.Count == 1);
+                global::ZalteRo.GatewaySetting.sGatewaySearchIP = "127.0.0.3";
+                list.SearchDeviceWithAProtocal();
+                WaitFor(() => grid.Rows.Count == 2);
+                answer.Start();
+                if (grid.Rows.Count == 2)
+                {
+                    var formA = open(0);
+                    Find<Button>(formA, "btnBackup").PerformClick();
+                    WaitFor(() => boxes == 1);
+                    backup = formA.strFileName;
+                    formA.Close(); // its FormClosed drops its event handlers, the frame follows
+                    var formB = open(1);
+                    nameBefore = Find<TextBox>(formB, "tbGwName").Text;
+                    Find<Button>(formB, "btnRestore").PerformClick();
+                    WaitFor(() => boxes == 2);
+                    Find<Button>(formB, "btnRef4").PerformClick();
+                    nameAfter = Find<TextBox>(formB, "tbGwName").Text;
+                    formB.Close();
+                }
+                answer.Stop();
+                list.Close();
+            };
+            border.Shown += (s, e) => timer.Start();
+            try
+            {
+                Application.Run(border);
+            }
+            finally
+            {
+                gatewayB.Stop();
+                Directory.Delete(folder, true);
+            }
+
+            Assert.Equal(Path.Combine(folder, "gateway.bak"), backup);
+            Assert.Equal("Stair gateway", nameBefore);
+            Assert.Equal("Hall gateway", nameAfter);
+        }
+
+        static void WaitFor(Func<bool> done)
+        {
+            DateTime end = DateTime.Now.AddSeconds(20);
+            while (!done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
         }
 
         static T Find<T>(Control parent, string name) where T : Control
