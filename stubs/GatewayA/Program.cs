@@ -1,7 +1,8 @@
 // Stand-in for one IP gateway of the kind the program's gateway list (frmGateWayAList) searches
 // and its gateway window (frmGatewayA) configures (no gateway can be had here). Started beside the
 // program, it answers the gateway search (UDP) and the gateway's JSON requests (TCP) from the
-// settings it was given and keeps what the program writes (see GatewayServer).
+// settings it was given and keeps what the program writes (see GatewayServer); on the same TCP
+// link it answers the gateway window's backup and restore (binary "hex" frames, GatewayBackup).
 //
 //   mono GatewayA.exe [--listen IP] [--udp-port N] [--tcp-port N] [--reply-port N]
 //                     [--mac MAC] [--name NAME] [--model MODEL] [--type TYPE] [--id GATEWAYID]
