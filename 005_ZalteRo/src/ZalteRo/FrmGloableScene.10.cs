@@ -101,7 +101,7 @@ namespace ZalteRo
                     }
                     else if (CsConst.myDrys.Where(P => P.SubnetID == SubnetID && P.DeviceID == DeviceID).Count() > 0)
                     {
-                        MS04 relayDimmer2 = CsConst.myDrys.Where(P => P.SubnetID == SubnetID && P.DeviceID == DeviceID).FirstOrDefault();
+                        DryContact relayDimmer2 = CsConst.myDrys.Where(P => P.SubnetID == SubnetID && P.DeviceID == DeviceID).FirstOrDefault();
                         RenvetoDeviceBackupAndRestoreTmp = relayDimmer2;
 
                         if (!(relayDimmer2.ChnList != null && relayDimmer2.ChnList.Count != 0 &&
@@ -115,7 +115,7 @@ namespace ZalteRo
                     }
                     else if (CsConst.myRcuMixModules.Where(P => P.SubnetID == SubnetID && P.DeviceID == DeviceID).Count() > 0)
                     {
-                        MHRCU relayDimmer2 = CsConst.myRcuMixModules.Where(P => P.SubnetID == SubnetID && P.DeviceID == DeviceID).FirstOrDefault();
+                        LightDeviceWithZoneScene relayDimmer2 = CsConst.myRcuMixModules.Where(P => P.SubnetID == SubnetID && P.DeviceID == DeviceID).FirstOrDefault();
                         RenvetoDeviceBackupAndRestoreTmp = relayDimmer2;
 
                         if (!(relayDimmer2.ChnList != null && relayDimmer2.ChnList.Count != 0 &&
@@ -143,13 +143,13 @@ namespace ZalteRo
                     {
                         o = (RenvetoDeviceBackupAndRestoreTmp as DMX).Chans.Where(P => P.ID == temp.ChannleID).FirstOrDefault();
                     }
-                    else if (RenvetoDeviceBackupAndRestoreTmp is MS04)
+                    else if (RenvetoDeviceBackupAndRestoreTmp is DryContact)
                     {
-                        o = (RenvetoDeviceBackupAndRestoreTmp as MS04).ChnList.Where(P => P.ID == temp.ChannleID).FirstOrDefault();
+                        o = (RenvetoDeviceBackupAndRestoreTmp as DryContact).ChnList.Where(P => P.ID == temp.ChannleID).FirstOrDefault();
                     }
-                    else if (RenvetoDeviceBackupAndRestoreTmp is MHRCU)
+                    else if (RenvetoDeviceBackupAndRestoreTmp is LightDeviceWithZoneScene)
                     {
-                        o = (RenvetoDeviceBackupAndRestoreTmp as MHRCU).ChnList.Where(P => P.ID == temp.ChannleID).FirstOrDefault();
+                        o = (RenvetoDeviceBackupAndRestoreTmp as LightDeviceWithZoneScene).ChnList.Where(P => P.ID == temp.ChannleID).FirstOrDefault();
                     }
 
                     GloableScenChannelList userChannels = new GloableScenChannelList();
@@ -347,7 +347,7 @@ namespace ZalteRo
                                 else if (CsConst.myDrys.Where(P => P.DIndex == DIndex).Count() > 0)
                                 {
                                     OrZ = 1;
-                                    MS04 relayDimmer2 = CsConst.myDrys.Where(P => P.DIndex == DIndex).FirstOrDefault();
+                                    DryContact relayDimmer2 = CsConst.myDrys.Where(P => P.DIndex == DIndex).FirstOrDefault();
                                     DevicestrIPTmp = relayDimmer2.DevicestrIP;
                                     RenvetoDeviceBackupAndRestoreTmp = relayDimmer2;
 
@@ -375,7 +375,7 @@ namespace ZalteRo
                                 else if (CsConst.myRcuMixModules.Where(P => P.DIndex == DIndex).Count() > 0)
                                 {
                                     OrZ = 1;
-                                    MHRCU relayDimmer2 = CsConst.myRcuMixModules.Where(P => P.DIndex == DIndex).FirstOrDefault();
+                                    LightDeviceWithZoneScene relayDimmer2 = CsConst.myRcuMixModules.Where(P => P.DIndex == DIndex).FirstOrDefault();
                                     DevicestrIPTmp = relayDimmer2.DevicestrIP;
                                     RenvetoDeviceBackupAndRestoreTmp = relayDimmer2;
 
@@ -413,13 +413,13 @@ namespace ZalteRo
                                 {
                                     o = (RenvetoDeviceBackupAndRestoreTmp as DMX).Chans.Where(P => P.ID == ChannelID).FirstOrDefault();
                                 }
-                                else if (RenvetoDeviceBackupAndRestoreTmp is MS04)
+                                else if (RenvetoDeviceBackupAndRestoreTmp is DryContact)
                                 {
-                                    o = (RenvetoDeviceBackupAndRestoreTmp as MS04).ChnList.Where(P => P.ID == ChannelID).FirstOrDefault();
+                                    o = (RenvetoDeviceBackupAndRestoreTmp as DryContact).ChnList.Where(P => P.ID == ChannelID).FirstOrDefault();
                                 }
-                                else if (RenvetoDeviceBackupAndRestoreTmp is MHRCU)
+                                else if (RenvetoDeviceBackupAndRestoreTmp is LightDeviceWithZoneScene)
                                 {
-                                    o = (RenvetoDeviceBackupAndRestoreTmp as MHRCU).ChnList.Where(P => P.ID == ChannelID).FirstOrDefault();
+                                    o = (RenvetoDeviceBackupAndRestoreTmp as LightDeviceWithZoneScene).ChnList.Where(P => P.ID == ChannelID).FirstOrDefault();
                                 }
 
                                 GloableScenChannelList userChannels = new GloableScenChannelList();

@@ -135,7 +135,7 @@ namespace ZalteRo
                     // multiplied by 4. Colour DLP types are multiplied by 6 more. For example, a
                     // base of 4 becomes 16, then 96.
                     MaxValueKeyLed = MaxValueKeyLed * 4;
-                    if (DLPPanelDeviceTypeList.minColorDLPDeviceType.Contains(intDeviceType))
+                    if (DLPPanelDeviceTypeList.ColorfulDLPDeviceType.Contains(intDeviceType))
                         MaxValueKeyLed = MaxValueKeyLed * 6;
                 }
                 for (int i = 1; i <= MaxValueKeyLed; i++)
@@ -157,15 +157,15 @@ namespace ZalteRo
                 if (!buspro003HighTemperatureWarningTmp.readButtonRemark(true))
                     return;
             }
-            else if (RenvetoDeviceBackupAndRestoreTmp is MS04)
+            else if (RenvetoDeviceBackupAndRestoreTmp is DryContact)
             {
-                MS04 buspro004MotionSensorTmp = RenvetoDeviceBackupAndRestoreTmp as MS04;
+                DryContact buspro004MotionSensorTmp = RenvetoDeviceBackupAndRestoreTmp as DryContact;
                 if (!buspro004MotionSensorTmp.readButtonMode())
                     return;
             }
-            else if (RenvetoDeviceBackupAndRestoreTmp is MHRCU)
+            else if (RenvetoDeviceBackupAndRestoreTmp is LightDeviceWithZoneScene)
             {
-                MHRCU buspro016HVACTmp = RenvetoDeviceBackupAndRestoreTmp as MHRCU;
+                LightDeviceWithZoneScene buspro016HVACTmp = RenvetoDeviceBackupAndRestoreTmp as LightDeviceWithZoneScene;
                 if (!buspro016HVACTmp.readButtonMode())
                     return;
             }

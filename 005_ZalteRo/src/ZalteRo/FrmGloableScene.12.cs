@@ -118,9 +118,9 @@ namespace ZalteRo
                                     myobj.isSaveLevel = false;
                                     myobj.LevelList = tmp.ToList<byte>();
                                 }
-                                else if (CsConst.myRcuMixModules.Where<MHRCU>(P => P.DIndex == DIndex).Count() > 0)
+                                else if (CsConst.myRcuMixModules.Where<LightDeviceWithZoneScene>(P => P.DIndex == DIndex).Count() > 0)
                                 {
-                                    MHRCU myRCU = CsConst.myRcuMixModules.Where<MHRCU>(P => P.DIndex == DIndex).FirstOrDefault();
+                                    LightDeviceWithZoneScene myRCU = CsConst.myRcuMixModules.Where<LightDeviceWithZoneScene>(P => P.DIndex == DIndex).FirstOrDefault();
                                     if (!((myRCU.arayZoneChnInfo != null && myRCU.arayZoneChnInfo.Length == ChanALL) && myRCU.Areas != null))
                                     {
                                         if (!myRCU.ReadZone(bytSub, bytDev, deviceType)) return;
@@ -129,9 +129,9 @@ namespace ZalteRo
                                     myobj.isSaveLevel = false;
                                     myobj.LevelList = tmp.ToList<byte>();
                                 }
-                                else if (CsConst.myDrys.Where<MS04>(P => P.DIndex == DIndex).Count() > 0)
+                                else if (CsConst.myDrys.Where<DryContact>(P => P.DIndex == DIndex).Count() > 0)
                                 {
-                                    MixHotelModuleWithZone myDry = CsConst.myDrys.Where<MS04>(P => P.DIndex == DIndex).FirstOrDefault() as MixHotelModuleWithZone;
+                                    DryContact myDry = CsConst.myDrys.Where<DryContact>(P => P.DIndex == DIndex).FirstOrDefault() as DryContact;
                                     if (!((myDry.arayZoneChnInfo != null && myDry.arayZoneChnInfo.Length == ChanALL) && myDry.Areas != null))
                                     {
                                         if (!myDry.ReadZone(bytSub, bytDev, deviceType)) return;
@@ -149,9 +149,9 @@ namespace ZalteRo
                 // in scene view and ones that wrote no levels above.
                 if ((pnlTargetScene.Controls[k] as UserChannel).Myobj != null)
                 {
-                    if ((pnlTargetScene.Controls[k] as UserChannel).Myobj is Dimmer.Channel)
+                    if ((pnlTargetScene.Controls[k] as UserChannel).Myobj is LightBasic)
                     {
-                        if (((pnlTargetScene.Controls[k] as UserChannel).Myobj as Dimmer.Channel).Remark != (pnlTargetScene.Controls[k] as UserChannel).txtRemark.Text)
+                        if (((pnlTargetScene.Controls[k] as UserChannel).Myobj as LightBasic).Remark != (pnlTargetScene.Controls[k] as UserChannel).txtRemark.Text)
                         {
                             byte[] mysend = new byte[21];
                             byte[] Param = HDLUDP.StringToByte((pnlTargetScene.Controls[k] as UserChannel).txtRemark.Text);
@@ -167,7 +167,7 @@ namespace ZalteRo
                             CsConst.bytParam1 = (byte)mysend[0];
                             if (CsConst.mySends.AddBufToSndList(mysend, 0xF010, (pnlTargetScene.Controls[k] as UserChannel).SubnetID, (pnlTargetScene.Controls[k] as UserChannel).DeviceID, false, true, true, CsConst.minAllWirelessDeviceType.Contains((pnlTargetScene.Controls[k] as UserChannel).DeviceType), (pnlTargetScene.Controls[k] as UserChannel).DevicestrIP))//是|否|分割
                             {
-                                ((pnlTargetScene.Controls[k] as UserChannel).Myobj as Dimmer.Channel).Remark = (pnlTargetScene.Controls[k] as UserChannel).txtRemark.Text;
+                                ((pnlTargetScene.Controls[k] as UserChannel).Myobj as LightBasic).Remark = (pnlTargetScene.Controls[k] as UserChannel).txtRemark.Text;
                             }
                             else
                             {
@@ -179,9 +179,9 @@ namespace ZalteRo
                             CsConst.IsCheckParam1 = false;
                         }
                     }
-                    else if ((pnlTargetScene.Controls[k] as UserChannel).Myobj is RelayChannel)
+                    else if ((pnlTargetScene.Controls[k] as UserChannel).Myobj is LightBasic)
                     {
-                        if (((pnlTargetScene.Controls[k] as UserChannel).Myobj as RelayChannel).Remark != (pnlTargetScene.Controls[k] as UserChannel).txtRemark.Text)
+                        if (((pnlTargetScene.Controls[k] as UserChannel).Myobj as LightBasic).Remark != (pnlTargetScene.Controls[k] as UserChannel).txtRemark.Text)
                         {
                             byte[] mysend = new byte[21];
                             byte[] Param = HDLUDP.StringToByte((pnlTargetScene.Controls[k] as UserChannel).txtRemark.Text);
@@ -192,7 +192,7 @@ namespace ZalteRo
                             CsConst.bytParam1 = (byte)mysend[0];
                             if (CsConst.mySends.AddBufToSndList(mysend, 0xF010, (pnlTargetScene.Controls[k] as UserChannel).SubnetID, (pnlTargetScene.Controls[k] as UserChannel).DeviceID, false, true, true, CsConst.minAllWirelessDeviceType.Contains((pnlTargetScene.Controls[k] as UserChannel).DeviceType), (pnlTargetScene.Controls[k] as UserChannel).DevicestrIP))//是|否|分割
                             {
-                                ((pnlTargetScene.Controls[k] as UserChannel).Myobj as RelayChannel).Remark = (pnlTargetScene.Controls[k] as UserChannel).txtRemark.Text;
+                                ((pnlTargetScene.Controls[k] as UserChannel).Myobj as LightBasic).Remark = (pnlTargetScene.Controls[k] as UserChannel).txtRemark.Text;
                             }
                             else
                             {
@@ -202,9 +202,9 @@ namespace ZalteRo
                             CsConst.IsCheckParam1 = false;
                         }
                     }
-                    else if ((pnlTargetScene.Controls[k] as UserChannel).Myobj is DMX.Channel)
+                    else if ((pnlTargetScene.Controls[k] as UserChannel).Myobj is LightBasic)
                     {
-                        if (((pnlTargetScene.Controls[k] as UserChannel).Myobj as DMX.Channel).Remark != (pnlTargetScene.Controls[k] as UserChannel).txtRemark.Text)
+                        if (((pnlTargetScene.Controls[k] as UserChannel).Myobj as LightBasic).Remark != (pnlTargetScene.Controls[k] as UserChannel).txtRemark.Text)
                         {
                             byte[] mysend = null;
                             // The 512-channel DMX types need two bytes for the channel number, so
@@ -228,7 +228,7 @@ namespace ZalteRo
                                     // Waits 20 before the next frame. Without this pause the next
                                     // send goes wrong, as the original comment says.
                                     HDLUDP.TimeBetwnNext(20);//不等到等待时间导致发送出错
-                                    ((pnlTargetScene.Controls[k] as UserChannel).Myobj as DMX.Channel).Remark = (pnlTargetScene.Controls[k] as UserChannel).txtRemark.Text;
+                                    ((pnlTargetScene.Controls[k] as UserChannel).Myobj as LightBasic).Remark = (pnlTargetScene.Controls[k] as UserChannel).txtRemark.Text;
                                 }
                                 else
                                 {
@@ -248,7 +248,7 @@ namespace ZalteRo
                                 CsConst.bytParam1 = (byte)mysend[0];
                                 if (CsConst.mySends.AddBufToSndList(mysend, 0xF010, (pnlTargetScene.Controls[k] as UserChannel).SubnetID, (pnlTargetScene.Controls[k] as UserChannel).DeviceID, false, true, true, CsConst.minAllWirelessDeviceType.Contains((pnlTargetScene.Controls[k] as UserChannel).DeviceType), (pnlTargetScene.Controls[k] as UserChannel).DevicestrIP))//是|否|分割
                                 {
-                                    ((pnlTargetScene.Controls[k] as UserChannel).Myobj as DMX.Channel).Remark = (pnlTargetScene.Controls[k] as UserChannel).txtRemark.Text;
+                                    ((pnlTargetScene.Controls[k] as UserChannel).Myobj as LightBasic).Remark = (pnlTargetScene.Controls[k] as UserChannel).txtRemark.Text;
                                 }
                                 else
                                 {
@@ -282,9 +282,9 @@ namespace ZalteRo
                             CsConst.IsCheckParam1 = false;
                         }
                     }
-                    else if ((pnlTargetScene.Controls[k] as UserChannel).Myobj is MHRCU.Channel)
+                    else if ((pnlTargetScene.Controls[k] as UserChannel).Myobj is LightBasic)
                     {
-                        if (((pnlTargetScene.Controls[k] as UserChannel).Myobj as MHRCU.Channel).Remark != (pnlTargetScene.Controls[k] as UserChannel).txtRemark.Text)
+                        if (((pnlTargetScene.Controls[k] as UserChannel).Myobj as LightBasic).Remark != (pnlTargetScene.Controls[k] as UserChannel).txtRemark.Text)
                         {
                             byte[] mysend = new byte[21];
                             byte[] Param = HDLUDP.StringToByte((pnlTargetScene.Controls[k] as UserChannel).txtRemark.Text);
@@ -295,7 +295,7 @@ namespace ZalteRo
                             CsConst.bytParam1 = (byte)mysend[0];
                             if (CsConst.mySends.AddBufToSndList(mysend, 0xF010, (pnlTargetScene.Controls[k] as UserChannel).SubnetID, (pnlTargetScene.Controls[k] as UserChannel).DeviceID, false, true, true, CsConst.minAllWirelessDeviceType.Contains((pnlTargetScene.Controls[k] as UserChannel).DeviceType), (pnlTargetScene.Controls[k] as UserChannel).DevicestrIP))//是|否|分割
                             {
-                                ((pnlTargetScene.Controls[k] as UserChannel).Myobj as MHRCU.Channel).Remark = (pnlTargetScene.Controls[k] as UserChannel).txtRemark.Text;
+                                ((pnlTargetScene.Controls[k] as UserChannel).Myobj as LightBasic).Remark = (pnlTargetScene.Controls[k] as UserChannel).txtRemark.Text;
                             }
                             else
                             {

@@ -238,7 +238,7 @@ namespace ZalteRo
             }
             else if (CsConst.myDrys.Where(P => P.DIndex == realSelectIndex).Count() > 0)
             {
-                MS04 tmp = CsConst.myDrys.Where(P => P.DIndex == realSelectIndex).FirstOrDefault();
+                DryContact tmp = CsConst.myDrys.Where(P => P.DIndex == realSelectIndex).FirstOrDefault();
                 RenvetoDeviceBackupAndRestoreTmp = tmp;
                 tmp.ChnList = tmp.ChnList.OrderBy(P => P.ID).ToList();
                 if (tmp.ChnList == null || tmp.ChnList.Count != channelMax)
@@ -248,7 +248,7 @@ namespace ZalteRo
             }
             else if (CsConst.myRcuMixModules.Where(P => P.DIndex == realSelectIndex).Count() > 0)
             {
-                MHRCU tmp = CsConst.myRcuMixModules.Where(P => P.DIndex == realSelectIndex).FirstOrDefault();
+                LightDeviceWithZoneScene tmp = CsConst.myRcuMixModules.Where(P => P.DIndex == realSelectIndex).FirstOrDefault();
                 RenvetoDeviceBackupAndRestoreTmp = tmp;
                 tmp.ChnList = tmp.ChnList.OrderBy(P => P.ID).ToList();
                 if (tmp.ChnList == null || tmp.ChnList.Count != channelMax)
@@ -276,7 +276,7 @@ namespace ZalteRo
         /// 将指定的硬件组态信息显示在界面上
         /// </summary>
         /// <param name="obj"></param>
-        private void showChannelList(RenvetoDeviceBackupAndRestore obj)
+        private void showChannelList(object obj)
         {
             RENVETOSysPF.DisposePanel(pnlChannel4);
             byte subnetID = 0;
@@ -292,7 +292,7 @@ namespace ZalteRo
                 // 循环添加通道
                 for (int i = 0; i < (obj as Dimmer).Chans.Count; i++)
                 {
-                    UserChannel userChannel = new UserChannel((obj as Dimmer).Chans[i], subnetID, deviceID, (obj as RenvetoDeviceBackupAndRestore).DevicestrIP, deviceType, false, 0, null, 0, null);
+                    UserChannel userChannel = new UserChannel((obj as Dimmer).Chans[i], subnetID, deviceID, (obj as LightDeviceBasic).DevicestrIP, deviceType, false, 0, null, 0, null);
                     userChannel.Tag = (obj as Dimmer).Chans[i].ID;
                     userChannel.lbChannel.MouseDown += userChannel.lbChannel_MouseDown;
                     pnlChannel4.Controls.Add(userChannel);
@@ -319,7 +319,7 @@ namespace ZalteRo
                 {
                     // The seventh argument is the channel type. Relays pass 1, while dimmer and
                     // DMX channels pass 0.
-                    UserChannel userChannel = new UserChannel((obj as Relay).Chans[i], subnetID, deviceID, (obj as RenvetoDeviceBackupAndRestore).DevicestrIP, deviceType, false, 1, null, 0, null);
+                    UserChannel userChannel = new UserChannel((obj as Relay).Chans[i], subnetID, deviceID, (obj as LightDeviceBasic).DevicestrIP, deviceType, false, 1, null, 0, null);
                     userChannel.Tag = (obj as Relay).Chans[i].ID;
                     userChannel.lbChannel.MouseDown += userChannel.lbChannel_MouseDown;
                     pnlChannel4.Controls.Add(userChannel);
@@ -341,7 +341,7 @@ namespace ZalteRo
                 // 循环添加通道
                 for (int i = 0; i < (obj as DMX).Chans.Count; i++)
                 {
-                    UserChannel userChannel = new UserChannel((obj as DMX).Chans[i], subnetID, deviceID, (obj as RenvetoDeviceBackupAndRestore).DevicestrIP, deviceType, false, 0, null, 0, null);
+                    UserChannel userChannel = new UserChannel((obj as DMX).Chans[i], subnetID, deviceID, (obj as LightDeviceBasic).DevicestrIP, deviceType, false, 0, null, 0, null);
                     userChannel.Tag = (obj as DMX).Chans[i].ID;
                     userChannel.lbChannel.MouseDown += userChannel.lbChannel_MouseDown;
                     pnlChannel4.Controls.Add(userChannel);
@@ -353,28 +353,28 @@ namespace ZalteRo
                     }
                 }
             }
-            else if (obj is MixHotelModuleWithZone)
+            else if (obj is DryContact)
             {
-                subnetID = CsConst.myOnlines.Where(P => P.intDIndex == (obj as MixHotelModuleWithZone).DIndex).FirstOrDefault().bytSub;
-                deviceID = CsConst.myOnlines.Where(P => P.intDIndex == (obj as MixHotelModuleWithZone).DIndex).FirstOrDefault().bytDev;
-                deviceType = CsConst.myOnlines.Where(P => P.intDIndex == (obj as MixHotelModuleWithZone).DIndex).FirstOrDefault().DeviceType;
+                subnetID = CsConst.myOnlines.Where(P => P.intDIndex == (obj as DryContact).DIndex).FirstOrDefault().bytSub;
+                deviceID = CsConst.myOnlines.Where(P => P.intDIndex == (obj as DryContact).DIndex).FirstOrDefault().bytDev;
+                deviceType = CsConst.myOnlines.Where(P => P.intDIndex == (obj as DryContact).DIndex).FirstOrDefault().DeviceType;
                 // This branch casts to MS04 for the channel list and to MixHotelModuleWithZone for
                 // the zone bytes, so obj is expected to be both.
                 int channelMax = 12; //最大应该是12
 
-                for (int i = 0; i < (obj as MS04).ChnList.Count; i++)
+                for (int i = 0; i < (obj as DryContact).ChnList.Count; i++)
                 {
                     byte chnType = 1;
                     // Channels 1 and 2 get type 0. All other channels get type 1.
-                    if ((obj as MS04).ChnList[i].ID == 1 || (obj as MS04).ChnList[i].ID == 2)
+                    if ((obj as DryContact).ChnList[i].ID == 1 || (obj as DryContact).ChnList[i].ID == 2)
                     {
                         chnType = 0;
                     }
-                    UserChannel userChannel = new UserChannel((obj as MS04).ChnList[i], subnetID, deviceID, (obj as RenvetoDeviceBackupAndRestore).DevicestrIP, deviceType, false, chnType, null, 0, null);
-                    userChannel.Tag = (obj as MS04).ChnList[i].ID;
+                    UserChannel userChannel = new UserChannel((obj as DryContact).ChnList[i], subnetID, deviceID, (obj as LightDeviceBasic).DevicestrIP, deviceType, false, chnType, null, 0, null);
+                    userChannel.Tag = (obj as DryContact).ChnList[i].ID;
                     userChannel.lbChannel.MouseDown += userChannel.lbChannel_MouseDown;
                     pnlChannel4.Controls.Add(userChannel);
-                    if ((obj as MixHotelModuleWithZone).arayZoneChnInfo[i] > 0 && (obj as MixHotelModuleWithZone).arayZoneChnInfo[i] != 0xFF && (obj as MixHotelModuleWithZone).arayZoneChnInfo[i] <= channelMax)
+                    if ((obj as DryContact).arayZoneChnInfo[i] > 0 && (obj as DryContact).arayZoneChnInfo[i] != 0xFF && (obj as DryContact).arayZoneChnInfo[i] <= channelMax)
                         userChannel.Visible = false;
                     else
                     {
@@ -382,27 +382,27 @@ namespace ZalteRo
                     }
                 }
             }
-            else if (obj is MHRCU)
+            else if (obj is LightDeviceWithZoneScene)
             {
-                subnetID = CsConst.myOnlines.Where(P => P.intDIndex == (obj as MHRCU).DIndex).FirstOrDefault().bytSub;
-                deviceID = CsConst.myOnlines.Where(P => P.intDIndex == (obj as MHRCU).DIndex).FirstOrDefault().bytDev;
-                deviceType = CsConst.myOnlines.Where(P => P.intDIndex == (obj as MHRCU).DIndex).FirstOrDefault().DeviceType;
+                subnetID = CsConst.myOnlines.Where(P => P.intDIndex == (obj as LightDeviceWithZoneScene).DIndex).FirstOrDefault().bytSub;
+                deviceID = CsConst.myOnlines.Where(P => P.intDIndex == (obj as LightDeviceWithZoneScene).DIndex).FirstOrDefault().bytDev;
+                deviceType = CsConst.myOnlines.Where(P => P.intDIndex == (obj as LightDeviceWithZoneScene).DIndex).FirstOrDefault().DeviceType;
                 // Zone numbers above 22 are treated as unassigned for RCU channels.
                 int channelMax = 22; //最大应该是22
-                for (int i = 0; i < (obj as MHRCU).ChnList.Count; i++)
+                for (int i = 0; i < (obj as LightDeviceWithZoneScene).ChnList.Count; i++)
                 {
                     byte chnType = 1;
                     // Channels 18 to 21 get type 0. All other RCU channels get type 1.
-                    if ((obj as MHRCU).ChnList[i].ID == 18 || (obj as MHRCU).ChnList[i].ID == 19 ||
-                        (obj as MHRCU).ChnList[i].ID == 20 || (obj as MHRCU).ChnList[i].ID == 21)
+                    if ((obj as LightDeviceWithZoneScene).ChnList[i].ID == 18 || (obj as LightDeviceWithZoneScene).ChnList[i].ID == 19 ||
+                        (obj as LightDeviceWithZoneScene).ChnList[i].ID == 20 || (obj as LightDeviceWithZoneScene).ChnList[i].ID == 21)
                     {
                         chnType = 0;
                     }
-                    UserChannel userChannel = new UserChannel((obj as MHRCU).ChnList[i], subnetID, deviceID, (obj as RenvetoDeviceBackupAndRestore).DevicestrIP, deviceType, false, chnType, null, 0, null);
-                    userChannel.Tag = (obj as MHRCU).ChnList[i].ID;
+                    UserChannel userChannel = new UserChannel((obj as LightDeviceWithZoneScene).ChnList[i], subnetID, deviceID, (obj as LightDeviceBasic).DevicestrIP, deviceType, false, chnType, null, 0, null);
+                    userChannel.Tag = (obj as LightDeviceWithZoneScene).ChnList[i].ID;
                     userChannel.lbChannel.MouseDown += userChannel.lbChannel_MouseDown;
                     pnlChannel4.Controls.Add(userChannel);
-                    if ((obj as MHRCU).arayZoneChnInfo[i] > 0 && (obj as MHRCU).arayZoneChnInfo[i] != 0xFF && (obj as MHRCU).arayZoneChnInfo[i] <= channelMax)
+                    if ((obj as LightDeviceWithZoneScene).arayZoneChnInfo[i] > 0 && (obj as LightDeviceWithZoneScene).arayZoneChnInfo[i] != 0xFF && (obj as LightDeviceWithZoneScene).arayZoneChnInfo[i] <= channelMax)
                         userChannel.Visible = false;
                     else
                     {

@@ -58,9 +58,9 @@ namespace ZalteRo
                         return;
                 }
             }
-            else if (RenvetoDeviceBackupAndRestoreTmp is MixHotelModuleWithZone)
+            else if (RenvetoDeviceBackupAndRestoreTmp is DryContact)
             {
-                MixHotelModuleWithZone TmpMixHotelModuleWithZone = RenvetoDeviceBackupAndRestoreTmp as MixHotelModuleWithZone;
+                DryContact TmpMixHotelModuleWithZone = RenvetoDeviceBackupAndRestoreTmp as DryContact;
                 // This module type uses a fixed count of 12 channels instead of a lookup by device
                 // type.
                 int MaxChannelCount = 12;
@@ -74,9 +74,9 @@ namespace ZalteRo
                         return;
                 }
             }
-            else if (RenvetoDeviceBackupAndRestoreTmp is MHRCU)
+            else if (RenvetoDeviceBackupAndRestoreTmp is LightDeviceWithZoneScene)
             {
-                MHRCU TmpMhrcu = RenvetoDeviceBackupAndRestoreTmp as MHRCU;
+                LightDeviceWithZoneScene TmpMhrcu = RenvetoDeviceBackupAndRestoreTmp as LightDeviceWithZoneScene;
                 // RCU modules default to 22 channels. The types in RENVETOMxRCUDevieTypeLists
                 // have 20.
                 int MaxChannelCount = 22;

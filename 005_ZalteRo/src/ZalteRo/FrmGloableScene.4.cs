@@ -131,12 +131,12 @@ namespace ZalteRo
             else if (CsConst.myDrys.Where(P => P.DIndex == DIndex).Count() > 0)
             {
                 // The "as" cast yields null when the entry is not a MixHotelModuleWithZone.
-                MixHotelModuleWithZone myMS04 = CsConst.myDrys.Where(P => P.DIndex == DIndex).FirstOrDefault() as MixHotelModuleWithZone;
+                DryContact myMS04 = CsConst.myDrys.Where(P => P.DIndex == DIndex).FirstOrDefault() as DryContact;
                 IndexList = myMS04.arayZoneChnInfo.ToList().Select((a, s) => new { a, s }).Where(b => b.a == this.GloableScenTmp.ZoneID).Select(c => c.s).ToList();
             }
             else if (CsConst.myRcuMixModules.Where(P => P.DIndex == DIndex).Count() > 0)
             {
-                MHRCU myMHRCU = CsConst.myRcuMixModules.Where(P => P.DIndex == DIndex).FirstOrDefault();
+                LightDeviceWithZoneScene myMHRCU = CsConst.myRcuMixModules.Where(P => P.DIndex == DIndex).FirstOrDefault();
                 IndexList = myMHRCU.arayZoneChnInfo.ToList().Select((a, s) => new { a, s }).Where(b => b.a == this.GloableScenTmp.ZoneID).Select(c => c.s).ToList();
             }
 
@@ -236,12 +236,12 @@ namespace ZalteRo
                 }
                 else if (CsConst.myDrys.Where(P => P.DIndex == DIndex).Count() > 0)
                 {
-                    MixHotelModuleWithZone myMS04 = CsConst.myDrys.Where(P => P.DIndex == DIndex).FirstOrDefault() as MixHotelModuleWithZone;
+                    DryContact myMS04 = CsConst.myDrys.Where(P => P.DIndex == DIndex).FirstOrDefault() as DryContact;
                     IndexList = myMS04.arayZoneChnInfo.ToList().Select((a, s) => new { a, s }).Where(b => b.a == this.GloableScenTmp.ZoneID).Select(c => c.s).ToList();
                 }
                 else if (CsConst.myRcuMixModules.Where(P => P.DIndex == DIndex).Count() > 0)
                 {
-                    MHRCU myMHRCU = CsConst.myRcuMixModules.Where(P => P.DIndex == DIndex).FirstOrDefault();
+                    LightDeviceWithZoneScene myMHRCU = CsConst.myRcuMixModules.Where(P => P.DIndex == DIndex).FirstOrDefault();
                     IndexList = myMHRCU.arayZoneChnInfo.ToList().Select((a, s) => new { a, s }).Where(b => b.a == this.GloableScenTmp.ZoneID).Select(c => c.s).ToList();
                 }
 
@@ -310,12 +310,12 @@ namespace ZalteRo
             }
             else if (CsConst.myDrys.Where(P => P.DIndex == DIndex).Count() > 0)
             {
-                MixHotelModuleWithZone myMS04 = CsConst.myDrys.Where(P => P.DIndex == DIndex).FirstOrDefault() as MixHotelModuleWithZone;
+                DryContact myMS04 = CsConst.myDrys.Where(P => P.DIndex == DIndex).FirstOrDefault() as DryContact;
                 IndexList = myMS04.arayZoneChnInfo.ToList().Select((a, s) => new { a, s }).Where(b => b.a == ZoneID).Select(c => c.s).ToList();
             }
             else if (CsConst.myRcuMixModules.Where(P => P.DIndex == DIndex).Count() > 0)
             {
-                MHRCU myMHRCU = CsConst.myRcuMixModules.Where(P => P.DIndex == DIndex).FirstOrDefault();
+                LightDeviceWithZoneScene myMHRCU = CsConst.myRcuMixModules.Where(P => P.DIndex == DIndex).FirstOrDefault();
                 IndexList = myMHRCU.arayZoneChnInfo.ToList().Select((a, s) => new { a, s }).Where(b => b.a == ZoneID).Select(c => c.s).ToList();
             }
 

@@ -104,7 +104,7 @@ namespace ZalteRo
                     {
                         // When the match is not a MixHotelModuleWithZone, the "as" cast gives
                         // null.
-                        var one = CsConst.myDrys.Where(P => P.DIndex == DIndex).FirstOrDefault() as MixHotelModuleWithZone;
+                        var one = CsConst.myDrys.Where(P => P.DIndex == DIndex).FirstOrDefault() as DryContact;
                         if (!one.SysSceneRemark(CurSubnetID, CurDeviceID, CurDeviceType,
                             GloableScenTmp.ZoneID, (byte)temp.SceneID, temp.SceneRemark)) return;
                     }
@@ -216,7 +216,7 @@ namespace ZalteRo
                             }
                             else if (CsConst.myRcuMixModules.Where(P => P.DIndex == DIndex).Count() > 0)
                             {
-                                MHRCU tmp = CsConst.myRcuMixModules.Where(P => P.DIndex == DIndex).FirstOrDefault();
+                                LightDeviceWithZoneScene tmp = CsConst.myRcuMixModules.Where(P => P.DIndex == DIndex).FirstOrDefault();
                                 if (tmp.arayZoneChnInfo == null || tmp.arayZoneChnInfo.Length != zoneChnCount || tmp.Areas == null)
                                 {
                                     if (!tmp.ReadZone(temp.SubnetID, temp.DeviceID, temp.DeviceType)) return;
@@ -227,7 +227,7 @@ namespace ZalteRo
                             }
                             else if (CsConst.myDrys.Where(P => P.DIndex == DIndex).Count() > 0)
                             {
-                                MixHotelModuleWithZone tmp = CsConst.myDrys.Where(P => P.DIndex == DIndex).FirstOrDefault() as MixHotelModuleWithZone;
+                                DryContact tmp = CsConst.myDrys.Where(P => P.DIndex == DIndex).FirstOrDefault() as DryContact;
                                 if (tmp.arayZoneChnInfo == null || tmp.arayZoneChnInfo.Length != zoneChnCount || tmp.Areas == null)
                                 {
                                     if (!tmp.ReadZone(temp.SubnetID, temp.DeviceID, temp.DeviceType)) return;

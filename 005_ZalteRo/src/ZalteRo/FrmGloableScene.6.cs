@@ -46,7 +46,7 @@ namespace ZalteRo
                                         // Both arms copy the same Time field, so a DALI dimmer's
                                         // DaLiTime is not refreshed here, unlike the add path
                                         // further down.
-                                        if (DimmerDeviceTypeList.DALIDimmerDeviceTypeLists.Contains(myDev.intDeviceType))
+                                        if (DimmerDeviceType.DALIDimmerDeviceTypeLists.Contains(myDev.intDeviceType))
                                         {
                                             myModelGloableScenSceneLevele.Time = myDev.Areas.Where(P => P.ID == ZoneID).FirstOrDefault().Scen.Where(p => p.ID == CurSceneID).FirstOrDefault().Time;
                                         }
@@ -106,7 +106,7 @@ namespace ZalteRo
                     {
                         // The as cast gives null when the entry is not a MixHotelModuleWithZone,
                         // and the next line then throws; only the add path checks for null.
-                        MixHotelModuleWithZone myDev = CsConst.myDrys.Where(P => P.DIndex == DIndex).FirstOrDefault() as MixHotelModuleWithZone;
+                        DryContact myDev = CsConst.myDrys.Where(P => P.DIndex == DIndex).FirstOrDefault() as DryContact;
 
                         if (myDev.Areas != null && myDev.Areas.Count > 0)
                         {
@@ -126,7 +126,7 @@ namespace ZalteRo
                     {
                         // RCU mix modules are refreshed in levels only, in the same way as DMX and
                         // dry-contact modules.
-                        MHRCU myDev = CsConst.myRcuMixModules.Where(P => P.DIndex == DIndex).FirstOrDefault();
+                        LightDeviceWithZoneScene myDev = CsConst.myRcuMixModules.Where(P => P.DIndex == DIndex).FirstOrDefault();
 
                         if (myDev.Areas != null && myDev.Areas.Count > 0)
                         {
@@ -182,7 +182,7 @@ namespace ZalteRo
                         myModelGloableScenSceneLevele.LevelList = new byte[MaxChannelCount].ToList();
                         // DALI dimmers store their fade time in DaLiTime, cast to a byte, and
                         // leave Time unset. Other dimmers fill Time instead.
-                        if (DimmerDeviceTypeList.DALIDimmerDeviceTypeLists.Contains(myDev.intDeviceType))
+                        if (DimmerDeviceType.DALIDimmerDeviceTypeLists.Contains(myDev.intDeviceType))
                         {
                             myModelGloableScenSceneLevele.DaLiTime = (byte)myDev.Areas.Where(P => P.ID == ZoneID).FirstOrDefault().Scen.Where(p => p.ID == CurSceneID).FirstOrDefault().DaLiTime;
                         }
@@ -266,7 +266,7 @@ namespace ZalteRo
                         MaxChannelCount = 22;
                         if (HotelMixModuleDeviceType.RENVETOMxRCUDevieTypeLists.Contains(DeviceType))
                             MaxChannelCount = 20;
-                        MHRCU myDev = CsConst.myRcuMixModules.Where(P => P.DIndex == DIndex).FirstOrDefault();
+                        LightDeviceWithZoneScene myDev = CsConst.myRcuMixModules.Where(P => P.DIndex == DIndex).FirstOrDefault();
                         // With the overridden count, a cached table of 22 entries on a 20-channel
                         // type fails the length test and causes a new read.
                         if (!(myDev.Areas != null && myDev.arayZoneChnInfo != null) || ((myDev.arayZoneChnInfo != null && myDev.arayZoneChnInfo.Length != MaxChannelCount)))
@@ -295,7 +295,7 @@ namespace ZalteRo
                     }
                     else if (CsConst.myDrys.Where(P => P.DIndex == DIndex).Count() > 0)
                     {
-                        MixHotelModuleWithZone myDev = CsConst.myDrys.Where(P => P.DIndex == DIndex).FirstOrDefault() as MixHotelModuleWithZone;
+                        DryContact myDev = CsConst.myDrys.Where(P => P.DIndex == DIndex).FirstOrDefault() as DryContact;
                         // When this entry is not a MixHotelModuleWithZone, nothing is read or
                         // added and the method still returns true.
                         if (myDev != null)

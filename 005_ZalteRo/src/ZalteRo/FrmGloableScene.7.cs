@@ -148,7 +148,7 @@ namespace ZalteRo
                             bytMaxCount = 22;
                             if (HotelMixModuleDeviceType.RENVETOMxRCUDevieTypeLists.Contains(bytDevType))
                                 bytMaxCount = 20;
-                            MHRCU myDevice = CsConst.myRcuMixModules.Where(P => P.DIndex == DIndex).FirstOrDefault();
+                            LightDeviceWithZoneScene myDevice = CsConst.myRcuMixModules.Where(P => P.DIndex == DIndex).FirstOrDefault();
                             // The mismatch check uses the overridden count of 20 or 22, not the
                             // count shown on the panel.
                             if (myDevice.Areas == null || myDevice.arayZoneChnInfo == null || (myDevice.arayZoneChnInfo != null && myDevice.arayZoneChnInfo.Length != bytMaxCount))
@@ -178,7 +178,7 @@ namespace ZalteRo
                         {
                             // Dry-contact entries are used through the zone-capable hotel module
                             // type. Their handling matches the other device kinds.
-                            MixHotelModuleWithZone myDevice = CsConst.myDrys.Where(P => P.DIndex == DIndex).FirstOrDefault() as MixHotelModuleWithZone;
+                            DryContact myDevice = CsConst.myDrys.Where(P => P.DIndex == DIndex).FirstOrDefault() as DryContact;
                             if (myDevice.Areas == null || myDevice.arayZoneChnInfo == null || (myDevice.arayZoneChnInfo != null && myDevice.arayZoneChnInfo.Length != bytMaxCount))
                                 myDevice.ReadZone(bytSub, bytDev, bytDevType);
                             if (myDevice.Areas.Count > 0 && myDevice.Areas.Where(P => P.ID == ZoneID).Count() > 0)
@@ -219,7 +219,7 @@ namespace ZalteRo
                             //有此區域ID在區域內，才讀取
                             if (myDevice.Areas != null && myDevice.Areas.Count > 0 && myDevice.Areas.Where(P => P.ID == ZoneID).Count() > 0)
                             {
-                                Dimmer.Area myDimmerScene = myDevice.Areas.Where(P => P.ID == ZoneID).FirstOrDefault();
+                                GloableSceneOlderModel.ZoneArea myDimmerScene = myDevice.Areas.Where(P => P.ID == ZoneID).FirstOrDefault();
                                 // Both the scene list and the requested scene ID must be present
                                 // before the levels are copied in.
                                 if (myDimmerScene.Scen != null && myDimmerScene.Scen.Count() > 0 && myDimmerScene.Scen.Where(P => P.ID == CurSceneID).Count() > 0)
@@ -235,7 +235,7 @@ namespace ZalteRo
                             //有此區域ID在區域內，才讀取
                             if (myDevice.Areas != null && myDevice.Areas.Count > 0 && myDevice.Areas.Where(P => P.ID == ZoneID).Count() > 0)
                             {
-                                Relay.Area myDimmerScene = myDevice.Areas.Where(P => P.ID == ZoneID).FirstOrDefault();
+                                GloableSceneOlderModel.ZoneArea myDimmerScene = myDevice.Areas.Where(P => P.ID == ZoneID).FirstOrDefault();
                                 if (myDimmerScene.Scen != null && myDimmerScene.Scen.Count() > 0 && myDimmerScene.Scen.Where(P => P.ID == CurSceneID).Count() > 0)
                                 {
                                     myGloableScenSceneLevele.LevelList =
@@ -249,7 +249,7 @@ namespace ZalteRo
                             //有此區域ID在區域內，才讀取
                             if (myDevice.Areas != null && myDevice.Areas.Count > 0 && myDevice.Areas.Where(P => P.ID == ZoneID).Count() > 0)
                             {
-                                DMX.Area myDimmerScene = myDevice.Areas.Where(P => P.ID == ZoneID).FirstOrDefault();
+                                GloableSceneOlderModel.ZoneArea myDimmerScene = myDevice.Areas.Where(P => P.ID == ZoneID).FirstOrDefault();
                                 if (myDimmerScene.Scen != null && myDimmerScene.Scen.Count() > 0 && myDimmerScene.Scen.Where(P => P.ID == CurSceneID).Count() > 0)
                                 {
                                     myGloableScenSceneLevele.LevelList =
@@ -259,11 +259,11 @@ namespace ZalteRo
                         }
                         else if (CsConst.myDrys.Where(P => P.DIndex == DIndex).Count() > 0)
                         {
-                            MixHotelModuleWithZone myDevice = CsConst.myDrys.Where(P => P.DIndex == DIndex).FirstOrDefault() as MixHotelModuleWithZone;
+                            DryContact myDevice = CsConst.myDrys.Where(P => P.DIndex == DIndex).FirstOrDefault() as DryContact;
                             //有此區域ID在區域內，才讀取
                             if (myDevice.Areas != null && myDevice.Areas.Count > 0 && myDevice.Areas.Where(P => P.ID == ZoneID).Count() > 0)
                             {
-                                MixHotelModuleWithZone.Area myDimmerScene = myDevice.Areas.Where(P => P.ID == ZoneID).FirstOrDefault();
+                                GloableSceneOlderModel.ZoneArea myDimmerScene = myDevice.Areas.Where(P => P.ID == ZoneID).FirstOrDefault();
                                 if (myDimmerScene.Scen != null && myDimmerScene.Scen.Count() > 0 && myDimmerScene.Scen.Where(P => P.ID == CurSceneID).Count() > 0)
                                 {
                                     myGloableScenSceneLevele.LevelList =
@@ -276,11 +276,11 @@ namespace ZalteRo
                             // In the cached path, RCU mix modules are checked after dry contacts,
                             // the reverse of the read path. An index found in both lists is
                             // handled as a dry contact here.
-                            MHRCU myDevice = CsConst.myRcuMixModules.Where(P => P.DIndex == DIndex).FirstOrDefault();
+                            LightDeviceWithZoneScene myDevice = CsConst.myRcuMixModules.Where(P => P.DIndex == DIndex).FirstOrDefault();
                             //有此區域ID在區域內，才讀取
                             if (myDevice.Areas != null && myDevice.Areas.Count > 0 && myDevice.Areas.Where(P => P.ID == ZoneID).Count() > 0)
                             {
-                                MHRCU.Area myDimmerScene = myDevice.Areas.Where(P => P.ID == ZoneID).FirstOrDefault();
+                                GloableSceneOlderModel.ZoneArea myDimmerScene = myDevice.Areas.Where(P => P.ID == ZoneID).FirstOrDefault();
                                 if (myDimmerScene.Scen != null && myDimmerScene.Scen.Count() > 0 && myDimmerScene.Scen.Where(P => P.ID == CurSceneID).Count() > 0)
                                 {
                                     myGloableScenSceneLevele.LevelList =

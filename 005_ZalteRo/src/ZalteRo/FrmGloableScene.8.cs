@@ -57,7 +57,7 @@ namespace ZalteRo
                     // gives, and the colour DLP models six times that again. For example, a count
                     // of 4 becomes 16, and 96 for a colour model.
                     TargetCount *= 4;
-                    if (DLPPanelDeviceTypeList.minColorDLPDeviceType.Contains(DeviceType))
+                    if (DLPPanelDeviceTypeList.ColorfulDLPDeviceType.Contains(DeviceType))
                         TargetCount *= 6;
                 }
                 Panel panel = CsConst.myPanels.Where(P => P.DIndex == DIndex).FirstOrDefault();
@@ -74,16 +74,16 @@ namespace ZalteRo
                 }
 
             }
-            else if (EnviroNewDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(DeviceType))//新温控模块
+            else if (EnviroPanelDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(DeviceType))//新温控模块
             {
 
                 EnviroPanel temp = CsConst.myEnviroPanels.Where(P => P.DIndex == DIndex).FirstOrDefault();
                 RenvetoDeviceBackupAndRestoreTmp = temp;
 
             }
-            else if (MS04DeviceTypeList.HDLMS04DeviceTypeList.Contains(DeviceType))//微动新模块
+            else if (DryContactDeviceType.RENVETODryContactDeviceTypeList.Contains(DeviceType))//微动新模块
             {
-                MS04 Ms04 = CsConst.myDrys.Where(P => P.DIndex == DIndex).FirstOrDefault();
+                DryContact Ms04 = CsConst.myDrys.Where(P => P.DIndex == DIndex).FirstOrDefault();
                 RenvetoDeviceBackupAndRestoreTmp = Ms04;
                 Ms04.MSKeys = Ms04.MSKeys.OrderBy(P => P.ID).ToList();
                 if (Ms04.MSKeys == null || Ms04.MSKeys.Count != TargetCount)
@@ -93,7 +93,7 @@ namespace ZalteRo
             }
             else if (HotelMixModuleDeviceType.RENVETOJustRcuDeviceTypeList.Contains(DeviceType))
             {
-                MHRCU temp = CsConst.myRcuMixModules.Where(P => P.DIndex == DIndex).FirstOrDefault();
+                LightDeviceWithZoneScene temp = CsConst.myRcuMixModules.Where(P => P.DIndex == DIndex).FirstOrDefault();
                 RenvetoDeviceBackupAndRestoreTmp = temp;
             }
             #region Logic Logic
@@ -161,7 +161,7 @@ namespace ZalteRo
 
             (sender as Button).BackColor = SystemColors.Highlight;
 
-            MHRCU temp = CsConst.myRcuMixModules.Where(P => P.DIndex == DIndex).FirstOrDefault();
+            LightDeviceWithZoneScene temp = CsConst.myRcuMixModules.Where(P => P.DIndex == DIndex).FirstOrDefault();
             string strIP = temp.DevicestrIP;
 
             RenvetoDeviceBackupAndRestoreTmp = temp;
@@ -186,9 +186,9 @@ namespace ZalteRo
             // reused when its count matches.
             int TempInt = 24;
             if (HotelMixModuleDeviceType.RENVETOMxRCUDevieTypeLists.Contains(DeviceType)) TempInt = 20;
-            if ((RenvetoDeviceBackupAndRestoreTmp is MHRCU))
+            if ((RenvetoDeviceBackupAndRestoreTmp is LightDeviceWithZoneScene))
             {
-                MHRCU panel = RenvetoDeviceBackupAndRestoreTmp as MHRCU;
+                LightDeviceWithZoneScene panel = RenvetoDeviceBackupAndRestoreTmp as LightDeviceWithZoneScene;
                 if (bytPageID == 1)
                 {
                     panel.MSKeys = panel.MSKeys.OrderBy(P => P.ID).ToList();
@@ -355,9 +355,9 @@ namespace ZalteRo
                     }
                 }
 
-                else if (RenvetoDeviceBackupAndRestoreTmp is MS04)
+                else if (RenvetoDeviceBackupAndRestoreTmp is DryContact)
                 {
-                    MS04 temp = RenvetoDeviceBackupAndRestoreTmp as MS04;
+                    DryContact temp = RenvetoDeviceBackupAndRestoreTmp as DryContact;
                     bytSub = CsConst.myOnlines.Where(P => P.intDIndex == temp.DIndex).FirstOrDefault().bytSub;
                     bytDev = CsConst.myOnlines.Where(P => P.intDIndex == temp.DIndex).FirstOrDefault().bytDev;
                     deviceType = CsConst.myOnlines.Where(P => P.intDIndex == temp.DIndex).FirstOrDefault().DeviceType;
@@ -373,9 +373,9 @@ namespace ZalteRo
                         tmp3.dgvButton_SelectionChanged(tmp3.dgvButton, null);
                     }
                 }
-                else if (RenvetoDeviceBackupAndRestoreTmp is MHRCU)
+                else if (RenvetoDeviceBackupAndRestoreTmp is LightDeviceWithZoneScene)
                 {
-                    MHRCU temp = RenvetoDeviceBackupAndRestoreTmp as MHRCU;
+                    LightDeviceWithZoneScene temp = RenvetoDeviceBackupAndRestoreTmp as LightDeviceWithZoneScene;
                     bytSub = CsConst.myOnlines.Where(P => P.intDIndex == temp.DIndex).FirstOrDefault().bytSub;
                     bytDev = CsConst.myOnlines.Where(P => P.intDIndex == temp.DIndex).FirstOrDefault().bytDev;
                     deviceType = CsConst.myOnlines.Where(P => P.intDIndex == temp.DIndex).FirstOrDefault().DeviceType;

@@ -150,7 +150,7 @@ namespace ZalteRo
                                         }
                                         else if ((from p in CsConst.myDrys where p.SubnetID == temp.SubnetID && p.DeviceID == temp.DeviceID select p).Count() > 0)
                                         {
-                                            MS04 RenvetoDeviceBackupAndRestoreTmp2 = (from p in CsConst.myDrys where p.SubnetID == temp.SubnetID && p.DeviceID == temp.DeviceID select p).FirstOrDefault();
+                                            DryContact RenvetoDeviceBackupAndRestoreTmp2 = (from p in CsConst.myDrys where p.SubnetID == temp.SubnetID && p.DeviceID == temp.DeviceID select p).FirstOrDefault();
                                             RenvetoDeviceBackupAndRestoreTmp = RenvetoDeviceBackupAndRestoreTmp2;
                                             if (RenvetoDeviceBackupAndRestoreTmp2.ChnList == null || RenvetoDeviceBackupAndRestoreTmp2.ChnList.Count == 0 || (from p in RenvetoDeviceBackupAndRestoreTmp2.ChnList where p.ChNum == temp.ChannleID select p).Count() <= 0)
                                             {
@@ -166,7 +166,7 @@ namespace ZalteRo
                                         }
                                         else if ((from p in CsConst.myRcuMixModules where p.SubnetID == temp.SubnetID && p.DeviceID == temp.DeviceID select p).Count() > 0)
                                         {
-                                            MHRCU RenvetoDeviceBackupAndRestoreTmp2 = (from p in CsConst.myRcuMixModules where p.SubnetID == temp.SubnetID && p.DeviceID == temp.DeviceID select p).FirstOrDefault();
+                                            LightDeviceWithZoneScene RenvetoDeviceBackupAndRestoreTmp2 = (from p in CsConst.myRcuMixModules where p.SubnetID == temp.SubnetID && p.DeviceID == temp.DeviceID select p).FirstOrDefault();
                                             RenvetoDeviceBackupAndRestoreTmp = RenvetoDeviceBackupAndRestoreTmp2;
                                             if (RenvetoDeviceBackupAndRestoreTmp2.ChnList == null || RenvetoDeviceBackupAndRestoreTmp2.ChnList.Count == 0 || (from p in RenvetoDeviceBackupAndRestoreTmp2.ChnList where p.ChNum == temp.ChannleID select p).Count() <= 0)
                                             {
@@ -198,13 +198,13 @@ namespace ZalteRo
                                         {
                                             channel = (from p in (RenvetoDeviceBackupAndRestoreTmp as DMX).Chans where p.number == temp.ChannleID select p).FirstOrDefault();
                                         }
-                                        else if (RenvetoDeviceBackupAndRestoreTmp is MS04)
+                                        else if (RenvetoDeviceBackupAndRestoreTmp is DryContact)
                                         {
-                                            channel = (from p in (RenvetoDeviceBackupAndRestoreTmp as MS04).ChnList where p.ChNum == temp.ChannleID select p).FirstOrDefault();
+                                            channel = (from p in (RenvetoDeviceBackupAndRestoreTmp as DryContact).ChnList where p.ChNum == temp.ChannleID select p).FirstOrDefault();
                                         }
-                                        else if (RenvetoDeviceBackupAndRestoreTmp is MHRCU)
+                                        else if (RenvetoDeviceBackupAndRestoreTmp is LightDeviceWithZoneScene)
                                         {
-                                            channel = (from p in (RenvetoDeviceBackupAndRestoreTmp as MHRCU).ChnList where p.ChNum == temp.ChannleID select p).FirstOrDefault();
+                                            channel = (from p in (RenvetoDeviceBackupAndRestoreTmp as LightDeviceWithZoneScene).ChnList where p.ChNum == temp.ChannleID select p).FirstOrDefault();
                                         }
                                         GloableScenChannelList tmpTempList = new GloableScenChannelList();
                                         tmpTempList.SubnetID = temp.SubnetID;

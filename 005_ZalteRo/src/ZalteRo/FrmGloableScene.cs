@@ -36,8 +36,8 @@ namespace ZalteRo
                 // Candidate devices are any online device whose type belongs to one of the
                 // zone-capable type lists. The last Contains sits outside the inner parentheses,
                 // but since every term is joined by OR the grouping does not change the result.
-                zoneDEVlines = CsConst.myOnlines.Where(P => (DimmerDeviceTypeList.DimmerWithZoneAndSceneDeviceType.Contains(P.DeviceType)
-                                                                || RelayDeviceTypeList.RelayWithZoneAndSceneDeviceType.Contains(P.DeviceType)
+                zoneDEVlines = CsConst.myOnlines.Where(P => (DimmerDeviceType.RENVETODimmerDeviceTypeList.Contains(P.DeviceType)
+                                                                || RelayDeviceTypeList.RENVETORelayDeviceTypeList.Contains(P.DeviceType)
                                                                 || DMXDeviceTypeList.HDLDMXDeviceTypeList.Contains(P.DeviceType)
                                                                 || MS04DeviceTypeList.MS04HotelMixModuleHasArea.Contains(P.DeviceType))
                                                                 || HotelMixModuleDeviceType.RENVETOJustRcuDeviceTypeList.Contains(P.DeviceType)).ToList();
@@ -64,7 +64,7 @@ namespace ZalteRo
                             {
                                 return false;
                             }
-                            foreach (Dimmer.Area areaTmp in myDimmer.Areas)
+                            foreach (GloableSceneOlderModel.ZoneArea areaTmp in myDimmer.Areas)
                             {
                                 GloableScen gloableScenTmp = null;
                                 //判断是否存在场景
@@ -174,7 +174,7 @@ namespace ZalteRo
                             {
                                 return false;
                             }
-                            foreach (Relay.Area areaTmp in myDimmer.Areas)
+                            foreach (GloableSceneOlderModel.ZoneArea areaTmp in myDimmer.Areas)
                             {
                                 GloableScen gloableScenTmp = null;
                                 //判断是否存在场景
@@ -258,7 +258,7 @@ namespace ZalteRo
                             {
                                 return false;
                             }
-                            foreach (DMX.Area areaTmp in myDimmer.Areas)
+                            foreach (GloableSceneOlderModel.ZoneArea areaTmp in myDimmer.Areas)
                             {
                                 GloableScen gloableScenTmp = null;
                                 //判断是否存在场景
@@ -339,12 +339,12 @@ namespace ZalteRo
                         {
                             // RCU mix module branch; its channel cache is ChnList and its remark
                             // read takes one flag fewer than the dimmer, relay and DMX versions.
-                            MHRCU myDimmer = CsConst.myRcuMixModules.Where(P => P.DIndex == temp.intDIndex).FirstOrDefault();
+                            LightDeviceWithZoneScene myDimmer = CsConst.myRcuMixModules.Where(P => P.DIndex == temp.intDIndex).FirstOrDefault();
                             if (!myDimmer.ReadZone(temp.bytSub, temp.bytDev, temp.DeviceType))
                             {
                                 return false;
                             }
-                            foreach (MHRCU.Area areaTmp in myDimmer.Areas)
+                            foreach (GloableSceneOlderModel.ZoneArea areaTmp in myDimmer.Areas)
                             {
                                 GloableScen gloableScenTmp = null;
                                 //判断是否存在场景
@@ -431,14 +431,14 @@ namespace ZalteRo
                             // The as cast yields null when the entry found in myDrys is not a
                             // MixHotelModuleWithZone, and the ReadZone call below would then throw
                             // into the outer catch and the method would return true.
-                            MixHotelModuleWithZone myDimmer = CsConst.myDrys.Where(P => P.DIndex == temp.intDIndex).FirstOrDefault() as MixHotelModuleWithZone;
+                            DryContact myDimmer = CsConst.myDrys.Where(P => P.DIndex == temp.intDIndex).FirstOrDefault() as DryContact;
 
 
                             if (!myDimmer.ReadZone(temp.bytSub, temp.bytDev, temp.DeviceType))
                             {
                                 return false;
                             }
-                            foreach (MixHotelModuleWithZone.Area areaTmp in myDimmer.Areas)
+                            foreach (GloableSceneOlderModel.ZoneArea areaTmp in myDimmer.Areas)
                             {
                                 GloableScen gloableScenTmp = null;
                                 //判断是否存在场景

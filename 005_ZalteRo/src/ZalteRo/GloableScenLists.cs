@@ -36,6 +36,10 @@ namespace ZalteRo
         /// <summary>DALI 渐变时间（CsConst.arayDALITime 的序号）</summary>
         public byte DALITime;
         public bool isSaveDALITime;
+        /// <summary>运行时间(分:秒)，场景表里显示的</summary>
+        public string strSceneruntime => HDLPF.GetStringFromTime(SceneRuntime, ":");
+        /// <summary>DALI 渐变时间的文字</summary>
+        public string strDALITime => DALITime < CsConst.arayDALITime.Length ? CsConst.arayDALITime[DALITime] : "";
         /// <summary>Channels of the offline project bound to the scene (RoomInfo unbinds a removed device)</summary>
         public List<DeviceForProject> BindedChannel = new List<DeviceForProject>();
     }

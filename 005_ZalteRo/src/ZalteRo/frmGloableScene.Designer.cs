@@ -28,11 +28,11 @@ namespace ZalteRo
                 }
                 else if (((UserZoneItem)sender).ItemIndex == 4)
                 {
-                    this.cbChooseDevice2.Items.AddRange(CsConst.myOnlines.Where(u => EnviroNewDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(u.DeviceType)).OrderBy(u => u.strDescription).Select(P => P.DevName).ToArray());
+                    this.cbChooseDevice2.Items.AddRange(CsConst.myOnlines.Where(u => EnviroPanelDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(u.DeviceType)).OrderBy(u => u.strDescription).Select(P => P.DevName).ToArray());
                 }
                 else if (((UserZoneItem)sender).ItemIndex == 5)
                 {
-                    this.cbChooseDevice2.Items.AddRange(CsConst.myOnlines.Where(u => MS04DeviceTypeList.HDLMS04DeviceTypeList.Contains(u.DeviceType)).OrderBy(u => u.strDescription).Select(P => P.DevName).ToArray());
+                    this.cbChooseDevice2.Items.AddRange(CsConst.myOnlines.Where(u => DryContactDeviceType.RENVETODryContactDeviceTypeList.Contains(u.DeviceType)).OrderBy(u => u.strDescription).Select(P => P.DevName).ToArray());
                 }
                 else if (((UserZoneItem)sender).ItemIndex == 6)
                 {
@@ -68,11 +68,11 @@ namespace ZalteRo
                 }
                 if (((UserZoneItem)sender).ItemIndex == 1)
                 {
-                    this.cbChooseDevice.Items.AddRange(CsConst.myOnlines.Where(u => DimmerDeviceTypeList.DimmerWithZoneAndSceneDeviceType.Contains(u.DeviceType)).OrderBy(u => u.strDescription).Select(P => P.DevName).ToArray());
+                    this.cbChooseDevice.Items.AddRange(CsConst.myOnlines.Where(u => DimmerDeviceType.RENVETODimmerDeviceTypeList.Contains(u.DeviceType)).OrderBy(u => u.strDescription).Select(P => P.DevName).ToArray());
                 }
                 else if (((UserZoneItem)sender).ItemIndex == 2)
                 {
-                    this.cbChooseDevice.Items.AddRange(CsConst.myOnlines.Where(u => RelayDeviceTypeList.RelayWithZoneAndSceneDeviceType.Contains(u.DeviceType)).OrderBy(u => u.strDescription).Select(P => P.DevName).ToArray());
+                    this.cbChooseDevice.Items.AddRange(CsConst.myOnlines.Where(u => RelayDeviceTypeList.RENVETORelayDeviceTypeList.Contains(u.DeviceType)).OrderBy(u => u.strDescription).Select(P => P.DevName).ToArray());
                 }                
                 else if (((UserZoneItem)sender).ItemIndex == 3)
                 {

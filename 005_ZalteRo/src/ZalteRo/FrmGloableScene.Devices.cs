@@ -1,0 +1,148 @@
+using System.Collections.Generic;
+using System.Linq;
+
+namespace ZalteRo
+{
+    /// <summary>
+    /// 全局场景窗口按旧的设备模型写成(CsConst.myDimmers 等设备表，设备的 Areas/Chans/arayZoneChnInfo，
+    /// readChannelRemark、ReadOneSceneInfo、SysSceneRemark)；这里把这些名字接到现在的设备对象上：
+    /// 打开过的设备(RENVETOSysPF.myPublicDevices)，回路 myLightDimmerList，区域 TotalArea/myZoneRemark，
+    /// 场景 myLightSceneClass 及其读写。
+    /// </summary>
+    public static class GloableSceneOlderModel
+    {
+        /// <summary>全局场景(每个区域号一个)</summary>
+        private static List<GloableScen> myGloableSceneList = new List<GloableScen>();
+
+        /// <summary>区域：区域号、备注和读过的场景</summary>
+        public class ZoneArea
+        {
+            public byte ID;
+            public string Remark = "";
+            public List<ZoneScene> Scen = new List<ZoneScene>();
+        }
+
+        /// <summary>区域里的一个场景：场景号、备注、运行时间(秒)、DALI 渐变时间和各回路亮度</summary>
+        public class ZoneScene
+        {
+            public int ID;
+            public string Remark = "";
+            public int Time;
+            public byte DaLiTime;
+            public List<byte> light = new List<byte>();
+        }
+
+        extension(CsConst)
+        {
+            public static List<GloableScen> myGloableScene => myGloableSceneList;
+            public static List<Dimmer> myDimmers => RENVETOSysPF.myPublicDevices.Values.OfType<Dimmer>().ToList();
+            public static List<Relay> myRelays => RENVETOSysPF.myPublicDevices.Values.OfType<Relay>().ToList();
+            public static List<DMX> myDmxs => RENVETOSysPF.myPublicDevices.Values.OfType<DMX>().ToList();
+            public static List<DryContact> myDrys => RENVETOSysPF.myPublicDevices.Values.OfType<DryContact>().ToList();
+            /// <summary>其余带区域和场景的设备(RCU 混合模块)</summary>
+            public static List<LightDeviceWithZoneScene> myRcuMixModules => RENVETOSysPF.myPublicDevices.Values.OfType<LightDeviceWithZoneScene>()
+                .Where(P => !(P is Dimmer || P is Relay || P is DMX || P is DryContact)).ToList();
+        }
+
+        extension(FunctionBasic oChannel)
+        {
+            public int ID => oChannel.LoopID;
+            public string Remark { get => oChannel.Name; set => oChannel.Name = value; }
+        }
+
+        extension(LightDeviceBasic oDevice)
+        {
+            /// <summary>设备在打开过的设备表里的序号(对应 DevOnLine.intDIndex)</summary>
+            public int DIndex => RENVETOSysPF.myPublicDevices.Where(P => P.Value == oDevice).Select(P => P.Key).FirstOrDefault();
+            public string DevicestrIP => oDevice.DeviceIP;
+            public int intDeviceType => oDevice.DeviceType;
+
+            /// <summary>读过的回路(按回路号)</summary>
+            public List<LightBasic> Chans
+            {
+                get => oDevice.myLightDimmerList.OrderBy(P => P.LoopID).ToList();
+                set
+                {
+                    oDevice.myLightDimmerList.Clear();
+                    foreach (LightBasic oChannel in value) oDevice.myLightDimmerList.Add(oChannel);
+                }
+            }
+
+            public List<LightBasic> ChnList
+            {
+                get => oDevice.Chans;
+                set => oDevice.Chans = value;
+            }
+
+            /// <summary>各回路所在区域(按回路号)；没读过区域时为空</summary>
+            public byte[] arayZoneChnInfo => oDevice.myLightDimmerList.Count == 0 ? null
+                : oDevice.myLightDimmerList.OrderBy(P => P.LoopID).Select(P => P.ZoneID).ToArray();
+
+            /// <summary>区域 1..TotalArea 及读过的场景；没读过区域时为空</summary>
+            public List<ZoneArea> Areas
+            {
+                get
+                {
+                    if (oDevice.myLightDimmerList.Count == 0) return null;
+                    List<ZoneArea> Areas = new List<ZoneArea>();
+                    for (byte bytZoneID = 1; bytZoneID <= oDevice.TotalArea; bytZoneID++)
+                    {
+                        ZoneArea oArea = new ZoneArea { ID = bytZoneID };
+                        if (oDevice.myZoneRemark.Count >= bytZoneID) oArea.Remark = oDevice.myZoneRemark[bytZoneID - 1].Remark;
+                        foreach (LightSceneClass oScene in oDevice.myLightSceneClass.Where(P => P.ZoneID == bytZoneID))
+                            oArea.Scen.Add(new ZoneScene
+                            {
+                                ID = oScene.LoopID, Remark = oScene.Name, Time = oScene.SceneRunTime, DaLiTime = oScene.DALIRunTime,
+                                light = oScene.SceneBrightnessList.ToList()
+                            });
+                        Areas.Add(oArea);
+                    }
+                    return Areas;
+                }
+            }
+
+            /// <summary>读一个回路的备注(回路没有时先加上)</summary>
+            public bool readChannelRemark(bool isShowMessage, bool isReadLoad, int intChannelID)
+            {
+                return oDevice.readChannelRemark(isShowMessage, intChannelID);
+            }
+
+            public bool readChannelRemark(bool isShowMessage, int intChannelID)
+            {
+                LightBasic oChannel = oDevice.myLightDimmerList.FirstOrDefault(P => P.LoopID == intChannelID);
+                if (oChannel == null)
+                {
+                    oChannel = new LightBasic { LoopID = intChannelID };
+                    oDevice.myLightDimmerList.Add(oChannel);
+                }
+                return oDevice.ReadChannelRemark(oChannel);
+            }
+
+            /// <summary>读区 bytZoneID 的场景 intSceneID(亮度、运行时间)</summary>
+            public bool ReadOneSceneInfo(byte bytSubnetID, byte bytDeviceID, int wdDeviceType, byte bytZoneID, int intSceneID)
+            {
+                LightSceneClass oScene = oDevice.myLightSceneClass.FirstOrDefault(P => P.ZoneID == bytZoneID && P.LoopID == intSceneID);
+                if (oScene == null)
+                {
+                    oScene = new LightSceneClass { ZoneID = bytZoneID, LoopID = intSceneID };
+                    oDevice.myLightSceneClass.Add(oScene);
+                }
+                return oDevice.ReadOnesceneConfig(oScene);
+            }
+
+            /// <summary>区 bytZoneID 的场景 intSceneID 的备注写到设备</summary>
+            public bool SysSceneRemark(byte bytSubnetID, byte bytDeviceID, int wdDeviceType, byte bytZoneID, int intSceneID, string strRemark)
+            {
+                LightSceneClass oScene = oDevice.myLightSceneClass.FirstOrDefault(P => P.ZoneID == bytZoneID && P.LoopID == intSceneID);
+                if (oScene == null)
+                {
+                    oScene = new LightSceneClass { ZoneID = bytZoneID, LoopID = intSceneID };
+                    oDevice.myLightSceneClass.Add(oScene);
+                }
+                oScene.Name = strRemark;
+                oScene.isSaveName = true;
+                return oDevice.SaveSceneInfo(DeviceBasic.DeviceReadPageDefine.Scene, 0);
+            }
+        }
+    }
+}
