@@ -32,7 +32,7 @@ namespace ZalteRo
         /// <summary>
         /// 区 bytZoneID 的场景 bytSceneID 的各回路亮度、运行时间(秒)和 DALI 渐变时间写到设备
         /// </summary>
-        public static bool SysrunTime(this LightDeviceBasic oDevice, byte bytSubnetID, byte bytDeviceID, int wdDeviceType, byte bytZoneID, byte bytSceneID,
+        public static bool SysrunTime(this LightDeviceBasic oDevice, byte bytSubnetID, byte bytDeviceID, int wdDeviceType, byte bytZoneID, int bytSceneID,
             List<byte> LevelList, int intRunTime, byte bytDALITime = 0)
         {
             LightSceneClass scene = oDevice.myLightSceneClass.FirstOrDefault(p => p.ZoneID == bytZoneID && p.LoopID == bytSceneID);

@@ -120,9 +120,9 @@ namespace ZalteRo
         private void frmTargetTmp_TaskEvent()
         {
 
-            if (RenvetoDeviceBackupAndRestoreTmp is Panel)
+            if (RenvetoDeviceBackupAndRestoreTmp is PanelBasic)
             {
-                Panel panelTmp = RenvetoDeviceBackupAndRestoreTmp as Panel;
+                PanelBasic panelTmp = RenvetoDeviceBackupAndRestoreTmp as PanelBasic;
                 // Throws if the device is not in the online list, because FirstOrDefault then
                 // yields null.
                 int intDeviceType = CsConst.myOnlines.Where(P => P.intDIndex == panelTmp.DIndex).FirstOrDefault().DeviceType;

@@ -259,9 +259,9 @@ namespace ZalteRo
                             }
                         }
                     }
-                    else if ((pnlTargetScene.Controls[k] as UserChannel).Myobj is Channel)
+                    else if ((pnlTargetScene.Controls[k] as UserChannel).Myobj is LightBasic)
                     {
-                        if (((pnlTargetScene.Controls[k] as UserChannel).Myobj as Channel).Remark != (pnlTargetScene.Controls[k] as UserChannel).txtRemark.Text)
+                        if (((pnlTargetScene.Controls[k] as UserChannel).Myobj as LightBasic).Remark != (pnlTargetScene.Controls[k] as UserChannel).txtRemark.Text)
                         {
                             byte[] mysend = new byte[21];
                             byte[] Param = HDLUDP.StringToByte((pnlTargetScene.Controls[k] as UserChannel).txtRemark.Text);
@@ -272,7 +272,7 @@ namespace ZalteRo
                             CsConst.bytParam1 = (byte)mysend[0];
                             if (CsConst.mySends.AddBufToSndList(mysend, 0xF010, (pnlTargetScene.Controls[k] as UserChannel).SubnetID, (pnlTargetScene.Controls[k] as UserChannel).DeviceID, false, true, true, CsConst.minAllWirelessDeviceType.Contains((pnlTargetScene.Controls[k] as UserChannel).DeviceType), (pnlTargetScene.Controls[k] as UserChannel).DevicestrIP))//是|否|分割
                             {
-                                ((pnlTargetScene.Controls[k] as UserChannel).Myobj as Channel).Remark = (pnlTargetScene.Controls[k] as UserChannel).txtRemark.Text;
+                                ((pnlTargetScene.Controls[k] as UserChannel).Myobj as LightBasic).Remark = (pnlTargetScene.Controls[k] as UserChannel).txtRemark.Text;
                             }
                             else
                             {

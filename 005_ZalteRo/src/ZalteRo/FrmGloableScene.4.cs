@@ -76,7 +76,7 @@ namespace ZalteRo
                     }
                     // This dialog is modal; its TaskEvent5 calls ReadOneSceneInfo, which fills
                     // pnlScene2 for this zone and scene.
-                    FrmDownloadShow frmReadSceneInfoTmp = new FrmDownloadShow(CurrentSelectedZoneID, CurSceneID, pnlScene2);
+                    FrmDownloadShow frmReadSceneInfoTmp = new FrmDownloadShow(CurrentSelectedZoneID, (byte)CurSceneID, pnlScene2);
                     frmReadSceneInfoTmp.TaskEvent5 += new FrmDownloadShow.TaskDelegate5(frmReadSceneInfoTmp_TaskEvent);
                     frmReadSceneInfoTmp.ShowDialog();
                 }

@@ -60,7 +60,7 @@ namespace ZalteRo
                     if (DLPPanelDeviceTypeList.ColorfulDLPDeviceType.Contains(DeviceType))
                         TargetCount *= 6;
                 }
-                Panel panel = CsConst.myPanels.Where(P => P.DIndex == DIndex).FirstOrDefault();
+                PanelBasic panel = CsConst.myPanels.Where(P => P.DIndex == DIndex).FirstOrDefault();
                 RenvetoDeviceBackupAndRestoreTmp = panel;
                 // The keys are sorted by ID before the count is compared. The sort is applied
                 // before the null check, so a null PanelKey throws here rather than forcing a
@@ -271,7 +271,7 @@ namespace ZalteRo
                 // outside that range are not buttons and are skipped.
                 byte startTmpID = 3;
                 byte endTmpID = 38;
-                if (EnviroNewDeviceTypeList.EnviroPanelHas60Buttons.Contains(DeviceType))
+                if (EnviroPanelDeviceTypeList.EnviroPanelHas60Buttons.Contains(DeviceType))
                 {
                     startTmpID = 3;
                     endTmpID = 62;
@@ -312,9 +312,9 @@ namespace ZalteRo
                 byte bytDev = 0;
                 int deviceType = 0;
                 string deviceIP = "";
-                if (RenvetoDeviceBackupAndRestoreTmp is Panel)
+                if (RenvetoDeviceBackupAndRestoreTmp is PanelBasic)
                 {
-                    Panel temp = RenvetoDeviceBackupAndRestoreTmp as Panel;
+                    PanelBasic temp = RenvetoDeviceBackupAndRestoreTmp as PanelBasic;
                     // Each lookup assumes the device is still in the online list. A null result
                     // throws, and the catch below only logs it.
                     bytSub = CsConst.myOnlines.Where(P => P.intDIndex == temp.DIndex).FirstOrDefault().bytSub;

@@ -38,6 +38,9 @@ namespace ZalteRo
             public static List<Dimmer> myDimmers => RENVETOSysPF.myPublicDevices.Values.OfType<Dimmer>().ToList();
             public static List<Relay> myRelays => RENVETOSysPF.myPublicDevices.Values.OfType<Relay>().ToList();
             public static List<DMX> myDmxs => RENVETOSysPF.myPublicDevices.Values.OfType<DMX>().ToList();
+            public static List<PanelBasic> myPanels => RENVETOSysPF.myPublicDevices.Values.OfType<PanelBasic>().ToList();
+            public static List<EnviroPanel> myEnviroPanels => RENVETOSysPF.myPublicDevices.Values.OfType<EnviroPanel>().ToList();
+            public static List<Logic> myLogics => RENVETOSysPF.myPublicDevices.Values.OfType<Logic>().ToList();
             public static List<DryContact> myDrys => RENVETOSysPF.myPublicDevices.Values.OfType<DryContact>().ToList();
             /// <summary>其余带区域和场景的设备(RCU 混合模块)</summary>
             public static List<LightDeviceWithZoneScene> myRcuMixModules => RENVETOSysPF.myPublicDevices.Values.OfType<LightDeviceWithZoneScene>()
@@ -50,12 +53,50 @@ namespace ZalteRo
             public string Remark { get => oChannel.Name; set => oChannel.Name = value; }
         }
 
-        extension(LightDeviceBasic oDevice)
+        extension(DeviceBasic oDevice)
         {
             /// <summary>设备在打开过的设备表里的序号(对应 DevOnLine.intDIndex)</summary>
             public int DIndex => RENVETOSysPF.myPublicDevices.Where(P => P.Value == oDevice).Select(P => P.Key).FirstOrDefault();
             public string DevicestrIP => oDevice.DeviceIP;
             public int intDeviceType => oDevice.DeviceType;
+        }
+
+        extension(PanelBasic oPanel)
+        {
+            /// <summary>面板的按键(按键号)</summary>
+            public List<ButtonBasic> PanelKey
+            {
+                get => oPanel.myButtonList.OrderBy(P => P.LoopID).ToList();
+                set
+                {
+                    oPanel.myButtonList.Clear();
+                    foreach (ButtonBasic oKey in value) oPanel.myButtonList.Add(oKey);
+                }
+            }
+
+            public List<ButtonBasic> MyKeys
+            {
+                get => oPanel.PanelKey;
+                set => oPanel.PanelKey = value;
+            }
+        }
+
+        extension(DryContact oDry)
+        {
+            /// <summary>干接点模块的输入(按键号)</summary>
+            public List<DryContactKey> MSKeys
+            {
+                get => oDry.myDryContactKey.OrderBy(P => P.LoopID).ToList();
+                set
+                {
+                    oDry.myDryContactKey.Clear();
+                    foreach (DryContactKey oKey in value) oDry.myDryContactKey.Add(oKey);
+                }
+            }
+        }
+
+        extension(LightDeviceBasic oDevice)
+        {
 
             /// <summary>读过的回路(按回路号)</summary>
             public List<LightBasic> Chans

@@ -11,6 +11,8 @@ namespace ZalteRo
     public class GloableScen
     {
         private byte _ZoneID;
+        /// <summary>全局场景号(场景页里已有这个场景号的全局场景时，回路表不再列出回路)</summary>
+        public int GloableSceneNumber;
         public List<ZoneRemarkList> myZoneRemarkList = new List<ZoneRemarkList>();
         public MyList<GloableSceneList> myGloableSceneList = new MyList<GloableSceneList>();
         public MyList<GloableScenChannelList> myGloableScenChannelList = new MyList<GloableScenChannelList>();
