@@ -1,4 +1,4 @@
-
+using RENVETOGrobal;
 using System;
 using System.Windows.Forms;
 

@@ -1,5 +1,5 @@
 using AutoMapper;
-
+using RENVETOGrobal;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -8,7 +8,7 @@ using System.Drawing;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-
+using RENVETOGrobal.ProFile;
 
 namespace ZalteRo
 {
@@ -72,43 +72,43 @@ namespace ZalteRo
                     ButtonID = Convert.ToByte(dgvButton[0, dgvButton.CurrentRow.Index].Value.ToString());
                     Myobj = (myDeviceObj as EnviroPanel).MyKeys.Where(P => P.ID == ButtonID).FirstOrDefault();
                 }
-                else if (myDeviceObj is DryContact)
+                else if (myDeviceObj is MS04)
                 {
                     if (MS04DeviceTypeList.MS04HotelMixModulewithLogic.Contains(DeviceType))
                     {
                         if (bytSelectedRcuType == 1)
                         {
                             ButtonID = Convert.ToByte(dgvButton[0, dgvButton.CurrentRow.Index].Value.ToString());
-                            Myobj = (myDeviceObj as DryContact).MSKeys.Where(P => P.ID == ButtonID).FirstOrDefault();
+                            Myobj = (myDeviceObj as MS04).MSKeys.Where(P => P.ID == ButtonID).FirstOrDefault();
                         }
                         else if (bytSelectedRcuType == 2)
                         {
                             // On the RCU logic page the whole grid is block 0. ButtonID 0 makes
                             // the block/row code equal to the row index + 1.
                             ButtonID = 0;
-                            Myobj = (myDeviceObj as DryContact).myNewLogic.MyDesign[0];
-                            Myobj = (myDeviceObj as DryContact).myNewLogic.MyDesign[0];
+                            Myobj = (myDeviceObj as MS04).myNewLogic.MyDesign[0];
+                            Myobj = (myDeviceObj as MS04).myNewLogic.MyDesign[0];
                         }
                     }
                     else
                     {
                         ButtonID = Convert.ToByte(dgvButton[0, dgvButton.CurrentRow.Index].Value.ToString());
-                        Myobj = (myDeviceObj as DryContact).MSKeys.Where(P => P.ID == ButtonID).FirstOrDefault();
+                        Myobj = (myDeviceObj as MS04).MSKeys.Where(P => P.ID == ButtonID).FirstOrDefault();
                     }
 
                 }
-                else if (myDeviceObj is LightDeviceWithZoneScene)
+                else if (myDeviceObj is MHRCU)
                 {
 
                     if (bytSelectedRcuType == 1)
                     {
                         ButtonID = Convert.ToByte(dgvButton[0, dgvButton.CurrentRow.Index].Value.ToString());
-                        Myobj = (myDeviceObj as LightDeviceWithZoneScene).MSKeys.Where(P => P.ID == ButtonID).FirstOrDefault();
+                        Myobj = (myDeviceObj as MHRCU).MSKeys.Where(P => P.ID == ButtonID).FirstOrDefault();
                     }
                     else if (bytSelectedRcuType == 2)
                     {
                         ButtonID = 0x00;
-                        Myobj = (myDeviceObj as LightDeviceWithZoneScene).myNewLogic.MyDesign[0];
+                        Myobj = (myDeviceObj as MHRCU).myNewLogic.MyDesign[0];
                     }
 
                 }
@@ -145,13 +145,13 @@ namespace ZalteRo
                 {
                     if (Myobj is MS04Key)
                     {
-                        DryContact tmpMs04 = null;
-                        LightDeviceWithZoneScene tmpRcu = null;
+                        MS04 tmpMs04 = null;
+                        MHRCU tmpRcu = null;
 
                         if (CsConst.myDrys.Where(P => P.DIndex == DIndex).Count() > 0)
-                            tmpMs04 = CsConst.myDrys.Where(P => P.DIndex == DIndex).FirstOrDefault() as DryContact;
+                            tmpMs04 = CsConst.myDrys.Where(P => P.DIndex == DIndex).FirstOrDefault() as MS04;
                         else if (CsConst.myRcuMixModules.Where(P => P.DIndex == DIndex).Count() > 0)
-                            tmpRcu = CsConst.myRcuMixModules.Where(P => P.DIndex == DIndex).FirstOrDefault() as LightDeviceWithZoneScene;
+                            tmpRcu = CsConst.myRcuMixModules.Where(P => P.DIndex == DIndex).FirstOrDefault() as MHRCU;
 
                         Byte[] arayTmp = null;
 
@@ -195,7 +195,7 @@ namespace ZalteRo
 
                         // Environment panels and ordinary panels come from different global lists,
                         // chosen by DeviceType.
-                        if (EnviroPanelDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(DeviceType))
+                        if (EnviroNewDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(DeviceType))
                             tmpEnviroPanel = CsConst.myEnviroPanels.Where(P => P.DIndex == DIndex).FirstOrDefault() as EnviroPanel;
                         else
                             tmpPanel = CsConst.myPanels.Where(P => P.DIndex == DIndex).FirstOrDefault() as Panel;
@@ -356,12 +356,12 @@ namespace ZalteRo
 
             #region HDLRCU Key
 
-            else if (myDeviceObj is LightDeviceWithZoneScene || (myDeviceObj is DryContact && (MS04DeviceTypeList.MS04HotelMixModulewithLogic.Contains(DeviceType))))
+            else if (myDeviceObj is MHRCU || (myDeviceObj is MS04 && (MS04DeviceTypeList.MS04HotelMixModulewithLogic.Contains(DeviceType))))
             {
 
-                if (myDeviceObj is LightDeviceWithZoneScene)
+                if (myDeviceObj is MHRCU)
                 {
-                    LightDeviceWithZoneScene rcu = (LightDeviceWithZoneScene)myDeviceObj;
+                    MHRCU rcu = (MHRCU)myDeviceObj;
                     // 0 means neither the key page nor the logic page is selected, so the first
                     // click on either is not ignored.
                     bytSelectedRcuType = 0x00;
@@ -450,7 +450,7 @@ namespace ZalteRo
                 }
                 else
                 {
-                    DryContact rcu = (DryContact)myDeviceObj;
+                    MS04 rcu = (MS04)myDeviceObj;
                     bytSelectedRcuType = 0x00;
                     dgvButton.Visible = false;
                     P5.Visible = false;
@@ -500,9 +500,9 @@ namespace ZalteRo
 
             #region RENVETO Dry Key
 
-            else if (myDeviceObj is DryContact)
+            else if (myDeviceObj is MS04)
             {
-                DryContact tmp = (DryContact)myDeviceObj;
+                MS04 tmp = (MS04)myDeviceObj;
 
                 RENVETOSysPF.LoadDrynModeWithDifferentDeviceType(cbMode, DeviceType);
 
@@ -567,9 +567,9 @@ namespace ZalteRo
         {
             try
             {
-                if (myDeviceObj is LightDeviceWithZoneScene)
+                if (myDeviceObj is MHRCU)
                 {
-                    LightDeviceWithZoneScene rcu = (LightDeviceWithZoneScene)myDeviceObj;
+                    MHRCU rcu = (MHRCU)myDeviceObj;
                     if (!rcu.readButtonMode())
                         return;
                 }
@@ -1951,7 +1951,7 @@ namespace ZalteRo
                         int cmd = 0xE006;
 
                         #region 给动态数组赋值
-                        if (EnviroPanelDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(DeviceType))
+                        if (EnviroNewDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(DeviceType))
                         {
                             // Environment panel remark buffer: [0] key, [1..20] remark cut to 20
                             // bytes, [21..23] a trailer whose last byte is 0x24 (36), or 0x3C (60)
@@ -2335,7 +2335,7 @@ namespace ZalteRo
                 else
                 {
 
-                    if (EnviroPanelDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(DeviceType))
+                    if (EnviroNewDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(DeviceType))
                     {
                       
                         // New environment panels also send a page block in [14..17]. [17] is 0x24
@@ -2679,7 +2679,7 @@ namespace ZalteRo
 
 
 
-                LightDeviceWithZoneScene tmp = (LightDeviceWithZoneScene)myDeviceObj;
+                MHRCU tmp = (MHRCU)myDeviceObj;
 
 
                 string strIP = tmp.DevicestrIP;
@@ -2776,7 +2776,7 @@ namespace ZalteRo
 
                 (sender as Button).BackColor = SystemColors.Highlight;
 
-                DryContact tmp = (DryContact)myDeviceObj;
+                MS04 tmp = (MS04)myDeviceObj;
 
 
                 string strIP = tmp.DevicestrIP;
@@ -2865,9 +2865,9 @@ namespace ZalteRo
                 if (HotelMixModuleDeviceType.HDLRCUDeviceTypeSpecial3527.Contains(DeviceType))
                     bgOut = 32;
 
-                if (myDeviceObj is DryContact)
+                if (myDeviceObj is MS04)
                 {
-                    DryContact rcu = (DryContact)myDeviceObj;
+                    MS04 rcu = (MS04)myDeviceObj;
                     if (bytPageID == 0x01)
                     {
                         if (rcu.MSKeys == null || rcu.MSKeys.Count != bgOut)
@@ -2922,9 +2922,9 @@ namespace ZalteRo
                 if (HotelMixModuleDeviceType.RENVETOMxRCUDevieTypeLists.Contains(DeviceType))
                     bgOut = 20;
 
-                if (myDeviceObj is LightDeviceWithZoneScene)
+                if (myDeviceObj is MHRCU)
                 {
-                    LightDeviceWithZoneScene rcu = (LightDeviceWithZoneScene)myDeviceObj;
+                    MHRCU rcu = (MHRCU)myDeviceObj;
                     if (bytPageID == 0x01)
                     {
                         if (rcu.MSKeys == null || rcu.MSKeys.Count != bgOut)
