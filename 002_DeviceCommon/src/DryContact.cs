@@ -12,7 +12,7 @@ using System.Text;
 namespace DeviceCommon
 {
     [Serializable]
-    public class DryContact : LightDeviceWithZoneScene
+    public partial class DryContact : LightDeviceWithZoneScene
     {
         /// <summary>
         /// Wait between two frames of a read, in ms (the 10 ms the other device reads wait); writes wait five times it.

@@ -12,7 +12,7 @@ namespace DeviceCommon
 {
     //逻辑类
     [Serializable]
-    public class Logic : DeviceBasic
+    public partial class Logic : DeviceBasic
     {
         [JsonProperty]
         private string _LogicJsonMark = "Logic";
@@ -128,7 +128,7 @@ namespace DeviceCommon
 
 
         [Serializable]
-        public class LogicBlock : FunctionBasic
+        public partial class LogicBlock : FunctionBasic
         {
             [JsonProperty]
             private string _LogicBlockJsonMask = "LogicBlock";

@@ -6,6 +6,14 @@ namespace ZalteRo
     public static class ButtonMode
     {
         /// <summary>
+        /// 模式号的文字(语言文件 [keyMode] 里 "000"+两位模式号)
+        /// </summary>
+        public static string ConvertorKeyModeToPublicModeGroup(byte bytMode)
+        {
+            return CsConst.mstrINIDefault.IniReadValue("keyMode", "000" + bytMode.ToString("D2"), "");
+        }
+
+        /// <summary>
         /// 模式的文字换回模式号(第一个文字相同的模式)；没有相同的时为 0
         /// </summary>
         public static byte ConvertorKeyModesToPublicModeGroup(string strMode)

@@ -45,7 +45,7 @@ namespace ZalteRo
             }
 
             //排列起来
-            List<GloableScenChannelList> GloableScenChannel = CsConst.myGloableScene.Where(P => P.Index == DIndex).FirstOrDefault().myGloableScenChannelList.Where(P => P.ZoneID == ZoneID && P.SceneID == SceneID).OrderBy(P => P.ChannleID).ToList();
+            List<GloableScenChannelList> GloableScenChannel = CsConst.myGloableScene.Where(P => P.ZoneID == ZoneID).FirstOrDefault().myGloableScenChannelList.Where(P => P.SubnetID == SubnetID && P.DeviceID == DeviceID && P.ZoneID == ZoneID).OrderBy(P => P.ChannleID).ToList();
             // The scene's channel list is filtered by zone and scene. An empty list adds no
             // controls, but the scene parameters below are still read.
             for (int i = 0; i < GloableScenChannel.Count; i++)

@@ -163,9 +163,9 @@ namespace ZalteRo
                 if (!buspro004MotionSensorTmp.readButtonMode())
                     return;
             }
-            else if (RenvetoDeviceBackupAndRestoreTmp is LightDeviceWithZoneScene)
+            else if (RenvetoDeviceBackupAndRestoreTmp is MHRCU)
             {
-                LightDeviceWithZoneScene buspro016HVACTmp = RenvetoDeviceBackupAndRestoreTmp as LightDeviceWithZoneScene;
+                MHRCU buspro016HVACTmp = RenvetoDeviceBackupAndRestoreTmp as MHRCU;
                 if (!buspro016HVACTmp.readButtonMode())
                     return;
             }

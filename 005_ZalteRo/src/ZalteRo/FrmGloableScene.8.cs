@@ -93,7 +93,7 @@ namespace ZalteRo
             }
             else if (HotelMixModuleDeviceType.RENVETOJustRcuDeviceTypeList.Contains(DeviceType))
             {
-                LightDeviceWithZoneScene temp = CsConst.myRcuMixModules.Where(P => P.DIndex == DIndex).FirstOrDefault();
+                MHRCU temp = RENVETOSysPF.GetPublicDevice(DIndex) as MHRCU;
                 RenvetoDeviceBackupAndRestoreTmp = temp;
             }
             #region Logic Logic
@@ -161,7 +161,7 @@ namespace ZalteRo
 
             (sender as Button).BackColor = SystemColors.Highlight;
 
-            LightDeviceWithZoneScene temp = CsConst.myRcuMixModules.Where(P => P.DIndex == DIndex).FirstOrDefault();
+            MHRCU temp = RENVETOSysPF.GetPublicDevice(DIndex) as MHRCU;
             string strIP = temp.DevicestrIP;
 
             RenvetoDeviceBackupAndRestoreTmp = temp;
@@ -186,9 +186,9 @@ namespace ZalteRo
             // reused when its count matches.
             int TempInt = 24;
             if (HotelMixModuleDeviceType.RENVETOMxRCUDevieTypeLists.Contains(DeviceType)) TempInt = 20;
-            if ((RenvetoDeviceBackupAndRestoreTmp is LightDeviceWithZoneScene))
+            if ((RenvetoDeviceBackupAndRestoreTmp is MHRCU))
             {
-                LightDeviceWithZoneScene panel = RenvetoDeviceBackupAndRestoreTmp as LightDeviceWithZoneScene;
+                MHRCU panel = RenvetoDeviceBackupAndRestoreTmp as MHRCU;
                 if (bytPageID == 1)
                 {
                     panel.MSKeys = panel.MSKeys.OrderBy(P => P.ID).ToList();
@@ -205,11 +205,11 @@ namespace ZalteRo
                     // block 0 are created as needed so that the reads below have a place to write.
                     if (panel.myNewLogic == null)
                         panel.myNewLogic = new Logic();
-                    if (panel.myNewLogic.MyDesign == null)
-                        panel.myNewLogic.MyDesign = new Logic.LogicBlock[1];
-                    if (panel.myNewLogic.MyDesign[0] == null)
+                    if (panel.myNewLogic.myLogicBlock.Count == 0)
+                        panel.myNewLogic.myLogicBlock.Add(new Logic.LogicBlock { LoopID = 1 });
+                    if (panel.myNewLogic.myLogicBlock[0] == null)
                     {
-                        panel.myNewLogic.MyDesign[0] = new Logic.LogicBlock();
+                        panel.myNewLogic.myLogicBlock[0] = new Logic.LogicBlock();
                     }
                     if (!panel.myNewLogic.readDesignTableIDs(SubnetID, DeviceID, 0, DeviceType)) return;
                     if (!panel.myNewLogic.readTableRemark(SubnetID, DeviceID, 0, DeviceType)) return;
@@ -373,9 +373,9 @@ namespace ZalteRo
                         tmp3.dgvButton_SelectionChanged(tmp3.dgvButton, null);
                     }
                 }
-                else if (RenvetoDeviceBackupAndRestoreTmp is LightDeviceWithZoneScene)
+                else if (RenvetoDeviceBackupAndRestoreTmp is MHRCU)
                 {
-                    LightDeviceWithZoneScene temp = RenvetoDeviceBackupAndRestoreTmp as LightDeviceWithZoneScene;
+                    MHRCU temp = RenvetoDeviceBackupAndRestoreTmp as MHRCU;
                     bytSub = CsConst.myOnlines.Where(P => P.intDIndex == temp.DIndex).FirstOrDefault().bytSub;
                     bytDev = CsConst.myOnlines.Where(P => P.intDIndex == temp.DIndex).FirstOrDefault().bytDev;
                     deviceType = CsConst.myOnlines.Where(P => P.intDIndex == temp.DIndex).FirstOrDefault().DeviceType;

@@ -87,10 +87,10 @@ namespace ZalteRo
 
                             // Channels are gathered only for scenes already in myGloableScene with
                             // the same subnet, device, zone and scene.
-                            if ((from p in CsConst.myGloableScene where p.SubnetID == bytSubnetID && p.DeviceID == bytDeviceID && p.ZoneID == ZoneID && p.SceneID == SceneID select p).Count() > 0)
+                            if ((from p in CsConst.myGloableScene where p.ZoneID == ZoneID select p).Count() > 0)
                             {
                                 //获取情景所有属性 "情景名字"，"情景移除"，匹配设备列表加入List
-                                List<GloableScenChannelList> temp2 = ((from p in (from p in (from p in CsConst.myGloableScene where p.SubnetID == bytSubnetID && p.DeviceID == bytDeviceID && p.ZoneID == ZoneID && p.SceneID == SceneID select p).FirstOrDefault().myGloableScenChannelList where p.SubnetID == bytSubnetID && p.DeviceID == bytDeviceID select p) orderby p.ChannleID select p).ToList());
+                                List<GloableScenChannelList> temp2 = ((from p in (from p in (from p in CsConst.myGloableScene where p.ZoneID == ZoneID select p).FirstOrDefault().myGloableScenChannelList where p.SubnetID == bytSubnetID && p.DeviceID == bytDeviceID select p) orderby p.ChannleID select p).ToList());
 
                                 for (int j = 0; j < temp2.Count; j++)
                                 {
@@ -109,7 +109,7 @@ namespace ZalteRo
                                             RenvetoDeviceBackupAndRestoreTmp = RenvetoDeviceBackupAndRestoreTmp2;
                                             // A remark is read only when the channel list is null,
                                             // empty or lacks this channel number.
-                                            if (RenvetoDeviceBackupAndRestoreTmp2.Chans == null || RenvetoDeviceBackupAndRestoreTmp2.Chans.Count == 0 || (from p in RenvetoDeviceBackupAndRestoreTmp2.Chans where p.number == temp.ChannleID select p).Count() <= 0)
+                                            if (RenvetoDeviceBackupAndRestoreTmp2.Chans == null || RenvetoDeviceBackupAndRestoreTmp2.Chans.Count == 0 || (from p in RenvetoDeviceBackupAndRestoreTmp2.Chans where p.ID == temp.ChannleID select p).Count() <= 0)
                                             {
                                                 bool re = RenvetoDeviceBackupAndRestoreTmp2.readChannelRemark(true, true, temp.ChannleID);
                                                 if (re == false)
@@ -126,7 +126,7 @@ namespace ZalteRo
                                         {
                                             Relay RenvetoDeviceBackupAndRestoreTmp2 = (from p in CsConst.myRelays where p.SubnetID == temp.SubnetID && p.DeviceID == temp.DeviceID select p).FirstOrDefault();
                                             RenvetoDeviceBackupAndRestoreTmp = RenvetoDeviceBackupAndRestoreTmp2;
-                                            if (RenvetoDeviceBackupAndRestoreTmp2.Chans == null || RenvetoDeviceBackupAndRestoreTmp2.Chans.Count == 0 || (from p in RenvetoDeviceBackupAndRestoreTmp2.Chans where p.number == temp.ChannleID select p).Count() <= 0)
+                                            if (RenvetoDeviceBackupAndRestoreTmp2.Chans == null || RenvetoDeviceBackupAndRestoreTmp2.Chans.Count == 0 || (from p in RenvetoDeviceBackupAndRestoreTmp2.Chans where p.ID == temp.ChannleID select p).Count() <= 0)
                                             {
                                                 bool re = RenvetoDeviceBackupAndRestoreTmp2.readChannelRemark(true, true, temp.ChannleID);
                                                 if (re == false)
@@ -139,7 +139,7 @@ namespace ZalteRo
                                         {
                                             DMX RenvetoDeviceBackupAndRestoreTmp2 = (from p in CsConst.myDmxs where p.SubnetID == temp.SubnetID && p.DeviceID == temp.DeviceID select p).FirstOrDefault();
                                             RenvetoDeviceBackupAndRestoreTmp = RenvetoDeviceBackupAndRestoreTmp2;
-                                            if (RenvetoDeviceBackupAndRestoreTmp2.Chans == null || RenvetoDeviceBackupAndRestoreTmp2.Chans.Count == 0 || (from p in RenvetoDeviceBackupAndRestoreTmp2.Chans where p.number == temp.ChannleID select p).Count() <= 0)
+                                            if (RenvetoDeviceBackupAndRestoreTmp2.Chans == null || RenvetoDeviceBackupAndRestoreTmp2.Chans.Count == 0 || (from p in RenvetoDeviceBackupAndRestoreTmp2.Chans where p.ID == temp.ChannleID select p).Count() <= 0)
                                             {
                                                 bool re = RenvetoDeviceBackupAndRestoreTmp2.readChannelRemark(true, true, temp.ChannleID);
                                                 if (re == false)
@@ -152,7 +152,7 @@ namespace ZalteRo
                                         {
                                             DryContact RenvetoDeviceBackupAndRestoreTmp2 = (from p in CsConst.myDrys where p.SubnetID == temp.SubnetID && p.DeviceID == temp.DeviceID select p).FirstOrDefault();
                                             RenvetoDeviceBackupAndRestoreTmp = RenvetoDeviceBackupAndRestoreTmp2;
-                                            if (RenvetoDeviceBackupAndRestoreTmp2.ChnList == null || RenvetoDeviceBackupAndRestoreTmp2.ChnList.Count == 0 || (from p in RenvetoDeviceBackupAndRestoreTmp2.ChnList where p.ChNum == temp.ChannleID select p).Count() <= 0)
+                                            if (RenvetoDeviceBackupAndRestoreTmp2.ChnList == null || RenvetoDeviceBackupAndRestoreTmp2.ChnList.Count == 0 || (from p in RenvetoDeviceBackupAndRestoreTmp2.ChnList where p.ID == temp.ChannleID select p).Count() <= 0)
                                             {
                                                 // Dry-contact and RCU modules use the two-argument
                                                 // readChannelRemark and their ChnList/ChNum fields,
@@ -168,7 +168,7 @@ namespace ZalteRo
                                         {
                                             LightDeviceWithZoneScene RenvetoDeviceBackupAndRestoreTmp2 = (from p in CsConst.myRcuMixModules where p.SubnetID == temp.SubnetID && p.DeviceID == temp.DeviceID select p).FirstOrDefault();
                                             RenvetoDeviceBackupAndRestoreTmp = RenvetoDeviceBackupAndRestoreTmp2;
-                                            if (RenvetoDeviceBackupAndRestoreTmp2.ChnList == null || RenvetoDeviceBackupAndRestoreTmp2.ChnList.Count == 0 || (from p in RenvetoDeviceBackupAndRestoreTmp2.ChnList where p.ChNum == temp.ChannleID select p).Count() <= 0)
+                                            if (RenvetoDeviceBackupAndRestoreTmp2.ChnList == null || RenvetoDeviceBackupAndRestoreTmp2.ChnList.Count == 0 || (from p in RenvetoDeviceBackupAndRestoreTmp2.ChnList where p.ID == temp.ChannleID select p).Count() <= 0)
                                             {
                                                 bool re = RenvetoDeviceBackupAndRestoreTmp2.readChannelRemark(true, temp.ChannleID);
                                                 if (re == false)
@@ -188,23 +188,23 @@ namespace ZalteRo
                                         //获取各通道类型
                                         if (RenvetoDeviceBackupAndRestoreTmp is Dimmer)
                                         {
-                                            channel = (from p in (RenvetoDeviceBackupAndRestoreTmp as Dimmer).Chans where p.number == temp.ChannleID select p).FirstOrDefault();
+                                            channel = (from p in (RenvetoDeviceBackupAndRestoreTmp as Dimmer).Chans where p.ID == temp.ChannleID select p).FirstOrDefault();
                                         }
                                         else if (RenvetoDeviceBackupAndRestoreTmp is Relay)
                                         {
-                                            channel = (from p in (RenvetoDeviceBackupAndRestoreTmp as Relay).Chans where p.number == temp.ChannleID select p).FirstOrDefault();
+                                            channel = (from p in (RenvetoDeviceBackupAndRestoreTmp as Relay).Chans where p.ID == temp.ChannleID select p).FirstOrDefault();
                                         }
                                         else if (RenvetoDeviceBackupAndRestoreTmp is DMX)
                                         {
-                                            channel = (from p in (RenvetoDeviceBackupAndRestoreTmp as DMX).Chans where p.number == temp.ChannleID select p).FirstOrDefault();
+                                            channel = (from p in (RenvetoDeviceBackupAndRestoreTmp as DMX).Chans where p.ID == temp.ChannleID select p).FirstOrDefault();
                                         }
                                         else if (RenvetoDeviceBackupAndRestoreTmp is DryContact)
                                         {
-                                            channel = (from p in (RenvetoDeviceBackupAndRestoreTmp as DryContact).ChnList where p.ChNum == temp.ChannleID select p).FirstOrDefault();
+                                            channel = (from p in (RenvetoDeviceBackupAndRestoreTmp as DryContact).ChnList where p.ID == temp.ChannleID select p).FirstOrDefault();
                                         }
                                         else if (RenvetoDeviceBackupAndRestoreTmp is LightDeviceWithZoneScene)
                                         {
-                                            channel = (from p in (RenvetoDeviceBackupAndRestoreTmp as LightDeviceWithZoneScene).ChnList where p.ChNum == temp.ChannleID select p).FirstOrDefault();
+                                            channel = (from p in (RenvetoDeviceBackupAndRestoreTmp as LightDeviceWithZoneScene).ChnList where p.ID == temp.ChannleID select p).FirstOrDefault();
                                         }
                                         GloableScenChannelList tmpTempList = new GloableScenChannelList();
                                         tmpTempList.SubnetID = temp.SubnetID;

@@ -49,6 +49,20 @@ namespace ZalteRo
             }
         }
 
+        /// <summary>
+        /// A grid inside a per-device key control (UserControlDeviceControl), whose range boxes txtFrm/txtTo and
+        /// maximum label stay the host's: the insert item adds no row beyond the number lbMaxCount shows;
+        /// isShowControls as given.
+        /// </summary>
+        public TargetsView(int wdDeviceType, TextBox txtFrm, TextBox txtTo, Label lbMaxCount, bool isShowControls) : this(wdDeviceType)
+        {
+            this.isShowControls = isShowControls;
+            lbHostMaxCount = lbMaxCount;
+        }
+
+        /// <summary>The host's maximum label (5-argument constructor), read when a row is inserted.</summary>
+        private Label lbHostMaxCount;
+
         public TargetsView(int wdDeviceType)
         {
             mywdDeviceType = wdDeviceType;
@@ -57,7 +71,7 @@ namespace ZalteRo
             dgvTarget.RowHeadersVisible = false;
             foreach (string name in new[] { "clNo", "clSubnet", "clDevice", "clType", "clParam1", "clParam2", "clParam3", "clParam4" })
                 dgvTarget.Columns.Add(name, name);
-            tsmInsert.Click += (s, e) => { if (dgvTarget.RowCount < myMaxCount) dgvTarget.Rows.Add(dgvTarget.RowCount + 1, "0", "0", "", "0", "0", "0", "0"); };
+            tsmInsert.Click += (s, e) => { int intHostMax; if (lbHostMaxCount != null && int.TryParse(lbHostMaxCount.Text, out intHostMax)) myMaxCount = intHostMax; if (dgvTarget.RowCount < myMaxCount) dgvTarget.Rows.Add(dgvTarget.RowCount + 1, "0", "0", "", "0", "0", "0", "0"); };
             dgvTarget.ContextMenuStrip = new ContextMenuStrip();
             dgvTarget.ContextMenuStrip.Items.Add(tsmInsert);
             tsmDelAll.Visible = false;

@@ -1,4 +1,3 @@
-using RENVETOGrobal;
 using System;
 using System.Windows.Forms;
 

@@ -1,5 +1,4 @@
 using AutoMapper;
-using RENVETOGrobal;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -8,7 +7,6 @@ using System.Drawing;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using RENVETOGrobal.ProFile;
 
 namespace ZalteRo
 {
@@ -59,41 +57,41 @@ namespace ZalteRo
 
                 #region 368S  or  358S KeyPad ,Logic_Key  
 
-                if (myDeviceObj is Panel)
+                if (myDeviceObj is PanelBasic)
                 {
                     // For panels and dry contacts, column 0 holds the key ID, and the key is
-                    // looked up by that ID. For MS04 keys that column holds the 1-based position,
+                    // looked up by that ID. For DryContact keys that column holds the 1-based position,
                     // which matches only while MSKeys is sorted with IDs 1..n.
                     ButtonID = Convert.ToByte(dgvButton[0, dgvButton.CurrentRow.Index].Value.ToString());
-                    Myobj = (myDeviceObj as Panel).PanelKey.Where(P => P.ID == ButtonID).FirstOrDefault();
+                    Myobj = (myDeviceObj as PanelBasic).PanelKey.Where(P => P.ID == ButtonID).FirstOrDefault();
                 }
                 else if (myDeviceObj is EnviroPanel)
                 {
                     ButtonID = Convert.ToByte(dgvButton[0, dgvButton.CurrentRow.Index].Value.ToString());
                     Myobj = (myDeviceObj as EnviroPanel).MyKeys.Where(P => P.ID == ButtonID).FirstOrDefault();
                 }
-                else if (myDeviceObj is MS04)
+                else if (myDeviceObj is DryContact)
                 {
-                    if (MS04DeviceTypeList.MS04HotelMixModulewithLogic.Contains(DeviceType))
+                    if (IOUDeviceTypeList.IOUDeviceTypeWithLogic.Contains(DeviceType))
                     {
                         if (bytSelectedRcuType == 1)
                         {
                             ButtonID = Convert.ToByte(dgvButton[0, dgvButton.CurrentRow.Index].Value.ToString());
-                            Myobj = (myDeviceObj as MS04).MSKeys.Where(P => P.ID == ButtonID).FirstOrDefault();
+                            Myobj = (myDeviceObj as DryContact).MSKeys.Where(P => P.ID == ButtonID).FirstOrDefault();
                         }
                         else if (bytSelectedRcuType == 2)
                         {
                             // On the RCU logic page the whole grid is block 0. ButtonID 0 makes
                             // the block/row code equal to the row index + 1.
                             ButtonID = 0;
-                            Myobj = (myDeviceObj as MS04).myNewLogic.MyDesign[0];
-                            Myobj = (myDeviceObj as MS04).myNewLogic.MyDesign[0];
+                            Myobj = (myDeviceObj as IOU).myLogic.myLogicBlock[0];
+                            Myobj = (myDeviceObj as IOU).myLogic.myLogicBlock[0];
                         }
                     }
                     else
                     {
                         ButtonID = Convert.ToByte(dgvButton[0, dgvButton.CurrentRow.Index].Value.ToString());
-                        Myobj = (myDeviceObj as MS04).MSKeys.Where(P => P.ID == ButtonID).FirstOrDefault();
+                        Myobj = (myDeviceObj as DryContact).MSKeys.Where(P => P.ID == ButtonID).FirstOrDefault();
                     }
 
                 }
@@ -108,14 +106,14 @@ namespace ZalteRo
                     else if (bytSelectedRcuType == 2)
                     {
                         ButtonID = 0x00;
-                        Myobj = (myDeviceObj as MHRCU).myNewLogic.MyDesign[0];
+                        Myobj = (myDeviceObj as MHRCU).myNewLogic.myLogicBlock[0];
                     }
 
                 }
                 else if (myDeviceObj is Logic)
                 {
-                    // Logic rows index MyDesign directly by row number.
-                    Myobj = (myDeviceObj as Logic).MyDesign[dgvButton.CurrentRow.Index];
+                    // Logic rows index myLogicBlock directly by row number.
+                    Myobj = (myDeviceObj as Logic).myLogicBlock[dgvButton.CurrentRow.Index];
                 }
 
                 #endregion
@@ -141,17 +139,17 @@ namespace ZalteRo
         {
             try
             {
-                if (Myobj is RENVETOButton)
+                if (Myobj is ButtonBasic)
                 {
-                    if (Myobj is MS04Key)
+                    if (Myobj is DryContactKey)
                     {
-                        MS04 tmpMs04 = null;
+                        DryContact tmpMs04 = null;
                         MHRCU tmpRcu = null;
 
                         if (CsConst.myDrys.Where(P => P.DIndex == DIndex).Count() > 0)
-                            tmpMs04 = CsConst.myDrys.Where(P => P.DIndex == DIndex).FirstOrDefault() as MS04;
-                        else if (CsConst.myRcuMixModules.Where(P => P.DIndex == DIndex).Count() > 0)
-                            tmpRcu = CsConst.myRcuMixModules.Where(P => P.DIndex == DIndex).FirstOrDefault() as MHRCU;
+                            tmpMs04 = CsConst.myDrys.Where(P => P.DIndex == DIndex).FirstOrDefault() as DryContact;
+                        else if (RENVETOSysPF.GetPublicDevice(DIndex) is MHRCU)
+                            tmpRcu = RENVETOSysPF.GetPublicDevice(DIndex) as MHRCU;
 
                         Byte[] arayTmp = null;
 
@@ -191,14 +189,14 @@ namespace ZalteRo
                     else
                     {
                         EnviroPanel tmpEnviroPanel = null;
-                        Panel tmpPanel = null;
+                        PanelBasic tmpPanel = null;
 
                         // Environment panels and ordinary panels come from different global lists,
                         // chosen by DeviceType.
-                        if (EnviroNewDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(DeviceType))
+                        if (EnviroPanelDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(DeviceType))
                             tmpEnviroPanel = CsConst.myEnviroPanels.Where(P => P.DIndex == DIndex).FirstOrDefault() as EnviroPanel;
                         else
-                            tmpPanel = CsConst.myPanels.Where(P => P.DIndex == DIndex).FirstOrDefault() as Panel;
+                            tmpPanel = CsConst.myPanels.Where(P => P.DIndex == DIndex).FirstOrDefault() as PanelBasic;
 
 
                         if (tmpPanel != null)
@@ -296,11 +294,11 @@ namespace ZalteRo
 
             #region 368S  or  358S KeyPad  ,Logic_Key   
 
-            if (myDeviceObj is Panel)
+            if (myDeviceObj is PanelBasic && !(myDeviceObj is EnviroPanel))
             {
                 RENVETOSysPF.LoadButtonModeWithDifferentDeviceType(cbMode, DeviceType);
 
-                Panel tmp = (Panel)myDeviceObj;
+                PanelBasic tmp = (PanelBasic)myDeviceObj;
 
                 for (int i = 0; i < tmp.PanelKey.Count; i++)
                 {
@@ -356,7 +354,7 @@ namespace ZalteRo
 
             #region HDLRCU Key
 
-            else if (myDeviceObj is MHRCU || (myDeviceObj is MS04 && (MS04DeviceTypeList.MS04HotelMixModulewithLogic.Contains(DeviceType))))
+            else if (myDeviceObj is MHRCU || (myDeviceObj is DryContact && (IOUDeviceTypeList.IOUDeviceTypeWithLogic.Contains(DeviceType))))
             {
 
                 if (myDeviceObj is MHRCU)
@@ -450,7 +448,7 @@ namespace ZalteRo
                 }
                 else
                 {
-                    MS04 rcu = (MS04)myDeviceObj;
+                    DryContact rcu = (DryContact)myDeviceObj;
                     bytSelectedRcuType = 0x00;
                     dgvButton.Visible = false;
                     P5.Visible = false;
@@ -500,9 +498,9 @@ namespace ZalteRo
 
             #region RENVETO Dry Key
 
-            else if (myDeviceObj is MS04)
+            else if (myDeviceObj is DryContact)
             {
-                MS04 tmp = (MS04)myDeviceObj;
+                DryContact tmp = (DryContact)myDeviceObj;
 
                 RENVETOSysPF.LoadDrynModeWithDifferentDeviceType(cbMode, DeviceType);
 
@@ -536,12 +534,12 @@ namespace ZalteRo
                 cbBlock.Visible = true;
                 cbBlock.Items.Clear();
 
-                // b is a byte, so this loop only terminates while MyDesign has at most 255 blocks.
-                for (byte b=0; b<logic.MyDesign.Length; b++)
+                // b is a byte, so this loop only terminates while myLogicBlock has at most 255 blocks.
+                for (byte b=0; b<logic.myLogicBlock.Count; b++)
                 {
                     // The block number is followed directly by the block's remark, with no
                     // separator.
-                    cbBlock.Items.Add((b+1).ToString() + logic.MyDesign[b].Remark);
+                    cbBlock.Items.Add((b+1).ToString() + logic.myLogicBlock[b].Remark);
                 }
             }
             #endregion
@@ -661,7 +659,7 @@ namespace ZalteRo
                     Byte iconIDEnd = 38;
 
 
-                    if (EnviroNewDeviceTypeList.EnviroPanelHas60Buttons.Contains(DeviceType))
+                    if (EnviroPanelDeviceTypeList.EnviroPanelHas60Buttons.Contains(DeviceType))
                     {
                         iconIDStart = 3;
                         iconIDEnd = 62;
@@ -717,25 +715,25 @@ namespace ZalteRo
                 {
                     // The mode is written to the device only when the chosen text maps to a
                     // different mode byte.
-                    if (this.Myobj is RENVETOButton || this.Myobj is MS04Key)
+                    if (this.Myobj is ButtonBasic || this.Myobj is DryContactKey)
                     {
                         strCurModeText = cbMode.Text;
                         bool isNeedSendF5 = false;
 
-                        if (this.Myobj is MS04Key)
+                        if (this.Myobj is DryContactKey)
                         {
-                            if ((this.Myobj as MS04Key).Mode != DryMode.ConvertorKeyModesToPublicModeGroup(cbMode.Text))
+                            if ((this.Myobj as DryContactKey).Mode != DryMode.ConvertorKeyModesToPublicModeGroup(cbMode.Text))
                             {
                                 isNeedSendF5 = true;
-                                (this.Myobj as MS04Key).Mode = DryMode.ConvertorKeyModesToPublicModeGroup(cbMode.Text);
+                                (this.Myobj as DryContactKey).Mode = DryMode.ConvertorKeyModesToPublicModeGroup(cbMode.Text);
                             }
                         }
-                        else if (this.Myobj is RENVETOButton)
+                        else if (this.Myobj is ButtonBasic)
                         {
-                            if ((this.Myobj as RENVETOButton).Mode != ButtonMode.ConvertorKeyModesToPublicModeGroup(cbMode.Text))
+                            if ((this.Myobj as ButtonBasic).Mode != ButtonMode.ConvertorKeyModesToPublicModeGroup(cbMode.Text))
                             {
                                 isNeedSendF5 = true;
-                                (this.Myobj as RENVETOButton).Mode = ButtonMode.ConvertorKeyModesToPublicModeGroup(cbMode.Text);
+                                (this.Myobj as ButtonBasic).Mode = ButtonMode.ConvertorKeyModesToPublicModeGroup(cbMode.Text);
                             }
                         }
 
@@ -747,10 +745,10 @@ namespace ZalteRo
                             {
                                 cbMode.SelectedIndex = cbMode.Items.IndexOf(strCurModeText);
 
-                                if (this.Myobj is RENVETOButton)
-                                    (this.Myobj as RENVETOButton).Mode = ButtonMode.ConvertorKeyModesToPublicModeGroup(cbMode.Text);
-                                else if (this.Myobj is MS04Key)
-                                    (this.Myobj as MS04Key).Mode = DryMode.ConvertorKeyModesToPublicModeGroup(cbMode.Text);
+                                if (this.Myobj is ButtonBasic)
+                                    (this.Myobj as ButtonBasic).Mode = ButtonMode.ConvertorKeyModesToPublicModeGroup(cbMode.Text);
+                                else if (this.Myobj is DryContactKey)
+                                    (this.Myobj as DryContactKey).Mode = DryMode.ConvertorKeyModesToPublicModeGroup(cbMode.Text);
                                 isLoad = false;
                                 return;
 
@@ -838,12 +836,12 @@ namespace ZalteRo
                 rbR1.Visible = false;
                 rbR2.Visible = false;
 
-                if (Myobj is RENVETOButton)
+                if (Myobj is ButtonBasic)
                 {
                     #region 干接点
-                    if (Myobj is MS04Key)
+                    if (Myobj is DryContactKey)
                     {
-                        MS04Key key = (MS04Key)Myobj;
+                        DryContactKey key = (DryContactKey)Myobj;
                         // Dry modes 4–7 allow a free range. 0 and 9 show ON/OFF, 10 Low/High and
                         // 11 Short/Long press. Any other mode is fixed to one target.
                         if (key.Mode == 4 || key.Mode == 5 || key.Mode == 6 || key.Mode == 7)
@@ -868,20 +866,20 @@ namespace ZalteRo
                         if (HotelMixModuleDeviceType.RENVETOJustRcuDeviceTypeList.Contains(DeviceType))
                             MaxCount = 49;
 
-                        if (MS04DeviceTypeList.MS04WirelessSmallDevicesDeviceTypeList.Contains(DeviceType))
+                        if (DryContactDeviceType.MS04WirelessSmallDevicesDeviceTypeList.Contains(DeviceType))
                         {
                             if (key.Mode == 0)
                                 MaxCount = 20;
                             else
                                 MaxCount = 40;
                         }
-                        else if (MS04DeviceTypeList.MS04HotelMixModule.Contains(DeviceType))
+                        else if (IOUDeviceTypeList.RENVETOIouDeviceType.Contains(DeviceType))
                             MaxCount = 48;
-                        else if (MS04DeviceTypeList.MS04DryContactMS38DryType.Contains(DeviceType))
+                        else if (DryContactDeviceType.MS04DryContactMS38DryType.Contains(DeviceType))
                             MaxCount = 49;
-                        else if (MS04DeviceTypeList.MS04IOModuleDeviceTypeList.Contains(DeviceType))
+                        else if (DryContactDeviceType.MS04IOModuleDeviceTypeList.Contains(DeviceType))
                             MaxCount = 20;
-                        else if (MS04DeviceTypeList.MS04DryContactWithMax49TargetsCountDeviceType.Contains(DeviceType))
+                        else if (DryContactDeviceType.MS04DryContactWithMax49TargetsCountDeviceType.Contains(DeviceType))
                             MaxCount = 49;
                     }
                     #endregion
@@ -889,7 +887,7 @@ namespace ZalteRo
                     #region 普通面板
                     else
                     {
-                        RENVETOButton button = Myobj as RENVETOButton;
+                        ButtonBasic button = Myobj as ButtonBasic;
                         Byte mode = button.Mode;
                         // These panel modes take exactly one target.
                         if (mode == 0 || mode == 1 || mode == 2 || mode == 3 || mode == 6 || mode == 15 || mode == 8 || mode == 20)
@@ -1006,11 +1004,11 @@ namespace ZalteRo
                 #endregion
 
                 #region 显示已读取的目标
-                if (Myobj is RENVETOButton)
+                if (Myobj is ButtonBasic)
                 {
                     bool isOffset = false;
                     Byte bytStartIndex = 0;
-                    List<UVCMD.ControlTargets> keyTargets = (Myobj as RENVETOButton).KeyTargets;
+                    IList<ControlTargets> keyTargets = (Myobj as ButtonBasic).KeyTargets;
 
                     if (rb2.Visible && rb2.Checked)
                     {
@@ -1046,13 +1044,13 @@ namespace ZalteRo
                     {
                         isOffset = true;
                         bytStartIndex = 49;
-                        if (Myobj is MS04Key)
+                        if (Myobj is DryContactKey)
                         {
-                            keyTargets = (Myobj as MS04Key).KeyOffTargets;
-                            if (MS04DeviceTypeList.MS04DryContactWithE000PublicCMD.Contains(DeviceType))
+                            keyTargets = (Myobj as DryContactKey).KeyTargets;
+                            if (DryContactDeviceType.MS04DryContactWithE000PublicCMD.Contains(DeviceType))
                             {
                                 Byte bytStart = 100;
-                                if (MS04DeviceTypeList.MS04HotelMixModule.Contains(DeviceType))
+                                if (IOUDeviceTypeList.RENVETOIouDeviceType.Contains(DeviceType))
                                     bytStart = 50;
                                 bytStartIndex = bytStart;
                             }
@@ -1062,13 +1060,13 @@ namespace ZalteRo
                     {
                         isOffset = true;
                         bytStartIndex = 49;
-                        if (Myobj is MS04Key)
+                        if (Myobj is DryContactKey)
                         {
-                            keyTargets = (Myobj as MS04Key).KeyOffTargets;
-                            if (MS04DeviceTypeList.MS04DryContactWithE000PublicCMD.Contains(DeviceType))
+                            keyTargets = (Myobj as DryContactKey).KeyTargets;
+                            if (DryContactDeviceType.MS04DryContactWithE000PublicCMD.Contains(DeviceType))
                             {
                                 Byte bytStart = 100;
-                                if (MS04DeviceTypeList.MS04HotelMixModule.Contains(DeviceType))
+                                if (IOUDeviceTypeList.RENVETOIouDeviceType.Contains(DeviceType))
                                     bytStart = 50;
                                 bytStartIndex = bytStart;
                             }
@@ -1077,13 +1075,13 @@ namespace ZalteRo
                     else if (rbLow.Visible && rbLow.Checked)
                     {
                         isOffset = true;
-                        if (Myobj is MS04Key)
+                        if (Myobj is DryContactKey)
                         {
-                            keyTargets = (Myobj as MS04Key).KeyOffTargets;
-                            if (MS04DeviceTypeList.MS04DryContactWithE000PublicCMD.Contains(DeviceType))
+                            keyTargets = (Myobj as DryContactKey).KeyTargets;
+                            if (DryContactDeviceType.MS04DryContactWithE000PublicCMD.Contains(DeviceType))
                             {
                                 Byte bytStart = 100;
-                                if (MS04DeviceTypeList.MS04HotelMixModule.Contains(DeviceType))
+                                if (IOUDeviceTypeList.RENVETOIouDeviceType.Contains(DeviceType))
                                     bytStart = 50;
                                 bytStartIndex = bytStart;
                             }
@@ -1093,8 +1091,8 @@ namespace ZalteRo
                     {
                         isOffset = true;
                         bytStartIndex = 49;
-                        if (Myobj is MS04Key)
-                            keyTargets = (Myobj as MS04Key).KeyOffTargets;
+                        if (Myobj is DryContactKey)
+                            keyTargets = (Myobj as DryContactKey).KeyTargets;
                     }
 
                     // txtTo takes the count of the whole list, not only of this page.
@@ -1104,7 +1102,7 @@ namespace ZalteRo
                         // Without an offset, IDs 0..MaxCount are shown. With an offset, the page
                         // runs from start+1 to start+MaxCount; for example, 50..98 for double
                         // click with MaxCount 49.
-                        List<UVCMD.ControlTargets> showTargets = keyTargets.Where(P => P.ID >= bytStartIndex && P.ID <= bytStartIndex + MaxCount).ToList();
+                        List<ControlTargets> showTargets = keyTargets.Where(P => P.ID >= bytStartIndex && P.ID <= bytStartIndex + MaxCount).ToList();
                         if (isOffset)
                             showTargets = keyTargets.Where(P => P.ID >= bytStartIndex + 1 && P.ID <= bytStartIndex + MaxCount).ToList();
 
@@ -1112,15 +1110,15 @@ namespace ZalteRo
                         {
                             for (int i = 0; i < showTargets.Count; i++)
                             {
-                                UVCMD.ControlTargets target = showTargets[i];
+                                ControlTargets target = showTargets[i];
                                 string strType = RENVETOSysPF.InquireKeyFunTypeStringFromDB(target.Type);
 
-                                if (Myobj is MS04Key)
+                                if (Myobj is DryContactKey)
                                 {
-                                    if (MS04DeviceTypeList.MS04IOModuleDeviceTypeList.Contains(DeviceType))
+                                    if (DryContactDeviceType.MS04IOModuleDeviceTypeList.Contains(DeviceType))
                                     {
                                     }
-                                    else if (MS04DeviceTypeList.MS04DryContactWithE000PublicCMD.Contains(DeviceType))
+                                    else if (DryContactDeviceType.MS04DryContactWithE000PublicCMD.Contains(DeviceType))
                                     {
                                     }
                                     else if (MS04DeviceTypeList.MS04WithNewTargetTypeButOldCMD.Contains(DeviceType))
@@ -1128,7 +1126,7 @@ namespace ZalteRo
                                     }
                                     else
                                     {
-                                        // Older MS04 types store a different type code, which is
+                                        // Older DryContact types store a different type code, which is
                                         // mapped before its name is looked up.
                                         strType = RENVETOSysPF.InquireKeyFunTypeStringFromDB(RENVETOSysPF.GetIDAccordinglyRightControlType(target.Type));
                                     }
@@ -1155,11 +1153,11 @@ namespace ZalteRo
                                 {
                                     strID = (target.ID - bytStartIndex).ToString();
                                 }
-                                else if (Myobj is MS04Key)
+                                else if (Myobj is DryContactKey)
                                 {
-                                    if (MS04DeviceTypeList.MS04IOModuleDeviceTypeList.Contains(DeviceType))
+                                    if (DryContactDeviceType.MS04IOModuleDeviceTypeList.Contains(DeviceType))
                                         strID = (target.ID + 1).ToString();
-                                    else if (!MS04DeviceTypeList.MS04DryContactWithE000PublicCMD.Contains(DeviceType))
+                                    else if (!DryContactDeviceType.MS04DryContactWithE000PublicCMD.Contains(DeviceType))
                                         strID = (target.ID + 1).ToString();
                                 }
 
@@ -1182,15 +1180,15 @@ namespace ZalteRo
                         // A missing row list is created empty, so later saves can compare against
                         // it.
                         if (block.ArmCmds[index] == null)
-                            block.ArmCmds[index] = new List<UVCMD.ControlTargets>();
+                            block.ArmCmds[index] = new List<ControlTargets>();
 
                         if (block.ArmCmds[index].Count > 0)
                         {
-                            List<UVCMD.ControlTargets> blockTargets = block.ArmCmds[index].OrderBy(P => P.ID).ToList();
+                            List<ControlTargets> blockTargets = block.ArmCmds[index].OrderBy(P => P.ID).ToList();
                             txtTo.Text = blockTargets.Count.ToString();
                             for (int i = 0; i < blockTargets.Count; i++)
                             {
-                                UVCMD.ControlTargets target = blockTargets[i];
+                                ControlTargets target = blockTargets[i];
                                 string strType = RENVETOSysPF.InquireKeyFunTypeStringFromDB(RENVETOSysPF.GetIDAccordinglyRightControlType(target.Type));
                                 string strArgument1 = target.Param1.ToString();
                                 string strArgument2 = target.Param2.ToString();
@@ -1277,13 +1275,13 @@ namespace ZalteRo
 
                             #region 如果已经读取到数据 不用保存了
 
-                            List<UVCMD.ControlTargets> tmpTargets = (Myobj as Logic.LogicBlock).ArmCmds[dgvButton.CurrentRow.Index];
+                            IList<ControlTargets> tmpTargets = (Myobj as Logic.LogicBlock).ArmCmds[dgvButton.CurrentRow.Index];
                             // A row identical to the cached target with the same ID is skipped, so
                             // only changed rows are written. The comparison uses the ID before any
                             // page offset is applied.
                             if (tmpTargets != null && tmpTargets.Count > 0 && tmpTargets.Where(P => P.ID == arayTmp[1]).Count() > 0)
                             {
-                                UVCMD.ControlTargets tmpControlTargets = tmpTargets.Where(P => P.ID == arayTmp[1]).FirstOrDefault();
+                                ControlTargets tmpControlTargets = tmpTargets.Where(P => P.ID == arayTmp[1]).FirstOrDefault();
 
                                 if (tmpControlTargets.Type == arayTmp[2] &&
                                     tmpControlTargets.SubnetID == arayTmp[3] &&
@@ -1321,22 +1319,22 @@ namespace ZalteRo
 
                         #region 379S，350S
 
-                        else if (Myobj is RENVETOButton)
+                        else if (Myobj is ButtonBasic)
                         {
                             #region 干接点
-                            if (Myobj is MS04Key)
+                            if (Myobj is DryContactKey)
                             {
 
-                                List<UVCMD.ControlTargets> myTargetTMP = (Myobj as MS04Key).KeyTargets;
+                                IList<ControlTargets> myTargetTMP = (Myobj as DryContactKey).KeyTargets;
 
                                 if (rbDryOFF.Visible && rbDryOFF.Checked)
-                                    myTargetTMP = (Myobj as MS04Key).KeyOffTargets;
+                                    myTargetTMP = (Myobj as DryContactKey).KeyTargets;
                                 else if (rbLow.Visible && rbLow.Checked)
-                                    myTargetTMP = (Myobj as MS04Key).KeyOffTargets;
+                                    myTargetTMP = (Myobj as DryContactKey).KeyTargets;
                                 else if (rbCombinationOFF.Visible && rbCombinationOFF.Checked)
-                                    myTargetTMP = (Myobj as MS04Key).KeyOffTargets;
+                                    myTargetTMP = (Myobj as DryContactKey).KeyTargets;
                                 else if (rbLongPress.Visible && rbLongPress.Checked)
-                                    myTargetTMP = (Myobj as MS04Key).KeyOffTargets;
+                                    myTargetTMP = (Myobj as DryContactKey).KeyTargets;
                               
 
                                 // The cache used for comparison must match the page being saved.
@@ -1344,7 +1342,7 @@ namespace ZalteRo
                                 // KeyOffTargets.
                                 if (myTargetTMP != null && myTargetTMP.Count > 0 && myTargetTMP.Where(P => P.ID == arayTmp[1]).Count() > 0)
                                 {
-                                    UVCMD.ControlTargets tmpControlTargets = myTargetTMP.Where(P => P.ID == arayTmp[1]).FirstOrDefault();
+                                    ControlTargets tmpControlTargets = myTargetTMP.Where(P => P.ID == arayTmp[1]).FirstOrDefault();
 
                                     if (tmpControlTargets.Type == arayTmp[2] &&
                                         tmpControlTargets.SubnetID == arayTmp[3] &&
@@ -1361,12 +1359,12 @@ namespace ZalteRo
                                 // I/O-module and E000 types address the key by its 1-based number.
                                 // All other dry contacts use ButtonID-1, which throws for ButtonID
                                 // 0.
-                                if (MS04DeviceTypeList.MS04IOModuleDeviceTypeList.Contains(DeviceType))
+                                if (DryContactDeviceType.MS04IOModuleDeviceTypeList.Contains(DeviceType))
                                 {
                                     arayTmp[0] = (ButtonID);
 
                                 }
-                                else if (MS04DeviceTypeList.MS04DryContactWithE000PublicCMD.Contains(DeviceType))
+                                else if (DryContactDeviceType.MS04DryContactWithE000PublicCMD.Contains(DeviceType))
                                 {
                                     arayTmp[0] = ButtonID;
 
@@ -1381,14 +1379,14 @@ namespace ZalteRo
                                 // type.
                                 arayTmp[1] = Convert.ToByte(Convert.ToInt32(this.myTagetsView.dgvTarget[0, j].Value.ToString()) - 1);
 
-                                if (MS04DeviceTypeList.MS04DryContactWithE000PublicCMD.Contains(DeviceType))
+                                if (DryContactDeviceType.MS04DryContactWithE000PublicCMD.Contains(DeviceType))
                                 {
                                     arayTmp[1] = Convert.ToByte(this.myTagetsView.dgvTarget[0, j].Value.ToString());
                                 }
 
 
                                 Byte bytStart = 100;
-                                if (MS04DeviceTypeList.MS04HotelMixModule.Contains(DeviceType))
+                                if (IOUDeviceTypeList.RENVETOIouDeviceType.Contains(DeviceType))
                                     bytStart = 50;
 
 
@@ -1405,7 +1403,7 @@ namespace ZalteRo
                                 }
                                 else if (rbLongPress.Visible && rbLongPress.Checked)
                                 {
-                                    if (MS04DeviceTypeList.MS04DryContactWithE000PublicCMD.Contains(DeviceType))
+                                    if (DryContactDeviceType.MS04DryContactWithE000PublicCMD.Contains(DeviceType))
                                     {
                                         arayTmp[1] = Convert.ToByte(arayTmp[1] + bytStart);
                                     }
@@ -1416,14 +1414,14 @@ namespace ZalteRo
                                 }
                                 else if (rbDryOFF.Visible && rbDryOFF.Checked)
                                 {
-                                    if (MS04DeviceTypeList.MS04DryContactWithE000PublicCMD.Contains(DeviceType))
+                                    if (DryContactDeviceType.MS04DryContactWithE000PublicCMD.Contains(DeviceType))
                                     {
                                         arayTmp[1] = Convert.ToByte(arayTmp[1] + bytStart);
                                     }
                                 }
                                 else if (rbLow.Visible && rbLow.Checked)
                                 {
-                                    if (MS04DeviceTypeList.MS04DryContactWithE000PublicCMD.Contains(DeviceType))
+                                    if (DryContactDeviceType.MS04DryContactWithE000PublicCMD.Contains(DeviceType))
                                     {
                                         arayTmp[1] = Convert.ToByte(arayTmp[1] + bytStart);
                                     }
@@ -1458,7 +1456,7 @@ namespace ZalteRo
 
                                     Array.Copy(arayTmpRight50, 1, arayTmp, 2, 8);
                                 }
-                                else if (MS04DeviceTypeList.RENVETODryContactDeviceType.Contains(DeviceType))
+                                else if (DryContactDeviceType.RENVETODryContactDeviceTypeList.Contains(DeviceType))
                                 {
                                     //转换类型
 
@@ -1471,7 +1469,7 @@ namespace ZalteRo
 
                                     // I/O modules use the opposite flag: 0 for ON and 1 for OFF.
                                     // The type is copied unconverted.
-                                    if (MS04DeviceTypeList.MS04IOModuleDeviceTypeList.Contains(DeviceType))
+                                    if (DryContactDeviceType.MS04IOModuleDeviceTypeList.Contains(DeviceType))
                                     {
                                         arayTmp = new Byte[10];
                                         arayTmp[0] = arayTmpRight50[0];
@@ -1489,7 +1487,7 @@ namespace ZalteRo
                                     {
                                         // E000 types send the row buffer unchanged after the ID
                                         // adjustments above.
-                                        if(MS04DeviceTypeList.MS04DryContactWithE000PublicCMD.Contains(DeviceType))
+                                        if(DryContactDeviceType.MS04DryContactWithE000PublicCMD.Contains(DeviceType))
                                         {
                                             
                                         }
@@ -1547,10 +1545,10 @@ namespace ZalteRo
                             else
                             {
                                 //如果已经读取了 不作发送
-                                List<UVCMD.ControlTargets> tmpTargets = (Myobj as RENVETOButton).KeyTargets;
+                                IList<ControlTargets> tmpTargets = (Myobj as ButtonBasic).KeyTargets;
                                 if (tmpTargets != null && tmpTargets.Count > 0 && tmpTargets.Where(P => P.ID == arayTmp[1]).Count() > 0)
                                 {
-                                    UVCMD.ControlTargets tmpControlTargets = tmpTargets.Where(P => P.ID == arayTmp[1]).FirstOrDefault();
+                                    ControlTargets tmpControlTargets = tmpTargets.Where(P => P.ID == arayTmp[1]).FirstOrDefault();
 
                                     if (tmpControlTargets.Type == arayTmp[2] &&
                                         tmpControlTargets.SubnetID == arayTmp[3] &&
@@ -1654,15 +1652,15 @@ namespace ZalteRo
                 {
                     cmd = 0xDA1E;
                 }
-                else if (Myobj is MS04Key)
+                else if (Myobj is DryContactKey)
                 {
                     cmd = 0xD21E;
 
-                    if (MS04DeviceTypeList.MS04IOModuleDeviceTypeList.Contains(DeviceType))
+                    if (DryContactDeviceType.MS04IOModuleDeviceTypeList.Contains(DeviceType))
                     {
                         cmd = 0x1CEC;
                     }
-                    else if (MS04DeviceTypeList.MS04DryContactWithE000PublicCMD.Contains(DeviceType))
+                    else if (DryContactDeviceType.MS04DryContactWithE000PublicCMD.Contains(DeviceType))
                     {
                         cmd = 0xE002;
                     }
@@ -1813,7 +1811,7 @@ namespace ZalteRo
         {
             try {
                 
-                FrmEditClock frm = new FrmEditClock(CsConst.myPanels.Where(P => P.DIndex == DIndex).FirstOrDefault().DeviceName,(RENVETOButton)Myobj, DeviceType, ButtonID, DevicestrIP);
+                FrmEditClock frm = new FrmEditClock(CsConst.myPanels.Where(P => P.DIndex == DIndex).FirstOrDefault().DeviceName,(ButtonBasic)Myobj, DeviceType, ButtonID, DevicestrIP);
                 frm.ShowDialog();
             }
             catch
@@ -1922,11 +1920,11 @@ namespace ZalteRo
 
                 #region 368S,358
 
-                if (Myobj is RENVETOButton)
+                if (Myobj is ButtonBasic)
                 {
                     #region 干接点
 
-                    if (Myobj is MS04Key)
+                    if (Myobj is DryContactKey)
                     {
                         // Dry-contact remark buffer: [0] key number - 1, [1] 0, remark from byte
                         // 2.
@@ -1951,7 +1949,7 @@ namespace ZalteRo
                         int cmd = 0xE006;
 
                         #region 给动态数组赋值
-                        if (EnviroNewDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(DeviceType))
+                        if (EnviroPanelDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(DeviceType))
                         {
                             // Environment panel remark buffer: [0] key, [1..20] remark cut to 20
                             // bytes, [21..23] a trailer whose last byte is 0x24 (36), or 0x3C (60)
@@ -1972,7 +1970,7 @@ namespace ZalteRo
 
 
                             #region 6*10面板
-                            if (EnviroNewDeviceTypeList.EnviroPanelHas60Buttons.Contains(DeviceType))
+                            if (EnviroPanelDeviceTypeList.EnviroPanelHas60Buttons.Contains(DeviceType))
                             {
                                 arayTmp[21] = (0x08);
                                 arayTmp[22] = (0x00);
@@ -2036,9 +2034,9 @@ namespace ZalteRo
             try {
                 if (Myobj != null)
                 {
-                    if (Myobj is RENVETOButton)
+                    if (Myobj is ButtonBasic)
                     {
-                        (Myobj as RENVETOButton).Remark = this.txtRemark.Text;
+                        (Myobj as ButtonBasic).Remark = this.txtRemark.Text;
                     }
                     else if (Myobj is Logic.LogicBlock)
                     {
@@ -2112,15 +2110,15 @@ namespace ZalteRo
                 {
                     cmd = 0xDA1C;
                 }
-                if (Myobj is MS04Key)
+                if (Myobj is DryContactKey)
                 {
                     cmd = 0xD21C;
 
-                    if (MS04DeviceTypeList.MS04IOModuleDeviceTypeList.Contains(DeviceType))
+                    if (DryContactDeviceType.MS04IOModuleDeviceTypeList.Contains(DeviceType))
                     {
                         cmd = 0x1CEE;
                     }
-                    else if (MS04DeviceTypeList.MS04DryContactWithE000PublicCMD.Contains(DeviceType))
+                    else if (DryContactDeviceType.MS04DryContactWithE000PublicCMD.Contains(DeviceType))
                     {
                         cmd = 0xE000;
                     }
@@ -2210,13 +2208,13 @@ namespace ZalteRo
                     tmpBuf[13] = Convert.ToByte(ButtonID*20+this.dgvButton.CurrentRow.Index+1);
                     tmpBuf[15] = 0x00;
                 }
-                else if (Myobj is MS04Key)
+                else if (Myobj is DryContactKey)
                 {
-                    // MS04 keys rebuild [8] and [9] from the text boxes. This discards any page
+                    // DryContact keys rebuild [8] and [9] from the text boxes. This discards any page
                     // offset added above; each branch below applies its own numbering.
                     tmpBuf[8] = Convert.ToByte(txtFrm.Text);
                     tmpBuf[9] = Convert.ToByte(txtTo.Text);
-                    if (MS04DeviceTypeList.MS04IOModuleDeviceTypeList.Contains(DeviceType))
+                    if (DryContactDeviceType.MS04IOModuleDeviceTypeList.Contains(DeviceType))
                     {
                         // For I/O-module types the range is 0-based. [13] selects the page: 1 for
                         // OFF, 0 otherwise. A range starting at 0 makes the subtraction throw.
@@ -2238,14 +2236,14 @@ namespace ZalteRo
                             tmpBuf[13] = 0x00;
                         }
                     }
-                    else if (MS04DeviceTypeList.MS04DryContactWithE000PublicCMD.Contains(DeviceType))
+                    else if (DryContactDeviceType.MS04DryContactWithE000PublicCMD.Contains(DeviceType))
                     {
 
                         // For types on the E000 command list, the second page starts at 100, or at
                         // 50 for hotel mix modules. For example, OFF rows 1–5 on a hotel mix
                         // module request 51–55; on other E000 types they request 101–105.
                         Byte bytStart = 100;
-                        if (MS04DeviceTypeList.MS04HotelMixModule.Contains(DeviceType))
+                        if (IOUDeviceTypeList.RENVETOIouDeviceType.Contains(DeviceType))
                             bytStart = 50;
 
 
@@ -2335,7 +2333,7 @@ namespace ZalteRo
                 else
                 {
 
-                    if (EnviroNewDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(DeviceType))
+                    if (EnviroPanelDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(DeviceType))
                     {
                       
                         // New environment panels also send a page block in [14..17]. [17] is 0x24
@@ -2343,7 +2341,7 @@ namespace ZalteRo
                         // match.
                         Byte bytLineCount = 5;
 
-                        if (EnviroNewDeviceTypeList.EnviroPanelHas36Buttons.Contains(DeviceType))
+                        if (EnviroPanelDeviceTypeList.EnviroPanelHas36Buttons.Contains(DeviceType))
                             bytLineCount = 4;
                         tmpBuf[14] = 3;
 
@@ -2351,7 +2349,7 @@ namespace ZalteRo
                         tmpBuf[16] = (ButtonID);
 
                         tmpBuf[17] = 0x3c;
-                        if (EnviroNewDeviceTypeList.EnviroPanelHas36Buttons.Contains(DeviceType))
+                        if (EnviroPanelDeviceTypeList.EnviroPanelHas36Buttons.Contains(DeviceType))
                             tmpBuf[17] = 0x24;
 
                     }
@@ -2430,12 +2428,12 @@ namespace ZalteRo
                 {
                     tmpStart = 49;
 
-                    if(Myobj is MS04Key)
+                    if(Myobj is DryContactKey)
                     {
-                        if (MS04DeviceTypeList.MS04DryContactWithE000PublicCMD.Contains(DeviceType))
+                        if (DryContactDeviceType.MS04DryContactWithE000PublicCMD.Contains(DeviceType))
                         {
                             Byte bytStart = 100;
-                            if (MS04DeviceTypeList.MS04HotelMixModule.Contains(DeviceType))
+                            if (IOUDeviceTypeList.RENVETOIouDeviceType.Contains(DeviceType))
                                 bytStart = 50;
                             tmpStart = bytStart;
                         }
@@ -2445,12 +2443,12 @@ namespace ZalteRo
                 {
                     tmpStart = 49;
 
-                    if(Myobj is MS04Key)
+                    if(Myobj is DryContactKey)
                     {
-                        if (MS04DeviceTypeList.MS04DryContactWithE000PublicCMD.Contains(DeviceType))
+                        if (DryContactDeviceType.MS04DryContactWithE000PublicCMD.Contains(DeviceType))
                         {
                             Byte bytStart = 100;
-                            if (MS04DeviceTypeList.MS04HotelMixModule.Contains(DeviceType))
+                            if (IOUDeviceTypeList.RENVETOIouDeviceType.Contains(DeviceType))
                                 bytStart = 50;
                             tmpStart = bytStart;
                         }
@@ -2459,12 +2457,12 @@ namespace ZalteRo
                 }
                 else if (rbLow.Visible && rbLow.Checked)
                 {
-                    if (Myobj is MS04Key)
+                    if (Myobj is DryContactKey)
                     {
-                        if (MS04DeviceTypeList.MS04DryContactWithE000PublicCMD.Contains(DeviceType))
+                        if (DryContactDeviceType.MS04DryContactWithE000PublicCMD.Contains(DeviceType))
                         {
                             Byte bytStart = 100;
-                            if (MS04DeviceTypeList.MS04HotelMixModule.Contains(DeviceType))
+                            if (IOUDeviceTypeList.RENVETOIouDeviceType.Contains(DeviceType))
                                 bytStart = 50;
                             tmpStart = bytStart;
                         }
@@ -2500,12 +2498,12 @@ namespace ZalteRo
                         if( Myobj is Logic.LogicBlock)
                                 strTmp = RENVETOSysPF.InquireKeyFunTypeStringFromDB(RENVETOSysPF.GetIDAccordinglyRightControlType(arayTarget[1]));
 
-                        if (Myobj is MS04Key)
+                        if (Myobj is DryContactKey)
                             {
-                                if (MS04DeviceTypeList.MS04IOModuleDeviceTypeList.Contains(DeviceType))
+                                if (DryContactDeviceType.MS04IOModuleDeviceTypeList.Contains(DeviceType))
                                 {
                                 }
-                                else if (MS04DeviceTypeList.MS04DryContactWithE000PublicCMD.Contains(DeviceType))
+                                else if (DryContactDeviceType.MS04DryContactWithE000PublicCMD.Contains(DeviceType))
                                 {
                                 }
                                 else if (MS04DeviceTypeList.MS04WithNewTargetTypeButOldCMD.Contains(DeviceType))
@@ -2579,16 +2577,16 @@ namespace ZalteRo
                             strID = (arayTarget[0] - tmpStart).ToString();
                         }
 
-                        // For MS04 keys outside the E000 list, the device numbers targets from 0.
+                        // For DryContact keys outside the E000 list, the device numbers targets from 0.
                         // The display ID is therefore raw+1, so raw 0 shows as 1. This assignment
                         // replaces any value set by the offset branch above.
-                        if (Myobj is MS04Key)
+                        if (Myobj is DryContactKey)
                         {
-                            if (MS04DeviceTypeList.MS04IOModuleDeviceTypeList.Contains(DeviceType))
+                            if (DryContactDeviceType.MS04IOModuleDeviceTypeList.Contains(DeviceType))
                             {
                                     strID = (arayTarget[0] + 1).ToString();
                             }
-                            else if (MS04DeviceTypeList.MS04DryContactWithE000PublicCMD.Contains(DeviceType))
+                            else if (DryContactDeviceType.MS04DryContactWithE000PublicCMD.Contains(DeviceType))
                             {
                             }
                             else
@@ -2717,12 +2715,12 @@ namespace ZalteRo
                     // The logic page always has 32 rows. An array of any other length is replaced
                     // with empty remarks, losing what it held.
                     int bgOut = 32;
-                    if (tmp.myNewLogic.MyDesign[0].Remarks == null || tmp.myNewLogic.MyDesign[0].Remarks.Length != bgOut)
-                        tmp.myNewLogic.MyDesign[0].Remarks = new string[bgOut];
+                    if (tmp.myNewLogic.myLogicBlock[0].Remarks == null || tmp.myNewLogic.myLogicBlock[0].Remarks.Length != bgOut)
+                        tmp.myNewLogic.myLogicBlock[0].Remarks = new string[bgOut];
 
-                    for (int i = 0; i < tmp.myNewLogic.MyDesign[0].Remarks.Length; i++)
+                    for (int i = 0; i < tmp.myNewLogic.myLogicBlock[0].Remarks.Length; i++)
                     {
-                        object[] tmpNews = new object[] { (i + 1).ToString(), tmp.myNewLogic.MyDesign[0].Remarks[i], "" };
+                        object[] tmpNews = new object[] { (i + 1).ToString(), tmp.myNewLogic.myLogicBlock[0].Remarks[i], "" };
                         dgvButton.Rows.Add(tmpNews);
                     }
                 }
@@ -2776,7 +2774,7 @@ namespace ZalteRo
 
                 (sender as Button).BackColor = SystemColors.Highlight;
 
-                MS04 tmp = (MS04)myDeviceObj;
+                IOU tmp = (IOU)myDeviceObj;
 
 
                 string strIP = tmp.DevicestrIP;
@@ -2817,12 +2815,12 @@ namespace ZalteRo
                     int bgOut = 20;
                     if (HotelMixModuleDeviceType.HDLRCUDeviceTypeSpecial3527.Contains(DeviceType))
                         bgOut = 32;
-                    if (tmp.myNewLogic.MyDesign[0].Remarks == null || tmp.myNewLogic.MyDesign[0].Remarks.Length != bgOut)
-                        tmp.myNewLogic.MyDesign[0].Remarks = new string[bgOut];
+                    if (tmp.myLogic.myLogicBlock[0].Remarks == null || tmp.myLogic.myLogicBlock[0].Remarks.Length != bgOut)
+                        tmp.myLogic.myLogicBlock[0].Remarks = new string[bgOut];
 
-                    for (int i = 0; i < tmp.myNewLogic.MyDesign[0].Remarks.Length; i++)
+                    for (int i = 0; i < tmp.myLogic.myLogicBlock[0].Remarks.Length; i++)
                     {
-                        object[] tmpNews = new object[] { (i + 1).ToString(), tmp.myNewLogic.MyDesign[0].Remarks[i], "" };
+                        object[] tmpNews = new object[] { (i + 1).ToString(), tmp.myLogic.myLogicBlock[0].Remarks[i], "" };
                         dgvButton.Rows.Add(tmpNews);
                     }
                 }
@@ -2865,9 +2863,9 @@ namespace ZalteRo
                 if (HotelMixModuleDeviceType.HDLRCUDeviceTypeSpecial3527.Contains(DeviceType))
                     bgOut = 32;
 
-                if (myDeviceObj is MS04)
+                if (myDeviceObj is IOU)
                 {
-                    MS04 rcu = (MS04)myDeviceObj;
+                    IOU rcu = (IOU)myDeviceObj;
                     if (bytPageID == 0x01)
                     {
                         if (rcu.MSKeys == null || rcu.MSKeys.Count != bgOut)
@@ -2886,21 +2884,21 @@ namespace ZalteRo
                     {
                         // Creates the logic object, the one-block array and block 0 before
                         // reading, since the reads fill block 0.
-                        if (rcu.myNewLogic == null)
-                            rcu.myNewLogic = new Logic();
+                        if (rcu.myLogic == null)
+                            rcu.myLogic = new Logic();
 
-                        if (rcu.myNewLogic.MyDesign == null)
-                            rcu.myNewLogic.MyDesign = new Logic.LogicBlock[1];
+                        if (rcu.myLogic.myLogicBlock.Count == 0)
+                            rcu.myLogic.myLogicBlock.Add(new Logic.LogicBlock { LoopID = 1 });
 
-                        if (rcu.myNewLogic.MyDesign[0] == null)
+                        if (rcu.myLogic.myLogicBlock[0] == null)
                         {
-                            rcu.myNewLogic.MyDesign[0] = new Logic.LogicBlock();
+                            rcu.myLogic.myLogicBlock[0] = new Logic.LogicBlock();
                         }
                             
-                        if (!rcu.myNewLogic.readDesignTableIDs(SubnetID, DeviceID,0, DeviceType))
+                        if (!rcu.myLogic.readDesignTableIDs(SubnetID, DeviceID,0, DeviceType))
                             return;
 
-                        if (!rcu.myNewLogic.readTableRemark(SubnetID, DeviceID,0, DeviceType))
+                        if (!rcu.myLogic.readTableRemark(SubnetID, DeviceID,0, DeviceType))
                             return;
 
                       
@@ -2941,12 +2939,12 @@ namespace ZalteRo
                         if (rcu.myNewLogic == null)
                             rcu.myNewLogic = new Logic();
 
-                        if (rcu.myNewLogic.MyDesign == null)
-                            rcu.myNewLogic.MyDesign = new Logic.LogicBlock[1];
+                        if (rcu.myNewLogic.myLogicBlock.Count == 0)
+                            rcu.myNewLogic.myLogicBlock.Add(new Logic.LogicBlock { LoopID = 1 });
 
-                        if(rcu.myNewLogic.MyDesign[0]==null)
+                        if(rcu.myNewLogic.myLogicBlock[0]==null)
                         {
-                            rcu.myNewLogic.MyDesign[0] = new Logic.LogicBlock();
+                            rcu.myNewLogic.myLogicBlock[0] = new Logic.LogicBlock();
                         }
 
                         if (!rcu.myNewLogic.readDesignTableIDs(SubnetID, DeviceID,0, DeviceType))
@@ -2980,12 +2978,12 @@ namespace ZalteRo
                 tmp.ShowDialog();
 
                 dgvButton.Rows.Clear();
-                for (int i = 0; i < (myDeviceObj as Logic).MyDesign[this.cbBlock.SelectedIndex].Remarks.Length; i++)
+                for (int i = 0; i < (myDeviceObj as Logic).myLogicBlock[this.cbBlock.SelectedIndex].Remarks.Length; i++)
                 {
                     // Null remarks are replaced with "" in the model itself.
-                    if (((myDeviceObj as Logic).MyDesign[this.cbBlock.SelectedIndex].Remarks[i]) == null)
-                        ((myDeviceObj as Logic).MyDesign[this.cbBlock.SelectedIndex].Remarks[i]) = "";
-                    object[] tmpNews = new object[] { (i + 1).ToString(), (myDeviceObj as Logic).MyDesign[this.cbBlock.SelectedIndex].Remarks[i], "" };
+                    if (((myDeviceObj as Logic).myLogicBlock[this.cbBlock.SelectedIndex].Remarks[i]) == null)
+                        ((myDeviceObj as Logic).myLogicBlock[this.cbBlock.SelectedIndex].Remarks[i]) = "";
+                    object[] tmpNews = new object[] { (i + 1).ToString(), (myDeviceObj as Logic).myLogicBlock[this.cbBlock.SelectedIndex].Remarks[i], "" };
                     this.dgvButton.Rows.Add(tmpNews);
                 }
             }
