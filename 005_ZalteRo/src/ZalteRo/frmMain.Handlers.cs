@@ -265,12 +265,10 @@ namespace ZalteRo
                 new FrmEasyDesign().Show();
         }
 
-        /// <summary>
-        /// 全局场景：FrmGloableScene 还不能编译(见 README)，告诉用户
-        /// </summary>
         private void tsmGlobelScenes_Click(object sender, EventArgs e)
         {
-            MessageBox.Show(tsmGlobelScenes.Text + ": the global scene window (FrmGloableScene) is not in this build.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            if (!RENVETOSysPF.IsAlreadyOpenedForm("FrmGloableScene"))
+                new FrmGloableScene().Show();
         }
 
         private void tsmAutoAddress_Click(object sender, EventArgs e)
