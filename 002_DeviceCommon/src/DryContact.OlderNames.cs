@@ -1,12 +1,24 @@
+using System.Collections.Generic;
 using System.Linq;
 
 namespace DeviceCommon
 {
     /// <summary>
-    /// 干接点模块的旧名字(全局场景窗口目标页的按键控件用的)：全部输入模式的读、一个输入备注的读
+    /// 干接点模块的旧名字(全局场景窗口目标页的按键控件用的)：输入表、全部输入模式的读、一个输入备注的读
     /// </summary>
     public partial class DryContact
     {
+        /// <summary>干接点模块的输入(按输入号)</summary>
+        public List<DryContactKey> MSKeys
+        {
+            get { return myDryContactKey.OrderBy(P => P.LoopID).ToList(); }
+            set
+            {
+                myDryContactKey.Clear();
+                foreach (DryContactKey oKey in value) myDryContactKey.Add(oKey);
+            }
+        }
+
         public bool readButtonMode()
         {
             return ReadDryContactMode();

@@ -8,7 +8,7 @@ using System.Text;
 namespace DeviceCommon
 {
     [Serializable]
-    public class LightDeviceBasic : NetworkDeviceBasic
+    public partial class LightDeviceBasic : NetworkDeviceBasic
     {
         /// <summary>
         /// The page the device was last saved under (a partial scene save leaves it at GloadScene).

@@ -7,7 +7,9 @@ namespace ZalteRo
     /// 全局场景窗口按旧的设备模型写成(CsConst.myDimmers 等设备表，设备的 Areas/Chans/arayZoneChnInfo，
     /// readChannelRemark、ReadOneSceneInfo、SysSceneRemark)；这里把这些名字接到现在的设备对象上：
     /// 打开过的设备(RENVETOSysPF.myPublicDevices)，回路 myLightDimmerList，区域 TotalArea/myZoneRemark，
-    /// 场景 myLightSceneClass 及其读写。
+    /// 场景 myLightSceneClass 及其读写。回路、区域表、回路备注和场景的读写(Chans、arayZoneChnInfo、readChannelRemark ...)、
+    /// 面板按键 PanelKey/MyKeys 和干接点输入 MSKeys 是 002 那些类自己的成员(*.OlderNames.cs)；这里留下要用到本程序的
+    /// 设备表或 005 类型的：设备表、设备的 DIndex、区域 Areas、功能的 ID/Remark。
     /// </summary>
     public static class GloableSceneOlderModel
     {
@@ -61,63 +63,8 @@ namespace ZalteRo
             public int intDeviceType => oDevice.DeviceType;
         }
 
-        extension(PanelBasic oPanel)
-        {
-            /// <summary>面板的按键(按键号)</summary>
-            public List<ButtonBasic> PanelKey
-            {
-                get => oPanel.myButtonList.OrderBy(P => P.LoopID).ToList();
-                set
-                {
-                    oPanel.myButtonList.Clear();
-                    foreach (ButtonBasic oKey in value) oPanel.myButtonList.Add(oKey);
-                }
-            }
-
-            public List<ButtonBasic> MyKeys
-            {
-                get => oPanel.PanelKey;
-                set => oPanel.PanelKey = value;
-            }
-        }
-
-        extension(DryContact oDry)
-        {
-            /// <summary>干接点模块的输入(按键号)</summary>
-            public List<DryContactKey> MSKeys
-            {
-                get => oDry.myDryContactKey.OrderBy(P => P.LoopID).ToList();
-                set
-                {
-                    oDry.myDryContactKey.Clear();
-                    foreach (DryContactKey oKey in value) oDry.myDryContactKey.Add(oKey);
-                }
-            }
-        }
-
         extension(LightDeviceBasic oDevice)
         {
-
-            /// <summary>读过的回路(按回路号)</summary>
-            public List<LightBasic> Chans
-            {
-                get => oDevice.myLightDimmerList.OrderBy(P => P.LoopID).ToList();
-                set
-                {
-                    oDevice.myLightDimmerList.Clear();
-                    foreach (LightBasic oChannel in value) oDevice.myLightDimmerList.Add(oChannel);
-                }
-            }
-
-            public List<LightBasic> ChnList
-            {
-                get => oDevice.Chans;
-                set => oDevice.Chans = value;
-            }
-
-            /// <summary>各回路所在区域(按回路号)；没读过区域时为空</summary>
-            public byte[] arayZoneChnInfo => oDevice.myLightDimmerList.Count == 0 ? null
-                : oDevice.myLightDimmerList.OrderBy(P => P.LoopID).Select(P => P.ZoneID).ToArray();
 
             /// <summary>区域 1..TotalArea 及读过的场景；没读过区域时为空</summary>
             public List<ZoneArea> Areas
@@ -140,49 +87,6 @@ namespace ZalteRo
                     }
                     return Areas;
                 }
-            }
-
-            /// <summary>读一个回路的备注(回路没有时先加上)</summary>
-            public bool readChannelRemark(bool isShowMessage, bool isReadLoad, int intChannelID)
-            {
-                return oDevice.readChannelRemark(isShowMessage, intChannelID);
-            }
-
-            public bool readChannelRemark(bool isShowMessage, int intChannelID)
-            {
-                LightBasic oChannel = oDevice.myLightDimmerList.FirstOrDefault(P => P.LoopID == intChannelID);
-                if (oChannel == null)
-                {
-                    oChannel = new LightBasic { LoopID = intChannelID };
-                    oDevice.myLightDimmerList.Add(oChannel);
-                }
-                return oDevice.ReadChannelRemark(oChannel);
-            }
-
-            /// <summary>读区 bytZoneID 的场景 intSceneID(亮度、运行时间)</summary>
-            public bool ReadOneSceneInfo(byte bytSubnetID, byte bytDeviceID, int wdDeviceType, byte bytZoneID, int intSceneID)
-            {
-                LightSceneClass oScene = oDevice.myLightSceneClass.FirstOrDefault(P => P.ZoneID == bytZoneID && P.LoopID == intSceneID);
-                if (oScene == null)
-                {
-                    oScene = new LightSceneClass { ZoneID = bytZoneID, LoopID = intSceneID };
-                    oDevice.myLightSceneClass.Add(oScene);
-                }
-                return oDevice.ReadOnesceneConfig(oScene);
-            }
-
-            /// <summary>区 bytZoneID 的场景 intSceneID 的备注写到设备</summary>
-            public bool SysSceneRemark(byte bytSubnetID, byte bytDeviceID, int wdDeviceType, byte bytZoneID, int intSceneID, string strRemark)
-            {
-                LightSceneClass oScene = oDevice.myLightSceneClass.FirstOrDefault(P => P.ZoneID == bytZoneID && P.LoopID == intSceneID);
-                if (oScene == null)
-                {
-                    oScene = new LightSceneClass { ZoneID = bytZoneID, LoopID = intSceneID };
-                    oDevice.myLightSceneClass.Add(oScene);
-                }
-                oScene.Name = strRemark;
-                oScene.isSaveName = true;
-                return oDevice.SaveSceneInfo(DeviceBasic.DeviceReadPageDefine.Scene, 0);
             }
         }
     }
