@@ -1338,8 +1338,8 @@ namespace ZalteRo
                               
 
                                 // The cache used for comparison must match the page being saved.
-                                // OFF, Low, combination OFF and long press compare against
-                                // KeyOffTargets.
+                                // A DryContactKey keeps the OFF, Low, combination OFF and long press
+                                // pages in KeyTargets too, above the ON page's IDs.
                                 if (myTargetTMP != null && myTargetTMP.Count > 0 && myTargetTMP.Where(P => P.ID == arayTmp[1]).Count() > 0)
                                 {
                                     ControlTargets tmpControlTargets = myTargetTMP.Where(P => P.ID == arayTmp[1]).FirstOrDefault();
