@@ -120,9 +120,9 @@ namespace ZalteRo
         private void frmTargetTmp_TaskEvent()
         {
 
-            if (RenvetoDeviceBackupAndRestoreTmp is Panel)
+            if (RenvetoDeviceBackupAndRestoreTmp is PanelBasic)
             {
-                Panel panelTmp = RenvetoDeviceBackupAndRestoreTmp as Panel;
+                PanelBasic panelTmp = RenvetoDeviceBackupAndRestoreTmp as PanelBasic;
                 // Throws if the device is not in the online list, because FirstOrDefault then
                 // yields null.
                 int intDeviceType = CsConst.myOnlines.Where(P => P.intDIndex == panelTmp.DIndex).FirstOrDefault().DeviceType;
@@ -135,7 +135,7 @@ namespace ZalteRo
                     // multiplied by 4. Colour DLP types are multiplied by 6 more. For example, a
                     // base of 4 becomes 16, then 96.
                     MaxValueKeyLed = MaxValueKeyLed * 4;
-                    if (DLPPanelDeviceTypeList.minColorDLPDeviceType.Contains(intDeviceType))
+                    if (DLPPanelDeviceTypeList.ColorfulDLPDeviceType.Contains(intDeviceType))
                         MaxValueKeyLed = MaxValueKeyLed * 6;
                 }
                 for (int i = 1; i <= MaxValueKeyLed; i++)
@@ -157,9 +157,9 @@ namespace ZalteRo
                 if (!buspro003HighTemperatureWarningTmp.readButtonRemark(true))
                     return;
             }
-            else if (RenvetoDeviceBackupAndRestoreTmp is MS04)
+            else if (RenvetoDeviceBackupAndRestoreTmp is DryContact)
             {
-                MS04 buspro004MotionSensorTmp = RenvetoDeviceBackupAndRestoreTmp as MS04;
+                DryContact buspro004MotionSensorTmp = RenvetoDeviceBackupAndRestoreTmp as DryContact;
                 if (!buspro004MotionSensorTmp.readButtonMode())
                     return;
             }

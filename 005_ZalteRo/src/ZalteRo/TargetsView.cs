@@ -57,6 +57,15 @@ namespace ZalteRo
             myMaxCountLabel = lbMaxCount;
         }
 
+        /// <summary>
+        /// A grid inside a per-device key control (UserControlDeviceControl), whose range boxes and maximum label
+        /// stay the host's; isShowControls as given.
+        /// </summary>
+        public TargetsView(int wdDeviceType, TextBox txtFrm, TextBox txtTo, Label lbMaxCount, bool isShowControls) : this(wdDeviceType, txtFrm, txtTo, lbMaxCount)
+        {
+            this.isShowControls = isShowControls;
+        }
+
         /// <summary>The label whose number, when set, is the most rows the grid takes.</summary>
         private readonly Label myMaxCountLabel;
 
@@ -68,7 +77,7 @@ namespace ZalteRo
             dgvTarget.RowHeadersVisible = false;
             foreach (string name in new[] { "clNo", "clSubnet", "clDevice", "clType", "clParam1", "clParam2", "clParam3", "clParam4" })
                 dgvTarget.Columns.Add(name, name);
-            tsmInsert.Click += (s, e) => { int intMax; if (myMaxCountLabel == null || !int.TryParse(myMaxCountLabel.Text, out intMax)) intMax = myMaxCount; if (dgvTarget.RowCount < intMax) dgvTarget.Rows.Add(dgvTarget.RowCount + 1, "0", "0", "", "0", "0", "0", "0"); };
+tsmInsert.Click += (s, e) => { int intMax; if (myMaxCountLabel == null || !int.TryParse(myMaxCountLabel.Text, out intMax)) intMax = myMaxCount; if (dgvTarget.RowCount < intMax) dgvTarget.Rows.Add(dgvTarget.RowCount + 1, "0", "0", "", "0", "0", "0", "0"); };
             dgvTarget.ContextMenuStrip = new ContextMenuStrip();
             dgvTarget.ContextMenuStrip.Items.Add(tsmInsert);
             tsmDelAll.Visible = false;
