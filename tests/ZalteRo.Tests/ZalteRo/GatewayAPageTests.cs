@@ -121,7 +121,8 @@ namespace ZalteRo.Tests.ZalteRo
                 {
                     global::ZalteRo.WYR_GatewayDelegateEvent.ReadDeviceLocation -= locationRead;
                     global::ZalteRo.WYR_GatewayDelegateEvent.ReadDeviceTime -= timeRead;
-                    foreach (Form f in Application.OpenForms.OfType<global::ZalteRo.FrmBorder>().Where(f => f != border).ToList())
+                    // the hosted window itself, whose closing drops its handlers on the static gateway events
+                    foreach (Form f in Application.OpenForms.Cast<Form>().SelectMany(f => f.Controls.Find("frmGatewayA", true)).OfType<global::ZalteRo.frmGatewayA>().ToList())
                         f.Close();
                     list.Close();
                 }

@@ -163,7 +163,6 @@ namespace ZalteRo.Tests.ZalteRo
                     nameAfter = Find<TextBox>(formB, "tbGwName").Text;
                     formB.Close();
                 }
-                answer.Stop();
                 list.Close();
             };
             border.Shown += (s, e) => timer.Start();
@@ -173,6 +172,7 @@ namespace ZalteRo.Tests.ZalteRo
             }
             finally
             {
+                answer.Stop();
                 gatewayB.Stop();
                 Directory.Delete(folder, true);
             }

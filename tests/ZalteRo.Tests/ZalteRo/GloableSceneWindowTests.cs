@@ -40,13 +40,15 @@ namespace ZalteRo.Tests.ZalteRo
             CsConst.myOnlines.Clear();
             CsConst.myOnlines.Add(online);
             CsConst.myGloableScene.Clear();
+            // the window lists the opened devices of each kind: only this test's dimmer
+            RENVETOSysPF.myPublicDevices.Clear();
         }
 
         public void Dispose()
         {
             CsConst.myGloableScene.Clear();
             CsConst.myOnlines.Remove(online);
-            RENVETOSysPF.myPublicDevices.Remove(DIndex);
+            RENVETOSysPF.myPublicDevices.Clear();
             HDLUDP.CloseTheSocket();
             server.Stop();
         }
