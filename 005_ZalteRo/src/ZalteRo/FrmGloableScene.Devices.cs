@@ -37,15 +37,15 @@ namespace ZalteRo
         extension(CsConst)
         {
             public static List<GloableScen> myGloableScene => myGloableSceneList;
-            public static List<Dimmer> myDimmers => RENVETOSysPF.myPublicDevices.Values.OfType<Dimmer>().ToList();
-            public static List<Relay> myRelays => RENVETOSysPF.myPublicDevices.Values.OfType<Relay>().ToList();
-            public static List<DMX> myDmxs => RENVETOSysPF.myPublicDevices.Values.OfType<DMX>().ToList();
-            public static List<PanelBasic> myPanels => RENVETOSysPF.myPublicDevices.Values.OfType<PanelBasic>().ToList();
-            public static List<EnviroPanel> myEnviroPanels => RENVETOSysPF.myPublicDevices.Values.OfType<EnviroPanel>().ToList();
-            public static List<Logic> myLogics => RENVETOSysPF.myPublicDevices.Values.OfType<Logic>().ToList();
-            public static List<DryContact> myDrys => RENVETOSysPF.myPublicDevices.Values.OfType<DryContact>().ToList();
+            public static List<Dimmer> myDimmers => RENVETOSysPF.GetPublicDevices<Dimmer>();
+            public static List<Relay> myRelays => RENVETOSysPF.GetPublicDevices<Relay>();
+            public static List<DMX> myDmxs => RENVETOSysPF.GetPublicDevices<DMX>();
+            public static List<PanelBasic> myPanels => RENVETOSysPF.GetPublicDevices<PanelBasic>();
+            public static List<EnviroPanel> myEnviroPanels => RENVETOSysPF.GetPublicDevices<EnviroPanel>();
+            public static List<Logic> myLogics => RENVETOSysPF.GetPublicDevices<Logic>();
+            public static List<DryContact> myDrys => RENVETOSysPF.GetPublicDevices<DryContact>();
             /// <summary>其余带区域和场景的设备(RCU 混合模块)</summary>
-            public static List<LightDeviceWithZoneScene> myRcuMixModules => RENVETOSysPF.myPublicDevices.Values.OfType<LightDeviceWithZoneScene>()
+            public static List<LightDeviceWithZoneScene> myRcuMixModules => RENVETOSysPF.GetPublicDevices<LightDeviceWithZoneScene>()
                 .Where(P => !(P is Dimmer || P is Relay || P is DMX || P is DryContact)).ToList();
         }
 

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -23,17 +22,6 @@ namespace ZalteRo
             oSH5106BG.DeviceIP = online == null || online.strIP == null ? "" : online.strIP;
             AddBackupsBufferToPublicDevices(oSH5106BG, devName, DIndex, true, false, false, deviceType);
             frm = new FrmSH5106BG(oSH5106BG, devName, deviceType, DIndex);
-        }
-
-        /// <summary>
-        /// 打开过的某类设备(myPublicDevices 里的)，FrmRS232BUSTargets 从中按 DIndex 找它编辑的设备
-        /// </summary>
-        public static List<T> GetPublicDevices<T>() where T : class
-        {
-            lock (myPublicDevices)
-            {
-                return myPublicDevices.Values.OfType<T>().ToList();
-            }
         }
     }
 }

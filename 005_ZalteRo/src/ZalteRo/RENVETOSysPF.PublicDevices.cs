@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace ZalteRo
 {
@@ -36,6 +37,17 @@ namespace ZalteRo
             {
                 object oDevice;
                 return myPublicDevices.TryGetValue(DIndex, out oDevice) ? oDevice : null;
+            }
+        }
+
+        /// <summary>
+        /// 打开过的某类设备(myPublicDevices 里的)：FrmRS232BUSTargets 从中按 DIndex 找它编辑的设备，全局场景窗口的各类设备表
+        /// </summary>
+        public static List<T> GetPublicDevices<T>() where T : class
+        {
+            lock (myPublicDevices)
+            {
+                return myPublicDevices.Values.OfType<T>().ToList();
             }
         }
         #endregion
