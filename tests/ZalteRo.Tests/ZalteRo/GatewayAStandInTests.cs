@@ -14,7 +14,8 @@ namespace ZalteRo.Tests.ZalteRo
     /// against the gateway stand-in on 127.0.0.2: the search (UDP 8585, sent to the GatewaySearchIP
     /// setting) lists the gateway, a double-click opens frmGatewayA, whose read (FrmDownloadShow:
     /// gateway/get over TCP 8586) fills the gateway page; a name saved with the page's save
-    /// (gateway/edit) reads back.
+    /// (gateway/edit) reads back; the page's location and time saves read back; a backup restored into
+    /// another gateway reads back as its name.
     /// </summary>
     public class GatewayAStandInTests : IDisposable
     {
@@ -28,7 +29,7 @@ namespace ZalteRo.Tests.ZalteRo
             gateway = global::GatewayA.Program.FromSettings(new[]
             {
                 "--listen", "127.0.0.2", "--mac", "A1B2C3D4E5F6", "--name", "Hall gateway",
-                "--model", "GW-A", "--netmask", "255.255.255.0",
+                "--model", "GW-A", "--netmask", "255.255.255.0", "--latitude", "22.54", "--longitude", "114.05",
             });
             gateway.Start();
             global::ZalteRo.GatewaySetting.sGatewaySearchIP = "127.0.0.2";
@@ -195,6 +196,110 @@ namespace ZalteRo.Tests.ZalteRo
         static T Find<T>(Control parent, string name) where T : Control
         {
             return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        [Fact]
+        public void LocationAndTimeSavedOnThePage_ReadBack()
+        {
+            var list = new global::ZalteRo.frmGateWayAList();
+            var border = new global::ZalteRo.FrmBorder(list);
+            string latitudeRead = null;
+            string[] locationReadBack = null;
+            DateTime? timeReadBack = null;
+            bool broadcastReadBack = false;
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            int ticks = 0;
+            var read = new System.Threading.ManualResetEventSlim();
+            global::ZalteRo.WYR_GatewayDelegateEvent.GatewayStateEventHandler locationRead = b => read.Set(), timeRead = b => read.Set();
+            timer.Tick += (s, e) =>
+            {
+                var grid = (DataGridView)list.Controls.Find("dgvGatewayAList", true).Single();
+                if (grid.Rows.Count == 0 && ++ticks < 50) return;
+                timer.Stop();
+                try
+                {
+                    grid.CurrentCell = grid.Rows[0].Cells[0];
+                    typeof(global::ZalteRo.frmGateWayAList).GetMethod("dgvGatewayAList_CellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(list, new object[] { grid, new DataGridViewCellEventArgs(0, 0) });
+                    var form = Application.OpenForms.Cast<Form>().SelectMany(f => new Control[] { f }.Concat(f.Controls.Find("frmGatewayA", true)))
+                        .OfType<global::ZalteRo.frmGatewayA>().First();
+                    // The page's reply handlers fill its controls on the socket's thread: this thread
+                    // leaves the controls alone until the handler has run (the load's time read first).
+                    var myGateway = (global::ZalteRo.GateWay)typeof(global::ZalteRo.frmGatewayA).GetField("myGateway", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                    WaitUnpumped(() => myGateway.myDeviceTime != null);
+                    System.Threading.Thread.Sleep(300);
+                    global::ZalteRo.WYR_GatewayDelegateEvent.ReadDeviceLocation += locationRead;
+                    global::ZalteRo.WYR_GatewayDelegateEvent.ReadDeviceTime += timeRead;
+                    var latitude = Field<TextBox>(form, "tbLatitude");
+                    var longitude = Field<TextBox>(form, "tbLongitude");
+
+                    read.Reset();
+                    Field<Button>(form, "btnReadLocation").PerformClick();
+                    read.Wait(5000);
+                    latitudeRead = latitude.Text;
+                    latitude.Text = "31.23";
+                    longitude.Text = "121.47";
+                    Field<Button>(form, "btnSaveLocation").PerformClick();
+                    latitude.Text = longitude.Text = "";
+                    read.Reset();
+                    Field<Button>(form, "btnReadLocation").PerformClick();
+                    read.Wait(5000);
+                    locationReadBack = new[] { latitude.Text, longitude.Text };
+
+                    var date = Field<DateTimePicker>(form, "DatePicker");
+                    var broadcast = Field<CheckBox>(form, "cbBroadcastTime");
+                    // The read gives the picker the date as text ("2027/03/05"): .NET's picker parses
+                    // any date text, Mono's only text in its own format.
+                    date.Format = DateTimePickerFormat.Custom;
+                    date.CustomFormat = "yyyy/MM/dd";
+                    date.Value = new DateTime(2027, 3, 5);
+                    Field<NumericUpDown>(form, "numTime1").Value = 10;
+                    Field<NumericUpDown>(form, "numTime2").Value = 20;
+                    Field<NumericUpDown>(form, "numTime3").Value = 30;
+                    broadcast.Checked = true;
+                    Field<Button>(form, "btnSaveSysTime").PerformClick();
+                    date.Value = new DateTime(2020, 1, 1);
+                    Field<NumericUpDown>(form, "numTime1").Value = Field<NumericUpDown>(form, "numTime2").Value = 0;
+                    broadcast.Checked = false;
+                    read.Reset();
+                    Field<Button>(form, "btnReadSysTime").PerformClick();
+                    read.Wait(5000);
+                    broadcastReadBack = broadcast.Checked;
+                    timeReadBack = date.Value.Date.AddHours((double)Field<NumericUpDown>(form, "numTime1").Value).AddMinutes((double)Field<NumericUpDown>(form, "numTime2").Value);
+                }
+                finally
+                {
+                    global::ZalteRo.WYR_GatewayDelegateEvent.ReadDeviceLocation -= locationRead;
+                    global::ZalteRo.WYR_GatewayDelegateEvent.ReadDeviceTime -= timeRead;
+                    // the hosted window itself, whose closing drops its handlers on the static gateway events
+                    foreach (Form f in Application.OpenForms.Cast<Form>().SelectMany(f => f.Controls.Find("frmGatewayA", true)).OfType<global::ZalteRo.frmGatewayA>().ToList())
+                        f.Close();
+                    list.Close();
+                }
+            };
+            border.Shown += (s, e) => timer.Start();
+            Application.Run(border);
+
+            Assert.Equal("22.54", latitudeRead);
+            Assert.Equal(new[] { "31.23", "121.47" }, locationReadBack);
+            Assert.Equal("31.23", gateway.Location["latitude"]);
+            Assert.Equal("121.47", gateway.Location["longitude"]);
+            Assert.True(broadcastReadBack);
+            Assert.Equal(new DateTime(2027, 3, 5, 10, 20, 0), timeReadBack);
+        }
+
+        /// <summary>Waits without pumping: the page's reply handlers fill its controls on the socket's thread.</summary>
+        static void WaitUnpumped(Func<bool> done)
+        {
+            DateTime until = DateTime.Now.AddSeconds(5);
+            while (!done() && DateTime.Now < until)
+                System.Threading.Thread.Sleep(20);
+        }
+
+        /// <summary>The form's control of that name (the page's plain layout leaves most unnamed).</summary>
+        static T Field<T>(global::ZalteRo.frmGatewayA form, string name) where T : Control
+        {
+            return (T)typeof(global::ZalteRo.frmGatewayA).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
         }
     }
 }
