@@ -89,15 +89,15 @@ namespace ZalteRo.Tests.ZalteRo
         public void GetServers_KeepsTheRegionListTheLoginChoosesFrom()
         {
             var cloud = new global::CloudServer.CloudService(new Dictionary<string, string>());
-            cloud.Start("http://127.0.0.1:18098/");
+            cloud.Start("http://127.0.0.1:18099/");
             string url = global::ZalteRo.RenvetoMqtt.NewMqttGetServersListURL;
-            global::ZalteRo.RenvetoMqtt.NewMqttGetServersListURL = "http://127.0.0.1:18098/smart-footstone/region/globalRegionList";
+            global::ZalteRo.RenvetoMqtt.NewMqttGetServersListURL = "http://127.0.0.1:18099/smart-footstone/region/globalRegionList";
             try
             {
                 CsConst.myServerInfos = null;
                 using (var frm = new global::ZalteRo.frmServers())
                     Assert.Equal("", frm.GetServers());
-                Assert.Equal("http://127.0.0.1:18098", CsConst.myServerInfos.data.Single(r => r.regionName == "local").regionUrl);
+                Assert.Equal("http://127.0.0.1:18099", CsConst.myServerInfos.data.Single(r => r.regionName == "local").regionUrl);
             }
             finally
             {
