@@ -1,21 +1,46 @@
 #!/bin/bash
 # Builds everything in the build and runs the tests under Mono (see README.md).
+# With no arguments each test class runs in a process of its own. In one process for all, under
+# Mono 6.8 on two cores, after the gateway tests (TCP and TLS sockets closed while receives wait on
+# them) a later class's first HTTP request to its newly started stand-in was seen to wait out its
+# 100 s timeout: the stand-in had closed the connection and the client never saw the close.
+# Arguments (e.g. -class NAME) go to one run of the xunit runner as given.
 set -eo pipefail
 cd "$(dirname "$0")/.."
 dotnet build ZalteRo.slnx -c Release -nologo -v q
 runner="$(find "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net472" -name xunit.console.exe | head -1)"
+dll=tests/ZalteRo.Tests/bin/Release/ZalteRo.Tests.dll
 out="$(mktemp)"
+if [ $# -gt 0 ]; then
+  runs=("$*")
+else
+  # The test classes: each class in the test sources with a [Fact] or [Theory] in it
+  mapfile -t runs < <(python3 - <<'PY'
+import pathlib, re
+for f in sorted(pathlib.Path("tests/ZalteRo.Tests").rglob("*.cs")):
+    if any(p in ("bin", "obj") for p in f.parts):
+        continue
+    text = f.read_text(encoding="utf-8-sig")
+    ns = re.search(r"^namespace\s+([\w.]+)", text, re.M)
+    parts = re.split(r"\bpublic (?:sealed )?class (\w+)", text)
+    for name, body in zip(parts[1::2], parts[2::2]):
+        if ns and ("[Fact" in body or "[Theory" in body):
+            print("-class " + ns.group(1) + "." + name)
+PY
+  )
+fi
 set +e
-MONO_IOMAP=all xvfb-run -a mono "$runner" tests/ZalteRo.Tests/bin/Release/ZalteRo.Tests.dll -noappdomain -parallel none "$@" | tee "$out"
+export runner dll
+MONO_IOMAP=all xvfb-run -a bash -c 'rc=0; for r in "$@"; do mono "$runner" "$dll" -noappdomain -parallel none $r || rc=1; done; exit $rc' runs "${runs[@]}" | tee "$out"
 rc=${PIPESTATUS[0]}
 set -e
-# The plain closing line: N passed, N failed
+# The plain closing line: N passed, N failed (summed over the runs)
 python3 - "$out" <<'PY'
 import re, sys
 t = open(sys.argv[1], encoding="utf-8", errors="replace").read()
 m = re.findall(r"Total: (\d+), Errors: (\d+), Failed: (\d+), Skipped: (\d+)", t)
 if m:
-    total, errors, failed, skipped = map(int, m[-1])
+    total, errors, failed, skipped = (sum(int(x[i]) for x in m) for i in range(4))
     print(f"{total - failed - skipped} passed, {failed + errors} failed, {skipped} skipped")
 PY
 rm -f "$out"
