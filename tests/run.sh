@@ -30,9 +30,11 @@ PY
   )
 fi
 set +e
-export runner dll
-MONO_IOMAP=all xvfb-run -a bash -c 'rc=0; for r in "$@"; do mono "$runner" "$dll" -noappdomain -parallel none $r || rc=1; done; exit $rc' runs "${runs[@]}" | tee "$out"
-rc=${PIPESTATUS[0]}
+rc=0
+for r in "${runs[@]}"; do
+  MONO_IOMAP=all xvfb-run -a mono "$runner" "$dll" -noappdomain -parallel none $r | tee -a "$out"
+  [ "${PIPESTATUS[0]}" -eq 0 ] || rc=1
+done
 set -e
 # The plain closing line: N passed, N failed (summed over the runs)
 python3 - "$out" <<'PY'
