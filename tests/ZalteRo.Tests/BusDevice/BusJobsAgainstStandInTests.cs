@@ -12,13 +12,10 @@ namespace ZalteRo.Tests.BusDevice
     /// (CsConst.myDestIP, CsConst.myDesPort): the search dialog finds each device, a remark written
     /// by RENVETOSysPF reads back, a lighting module's configuration read returns the stored data.
     /// </summary>
-    public class BusJobsAgainstStandInTests : IDisposable
+    public class BusJobsAgainstStandInTests : StandInBus
     {
-        readonly global::BusDevice.BusDeviceServer server;
-
         public BusJobsAgainstStandInTests()
-        {
-            server = global::BusDevice.Program.FromSettings(new[]
+            : base(new[]
             {
                 "--port", "0",
                 "--device", "1,1,dimmer,Dimmer 1",
@@ -29,20 +26,9 @@ namespace ZalteRo.Tests.BusDevice
                 "--data", string.Format("1,1,{0:X4}=64 50 32 14", (int)RENVETO_CMD_SINGLE.READ_MAX_LEVEL),
                 // the dimmer's power-on levels: read 0xF016 with sub-command 4, answered after it
                 "--data", "1,1,F016 04=5A 46 28 0A",
-            });
-            server.Start();
-            CommonHelper.myLocalIP = "127.0.0.1";
-            CsConst.myDestIP = "127.0.0.1";
-            CsConst.myDesPort = server.Port;
-            CsConst.mySends = new HDLUDP();
-            CsConst.myOnlines.Clear();
-            HDLUDP.IniTheSocket(null);
-        }
-
-        public void Dispose()
+            })
         {
-            HDLUDP.CloseTheSocket();
-            server.Stop();
+            CsConst.myOnlines.Clear();
         }
 
         [Fact]

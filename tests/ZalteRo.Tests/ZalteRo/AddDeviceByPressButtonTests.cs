@@ -11,28 +11,14 @@ namespace ZalteRo.Tests.ZalteRo
     /// device stand-in on 127.0.0.1: with the dimmer's button held, reading (0xE5F5) shows its
     /// address, modifying (0xE5F7) gives it the new one, and it joins the online devices and grid.
     /// </summary>
-    public class AddDeviceByPressButtonTests : IDisposable
+    public class AddDeviceByPressButtonTests : StandInBus
     {
-        readonly global::BusDevice.BusDeviceServer server;
-
         public AddDeviceByPressButtonTests()
+            : base(new[] { "--port", "0", "--device", "1,1,relay,Relay 1", "--device", "1,40,dimmer,Hall", "--pressed", "1,40" })
         {
-            server = global::BusDevice.Program.FromSettings(new[] { "--port", "0", "--device", "1,1,relay,Relay 1", "--device", "1,40,dimmer,Hall", "--pressed", "1,40" });
-            server.Start();
-            CommonHelper.myLocalIP = "127.0.0.1";
-            CsConst.myDestIP = "127.0.0.1";
-            CsConst.myDesPort = server.Port;
-            CsConst.mySends = new HDLUDP();
             CsConst.mstrINIDefault = new global::CommonUserControl.IniFile(System.IO.Path.GetTempFileName());
             CsConst.myOnlines.Clear();
             CsConst.DgvMain = new DataGridView { ColumnCount = 15 };
-            HDLUDP.IniTheSocket(null);
-        }
-
-        public void Dispose()
-        {
-            HDLUDP.CloseTheSocket();
-            server.Stop();
         }
 
         [Fact]

@@ -13,32 +13,18 @@ namespace ZalteRo.Tests.ZalteRo
     /// FrmDownloadShow and the device class's download), a remark changed in the grid is written
     /// by the form's save (the device class's upload) and a new read of the stand-in gives it back.
     /// </summary>
-    public class DeviceFormsTests : IDisposable
+    public class DeviceFormsTests : StandInBus
     {
-        readonly global::BusDevice.BusDeviceServer server;
-
+        // a D96 (851) and an MC01L1 (0x1900 = 6400); the MC01L1 is in mode 1, its key 1 named "Entry";
+        // a curtain motor (9700) with drag start and the other direction set in its motor settings (0x7032)
         public DeviceFormsTests()
-        {
-            // a D96 (851) and an MC01L1 (0x1900 = 6400); the MC01L1 is in mode 1, its key 1 named "Entry";
-            // a curtain motor (9700) with drag start and the other direction set in its motor settings (0x7032)
-            server = global::BusDevice.Program.FromSettings(new[] { "--port", "0",
+            : base(new[] { "--port", "0",
                 "--device", "1,60,851,D96", "--data", "1,60,F00E 01=" + Hex("Stage"),
                 "--device", "1,61,6400,MC", "--data", "1,61,3382 =01", "--data", "1,61,E004 01=" + Hex("Entry"),
-                "--device", "1,62,9700,Curtain", "--data", "1,62,7032 =03" });
-            server.Start();
-            CommonHelper.myLocalIP = "127.0.0.1";
-            CsConst.myDestIP = "127.0.0.1";
-            CsConst.myDesPort = server.Port;
-            CsConst.mySends = new HDLUDP();
+                "--device", "1,62,9700,Curtain", "--data", "1,62,7032 =03" })
+        {
             CsConst.MyEditMode = 1;
             CsConst.mstrINIDefault = new global::CommonUserControl.IniFile(System.IO.Path.GetTempFileName());
-            HDLUDP.IniTheSocket(null);
-        }
-
-        public void Dispose()
-        {
-            HDLUDP.CloseTheSocket();
-            server.Stop();
         }
 
         static string Hex(string text)

@@ -13,14 +13,12 @@ namespace ZalteRo.Tests.ZalteRo
     /// targets dropped on a panel button are written by the download window (mode 5, 0xE002) and
     /// the panel then answers the target read (0xE000) with them.
     /// </summary>
-    public class EasyDesignTests : IDisposable
+    public class EasyDesignTests : StandInBus
     {
-        readonly global::BusDevice.BusDeviceServer server;
         readonly DevOnLine online = new DevOnLine { bytSub = 1, bytDev = 1, DeviceType = 606, intDIndex = 9001, DevName = "1-1\\Dimmer 1", strIP = "" };
 
         public EasyDesignTests()
-        {
-            server = global::BusDevice.Program.FromSettings(new[]
+            : base(new[]
             {
                 "--port", "0",
                 "--device", "1,1,dimmer,Dimmer 1",
@@ -28,26 +26,20 @@ namespace ZalteRo.Tests.ZalteRo
                 // button 2 target 1 of the panel 1-2, empty
                 "--device", "1,2,panel,Panel 1",
                 "--data", "1,2,E000 02 01=00 00 00 00 00 00 00",
-            });
-            server.Start();
+            })
+        {
             CsConst.myDeviceTypeLists.Insert(0, new DeviceTypeList { DeviceType = 606, MaxValue = 4 });
             CsConst.mstrINIDefault = new global::CommonUserControl.IniFile(System.IO.Path.GetTempFileName());
-            CommonHelper.myLocalIP = "127.0.0.1";
-            CsConst.myDestIP = "127.0.0.1";
-            CsConst.myDesPort = server.Port;
-            CsConst.mySends = new HDLUDP();
-            HDLUDP.IniTheSocket(null);
             // only this test's device: another test's leftovers (types not in the catalogue) would
             // stop the window's sort by type name
             CsConst.myOnlines.Clear();
             CsConst.myOnlines.Add(online);
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             CsConst.myOnlines.Remove(online);
-            HDLUDP.CloseTheSocket();
-            server.Stop();
+            base.Dispose();
         }
 
         static ToolStripItem Item(Control parent, string name)

@@ -13,40 +13,32 @@ namespace ZalteRo.Tests.ZalteRo
     /// through the program's scene save (SET_SCENE_PARAM) to the bus device stand-in, which then
     /// answers the scene read (ReadOnesceneConfig) with that run time and those levels.
     /// </summary>
-    public class GloableSceneTests : IDisposable
+    public class GloableSceneTests : StandInBus
     {
         const int DIndex = 9101;
-        readonly global::BusDevice.BusDeviceServer server;
         readonly DevOnLine online = new DevOnLine { bytSub = 1, bytDev = 1, DeviceType = 606, intDIndex = DIndex, DevName = "1-1\\Dimmer 1", strIP = "" };
 
         public GloableSceneTests()
-        {
-            server = global::BusDevice.Program.FromSettings(new[]
+            : base(new[]
             {
                 "--port", "0",
                 "--device", "1,1,dimmer,Dimmer 1",
                 "--data", string.Format("1,1,{0:X4} 01 01=00 00 00 00 00 00", (int)RENVETO_CMD_SINGLE.READ_SCENE_PARAM),
-            });
-            server.Start();
+            })
+        {
             CsConst.myDeviceTypeLists.Insert(0, new DeviceTypeList { DeviceType = 606, MaxValue = 4 });
             CsConst.mstrINIDefault = new global::CommonUserControl.IniFile(System.IO.Path.GetTempFileName());
-            CommonHelper.myLocalIP = "127.0.0.1";
-            CsConst.myDestIP = "127.0.0.1";
-            CsConst.myDesPort = server.Port;
-            CsConst.mySends = new HDLUDP();
-            HDLUDP.IniTheSocket(null);
             // only this test's device: another test's leftovers (types not in the catalogue) would
             // stop the window's sort by type name
             CsConst.myOnlines.Clear();
             CsConst.myOnlines.Add(online);
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             CsConst.myOnlines.Remove(online);
             RENVETOSysPF.myPublicDevices.Remove(DIndex);
-            HDLUDP.CloseTheSocket();
-            server.Stop();
+            base.Dispose();
         }
 
         static Dimmer Dimmer()

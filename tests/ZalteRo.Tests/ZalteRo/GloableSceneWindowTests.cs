@@ -13,30 +13,23 @@ namespace ZalteRo.Tests.ZalteRo
     /// run time is written by the window's scene sync (sysSceneRuntime) and the window's scene read
     /// (ReadOneSceneInfo) gets it back from the device.
     /// </summary>
-    public class GloableSceneWindowTests : IDisposable
+    public class GloableSceneWindowTests : StandInBus
     {
         const int DIndex = 9181;
-        readonly global::BusDevice.BusDeviceServer server;
         readonly DevOnLine online = new DevOnLine { bytSub = 1, bytDev = 1, DeviceType = 606, intDIndex = DIndex, DevName = "1-1\\Dimmer 1", strIP = "" };
 
         public GloableSceneWindowTests()
-        {
-            server = global::BusDevice.Program.FromSettings(new[]
+            : base(new[]
             {
                 "--port", "0",
                 "--device", "1,1,dimmer,Dimmer 1",
                 // one zone, channels 1..4 in it
                 "--data", string.Format("1,1,{0:X4}=00 00 00 00 01 01 01 01 01", (int)RENVETO_CMD_SINGLE.READ_AREAID),
                 "--data", string.Format("1,1,{0:X4} 01 01=00 00 00 00 00 00", (int)RENVETO_CMD_SINGLE.READ_SCENE_PARAM),
-            });
-            server.Start();
+            })
+        {
             CsConst.myDeviceTypeLists.Insert(0, new DeviceTypeList { DeviceType = 606, MaxValue = 4, DescribeInEng = "Dimmer", DescribeInChn = "Dimmer" });
             CsConst.mstrINIDefault = new global::CommonUserControl.IniFile(System.IO.Path.GetTempFileName());
-            CommonHelper.myLocalIP = "127.0.0.1";
-            CsConst.myDestIP = "127.0.0.1";
-            CsConst.myDesPort = server.Port;
-            CsConst.mySends = new HDLUDP();
-            HDLUDP.IniTheSocket(null);
             CsConst.myOnlines.Clear();
             CsConst.myOnlines.Add(online);
             CsConst.myGloableScene.Clear();
@@ -44,13 +37,12 @@ namespace ZalteRo.Tests.ZalteRo
             RENVETOSysPF.myPublicDevices.Clear();
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             CsConst.myGloableScene.Clear();
             CsConst.myOnlines.Remove(online);
             RENVETOSysPF.myPublicDevices.Clear();
-            HDLUDP.CloseTheSocket();
-            server.Stop();
+            base.Dispose();
         }
 
         static void WaitFor(Func<bool> done)

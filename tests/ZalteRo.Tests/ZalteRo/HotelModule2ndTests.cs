@@ -12,28 +12,14 @@ namespace ZalteRo.Tests.ZalteRo
     /// control module's address (0x2095), an address changed there is written by the window's save
     /// (the module's upload, 0x2097) and a new read of the stand-in gives it back.
     /// </summary>
-    public class HotelModule2ndTests : IDisposable
+    public class HotelModule2ndTests : StandInBus
     {
-        readonly global::BusDevice.BusDeviceServer server;
-
         public HotelModule2ndTests()
+            : base(new[] { "--port", "0",
+                "--device", "1,70,3600,Room", "--data", "1,70,2095 =05 06 01 00" })
         {
-            server = global::BusDevice.Program.FromSettings(new[] { "--port", "0",
-                "--device", "1,70,3600,Room", "--data", "1,70,2095 =05 06 01 00" });
-            server.Start();
-            CommonHelper.myLocalIP = "127.0.0.1";
-            CsConst.myDestIP = "127.0.0.1";
-            CsConst.myDesPort = server.Port;
-            CsConst.mySends = new HDLUDP();
             CsConst.MyEditMode = 1;
             CsConst.mstrINIDefault = new global::CommonUserControl.IniFile(System.IO.Path.GetTempFileName());
-            HDLUDP.IniTheSocket(null);
-        }
-
-        public void Dispose()
-        {
-            HDLUDP.CloseTheSocket();
-            server.Stop();
         }
 
         [Fact]

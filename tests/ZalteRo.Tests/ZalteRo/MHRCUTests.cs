@@ -12,28 +12,14 @@ namespace ZalteRo.Tests.ZalteRo
     /// bus device stand-in: its channel page reads the channel names (0xF00E), a name changed in the grid is
     /// written by the form's save (0xF010) and a new read of the stand-in gives it back.
     /// </summary>
-    public class MHRCUTests : IDisposable
+    public class MHRCUTests : StandInBus
     {
-        readonly global::BusDevice.BusDeviceServer server;
-
         public MHRCUTests()
+            : base(new[] { "--port", "0",
+                "--device", "1,70,3501,RCU", "--data", "1,70,F00E 01=" + Hex("Hall"), "--data", "1,70,F00A 01=" + Hex("Zone") })
         {
-            server = global::BusDevice.Program.FromSettings(new[] { "--port", "0",
-                "--device", "1,70,3501,RCU", "--data", "1,70,F00E 01=" + Hex("Hall"), "--data", "1,70,F00A 01=" + Hex("Zone") });
-            server.Start();
-            CommonHelper.myLocalIP = "127.0.0.1";
-            CsConst.myDestIP = "127.0.0.1";
-            CsConst.myDesPort = server.Port;
-            CsConst.mySends = new HDLUDP();
             CsConst.MyEditMode = 1;
             CsConst.mstrINIDefault = new global::CommonUserControl.IniFile(System.IO.Path.GetTempFileName());
-            HDLUDP.IniTheSocket(null);
-        }
-
-        public void Dispose()
-        {
-            HDLUDP.CloseTheSocket();
-            server.Stop();
         }
 
         static string Hex(string text)

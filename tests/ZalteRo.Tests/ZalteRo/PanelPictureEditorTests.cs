@@ -14,26 +14,12 @@ namespace ZalteRo.Tests.ZalteRo
     /// PicMenu is uploaded by its Upload button through the download window (mode 3) into the stand-in
     /// panel's memory at the main picture address (0x041DB0) with the raw-data write 0xE46A.
     /// </summary>
-    public class PanelPictureEditorTests : IDisposable
+    public class PanelPictureEditorTests : StandInBus
     {
-        readonly global::BusDevice.BusDeviceServer server;
-
         public PanelPictureEditorTests()
+            : base(new[] { "--port", "0", "--device", "1,3,9106,Colour panel" })
         {
-            server = global::BusDevice.Program.FromSettings(new[] { "--port", "0", "--device", "1,3,9106,Colour panel" });
-            server.Start();
             CsConst.mstrINIDefault = new global::CommonUserControl.IniFile(Path.GetTempFileName());
-            CommonHelper.myLocalIP = "127.0.0.1";
-            CsConst.myDestIP = "127.0.0.1";
-            CsConst.myDesPort = server.Port;
-            CsConst.mySends = new HDLUDP();
-            HDLUDP.IniTheSocket(null);
-        }
-
-        public void Dispose()
-        {
-            HDLUDP.CloseTheSocket();
-            server.Stop();
         }
 
         static object Field(object o, string name)

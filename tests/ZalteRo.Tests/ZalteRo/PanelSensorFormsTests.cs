@@ -12,34 +12,25 @@ namespace ZalteRo.Tests.ZalteRo
     /// and the device class's download, a click on a key reads its targets (FrmDownloadShow's key
     /// target read), a key remark changed in the form is written by its save and a new read gives it back.
     /// </summary>
-    public class PanelSensorFormsTests : IDisposable
+    public class PanelSensorFormsTests : StandInBus
     {
-        readonly global::BusDevice.BusDeviceServer server;
-
+        // a DLP panel (158) with 2 keys a page: key 1 in mode 1 (one target), remark "Hall",
+        // its target 1: type 89, subnet 1, device 2, parameters 3..6
         public PanelSensorFormsTests()
-        {
-            // a DLP panel (158) with 2 keys a page: key 1 in mode 1 (one target), remark "Hall",
-            // its target 1: type 89, subnet 1, device 2, parameters 3..6
-            server = global::BusDevice.Program.FromSettings(new[] { "--port", "0",
+            : base(new[] { "--port", "0",
                 "--device", "1,70,158,Lobby", "--data", "1,70,E008 =01 00 00 00 00 00 00 00",
-                "--data", "1,70,E004 01=48 61 6C 6C 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00", "--data", "1,70,E000 01 01=59 01 02 03 04 05 06" });
-            server.Start();
-            CommonHelper.myLocalIP = "127.0.0.1";
-            CsConst.myDestIP = "127.0.0.1";
-            CsConst.myDesPort = server.Port;
-            CsConst.mySends = new HDLUDP();
+                "--data", "1,70,E004 01=48 61 6C 6C 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00", "--data", "1,70,E000 01 01=59 01 02 03 04 05 06" })
+        {
             CsConst.MyEditMode = 1;
             CsConst.mstrINIDefault = new global::CommonUserControl.IniFile(System.IO.Path.GetTempFileName());
             CsConst.myDeviceTypeLists.RemoveAll(p => p.DeviceType == 158);
             CsConst.myDeviceTypeLists.Insert(0, new DeviceTypeList { DeviceType = 158, MaxValue = 2 });
-            HDLUDP.IniTheSocket(null);
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             CsConst.myDeviceTypeLists.RemoveAll(p => p.DeviceType == 158);
-            HDLUDP.CloseTheSocket();
-            server.Stop();
+            base.Dispose();
         }
 
         [Fact]

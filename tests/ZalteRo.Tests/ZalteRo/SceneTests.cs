@@ -11,13 +11,10 @@ namespace ZalteRo.Tests.ZalteRo
     /// device stand-in on 127.0.0.1 (CsConst.myDestIP / myDesPort), and read back by
     /// ReadOnesceneConfig (READ_SCENE_PARAM): the rules the scene grids show their values by.
     /// </summary>
-    public class SceneTests : IDisposable
+    public class SceneTests : StandInBus
     {
-        readonly global::BusDevice.BusDeviceServer server;
-
         public SceneTests()
-        {
-            server = global::BusDevice.Program.FromSettings(new[]
+            : base(new[]
             {
                 "--port", "0",
                 "--device", "1,1,dimmer,Dimmer 1",
@@ -25,21 +22,10 @@ namespace ZalteRo.Tests.ZalteRo
                 // level above 100 and a run time of 10 s
                 "--data", string.Format("1,1,{0:X4} 01 01=00 00 00 00 00 00", (int)RENVETO_CMD_SINGLE.READ_SCENE_PARAM),
                 "--data", string.Format("1,1,{0:X4} 01 02=00 0A C8 32 00 00", (int)RENVETO_CMD_SINGLE.READ_SCENE_PARAM),
-            });
-            server.Start();
+            })
+        {
             // the dimmer's channel count as the device type catalogue (defDeviceType) gives it
             CsConst.myDeviceTypeLists.Insert(0, new DeviceTypeList { DeviceType = 606, MaxValue = 4 });
-            CommonHelper.myLocalIP = "127.0.0.1";
-            CsConst.myDestIP = "127.0.0.1";
-            CsConst.myDesPort = server.Port;
-            CsConst.mySends = new HDLUDP();
-            HDLUDP.IniTheSocket(null);
-        }
-
-        public void Dispose()
-        {
-            HDLUDP.CloseTheSocket();
-            server.Stop();
         }
 
         static LightDeviceBasic Dimmer()

@@ -12,32 +12,18 @@ namespace ZalteRo.Tests.ZalteRo
     /// the device through FrmDownloadShow and the device class's download, a value changed in the
     /// form is written by its save (the device class's upload) and a new read gives it back.
     /// </summary>
-    public class SensorDmxFormsTests : IDisposable
+    public class SensorDmxFormsTests : StandInBus
     {
-        readonly global::BusDevice.BusDeviceServer server;
-
+        // a motion sensor (133): enable 1 on, enable 2 off, sensitivity byte 15 (shown 115 - 15);
+        // a DMX module (10): IP 192.168.1.10, forwarding to the bus, channel 1 targets 2-3 with trigger 7
         public SensorDmxFormsTests()
-        {
-            // a motion sensor (133): enable 1 on, enable 2 off, sensitivity byte 15 (shown 115 - 15);
-            // a DMX module (10): IP 192.168.1.10, forwarding to the bus, channel 1 targets 2-3 with trigger 7
-            server = global::BusDevice.Program.FromSettings(new[] { "--port", "0",
+            : base(new[] { "--port", "0",
                 "--device", "1,63,133,Hall", "--data", "1,63,F280 =01 00 0F",
                 "--device", "1,64,10,Stage", "--data", "1,64,F037 =C0 A8 01 0A C0 A8 01 01 48 44 4C 00 00 01 17 70 01 00 00 FF FF FF 00", "--data", "1,64,F2C0 =01",
-                "--data", "1,64,F2C4 00 01=00 02 03 00 00 00 00 07" });
-            server.Start();
-            CommonHelper.myLocalIP = "127.0.0.1";
-            CsConst.myDestIP = "127.0.0.1";
-            CsConst.myDesPort = server.Port;
-            CsConst.mySends = new HDLUDP();
+                "--data", "1,64,F2C4 00 01=00 02 03 00 00 00 00 07" })
+        {
             CsConst.MyEditMode = 1;
             CsConst.mstrINIDefault = new global::CommonUserControl.IniFile(System.IO.Path.GetTempFileName());
-            HDLUDP.IniTheSocket(null);
-        }
-
-        public void Dispose()
-        {
-            HDLUDP.CloseTheSocket();
-            server.Stop();
         }
 
         static T Find<T>(Form frm, string name) where T : Control

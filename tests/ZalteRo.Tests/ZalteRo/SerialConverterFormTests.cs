@@ -14,32 +14,18 @@ namespace ZalteRo.Tests.ZalteRo
     /// an RS232->bus command are read by FrmRS232BUSTargets through FrmDownloadShow's target read
     /// (command number in two bytes, then the target number) into the converter's command.
     /// </summary>
-    public class SerialConverterFormTests : IDisposable
+    public class SerialConverterFormTests : StandInBus
     {
-        readonly global::BusDevice.BusDeviceServer server;
-
+        // port 7: interval 5, 2 entries; entry 1: bus ID 10, params 1 2, extend 3, name "Hall"
         public SerialConverterFormTests()
-        {
-            // port 7: interval 5, 2 entries; entry 1: bus ID 10, params 1 2, extend 3, name "Hall"
-            server = global::BusDevice.Program.FromSettings(new[] { "--port", "0",
+            : base(new[] { "--port", "0",
                 "--device", "1,70,4534,Converter", "--data", "1,70,6004 07=05", "--data", "1,70,6008 07=02",
                 "--data", "1,70,600C 07 01=0A 01 02 03 48 61 6C 6C 00 00 00 00 00 00",
                 // command 1: target 1 type 0x59 to 1-2, target 2 to 1-3
-                "--data", "1,70,E414 00 01 01=00 59 01 02 03 04 05 06", "--data", "1,70,E414 00 01 02=00 59 01 03 03 04 05 06" });
-            server.Start();
-            CommonHelper.myLocalIP = "127.0.0.1";
-            CsConst.myDestIP = "127.0.0.1";
-            CsConst.myDesPort = server.Port;
-            CsConst.mySends = new HDLUDP();
+                "--data", "1,70,E414 00 01 01=00 59 01 02 03 04 05 06", "--data", "1,70,E414 00 01 02=00 59 01 03 03 04 05 06" })
+        {
             CsConst.MyEditMode = 1;
             CsConst.mstrINIDefault = new global::CommonUserControl.IniFile(System.IO.Path.GetTempFileName());
-            HDLUDP.IniTheSocket(null);
-        }
-
-        public void Dispose()
-        {
-            HDLUDP.CloseTheSocket();
-            server.Stop();
         }
 
         [Fact]

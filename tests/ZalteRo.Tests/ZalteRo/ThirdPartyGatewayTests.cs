@@ -12,14 +12,11 @@ namespace ZalteRo.Tests.ZalteRo
     /// Third-party gateways opened as the main window's double-click opens them (RENVETOSysPF's
     /// type dispatch) against the bus device stand-in on 127.0.0.1.
     /// </summary>
-    public class ThirdPartyGatewayTests : IDisposable
+    public class ThirdPartyGatewayTests : StandInBus
     {
-        readonly global::BusDevice.BusDeviceServer server;
-
+        // a Modbus/BACnet AC gateway (4529): BACnet address 300; forwarding on to 192.168.1.5:47808; 2 channels
         public ThirdPartyGatewayTests()
-        {
-            // a Modbus/BACnet AC gateway (4529): BACnet address 300; forwarding on to 192.168.1.5:47808; 2 channels
-            server = global::BusDevice.Program.FromSettings(new[] { "--port", "0",
+            : base(new[] { "--port", "0",
                 "--device", "1,70,4529,BACnet",
                 "--data", "1,70,BACE =00 00 01 2C",
                 "--data", "1,70,180D =00 01 C0 A8 01 05 BA C0",
@@ -28,21 +25,10 @@ namespace ZalteRo.Tests.ZalteRo
                 "--data", "1,70,188A 01=" + Hex("Hall AC") + " 03 00" + string.Concat(Enumerable.Repeat(" 00 00 00 00", 9)),
                 // a smart-home bridge (61423) whose network settings give its address as 127.0.0.1
                 "--device", "1,71,61423,Bridge",
-                "--data", "1,71,F037 =7F 00 00 01 7F 00 00 01 00 11 22 33 44 55 17 70 FF 00 00 00" });
-            server.Start();
-            CommonHelper.myLocalIP = "127.0.0.1";
-            CsConst.myDestIP = "127.0.0.1";
-            CsConst.myDesPort = server.Port;
-            CsConst.mySends = new HDLUDP();
+                "--data", "1,71,F037 =7F 00 00 01 7F 00 00 01 00 11 22 33 44 55 17 70 FF 00 00 00" })
+        {
             CsConst.MyEditMode = 1;
             CsConst.mstrINIDefault = new global::CommonUserControl.IniFile(System.IO.Path.GetTempFileName());
-            HDLUDP.IniTheSocket(null);
-        }
-
-        public void Dispose()
-        {
-            HDLUDP.CloseTheSocket();
-            server.Stop();
         }
 
         static string Hex(string text)

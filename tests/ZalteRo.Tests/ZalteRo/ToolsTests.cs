@@ -10,25 +10,11 @@ namespace ZalteRo.Tests.ZalteRo
     /// <summary>
     /// The upgrade menu's tools against the bus device and cloud stand-ins on 127.0.0.1.
     /// </summary>
-    public class ToolsTests : IDisposable
+    public class ToolsTests : StandInBus
     {
-        readonly global::BusDevice.BusDeviceServer server;
-
         public ToolsTests()
+            : base(new[] { "--port", "0", "--device", "1,3,panel,Panel 1", "--device", "1,5,relay,Relay 1" })
         {
-            server = global::BusDevice.Program.FromSettings(new[] { "--port", "0", "--device", "1,3,panel,Panel 1", "--device", "1,5,relay,Relay 1" });
-            server.Start();
-            CommonHelper.myLocalIP = "127.0.0.1";
-            CsConst.myDestIP = "127.0.0.1";
-            CsConst.myDesPort = server.Port;
-            CsConst.mySends = new HDLUDP();
-            HDLUDP.IniTheSocket(null);
-        }
-
-        public void Dispose()
-        {
-            HDLUDP.CloseTheSocket();
-            server.Stop();
         }
 
         [Fact]

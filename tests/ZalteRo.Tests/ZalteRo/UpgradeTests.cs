@@ -11,26 +11,18 @@ namespace ZalteRo.Tests.ZalteRo
     /// their offsets, end record, each answered before the next) over its transport to the bus
     /// device stand-in on 127.0.0.1: the image the stand-in keeps is the file.
     /// </summary>
-    public class UpgradeTests : IDisposable
+    public class UpgradeTests : StandInBus
     {
-        readonly global::BusDevice.BusDeviceServer server;
         readonly string file = Path.Combine(Path.GetTempPath(), "UpgradeTests_" + Guid.NewGuid().ToString("N") + ".bin");
 
         public UpgradeTests()
+            : base(new[] { "--port", "0", "--device", "1,3,panel,Panel 1" })
         {
-            server = global::BusDevice.Program.FromSettings(new[] { "--port", "0", "--device", "1,3,panel,Panel 1" });
-            server.Start();
-            CommonHelper.myLocalIP = "127.0.0.1";
-            CsConst.myDestIP = "127.0.0.1";
-            CsConst.myDesPort = server.Port;
-            CsConst.mySends = new HDLUDP();
-            HDLUDP.IniTheSocket(null);
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
-            HDLUDP.CloseTheSocket();
-            server.Stop();
+            base.Dispose();
             File.Delete(file);
         }
 

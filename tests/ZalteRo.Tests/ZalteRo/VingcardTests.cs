@@ -12,30 +12,22 @@ namespace ZalteRo.Tests.ZalteRo
     /// bus device stand-in: its keys page reads the key names, a name changed in the grid is written
     /// by the form's save and a new read of the stand-in gives it back.
     /// </summary>
-    public class VingcardTests : IDisposable
+    public class VingcardTests : StandInBus
     {
-        readonly global::BusDevice.BusDeviceServer server;
         readonly System.Collections.Generic.List<DeviceTypeList> catalogue = CsConst.myDeviceTypeLists;
 
         public VingcardTests()
+            : base(new[] { "--port", "0",
+                "--device", "1,62,4504,Lock", "--data", "1,62,E004 01=" + Hex("Door") })
         {
-            server = global::BusDevice.Program.FromSettings(new[] { "--port", "0",
-                "--device", "1,62,4504,Lock", "--data", "1,62,E004 01=" + Hex("Door") });
-            server.Start();
-            CommonHelper.myLocalIP = "127.0.0.1";
-            CsConst.myDestIP = "127.0.0.1";
-            CsConst.myDesPort = server.Port;
-            CsConst.mySends = new HDLUDP();
             CsConst.MyEditMode = 1;
             CsConst.myDeviceTypeLists = new System.Collections.Generic.List<DeviceTypeList> { new DeviceTypeList { DeviceType = 4504, MaxValue = 2 } };
             CsConst.mstrINIDefault = new global::CommonUserControl.IniFile(System.IO.Path.GetTempFileName());
-            HDLUDP.IniTheSocket(null);
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
-            HDLUDP.CloseTheSocket();
-            server.Stop();
+            base.Dispose();
             CsConst.myDeviceTypeLists = catalogue;
         }
 

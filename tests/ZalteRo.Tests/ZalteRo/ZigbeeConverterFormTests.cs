@@ -13,29 +13,15 @@ namespace ZalteRo.Tests.ZalteRo
     /// stand-in on 127.0.0.1: the form reads the converter through FrmDownloadShow, a channel changed
     /// in the form is written by its change button and a new read of the converter gives it back.
     /// </summary>
-    public class ZigbeeConverterFormTests : IDisposable
+    public class ZigbeeConverterFormTests : StandInBus
     {
-        readonly global::BusDevice.BusDeviceServer server;
-
+        // route (channel) 15; device access allowed (1)
         public ZigbeeConverterFormTests()
+            : base(new[] { "--port", "0",
+                "--device", "1,60,1162,Zigbee", "--data", "1,60,F60C =0F", "--data", "1,60,F620 =01 00" })
         {
-            // route (channel) 15; device access allowed (1)
-            server = global::BusDevice.Program.FromSettings(new[] { "--port", "0",
-                "--device", "1,60,1162,Zigbee", "--data", "1,60,F60C =0F", "--data", "1,60,F620 =01 00" });
-            server.Start();
-            CommonHelper.myLocalIP = "127.0.0.1";
-            CsConst.myDestIP = "127.0.0.1";
-            CsConst.myDesPort = server.Port;
-            CsConst.mySends = new HDLUDP();
             CsConst.MyEditMode = 1;
             CsConst.mstrINIDefault = new global::CommonUserControl.IniFile(System.IO.Path.GetTempFileName());
-            HDLUDP.IniTheSocket(null);
-        }
-
-        public void Dispose()
-        {
-            HDLUDP.CloseTheSocket();
-            server.Stop();
         }
 
         static T Find<T>(Form frm, string name) where T : Control
