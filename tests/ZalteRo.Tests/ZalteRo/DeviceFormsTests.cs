@@ -4,6 +4,7 @@ using System.Text;
 using System.Windows.Forms;
 using DeviceCommon;
 using Xunit;
+using static ZalteRo.Tests.Ui;
 
 namespace ZalteRo.Tests.ZalteRo
 {
@@ -30,11 +31,6 @@ namespace ZalteRo.Tests.ZalteRo
         static string Hex(string text)
         {
             return string.Join(" ", Encoding.Default.GetBytes(text.PadRight(20, '\0')).Select(b => b.ToString("X2")));
-        }
-
-        static T Find<T>(Form frm, string name) where T : Control
-        {
-            return (T)frm.Controls.Find(name, true).Single();
         }
 
         [Fact]

@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using DeviceCommon;
 using Xunit;
+using static ZalteRo.Tests.Ui;
 
 namespace ZalteRo.Tests.ZalteRo
 {
@@ -181,21 +182,6 @@ namespace ZalteRo.Tests.ZalteRo
             Assert.Equal(Path.Combine(folder, "gateway.bak"), backup);
             Assert.Equal("Stair gateway", nameBefore);
             Assert.Equal("Hall gateway", nameAfter);
-        }
-
-        static void WaitFor(Func<bool> done)
-        {
-            DateTime end = DateTime.Now.AddSeconds(20);
-            while (!done() && DateTime.Now < end)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
-        }
-
-        static T Find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true).Single();
         }
 
         [Fact]

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DeviceCommon;
 using Xunit;
+using static ZalteRo.Tests.Ui;
 
 namespace ZalteRo.Tests.ZalteRo
 {
@@ -47,16 +48,6 @@ namespace ZalteRo.Tests.ZalteRo
             for (int i = 0; i < 4; i++)
                 dimmer.myLightDimmerList.Add(new LightBasic { ZoneID = 1 });
             return dimmer;
-        }
-
-        static void WaitFor(Func<bool> done)
-        {
-            DateTime end = DateTime.Now.AddSeconds(20);
-            while (!done() && DateTime.Now < end)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
         }
 
         [Fact]

@@ -4,6 +4,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using DeviceCommon;
 using Xunit;
+using static ZalteRo.Tests.Ui;
 
 namespace ZalteRo.Tests.ZalteRo
 {
@@ -43,16 +44,6 @@ namespace ZalteRo.Tests.ZalteRo
             CsConst.myOnlines.Remove(online);
             RENVETOSysPF.myPublicDevices.Clear();
             base.Dispose();
-        }
-
-        static void WaitFor(Func<bool> done)
-        {
-            DateTime end = DateTime.Now.AddSeconds(20);
-            while (!done() && DateTime.Now < end)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
         }
 
         [Fact]

@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DeviceCommon;
 using Xunit;
+using static ZalteRo.Tests.Ui;
 
 namespace ZalteRo.Tests.ZalteRo
 {
@@ -13,11 +14,6 @@ namespace ZalteRo.Tests.ZalteRo
     /// </summary>
     public class GraphicalMonitoringTests
     {
-        private static T Find<T>(Control form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true).Single();
-        }
-
         /// <summary>
         /// Add project, Add zone, a relay channel of an online device ticked in the device tree and
         /// added (a bus function of the new area, with its bus module), then Synchronous Data: the

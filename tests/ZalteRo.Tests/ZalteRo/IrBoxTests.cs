@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DeviceCommon;
 using Xunit;
+using static ZalteRo.Tests.Ui;
 
 namespace ZalteRo.Tests.ZalteRo
 {
@@ -106,11 +107,6 @@ namespace ZalteRo.Tests.ZalteRo
             var until = DateTime.Now.AddSeconds(5);
             while (!done() && DateTime.Now < until)
                 Application.DoEvents();
-        }
-
-        static T Find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true).Single();
         }
     }
 }

@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DeviceCommon;
 using Xunit;
+using static ZalteRo.Tests.Ui;
 
 namespace ZalteRo.Tests.ZalteRo
 {
@@ -37,11 +38,6 @@ namespace ZalteRo.Tests.ZalteRo
         {
             HDLUDP.CloseTheSocket();
             server.Stop();
-        }
-
-        static T Find<T>(Form frm, string name) where T : Control
-        {
-            return (T)frm.Controls.Find(name, true).Single();
         }
 
         [Fact]

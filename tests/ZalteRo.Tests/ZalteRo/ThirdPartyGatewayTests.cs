@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using DeviceCommon;
 using Newtonsoft.Json.Linq;
 using Xunit;
+using static ZalteRo.Tests.Ui;
 
 namespace ZalteRo.Tests.ZalteRo
 {
@@ -34,11 +35,6 @@ namespace ZalteRo.Tests.ZalteRo
         static string Hex(string text)
         {
             return string.Join(" ", Encoding.Default.GetBytes(text.PadRight(20, '\0')).Select(b => b.ToString("X2")));
-        }
-
-        static T Find<T>(Form frm, string name) where T : Control
-        {
-            return (T)frm.Controls.Find(name, true).Single();
         }
 
         [Fact]

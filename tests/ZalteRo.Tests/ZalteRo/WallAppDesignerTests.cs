@@ -3,16 +3,12 @@ using System.Linq;
 using System.Windows.Forms;
 using DeviceCommon;
 using Xunit;
+using static ZalteRo.Tests.Ui;
 
 namespace ZalteRo.Tests.ZalteRo
 {
     public class WallAppDesignerTests
     {
-        static T Find<T>(Form frm, string name) where T : Control
-        {
-            return (T)frm.Controls.Find(name, true).Single();
-        }
-
         /// <summary>
         /// Opens the list as the main window does (ProjectList(0, 1)); onShown acts on it, and the
         /// project window it opens is returned.
