@@ -30,11 +30,13 @@ PY
   )
 fi
 set +e
-rc=0
-for r in "${runs[@]}"; do
-  MONO_IOMAP=all xvfb-run -a mono "$runner" "$dll" -noappdomain -parallel none $r | tee -a "$out"
-  [ "${PIPESTATUS[0]}" -eq 0 ] || rc=1
-done
+# One X server for all the runs; -noreset keeps it from resetting (and refusing connections
+# meanwhile) each time a run's last window goes.
+export runner dll
+MONO_IOMAP=all xvfb-run -a -s "-screen 0 1280x1024x24 -noreset" bash -c \
+  'rc=0; for r in "$@"; do mono "$runner" "$dll" -noappdomain -parallel none $r || rc=1; done; exit $rc' \
+  runs "${runs[@]}" | tee "$out"
+rc=${PIPESTATUS[0]}
 set -e
 # The plain closing line: N passed, N failed (summed over the runs)
 python3 - "$out" <<'PY'
