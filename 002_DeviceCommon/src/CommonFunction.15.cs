@@ -284,9 +284,9 @@ namespace DeviceCommon
             if (dlg.ShowDialog() == DialogResult.OK)
             {
                 sFileName = dlg.FileName.ToString();
-                String sFilePath = sFileName.Substring(sFileName.LastIndexOf("\\") + 1);
+                String sFilePath = System.IO.Path.GetFileName(sFileName);
 
-                String sPath = sFileName.Substring(0, sFileName.LastIndexOf("\\"));
+                String sPath = System.IO.Path.GetDirectoryName(sFileName);
             }
             return sFileName;
 

@@ -440,10 +440,10 @@ namespace ZalteRo
             if (saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 string strPath = saveFileDialog1.FileName.ToString();
-                // The dialog returns a full path, which is split at the last backslash into the
-                // file name and folder that ExcelHelp.StreamExport takes.
-                string strFileName = strPath.Substring(strPath.LastIndexOf("\\") + 1);
-                string strFilePath = strPath.Substring(0, strPath.LastIndexOf("\\"));
+                // The dialog returns a full path, which is split into the file name and folder
+                // that ExcelHelp.StreamExport takes.
+                string strFileName = Path.GetFileName(strPath);
+                string strFilePath = Path.GetDirectoryName(strPath);
                 // An existing file is deleted first so the export always writes a fresh file.
                 if (File.Exists(strPath))
                     File.Delete(strPath);

@@ -906,9 +906,9 @@ namespace ZalteRo
             saveFileDialog.FileName = "UpgradeRecord.xls";
             saveFileDialog.ShowDialog();
             strFile = saveFileDialog.FileName;
-            // A cancelled dialog leaves FileName empty or without a drive colon, and the export is
+            // A cancelled dialog leaves FileName empty or without a folder, and the export is
             // skipped.
-            if (strFile.IndexOf(":") < 0) return;
+            if (!Path.IsPathRooted(strFile)) return;
             if (ExcelUtility.DataTableToExcel(dataTable, strFile))
             {
                 MessageBox.Show(CsConst.mstrINIDefault.IniReadValue("P2PHotelUpgrade", "00007", ""));
@@ -936,7 +936,7 @@ namespace ZalteRo
             saveFileDialog.Filter = "Excel文件|*.xls";
             saveFileDialog.ShowDialog();
             strFile = saveFileDialog.FileName;
-            if (strFile.IndexOf(":") < 0) return;
+            if (!Path.IsPathRooted(strFile)) return;
             if (ExcelUtility.DataTableToExcel(dataTable, strFile))
             {
                 MessageBox.Show(CsConst.mstrINIDefault.IniReadValue("P2PHotelUpgrade", "00009", ""));

@@ -1,4 +1,6 @@
 using System;
+using System.ComponentModel;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DeviceCommon;
@@ -9,7 +11,8 @@ namespace ZalteRo.Tests.ZalteRo
     /// <summary>
     /// The network (RJ45) module search window against the bus device stand-in: its search finds only
     /// the IP module and shows the network information the module answers; its lock button, after
-    /// the lock dialog, writes the lock flag and password to the module, which reads them back.
+    /// the lock dialog, writes the lock flag and password to the module, which reads them back; its
+    /// export writes the list to the chosen file.
     /// The window sends to port 6000 while open, so the stand-in listens on 127.0.0.2:6000.
     /// </summary>
     public class NetworkModuleSearchTests : IDisposable
@@ -112,6 +115,44 @@ namespace ZalteRo.Tests.ZalteRo
             finally
             {
                 CsConst.myOnlines = onlines;
+            }
+        }
+
+        /// <summary>
+        /// Export (the list's menu) writes the listed modules to the file chosen in the save dialog
+        /// as ExcelHelp writes it: tab-separated text, the column titles first. (Its last step opens
+        /// the file with the desktop's program, which Mono refuses for a data file: Access denied.)
+        /// </summary>
+        [Fact]
+        public void Export_WritesTheListToTheChosenFile()
+        {
+            var onlines = CsConst.myOnlines;
+            CsConst.myOnlines = new System.Collections.Generic.List<DevOnLine> { new DevOnLine { bytSub = 1, bytDev = 5, DeviceType = 228, DevName = "1-5\\Hall IP", strIP = "10.0.0.5", intDIndex = 1 } };
+            string file = Path.Combine(Path.GetTempPath(), "rj45_" + Guid.NewGuid().ToString("N") + ".xls");
+            try
+            {
+                using (var frm = new FrmSearchRJ45(true))
+                {
+                    frm.Show();
+                    DataGridView grid = Find<DataGridView>(frm, "dgvResult");
+                    Ui.WaitFor(() => grid.RowCount > 0);
+                    var boxes = new System.Collections.Generic.List<string>();
+                    using (Ui.AnswerDialogs(file, boxes))
+                    {
+                        try { grid.ContextMenuStrip.Items["cmsExport"].PerformClick(); }
+                        catch (Win32Exception) { } // the file opened with the desktop's program
+                    }
+                    frm.Close();
+                }
+                string[] lines = File.ReadAllLines(file);
+                Assert.Equal(2, lines.Length);
+                Assert.Equal(lines[0].Split('\t').Length, lines[1].Split('\t').Length);
+                Assert.Equal(new[] { "1", "1", "5", "Hall IP", "10.0.0.5" }, lines[1].Split('\t').Take(5).ToArray());
+            }
+            finally
+            {
+                CsConst.myOnlines = onlines;
+                File.Delete(file);
             }
         }
     }
