@@ -54,13 +54,11 @@ namespace ZalteRo
                 if (saveFileDialog1.ShowDialog() == DialogResult.OK)
                 {
                     var curFilePatn = saveFileDialog1.FileName.ToString();
-                    CsConst.mstrInputString = curFilePatn.Substring(curFilePatn.LastIndexOf("\\") + 1);
-                    CsConst.mstcurCardID = curFilePatn.Substring(0, curFilePatn.LastIndexOf("\\"));
-                    if (File.Exists(saveFileDialog1.FileName))
-                        File.Delete(saveFileDialog1.FileName);
-                    CsConst.MyUpload2Down = 18;
-                    var frmDownloadShow = new FrmDownloadShow();
-                    frmDownloadShow.ShowDialog();
+                    CsConst.mstrInputString = Path.GetFileName(curFilePatn);
+                    CsConst.mstcurCardID = Path.GetDirectoryName(curFilePatn);
+                    // FrmDownloadShow has no mode 18 and nothing tells what it would write to the
+                    // chosen file, so the file stays and the item answers as Hotel 1/2 do.
+                    ShowPurposeUnknown(sender);
                 }
             }
             catch
