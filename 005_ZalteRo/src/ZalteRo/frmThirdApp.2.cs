@@ -68,15 +68,15 @@ namespace ZalteRo
                     {
                         // Image.FromFile throws if the icon file is missing. Because that happens
                         // before line 80, the device value is then never stored.
-                        dgvCMD[0, iRow].Value = Image.FromFile(Application.StartupPath + "\\Icon\\iLife\\Stop.png");
+                        dgvCMD[0, iRow].Value = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Icon", "iLife", "Stop.png"));
                     }
                     else if (oCurtain.SelectedIndex == 1)
                     {
-                        dgvCMD[0, iRow].Value = Image.FromFile(Application.StartupPath + "\\Icon\\iLife\\ON.png");
+                        dgvCMD[0, iRow].Value = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Icon", "iLife", "ON.png"));
                     }
                     else if (oCurtain.SelectedIndex == 2)
                     {
-                        dgvCMD[0, iRow].Value = Image.FromFile(Application.StartupPath + "\\Icon\\iLife\\OFF.png");
+                        dgvCMD[0, iRow].Value = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Icon", "iLife", "OFF.png"));
                     }
                     // The index itself is stored as text: 0 for Stop, 1 for ON, 2 for OFF. Any
                     // other index keeps the old icon but is still stored.
@@ -106,19 +106,19 @@ namespace ZalteRo
                         if(item.bigType == 7)//空调模块
                         {
                             sText = "1";
-                            dgvCMD[0, iRow].Value = Image.FromFile(Application.StartupPath + "\\Icon\\iLife\\ACON.png");
+                            dgvCMD[0, iRow].Value = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Icon", "iLife", "ACON.png"));
                         }
                         else if(item.bigType == 8)//地暖模块
                         {
                             sText = "1";
-                            dgvCMD[0, iRow].Value = Image.FromFile(Application.StartupPath + "\\Icon\\iLife\\HeatON.png");
+                            dgvCMD[0, iRow].Value = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Icon", "iLife", "HeatON.png"));
                         }
                         else
                         {
                             // Lights store 100 when on, while AC (7) and floor heating (8) modules
                             // store 1.
                             sText = "100";
-                            dgvCMD[0, iRow].Value = Image.FromFile(Application.StartupPath + "\\Icon\\iLife\\LampON.png");
+                            dgvCMD[0, iRow].Value = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Icon", "iLife", "LampON.png"));
                         }
                         
                     }
@@ -127,15 +127,15 @@ namespace ZalteRo
                         sText = "0";
                         if (item.bigType == 7)//空调模块
                         {
-                            dgvCMD[0, iRow].Value = Image.FromFile(Application.StartupPath + "\\Icon\\iLife\\ACOFF.png");
+                            dgvCMD[0, iRow].Value = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Icon", "iLife", "ACOFF.png"));
                         }
                         else if (item.bigType == 8)//地暖模块
                         {
-                            dgvCMD[0, iRow].Value = Image.FromFile(Application.StartupPath + "\\Icon\\iLife\\HeatOFF.png");
+                            dgvCMD[0, iRow].Value = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Icon", "iLife", "HeatOFF.png"));
                         }
                         else
                         {
-                            dgvCMD[0, iRow].Value = Image.FromFile(Application.StartupPath + "\\Icon\\iLife\\LampOFF.png");
+                            dgvCMD[0, iRow].Value = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Icon", "iLife", "LampOFF.png"));
                         }
                     }
                     item.UpdateRenvetoDeviceFrmBasicInformation(iDevIndex, sText);

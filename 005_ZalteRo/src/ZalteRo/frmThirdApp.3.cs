@@ -64,7 +64,7 @@ namespace ZalteRo
 
                         bool bChkRemember = false;
 
-                        System.Drawing.Image img = System.Drawing.Image.FromFile(Application.StartupPath + "\\Icon\\iLife\\Lamp.png");
+                        System.Drawing.Image img = System.Drawing.Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Icon", "iLife", "Lamp.png"));
                         string strChn = i.ToString();
 
                         if (d is LongxiSpecial)
@@ -79,7 +79,7 @@ namespace ZalteRo
                             // The lamp image is disposed before the replacement is loaded.
                             // Image.FromFile keeps the file open until the image is disposed.
                             img.Dispose();
-                            img = System.Drawing.Image.FromFile(Application.StartupPath + "\\Icon\\iLife\\Device.png");
+                            img = System.Drawing.Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Icon", "iLife", "Device.png"));
 
                             strSubNetID = ((LongxiSpecial)d).Longxi[i - 1].myLongxi.SubnetID.ToString();
                             strDeviceID = ((LongxiSpecial)d).Longxi[i - 1].myLongxi.DeviceID.ToString();
@@ -131,7 +131,7 @@ namespace ZalteRo
 
                         bool bChkRemember = false;
 
-                        System.Drawing.Image imgSetting = System.Drawing.Image.FromFile(Application.StartupPath + "\\Icon\\iLife\\Lamp.png");
+                        System.Drawing.Image imgSetting = System.Drawing.Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Icon", "iLife", "Lamp.png"));
                         string strChnMemo = i.ToString();
                         
                         // Plain devices of bigType 0 always show the remember box ticked and
@@ -229,7 +229,7 @@ namespace ZalteRo
                             string strIconType = (((RenvetoSimpleCurtains)d).sumCurtainChns[i - 1].bytIconType + 9 + 1630).ToString("D5");
                             strIconSelectType = CsConst.mstrINIDefault.IniReadValue("Public", strIconType, "");
 
-                            imgSetting = System.Drawing.Image.FromFile(Application.StartupPath + "\\Icon\\iLife\\ON.png");
+                            imgSetting = System.Drawing.Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Icon", "iLife", "ON.png"));
                             strStatus = HDLPF.GetStringFromTime(((RenvetoSimpleCurtains)d).sumCurtainChns[i - 1].runTime, ":");
                             
                             strRemark = ((RenvetoSimpleCurtains)d).sumCurtainChns[i - 1].remark;
@@ -255,7 +255,7 @@ namespace ZalteRo
 
                             dgvtxtChn.ReadOnly = false;
 
-                            imgSetting = System.Drawing.Image.FromFile(Application.StartupPath + "\\Icon\\iLife\\Device.png");
+                            imgSetting = System.Drawing.Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Icon", "iLife", "Device.png"));
 
                             strSubNetID = ((RenvetoSimpleUniversalDevice)d).sumUniversalDevice[i - 1].myUniversalDevice.SubnetID.ToString();
                             strDeviceID = ((RenvetoSimpleUniversalDevice)d).sumUniversalDevice[i - 1].myUniversalDevice.DeviceID.ToString();
@@ -289,7 +289,7 @@ namespace ZalteRo
                         {
                             dgvtxtStatus.ReadOnly = true;
 
-                            imgSetting = System.Drawing.Image.FromFile(Application.StartupPath + "\\Icon\\iLife\\IR.png");
+                            imgSetting = System.Drawing.Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Icon", "iLife", "IR.png"));
 
                             strStatus = "N/A";
                             strRemark = ((RenvetoSimpleIR)d).sumIRs[i - 1].remark;
@@ -308,7 +308,7 @@ namespace ZalteRo
                         {
                             dgvtxtStatus.ReadOnly = true;
 
-                            imgSetting = System.Drawing.Image.FromFile(Application.StartupPath + "\\Icon\\iLife\\Sensor.png");
+                            imgSetting = System.Drawing.Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Icon", "iLife", "Sensor.png"));
 
                             strStatus = "N/A";
                             strRemark = ((RenvetoSimpleSensors)d).sumSensors[i - 1].remark;
@@ -325,7 +325,7 @@ namespace ZalteRo
 
                         else if (d.bigType == 7)
                         {
-                            imgSetting = System.Drawing.Image.FromFile(Application.StartupPath + "\\Icon\\iLife\\ACOFF.png");
+                            imgSetting = System.Drawing.Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Icon", "iLife", "ACOFF.png"));
 
                             strStatus = CsConst.Status[0];
                             if (((RenvetoSimpleHVAC)d).sumACChnnels[i - 1].curStatus[0] == 1)
@@ -357,7 +357,7 @@ namespace ZalteRo
                             }
 
 
-                            imgSetting = System.Drawing.Image.FromFile(Application.StartupPath + "\\Icon\\iLife\\HeatOFF.png");
+                            imgSetting = System.Drawing.Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Icon", "iLife", "HeatOFF.png"));
 
                             strStatus = CsConst.Status[0];
                             if (((RenvetoSimpleFloorHeating)d).sumFloorHeatings[i - 1].curStatus[0] == 1)
@@ -380,7 +380,7 @@ namespace ZalteRo
                         {
                             dgvtxtStatus.ReadOnly = true;
 
-                            imgSetting = System.Drawing.Image.FromFile(Application.StartupPath + "\\Icon\\iLife\\Audio.png");
+                            imgSetting = System.Drawing.Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Icon", "iLife", "Audio.png"));
 
                             strStatus = cbMusicType.Items[0].ToString();
                             // Music types 1 and 2 map to combo items 0 and 1; for example, type 2
@@ -406,7 +406,7 @@ namespace ZalteRo
 
                             dgvtxtStatus.ReadOnly = true;
 
-                            imgSetting = System.Drawing.Image.FromFile(Application.StartupPath + "\\Icon\\iLife\\Device.png");
+                            imgSetting = System.Drawing.Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Icon", "iLife", "Device.png"));
 
                             strStatus = "N/A";
                             strRemark = d.remark;
@@ -486,7 +486,7 @@ namespace ZalteRo
                             dgvtxtChn.ReadOnly = false;
 
                             strStatus = "N/A";
-                            imgSetting = System.Drawing.Image.FromFile(Application.StartupPath + "\\Icon\\iLife\\Device.png");
+                            imgSetting = System.Drawing.Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Icon", "iLife", "Device.png"));
 
                             // The STB device has one sumDevice. Every channel row shows the same
                             // address, loop and name.
@@ -504,7 +504,7 @@ namespace ZalteRo
                             dgvtxtChn.ReadOnly = false;
 
                             strStatus = "N/A";
-                            imgSetting = System.Drawing.Image.FromFile(Application.StartupPath + "\\Icon\\iLife\\Device.png");
+                            imgSetting = System.Drawing.Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Icon", "iLife", "Device.png"));
 
                             strSubNetID = ((RenvetoSimpleSensors)d as RenvetoSimpleSensors).sumSensors[i - 1].subnetID.ToString();
                             strDeviceID = ((RenvetoSimpleSensors)d as RenvetoSimpleSensors).sumSensors[i - 1].deviceID.ToString();
@@ -518,7 +518,7 @@ namespace ZalteRo
 
                             dgvtxtStatus.HeaderText = CsConst.mstrINIDefault.IniReadValue("public", "99948", "");
 
-                            imgSetting = System.Drawing.Image.FromFile(Application.StartupPath + "\\Icon\\iLife\\Fan.png");
+                            imgSetting = System.Drawing.Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Icon", "iLife", "Fan.png"));
 
                             strRemark = ((RenvetoSimpleFan)d).sumFans[i - 1].remark;
                             // The fan status column shows the gear count, not an on/off value.
@@ -531,7 +531,7 @@ namespace ZalteRo
                         }
                         else if (d.bigType == 19)
                         {
-                            imgSetting = System.Drawing.Image.FromFile(Application.StartupPath + "\\Icon\\iLife\\FreshAir.png");
+                            imgSetting = System.Drawing.Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Icon", "iLife", "FreshAir.png"));
 
 
                             strRemark = ((RenvetoSimpleFreshAir)d).sumFreshAirs[i - 1].remark;
@@ -550,7 +550,7 @@ namespace ZalteRo
                         {
                             dgvtxtStatus.Visible = false;
 
-                            imgSetting = System.Drawing.Image.FromFile(Application.StartupPath + "\\Icon\\iLife\\Thermostatic Mixer.png");
+                            imgSetting = System.Drawing.Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Icon", "iLife", "Thermostatic Mixer.png"));
 
 
                             strRemark = ((RenvetoSimpleThermostaticMixer)d).sumThermostaticMixer[i - 1].remark;
@@ -594,7 +594,7 @@ namespace ZalteRo
                         dgvtxtStatus.ReadOnly = true;
 
                         System.Drawing.Image imgSetting = System.Drawing.Image.FromFile(
-                            Application.StartupPath + "\\Icon\\iLife\\Device.png");
+                            System.IO.Path.Combine(Application.StartupPath, "Icon", "iLife", "Device.png"));
 
                         RenvetoSimpleSecurityModel d3 = (RenvetoSimpleSecurityModel)d;
 
@@ -634,7 +634,7 @@ namespace ZalteRo
                         dgvtxtIndex.Visible = true;
 
                         System.Drawing.Image imgSetting =
-                            System.Drawing.Image.FromFile(Application.StartupPath + "\\Icon\\iLife\\Device.png");
+                            System.Drawing.Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Icon", "iLife", "Device.png"));
 
                         RenvetoSimpleSecurityModel d3 = (RenvetoSimpleSecurityModel)d;
                         if (d3.sumSecurityModels[tvAll.SelectedNode.Parent.Index].DryContact != null && d3.sumSecurityModels[tvAll.SelectedNode.Parent.Index].DryContact.Count > 0)

@@ -36,6 +36,45 @@ namespace ZalteRo.Tests.ZalteRo
         }
 
         /// <summary>
+        /// The device channel grid: a bus dimmer (1-60 in the online list) added to a new project's
+        /// room from the bus tree, its node selected, is listed with its address and channel (the
+        /// rows carry the designer's icons from Icon/iLife).
+        /// </summary>
+        [Fact]
+        public void BusDimmerAddedToARoom_ItsChannelIsListedInTheGrid()
+        {
+            CsConst.mstrINIDefault = new global::CommonUserControl.IniFile(Path.GetTempFileName());
+            CsConst.myOnlines.Clear();
+            CsConst.myOnlines.Add(new DevOnLine { bytSub = 1, bytDev = 60, DeviceType = 1, DevName = "1-60\\Dimmer", intDIndex = 1 });
+            // the designer's icons, which the build puts beside the program (here the test runner)
+            string icons = Path.Combine(Application.StartupPath, "Icon", "iLife");
+            Directory.CreateDirectory(icons);
+            foreach (string icon in Directory.GetFiles(Path.Combine(Path.GetDirectoryName(typeof(WallAppDesignerTests).Assembly.Location), "Icon", "iLife")))
+                File.Copy(icon, Path.Combine(icons, Path.GetFileName(icon)), true);
+            frmThirdApp app = OpenFromTheList(l => ((DataGridView)l.Controls.Find("dgvProjectList", true).Single()).ContextMenuStrip.Items["newProjectToolStripMenuItem"].PerformClick());
+            string name = ProjectName(app);
+            try
+            {
+                Find<Button>(app, "btnAddRoom").PerformClick();
+                TreeView tvAll = Find<TreeView>(app, "tvAll");
+                tvAll.SelectedNode = tvAll.Nodes[0];
+                TreeView tvDevices = Find<TreeView>(app, "tvDevices");
+                tvDevices.Nodes[0].Checked = true;
+                tvDevices.ContextMenuStrip.Items["tsmAdd"].PerformClick();
+                tvAll.SelectedNode = tvAll.Nodes[0].Nodes[0];
+
+                DataGridView grid = Find<DataGridView>(app, "dgvCMD");
+                Assert.Equal(new[] { "1 60 1" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].Value + " " + r.Cells[3].Value + " " + r.Cells[4].Value));
+            }
+            finally
+            {
+                app.Close();
+                File.Delete(Application.StartupPath + "\\iLifeData\\" + name + ".dat");
+                CsConst.myOnlines.Clear();
+            }
+        }
+
+        /// <summary>
         /// A new wall-app project gets a room with the bus device found on the bus (the stand-in's
         /// dimmer 1-60 in the online list, added from the bus tree) and a scene; it is saved, opened
         /// again from the list with both, and imported into another project by the window's import
