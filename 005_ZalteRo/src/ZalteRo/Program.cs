@@ -45,6 +45,24 @@ namespace ZalteRo
         }
 
         /// <summary>
+        /// 按序号取用的文字(ControlCommonCscont.WholeTextsList[序号])：语言文件 [WholeTextsList] 节，键为序号；
+        /// 没有的序号为空文字。程序开始和切换语言时调用
+        /// </summary>
+        public static void LoadWholeTextsList()
+        {
+            List<LoadControlsText.FormDisplayTextList> texts = ControlCommonCscont.WholeTextsList;
+            texts.Clear();
+            foreach (string key in CsConst.mstrINIDefault.IniReadKeysInALlSectionStr("WholeTextsList"))
+            {
+                int index;
+                if (!int.TryParse(key, out index) || index < 0) continue;
+                while (texts.Count <= index)
+                    texts.Add(new LoadControlsText.FormDisplayTextList { sDisplayName = "" });
+                texts[index].sDisplayName = CsConst.mstrINIDefault.IniReadValue("WholeTextsList", key, "");
+            }
+        }
+
+        /// <summary>
         /// 读取设置与语言文本，建立收发用的对象；frmMain 打开前调用
         /// </summary>
         public static void LoadSettings()
@@ -53,6 +71,7 @@ namespace ZalteRo
 
             CsConst.iLanguageId = Convert.ToByte(iniFile.IniReadValue("LanguageID", "Value", "0"));
             CsConst.mstrINIDefault = new IniFile(LanguageIniPath(CsConst.iLanguageId));
+            LoadWholeTextsList();
 
             CsConst.isNeedVerify = Convert.ToInt32(iniFile.IniReadValue("HKVerifyUpdateFW", "isNeedVerify", "1"));
             CsConst.isOfficialServer = Convert.ToInt32(iniFile.IniReadValue("Remote", "isOfficialServer", "1"));

@@ -106,6 +106,7 @@ namespace ZalteRo
 
             CsConst.iLanguageId = languageId;
             CsConst.mstrINIDefault = new IniFile(Program.LanguageIniPath(languageId));
+            Program.LoadWholeTextsList();
             IniFile iniFile = new IniFile(Program.DefaultIniPath);
             iniFile.IniWriteValue("LanguageID", "Value", languageId.ToString());
             LoadLanguageTexts();
