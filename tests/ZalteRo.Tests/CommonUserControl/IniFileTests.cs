@@ -38,6 +38,8 @@ namespace ZalteRo.Tests.CommonUserControl
             {
                 IniFile ini = new IniFile(path);
                 Assert.Equal("1", ini.IniReadValue("LanguageID", "Value", "0"));
+                // spaces around the section and key asked for don't count (RENVETOModbus asks for "10000 ")
+                Assert.Equal("1", ini.IniReadValue(" LanguageID ", "Value ", "0"));
                 Assert.Equal("192.168.1.5", ini.IniReadValue("ProgramMode", "IP", ""));
                 Assert.Equal("True", ini.IniReadValue("ProgramMode", "SearchBusproDevice", "True"));
                 Assert.Equal("", ini.IniReadValue("Public", "00035"));
