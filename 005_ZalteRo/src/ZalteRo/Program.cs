@@ -70,6 +70,7 @@ namespace ZalteRo
             IniFile iniFile = new IniFile(DefaultIniPath);
 
             CsConst.iLanguageId = Convert.ToByte(iniFile.IniReadValue("LanguageID", "Value", "0"));
+            CommonUserControl.ControlCommonCscont.LanguageID = CsConst.iLanguageId;
             CsConst.mstrINIDefault = new IniFile(LanguageIniPath(CsConst.iLanguageId));
             LoadWholeTextsList();
 

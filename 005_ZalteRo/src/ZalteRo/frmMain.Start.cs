@@ -105,6 +105,7 @@ namespace ZalteRo
                 return;
 
             CsConst.iLanguageId = languageId;
+            CommonUserControl.ControlCommonCscont.LanguageID = languageId;
             CsConst.mstrINIDefault = new IniFile(Program.LanguageIniPath(languageId));
             Program.LoadWholeTextsList();
             IniFile iniFile = new IniFile(Program.DefaultIniPath);

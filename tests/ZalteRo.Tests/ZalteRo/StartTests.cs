@@ -62,7 +62,7 @@ namespace ZalteRo.Tests.ZalteRo
 
         /// <summary>
         /// The language menu (Eng/Chn) reloads the main window's texts from the other language file
-        /// and keeps the choice in ini\Default.ini for the next start.
+        /// and keeps the choice in ini\Default.ini for the next start; the library's date chooser follows it.
         /// </summary>
         [Fact]
         public void LanguageMenuSwitchesTextsAndKeepsTheChoice()
@@ -70,6 +70,7 @@ namespace ZalteRo.Tests.ZalteRo
             LoadSettings();
             var settings = new global::CommonUserControl.IniFile((string)ZalteRoAssembly.GetType("ZalteRo.Program").GetProperty("DefaultIniPath").GetValue(null, null));
             string chinese = null, english = null, saved = null;
+            int calendar = 0;
             var frm = NewMainWindow();
             frm.Shown += (s, e) =>
             {
@@ -77,6 +78,11 @@ namespace ZalteRo.Tests.ZalteRo
                 var language = (ToolStripDropDownItem)toolStrip.Items["tsbLanguage"];
                 language.DropDownItems["Chn"].PerformClick();
                 chinese = toolStrip.Items["tbHelp"].Text;
+                using (var date = new global::CommonUserControl.FrmChooseDate())
+                {
+                    date.Show();
+                    calendar = Ui.Find<global::CommonUserControl.MonthCalander>(date, "monthCalander1").LanguageID;
+                }
                 saved = settings.IniReadValue("LanguageID", "Value", "");
                 language.DropDownItems["Eng"].PerformClick();
                 english = toolStrip.Items["tbHelp"].Text;
@@ -85,6 +91,7 @@ namespace ZalteRo.Tests.ZalteRo
             Application.Run(frm);
 
             Assert.Equal("帮助", chinese);
+            Assert.Equal(1, calendar);
             Assert.Equal("1", saved);
             Assert.Equal("Help", english);
             Assert.Equal("0", settings.IniReadValue("LanguageID", "Value", ""));
