@@ -1723,7 +1723,7 @@ namespace DeviceCommon
         /// 用以上传空间
         /// </summary>
         [Serializable]
-        private class ZoneInfoUpload
+        public class ZoneInfoUpload
         {
             /// <summary>
             /// 父厅室节点

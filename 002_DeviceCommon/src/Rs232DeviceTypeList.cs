@@ -524,5 +524,10 @@ namespace DeviceCommon
         {
             1176
         };
+
+        // Moved from the program's older copy of this class (005 Rs232DeviceTypeList.cs, left out): FrmRS232BUSTargets reads them.
+        public readonly static int[] RS232DeviceLisRS232tWith250CMD = { 4528 };
+        public readonly static int[] RS232DeviceLisRS232tWith80CMD = { 1121 };
+        public readonly static int[] RS232SpecialDeviceTypeAsLF = { 1041, 1045, 1061, 1070, 1153, 1166, 1072, 1095,1127,1117,1165,1121 };
     }
 }

@@ -1,4 +1,7 @@
 using ZoneInfo = DeviceCommon.GVP.ZoneInfo;
+using ZoneInfoUpload = DeviceCommon.GVP.ZoneInfoUpload;
+using ModbusSpk = DeviceCommon.GVP.ModbusSpk;
+using SpkTypeReply = DeviceCommon.GVP.SpkTypeReply;
 using ValdaRix.DevicesEntity;
 using ValdaRix.MessageEntity;
 using ResponeMessage = DeviceCommon.GVP.ResponeMessage;
@@ -30,26 +33,6 @@ namespace ZalteRo
         public List<String> deleteGuidList;
         public List<String> deleteGuidModuleList;
 
-        [Serializable]
-        public class SpkTypeReplyObj
-        {
-            public string Id { get; set; }
-            public string spkName { get; set; }
-            public string spkValue { get; set; }
-            public int spkType { get; set; }
-
-        }
-        [Serializable]
-        public class SpkTypeReply
-        {
-            public string ReplyCode { get; set; }
-            public string ReplyMessage { get; set; }
-            public int ReplyDataType { get; set; }
-            public int TotalRowCount { get; set; }
-            public int AlarmCount { get; set; }
-            public int PageCount { get; set; }
-            public List<SpkTypeReplyObj> ReplyObject = new List<SpkTypeReplyObj>();
-        }
         public List<ModbusSpk> myModbusSpk { get; set; }
 
         #endregion

@@ -62,8 +62,6 @@ namespace ZalteRo
         /// only for 1121. A type in none of them falls through to whatever default the caller uses.
         /// </summary>
         public readonly static int[] RS232DeviceLisRS232tWith200CMD = { 1014, 1016, 1018, 1019, 1027, 1033, 1118, 1065, 11033, 1077 };
-        public readonly static int[] RS232DeviceLisRS232tWith250CMD = { 4528 };
-        public readonly static int[] RS232DeviceLisRS232tWith80CMD = { 1121 };
         /// <summary>
         /// Types whose target count is 20. 1006 is here but not in the master list of supported
         /// types, so it only matters if something looks it up directly.
@@ -106,7 +104,6 @@ namespace ZalteRo
         /// list, so the order of checks decides which applies.
         /// </summary>
         public readonly static int[] RS232DeviceTypeWithoutMode = {29, 1004,1028,1037,1139,1042,1063 ,8000,1096,1113,1114,1129,1154,1155,1115,1119,1135,1140,1157,1141,1149,1144,1158,1145,1148,1152,1130,1128,1700,1702,1703,1704,1167};
-        public readonly static int[] RS232SpecialDeviceTypeAsLF = { 1041, 1045, 1061, 1070, 1153, 1166, 1072, 1095,1127,1117,1165,1121 };
         public readonly static int[] RS232SpecialDeviceTypeAs1033 = { 1033, 1118, 1065,11033, 4528 };
         public readonly static int[] RS232Generation4StandardModule = { 1077 };
         public readonly static int[] RS232SpecialDeviceTypeAs1045 = { 1045,1117,1165,1121 };

@@ -512,7 +512,7 @@ namespace ZalteRo {
 				if (comboBox2.SelectedIndex == 0)
 					bIsMostModbusSpkType = true;
 
-				foreach (GvpProjectInformation.SpkTypeReplyObj obj in mySpkType.ReplyObject) {
+				foreach (DeviceCommon.GVP.SpkTypeReplyObj obj in mySpkType.ReplyObject) {
 					if (obj != null) {
 						string sABCOrInt = "A";
 						if (bIsMostModbusSpkType == false)

@@ -1,4 +1,5 @@
 using ValdaRix.DevicesEntity;
+using ModbusSpk = DeviceCommon.GVP.ModbusSpk;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -434,7 +435,7 @@ namespace ZalteRo
                 // The start address is typed in hex, so "1A" becomes 26. Bad input throws, and the
                 // empty catch below drops the click with no message.
                 int iStartAddress = Convert.ToInt32(tbStartAddress.Text.ToString(), 16);
-                GvpProjectInformation.SpkTypeReplyObj myTempSpkfunction = mySpkType.ReplyObject.Find(P => P.spkName == cbSpkTypeFunctions.Text);
+                DeviceCommon.GVP.SpkTypeReplyObj myTempSpkfunction = mySpkType.ReplyObject.Find(P => P.spkName == cbSpkTypeFunctions.Text);
                 if (myTempSpkfunction != null)
                 {
                     string sTempStr = "READ";

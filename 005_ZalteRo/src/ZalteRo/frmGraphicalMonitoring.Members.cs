@@ -18,7 +18,7 @@ namespace ZalteRo
     {
         private GvpProjectInformation myGvpProject;
         private GraphicalMonitoringDevicesUpload selectFunction;
-        private GvpProjectInformation.SpkTypeReply mySpkType;
+        private DeviceCommon.GVP.SpkTypeReply mySpkType;
         private bool bIsDealingProcess;
         private bool isLoadDgvBusOtherModule;
         private string sSelectAreaName = "0";
