@@ -37,7 +37,7 @@ namespace ZalteRo
             new Family("FanModule", nameof(FanModuleDeviceTypeList.RENVETOFanModuleDeviceTypeLists), FanModuleDeviceTypeList.RENVETOFanModuleDeviceTypeLists),
             new Family("MixMoudle", nameof(MixMoudleDeviceType.AllMixMoudleDeviceType), MixMoudleDeviceType.AllMixMoudleDeviceType),
             new Family("DLPPanel", nameof(DLPPanelDeviceTypeList.HDLDLPPanelDeviceTypeList), DLPPanelDeviceTypeList.HDLDLPPanelDeviceTypeList),
-            new Family("EnviroPanel", nameof(EnviroPanelDeviceTypeList.EnviroNewPanelDeviceTypeList), EnviroPanelDeviceTypeList.EnviroNewPanelDeviceTypeList),
+            new Family("EnviroPanel", nameof(EnviroNewDeviceTypeList.EnviroNewPanelDeviceTypeList), EnviroNewDeviceTypeList.EnviroNewPanelDeviceTypeList),
             new Family("TorrivioMultiFunction", nameof(TorrivioMultiFunctionDeviceTypeList.AllTorrivioMultiFunctionDeviceTypeList), TorrivioMultiFunctionDeviceTypeList.AllTorrivioMultiFunctionDeviceTypeList),
             new Family("FourCunTouchPanle", nameof(FourCunTouchPanleDeviceType.intTheWholeCommonProtocolDeviceType), FourCunTouchPanleDeviceType.intTheWholeCommonProtocolDeviceType),
             new Family("RemoteControlPanel", nameof(RemoteControlPanelDeviceTypeList.RENVETORemoteControlPanelDeviceTypeList), RemoteControlPanelDeviceTypeList.RENVETORemoteControlPanelDeviceTypeList),

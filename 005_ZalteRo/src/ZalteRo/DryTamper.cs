@@ -96,7 +96,7 @@ namespace ZalteRo
         {
             try
             {
-                if (EnviroPanelDeviceTypeList.EnviroPanelHas60Buttons.Contains( DeviceType)) blnIsSupportE474 = true;
+                if (EnviroNewDeviceTypeList.EnviroPanelHas60Buttons.Contains( DeviceType)) blnIsSupportE474 = true;
                 byte e474PackageDifferent = 0;
                 this.alarmTargets = new List<UVCMD.ControlTargets>();
                 // The loop variable is a byte, so a bToCmd of 255 would wrap i back to 0 and never

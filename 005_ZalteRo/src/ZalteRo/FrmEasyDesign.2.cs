@@ -236,7 +236,7 @@ namespace ZalteRo
                                 }
                             }
                         }
-                        else if (EnviroPanelDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(mintDeviceType))
+                        else if (EnviroNewDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(mintDeviceType))
                         {
                             if (RENVETOSysPF.myPublicDevices != null)
                             {
@@ -848,10 +848,10 @@ namespace ZalteRo
 
                                     // Enviro panels take a 12-byte record with two extra fields
                                     // set by button count, 4/36 or 5/60. Byte 10 stays 0.
-                                    if (EnviroPanelDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(mintDeviceType))
+                                    if (EnviroNewDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(mintDeviceType))
                                     {
                                         Array.Resize(ref BytBufOfTarget, 12);
-                                        if (EnviroPanelDeviceTypeList.EnviroPanelHas36Buttons.Contains(mintDeviceType))
+                                        if (EnviroNewDeviceTypeList.EnviroPanelHas36Buttons.Contains(mintDeviceType))
                                         {
                                             BytBufOfTarget[9] = 4;
                                             BytBufOfTarget[11] = 36;
@@ -888,10 +888,10 @@ namespace ZalteRo
                                     BytBufOfTarget[7] = Convert.ToByte(templist.Param3);
                                     BytBufOfTarget[8] = Convert.ToByte(templist.Param4);
 
-                                    if (EnviroPanelDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(mintDeviceType))
+                                    if (EnviroNewDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(mintDeviceType))
                                     {
                                         Array.Resize(ref BytBufOfTarget, 12);
-                                        if (EnviroPanelDeviceTypeList.EnviroPanelHas36Buttons.Contains(mintDeviceType))
+                                        if (EnviroNewDeviceTypeList.EnviroPanelHas36Buttons.Contains(mintDeviceType))
                                         {
                                             BytBufOfTarget[9] = 4;
                                             BytBufOfTarget[11] = 36;

@@ -612,7 +612,7 @@ namespace ZalteRo
                     || DLPPanelDeviceTypeList.HDLDLPPanelDeviceTypeList.Contains(devOnLine.DeviceType)
                     || NormalPanelDeviceTypeList.mintHotelACPanelWithKey.Contains(devOnLine.DeviceType)
                     || VingcardDeviceTypeList.mintVindcardDviceType.Contains(devOnLine.DeviceType)
-                    || EnviroPanelDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(devOnLine.DeviceType))
+                    || EnviroNewDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(devOnLine.DeviceType))
                     {
                         if (clickIndex == 1 && strDeviceTypeShort == strShort
                               || clickIndex == 2 && strName == strDeviceTypeShort)

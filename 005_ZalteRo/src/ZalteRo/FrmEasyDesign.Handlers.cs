@@ -173,7 +173,7 @@ namespace ZalteRo
                 || DLPPanelDeviceTypeList.HDLDLPPanelDeviceTypeList.Contains(p.DeviceType)
                 || NormalPanelDeviceTypeList.mintHotelACPanelWithKey.Contains(p.DeviceType)
                 || VingcardDeviceTypeList.mintVindcardDviceType.Contains(p.DeviceType)
-                || EnviroPanelDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(p.DeviceType)).ToList();
+                || EnviroNewDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(p.DeviceType)).ToList();
             FillChooseLists(devices, tsB2, tsB3);
             dgvButton.Rows.Clear();
             int iColorSet = 0;

@@ -315,7 +315,7 @@ namespace ZalteRo
                 pb.Image = pBox.Image;
                 if (dgvDevice.CurrentRow == null) return;
                 int deviceType = Convert.ToInt32(dgvDevice[7, dgvDevice.CurrentRow.Index].Value.ToString());
-                if (EnviroPanelDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(deviceType) || EnviroDLPPanelDeviceTypeList.RENVETOEnviroDLPPanelDeviceTypeList.Contains(deviceType))
+                if (EnviroNewDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(deviceType) || EnviroDLPPanelDeviceTypeList.RENVETOEnviroDLPPanelDeviceTypeList.Contains(deviceType))
                 {
                     string plcTypeString = "New";
                     if (EnviroDLPPanelDeviceTypeList.RENVETOEnviroDLPPanelDeviceTypeList.Contains(deviceType)) plcTypeString = "Old";

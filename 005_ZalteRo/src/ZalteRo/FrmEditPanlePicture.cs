@@ -142,7 +142,7 @@ namespace ZalteRo
                         }
                     }
                 }
-                else if (EnviroPanelDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(deviceType))
+                else if (EnviroNewDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(deviceType))
                 {
                     int col = 3;
                     int sp = 90;
@@ -168,7 +168,7 @@ namespace ZalteRo
                 cbText_SelectedIndexChanged(cbIcon, null);
                 // This check runs after the text layout call, so the 4-per-row layout for this
                 // device list replaces whatever the earlier branches set for slots 0 to 11.
-                if (EnviroPanelDeviceTypeList.EnviroNewPanleBJYHVersionDeviceTypeList.Contains(deviceType))
+                if (EnviroNewDeviceTypeList.EnviroNewPanleBJYHVersionDeviceTypeList.Contains(deviceType))
                 {
                     int col = 4;
                     int sp = 90;
@@ -315,7 +315,7 @@ namespace ZalteRo
                     }
                 }
             }
-            else if (EnviroPanelDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(deviceType))
+            else if (EnviroNewDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(deviceType))
             {
                 int col = 3;
                 int sp = 90;
@@ -354,7 +354,7 @@ namespace ZalteRo
                         pbTxt.Image = null;
                     }
                 }
-                else if (EnviroPanelDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(deviceType))
+                else if (EnviroNewDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(deviceType))
                 {
                     if (dgvDevice.CurrentRow.Index >= 0)
                     {
@@ -369,7 +369,7 @@ namespace ZalteRo
                 // The saved files are named "Old" or "New"-ICon|Txt-page-slot.png. This loop
                 // deletes all 12 slots of the current page from disk, not only the slot of the
                 // button pressed.
-                if (EnviroPanelDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(deviceType) || EnviroDLPPanelDeviceTypeList.RENVETOEnviroDLPPanelDeviceTypeList.Contains(deviceType))
+                if (EnviroNewDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(deviceType) || EnviroDLPPanelDeviceTypeList.RENVETOEnviroDLPPanelDeviceTypeList.Contains(deviceType))
                 {
                     string plcTypeString = "New";
                     if (EnviroDLPPanelDeviceTypeList.RENVETOEnviroDLPPanelDeviceTypeList.Contains(deviceType)) plcTypeString = "Old";
@@ -413,7 +413,7 @@ namespace ZalteRo
                 if ((sender as TextBox).Text.Trim() == "")
                 {
                     int deviceType = Convert.ToInt32(dgvDevice[7, dgvDevice.CurrentRow.Index].Value.ToString());
-                    if (EnviroPanelDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(deviceType) || EnviroDLPPanelDeviceTypeList.RENVETOEnviroDLPPanelDeviceTypeList.Contains(deviceType))
+                    if (EnviroNewDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(deviceType) || EnviroDLPPanelDeviceTypeList.RENVETOEnviroDLPPanelDeviceTypeList.Contains(deviceType))
                     {
                         PictureBox pb = (this.Controls.Find("picTxt" + (sender as TextBox).Tag.ToString(), true)[0] as PictureBox);
                         //清空手动添加的文字,使用的时候图标图片+文字图片+预置文字
@@ -547,7 +547,7 @@ namespace ZalteRo
                 {
                     if (dgvDevice.RowCount < 0) return;
                     int deviceType = Convert.ToInt32(dgvDevice[7, dgvDevice.CurrentRow.Index].Value.ToString());
-                    if (EnviroPanelDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(deviceType) || EnviroDLPPanelDeviceTypeList.RENVETOEnviroDLPPanelDeviceTypeList.Contains(deviceType))
+                    if (EnviroNewDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(deviceType) || EnviroDLPPanelDeviceTypeList.RENVETOEnviroDLPPanelDeviceTypeList.Contains(deviceType))
                     {
                         string plcTypeString = "New";
                         if (EnviroDLPPanelDeviceTypeList.RENVETOEnviroDLPPanelDeviceTypeList.Contains(deviceType)) plcTypeString = "Old";
@@ -559,7 +559,7 @@ namespace ZalteRo
                 {
                     if (dgvDevice.RowCount < 0) return;
                     int deviceType = Convert.ToInt32(dgvDevice[7, dgvDevice.CurrentRow.Index].Value.ToString());
-                    if (EnviroPanelDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(deviceType) || EnviroDLPPanelDeviceTypeList.RENVETOEnviroDLPPanelDeviceTypeList.Contains(deviceType))
+                    if (EnviroNewDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(deviceType) || EnviroDLPPanelDeviceTypeList.RENVETOEnviroDLPPanelDeviceTypeList.Contains(deviceType))
                     {
                         string plcTypeString = "New";
                         if (EnviroDLPPanelDeviceTypeList.RENVETOEnviroDLPPanelDeviceTypeList.Contains(deviceType)) plcTypeString = "Old";

@@ -74,7 +74,7 @@ namespace ZalteRo
                 }
 
             }
-            else if (EnviroPanelDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(DeviceType))//新温控模块
+            else if (EnviroNewDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(DeviceType))//新温控模块
             {
 
                 EnviroPanel temp = CsConst.myEnviroPanels.Where(P => P.DIndex == DIndex).FirstOrDefault();
@@ -271,7 +271,7 @@ namespace ZalteRo
                 // outside that range are not buttons and are skipped.
                 byte startTmpID = 3;
                 byte endTmpID = 38;
-                if (EnviroPanelDeviceTypeList.EnviroPanelHas60Buttons.Contains(DeviceType))
+                if (EnviroNewDeviceTypeList.EnviroPanelHas60Buttons.Contains(DeviceType))
                 {
                     startTmpID = 3;
                     endTmpID = 62;

@@ -355,7 +355,7 @@ namespace ZalteRo
                 // The device lists are tested in order. A device type found in more than one list
                 // is described by the first one that contains it. A device type in none of them
                 // leaves the label unchanged.
-                if (EnviroPanelDeviceTypeList.EnviroNewPanelHKNewVersionDeviceTypeList191.Contains(DeviceType))
+                if (EnviroNewDeviceTypeList.EnviroNewPanelHKNewVersionDeviceTypeList191.Contains(DeviceType))
                 {
                     // For the 191 family the code equals the mode number in the text, from 0 to
                     // 14. Any other code leaves the label showing its earlier text.
@@ -390,7 +390,7 @@ namespace ZalteRo
                     else if (CurrentPanleStyle == 14)
                         lbPanletyleValue.Text = strPanleStyle14;
                 }
-                else if (EnviroPanelDeviceTypeList.EnviroNewPanelHKNewVersionDeviceTypeList194.Contains(DeviceType))
+                else if (EnviroNewDeviceTypeList.EnviroNewPanelHKNewVersionDeviceTypeList194.Contains(DeviceType))
                 {
                     // For the 194 family the codes are not in mode order, so the chain is matched
                     // on the code and not on the position of the text. Codes 6 and 17 both show
@@ -623,7 +623,7 @@ namespace ZalteRo
                     else if (CurrentPanleStyle == 121)
                         lbPanletyleValue.Text = str9106PanleStyle21;
                 }
-                else if (EnviroPanelDeviceTypeList.EnviroNewPanleCambodiaDeviceTypeList.Contains(DeviceType))
+                else if (EnviroNewDeviceTypeList.EnviroNewPanleCambodiaDeviceTypeList.Contains(DeviceType))
                 {
                     // Cambodia codes start at 206, so 206 shows mode 1 and 209 shows mode 4. The
                     // same codes also select five or four pages in SetPageInfo.

@@ -46,7 +46,7 @@ namespace ZalteRo
 
                 if (dgvLightKeys.RowCount > 0)
                 {
-                    if (EnviroPanelDeviceTypeList.EnviroNewPanelHKNewVersionDeviceTypeList194.Contains(DeviceType))
+                    if (EnviroNewDeviceTypeList.EnviroNewPanelHKNewVersionDeviceTypeList194.Contains(DeviceType))
                     {
                         arayImageStyle = new List<byte[]>();
                         byte bType = 0;
@@ -175,7 +175,7 @@ namespace ZalteRo
                                 Tmp.Type = CurrentPanleStyle;
                                 Tmp.picAddress = picaddoff;
 
-                                if (EnviroPanelDeviceTypeList.EnviroNewPanelHKNewVersionDeviceTypeList194.Contains(DeviceType))//恒空新款面板
+                                if (EnviroNewDeviceTypeList.EnviroNewPanelHKNewVersionDeviceTypeList194.Contains(DeviceType))//恒空新款面板
                                 {
                                     if (cbPage.Text.Contains("TV"))
                                     {
@@ -233,7 +233,7 @@ namespace ZalteRo
                                 Tmp.Type = CurrentPanleStyle;
                                 Tmp.picAddress = picaddon;
 
-                                if (EnviroPanelDeviceTypeList.EnviroNewPanelHKNewVersionDeviceTypeList194.Contains(DeviceType))//恒空新款面板
+                                if (EnviroNewDeviceTypeList.EnviroNewPanelHKNewVersionDeviceTypeList194.Contains(DeviceType))//恒空新款面板
                                 {
                                     if (cbPage.Text.Contains("TV"))
                                     {
@@ -282,7 +282,7 @@ namespace ZalteRo
                                 Tmp.Type = CurrentPanleStyle;
                                 Tmp.picAddress = picaddAC;
 
-                                if (EnviroPanelDeviceTypeList.EnviroNewPanelHKNewVersionDeviceTypeList194.Contains(DeviceType))//恒空新款面板
+                                if (EnviroNewDeviceTypeList.EnviroNewPanelHKNewVersionDeviceTypeList194.Contains(DeviceType))//恒空新款面板
                                 {
                                     if (cbPage.Text.Contains("TV"))
                                     {
@@ -335,7 +335,7 @@ namespace ZalteRo
                                 Tmp.Type = CurrentPanleStyle;
                                 Tmp.picAddress = picaddoff;
 
-                                if (EnviroPanelDeviceTypeList.EnviroNewPanelHKNewVersionDeviceTypeList194.Contains(DeviceType))//恒空新款面板
+                                if (EnviroNewDeviceTypeList.EnviroNewPanelHKNewVersionDeviceTypeList194.Contains(DeviceType))//恒空新款面板
                                 {
                                     bool bL8 = false;
                                     if (cbPage.SelectedIndex < arayImageStyle.Count)
@@ -392,13 +392,13 @@ namespace ZalteRo
                                 Tmp.Type = CurrentPanleStyle;
                                 Tmp.picAddress = picaddAC;
 
-                                if (EnviroPanelDeviceTypeList.EnviroNewPanelHKNewVersionDeviceTypeList194.Contains(DeviceType))//恒空新款面板
+                                if (EnviroNewDeviceTypeList.EnviroNewPanelHKNewVersionDeviceTypeList194.Contains(DeviceType))//恒空新款面板
                                 {
                                     Tmp.arayPic = HDLPF.BackgroundColorfulImageToByte((Bitmap)tmpIMG, tmpIMG.Height, tmpIMG.Width);
                                 }
-                                else if (EnviroPanelDeviceTypeList.EnviroNewPanleCambodiaDeviceTypeList.Contains(DeviceType))
+                                else if (EnviroNewDeviceTypeList.EnviroNewPanleCambodiaDeviceTypeList.Contains(DeviceType))
                                 {
-                                    if (EnviroPanelDeviceTypeList.EnviroNewPanelCambodiaAcModeDoubleDeviceTypeList.Contains(DeviceType))
+                                    if (EnviroNewDeviceTypeList.EnviroNewPanelCambodiaAcModeDoubleDeviceTypeList.Contains(DeviceType))
                                     {
                                         // On panels with a double AC mode, rows 0 to 19 are icons
                                         // and later rows backgrounds; on the other panels of this

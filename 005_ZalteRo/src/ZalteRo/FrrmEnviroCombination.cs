@@ -44,7 +44,7 @@ namespace ZalteRo
             cl2.Items.Add(CsConst.mstrINIDefault.IniReadValue("Public", "99955", ""));
             cl2.Items.Add(CsConst.mstrINIDefault.IniReadValue("Public", "99957", ""));
             cl2.Items.Add(CsConst.mstrINIDefault.IniReadValue("Public", "99958", ""));
-            if (EnviroPanelDeviceTypeList.EnviroPanelWithButtonCombinationEnable.Contains(MyintDeviceType)) {
+            if (EnviroNewDeviceTypeList.EnviroPanelWithButtonCombinationEnable.Contains(MyintDeviceType)) {
                 // Combination-enabled types replace the generic options with "99955" plus one
                 // option per combinable button, in the same order as arrayButtons.
                 cl2.Items.Clear();
@@ -147,7 +147,7 @@ namespace ZalteRo
                 dgvLightKeys.Rows.Add(arr);
             }
 
-            if (EnviroPanelDeviceTypeList.EnviroPanelWithButtonCombinationEnable.Contains(MyintDeviceType)) 
+            if (EnviroNewDeviceTypeList.EnviroPanelWithButtonCombinationEnable.Contains(MyintDeviceType)) 
             {
                 string strDefault = CsConst.mstrINIDefault.IniReadValue("Public", "99955", "");
                 // Unmatched panel types leave both entries 0, and this guard keeps the lookup from
@@ -202,7 +202,7 @@ namespace ZalteRo
                     DoParamBuffer[2] = 0x00;
                     DoParamBuffer[3] = 0x00;
                 }
-                if (EnviroPanelDeviceTypeList.EnviroPanelWithButtonCombinationEnable.Contains(MyintDeviceType))
+                if (EnviroNewDeviceTypeList.EnviroPanelWithButtonCombinationEnable.Contains(MyintDeviceType))
                 {
                     if (strTmp == CsConst.mstrINIDefault.IniReadValue("Public", "99965", "") + arrayButtons[1].ToString())
                     {

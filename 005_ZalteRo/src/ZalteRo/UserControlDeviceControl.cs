@@ -193,7 +193,7 @@ namespace ZalteRo
 
                         // Environment panels and ordinary panels come from different global lists,
                         // chosen by DeviceType.
-                        if (EnviroPanelDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(DeviceType))
+                        if (EnviroNewDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(DeviceType))
                             tmpEnviroPanel = CsConst.myEnviroPanels.Where(P => P.DIndex == DIndex).FirstOrDefault() as EnviroPanel;
                         else
                             tmpPanel = CsConst.myPanels.Where(P => P.DIndex == DIndex).FirstOrDefault() as PanelBasic;
@@ -659,7 +659,7 @@ namespace ZalteRo
                     Byte iconIDEnd = 38;
 
 
-                    if (EnviroPanelDeviceTypeList.EnviroPanelHas60Buttons.Contains(DeviceType))
+                    if (EnviroNewDeviceTypeList.EnviroPanelHas60Buttons.Contains(DeviceType))
                     {
                         iconIDStart = 3;
                         iconIDEnd = 62;
@@ -1949,7 +1949,7 @@ namespace ZalteRo
                         int cmd = 0xE006;
 
                         #region 给动态数组赋值
-                        if (EnviroPanelDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(DeviceType))
+                        if (EnviroNewDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(DeviceType))
                         {
                             // Environment panel remark buffer: [0] key, [1..20] remark cut to 20
                             // bytes, [21..23] a trailer whose last byte is 0x24 (36), or 0x3C (60)
@@ -1970,7 +1970,7 @@ namespace ZalteRo
 
 
                             #region 6*10面板
-                            if (EnviroPanelDeviceTypeList.EnviroPanelHas60Buttons.Contains(DeviceType))
+                            if (EnviroNewDeviceTypeList.EnviroPanelHas60Buttons.Contains(DeviceType))
                             {
                                 arayTmp[21] = (0x08);
                                 arayTmp[22] = (0x00);
@@ -2333,7 +2333,7 @@ namespace ZalteRo
                 else
                 {
 
-                    if (EnviroPanelDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(DeviceType))
+                    if (EnviroNewDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(DeviceType))
                     {
                       
                         // New environment panels also send a page block in [14..17]. [17] is 0x24
@@ -2341,7 +2341,7 @@ namespace ZalteRo
                         // match.
                         Byte bytLineCount = 5;
 
-                        if (EnviroPanelDeviceTypeList.EnviroPanelHas36Buttons.Contains(DeviceType))
+                        if (EnviroNewDeviceTypeList.EnviroPanelHas36Buttons.Contains(DeviceType))
                             bytLineCount = 4;
                         tmpBuf[14] = 3;
 
@@ -2349,7 +2349,7 @@ namespace ZalteRo
                         tmpBuf[16] = (ButtonID);
 
                         tmpBuf[17] = 0x3c;
-                        if (EnviroPanelDeviceTypeList.EnviroPanelHas36Buttons.Contains(DeviceType))
+                        if (EnviroNewDeviceTypeList.EnviroPanelHas36Buttons.Contains(DeviceType))
                             tmpBuf[17] = 0x24;
 
                     }

@@ -28,7 +28,7 @@ namespace ZalteRo
                 }
                 else if (((UserZoneItem)sender).ItemIndex == 4)
                 {
-                    this.cbChooseDevice2.Items.AddRange(CsConst.myOnlines.Where(u => EnviroPanelDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(u.DeviceType)).OrderBy(u => u.strDescription).Select(P => P.DevName).ToArray());
+                    this.cbChooseDevice2.Items.AddRange(CsConst.myOnlines.Where(u => EnviroNewDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(u.DeviceType)).OrderBy(u => u.strDescription).Select(P => P.DevName).ToArray());
                 }
                 else if (((UserZoneItem)sender).ItemIndex == 5)
                 {

@@ -156,7 +156,7 @@ namespace ZalteRo
             int intDIndex = Convert.ToInt32(dgOnline[9, dgOnline.CurrentRow.Index].Value.ToString());
             DevOnLine online = CsConst.myOnlines.FirstOrDefault(p => p.intDIndex == intDIndex);
             if (online == null) return;
-            if (EnviroPanelDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(online.DeviceType) && RENVETOSysPF.GetPublicDevice(intDIndex) as EnviroPanel == null)
+            if (EnviroNewDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(online.DeviceType) && RENVETOSysPF.GetPublicDevice(intDIndex) as EnviroPanel == null)
             {
                 EnviroPanel oPanel = new EnviroPanel { SubnetID = online.bytSub, DeviceID = online.bytDev, DeviceType = online.DeviceType, DeviceIP = online.strIP, DIndex = intDIndex };
                 RENVETOSysPF.AddBackupsBufferToPublicDevices(oPanel, online.DevName, intDIndex, true, false, false, online.DeviceType);
