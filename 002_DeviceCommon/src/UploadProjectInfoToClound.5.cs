@@ -561,7 +561,7 @@ namespace DeviceCommon
                     CloundTmp2 = JsonConvert.DeserializeObject<GetRoomListRespone>(JsonConvert.SerializeObject(CloundReceiveData.data));
                     if (CloundTmp2 != null && CloundTmp2.list != null && CloundTmp2.list.Count > 0)
                     {
-                        foreach (AddRoomItemStruct cc in CloundTmp2.list)
+                        foreach (GetRoomListRoomStruct cc in CloundTmp2.list)
                         {
                             CloundTmp.list.Add(cc);
                         }
