@@ -350,7 +350,7 @@ namespace ZalteRo
                                         // mode (for example "00009" for mode 9), then the limit
                                         // and the number of dropped commands.
                                         string strHint = string.Format(CsConst.mstrINIDefault.IniReadValue("Public", "99385", ""), CsConst.mstrINIDefault.IniReadValue("keyMode", "000" + bytMode.ToString("D2"), ""), SaveMaxCount.ToString(), intGpCMDRow.ToString());
-                                        FrmHintDialog dlgHintTmp = new FrmHintDialog(true, true, strHint, isRemaid1);
+                                        CommonUserControl.FrmHint dlgHintTmp = new CommonUserControl.FrmHint(strHint, true);
                                         dlgHintTmp.ShowDialog();
                                         isRemaid1 = true;
                                     }
@@ -380,7 +380,7 @@ namespace ZalteRo
                                             if (!isRemaid1)
                                             {
                                                 string strHint = string.Format(CsConst.mstrINIDefault.IniReadValue("Public", "99385", ""), CsConst.mstrINIDefault.IniReadValue("keyMode", "000" + bytMode.ToString("D2"), ""), SaveMaxCount.ToString(), intGpCMDRow.ToString());
-                                                FrmHintDialog dlgHintTmp = new FrmHintDialog(true, true, strHint, isRemaid1);
+                                                CommonUserControl.FrmHint dlgHintTmp = new CommonUserControl.FrmHint(strHint, true);
                                                 dlgHintTmp.ShowDialog();
                                                 isRemaid1 = true;
                                             }
@@ -397,7 +397,8 @@ namespace ZalteRo
                                         if (!isRemaid2)
                                         {
                                             string strHint = string.Format(CsConst.mstrINIDefault.IniReadValue("Public", "99384", ""), CsConst.mstrINIDefault.IniReadValue("keyMode", "000" + bytMode.ToString("D2"), ""), SaveMaxCount.ToString(), intGpCMDRow.ToString());
-                                            FrmHintDialog dlgHintTmp = new FrmHintDialog(true, true, isRemaid2, strHint);
+                                            CommonUserControl.FrmHint dlgHintTmp = new CommonUserControl.FrmHint(strHint, true);
+                                            dlgHintTmp.CheckChangeEvent += isShowAgain => CsConst.isNoHintAnyMore = !isShowAgain;
 
                                             dl = dlgHintTmp.ShowDialog();
                                             isRemaid2 = CsConst.isNoHintAnyMore;
@@ -757,7 +758,8 @@ namespace ZalteRo
                                         if (!isRemaid2)
                                         {
                                             string strHint = string.Format(CsConst.mstrINIDefault.IniReadValue("Public", "99384", ""), CsConst.mstrINIDefault.IniReadValue("keyMode", "000" + bytMode.ToString("D2"), ""), SaveMaxCount.ToString(), intGpCMDRow.ToString());
-                                            FrmHintDialog dlgHintTmp = new FrmHintDialog(true, true, isRemaid2, strHint);
+                                            CommonUserControl.FrmHint dlgHintTmp = new CommonUserControl.FrmHint(strHint, true);
+                                            dlgHintTmp.CheckChangeEvent += isShowAgain => CsConst.isNoHintAnyMore = !isShowAgain;
 
                                             dl = dlgHintTmp.ShowDialog();
                                             isRemaid2 = CsConst.isNoHintAnyMore;
