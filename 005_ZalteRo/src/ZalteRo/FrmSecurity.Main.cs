@@ -373,6 +373,8 @@ namespace ZalteRo
         /// </summary>
         private void ShowTargets(TargetsView view, IEnumerable<ControlTargets> targets)
         {
+            // 关窗体时(Mono 的表格释放时清除选择，触发选择改变)目标表格已没有列
+            if (Disposing) return;
             view.dgvTarget.Rows.Clear();
             setAllControlVisible(false);
             if (targets == null) return;

@@ -108,6 +108,10 @@ namespace ZalteRo
             ModuleInfo module = myGvpProject.responeObjBackModules.Find(p => p.ModuleGuid == function.ModuleGuid);
             ZoneInfo zone = myGvpProject.responeObjBackAreas.Find(p => p.ZoneGuid == function.ZoneGuid);
             string type = CsConst.mstrINIDefault.IniReadValue("GVPFunctionType", (10000 + function.DeviceFunctionType).ToString(), "");
+            // The new row's cells are no edit: the edit handler would copy them into the selected
+            // rows' functions (under Mono adding a row raises CellValueChanged).
+            bool dealing = bIsDealingProcess;
+            bIsDealingProcess = true;
             dgvBusFuncitonDevice.Rows.Add(
                 index.ToString(),
                 dgvType.Items.Contains(type) ? type : null,
@@ -125,6 +129,7 @@ namespace ZalteRo
                 module == null ? "" : module.ModuleName,
                 function.DeviceName,
                 function.DeviceGuid);
+            bIsDealingProcess = dealing;
         }
 
         /// <summary>

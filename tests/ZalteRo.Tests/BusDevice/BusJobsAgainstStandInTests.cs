@@ -66,21 +66,13 @@ namespace ZalteRo.Tests.BusDevice
         [Fact]
         public void ChannelPowerOnLevels_ReadWithASubCommand_AreTheBytesAfterIt()
         {
-            var catalogue = CsConst.myDeviceTypeLists;
-            CsConst.myDeviceTypeLists = new System.Collections.Generic.List<DeviceTypeList> { new DeviceTypeList { DeviceType = 606, MaxValue = 4 } };
-            try
-            {
-                Dimmer dimmer = new Dimmer { SubnetID = 1, DeviceID = 1, DeviceType = 606, DeviceIP = "" };
-                for (int i = 0; i < 4; i++)
-                    dimmer.myLightDimmerList.Add(new LightBasic());
+            ShippedCatalogue.Load();
+            Dimmer dimmer = new Dimmer { SubnetID = 1, DeviceID = 1, DeviceType = 606, DeviceIP = "" };
+            for (int i = 0; i < 4; i++)
+                dimmer.myLightDimmerList.Add(new LightBasic());
 
-                Assert.True(dimmer.ReadDALIPowerOnLevel());
-                Assert.Equal(new byte[] { 90, 70, 40, 10 }, dimmer.myLightDimmerList.Select(c => c.PowerOnLevel).ToArray());
-            }
-            finally
-            {
-                CsConst.myDeviceTypeLists = catalogue;
-            }
+            Assert.True(dimmer.ReadDALIPowerOnLevel());
+            Assert.Equal(new byte[] { 90, 70, 40, 10 }, dimmer.myLightDimmerList.Select(c => c.PowerOnLevel).ToArray());
         }
     }
 }

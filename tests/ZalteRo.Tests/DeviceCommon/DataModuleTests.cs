@@ -51,23 +51,16 @@ namespace ZalteRo.Tests.DeviceCommon
         [Fact]
         public void DeviceTypeCatalogueIsLoadedFromTheLocalDatabase()
         {
-            UseNewDatabase();
-            SearchDataFunction(new LocalDataOperate
-            {
-                localDataOperateTypeTmp = LocalDataOperateType.Insert,
-                tableName = "defDeviceType",
-                operateName = new List<string> { "DeviceType", "Model", "ModelEng", "MaxValue", "SupportUpgrade" },
-                operateObjType = new List<operateObjType> { operateObjType.Int, operateObjType.String, operateObjType.String, operateObjType.Int, operateObjType.Boolean },
-                operateObj = new List<object[]> { new object[] { 613, "型号", "Model-613", 24, true } }
-            });
+            ShippedCatalogue.Load();
             ControlCommonCscont.LanguageID = 0;
 
             DeviceTypeList.LoadDeviceTypeListFromDatabaseToPublicClass();
 
-            Assert.Equal("Model-613", DeviceTypeList.GetDeviceModel(613));
-            Assert.Equal(24, DeviceTypeList.GetMaxValueFromPublicModeGroup(613));
-            Assert.True(DeviceTypeList.GetDeviceIsSurpportUpgrade(613));
-            Assert.Equal(0, DeviceTypeList.GetMaxValueFromPublicModeGroup(614));
+            Assert.Equal("Dimmer", DeviceTypeList.GetDeviceModel(613));
+            Assert.Equal(4, DeviceTypeList.GetMaxValueFromPublicModeGroup(613));
+            Assert.Equal(12, DeviceTypeList.GetMaxValueFromPublicModeGroup(9100));
+            Assert.False(DeviceTypeList.GetDeviceIsSurpportUpgrade(613));
+            Assert.Equal(0, DeviceTypeList.GetMaxValueFromPublicModeGroup(65535));
         }
 
         // The code reads rows of "select *" by position (CommonFunction.2/4/5), so each column

@@ -28,7 +28,7 @@ namespace ZalteRo.Tests.ZalteRo
                 "--data", "1,2,E000 02 01=00 00 00 00 00 00 00",
             })
         {
-            CsConst.myDeviceTypeLists.Insert(0, new DeviceTypeList { DeviceType = 606, MaxValue = 4 });
+            ShippedCatalogue.Load();
             CsConst.mstrINIDefault = new global::CommonUserControl.IniFile(System.IO.Path.GetTempFileName());
             // only this test's device: another test's leftovers (types not in the catalogue) would
             // stop the window's sort by type name

@@ -29,7 +29,7 @@ namespace ZalteRo.Tests.ZalteRo
                 "--data", string.Format("1,1,{0:X4} 01 01=00 00 00 00 00 00", (int)RENVETO_CMD_SINGLE.READ_SCENE_PARAM),
             })
         {
-            CsConst.myDeviceTypeLists.Insert(0, new DeviceTypeList { DeviceType = 606, MaxValue = 4, DescribeInEng = "Dimmer", DescribeInChn = "Dimmer" });
+            ShippedCatalogue.Load();
             CsConst.mstrINIDefault = new global::CommonUserControl.IniFile(System.IO.Path.GetTempFileName());
             CsConst.myOnlines.Clear();
             CsConst.myOnlines.Add(online);

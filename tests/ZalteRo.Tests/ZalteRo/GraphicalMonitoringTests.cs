@@ -15,10 +15,10 @@ namespace ZalteRo.Tests.ZalteRo
     public class GraphicalMonitoringTests
     {
         /// <summary>
-        /// Add project, Add zone, a relay channel of an online device ticked in the device tree and
-        /// added (a bus function of the new area, with its bus module), then Synchronous Data: the
-        /// server has the area under the project, the module and the function. Message boxes (the
-        /// upload's reply) are closed.
+        /// Add project, Add zone, an online dimmer's channels ticked in the device tree (the shipped
+        /// catalogue's 4) and added (bus functions of the new area, with their bus module), then
+        /// Synchronous Data: the server has the area under the project, the module and a function for
+        /// each channel, once each. Message boxes (the upload's reply) are closed.
         /// </summary>
         [Fact]
         public void AreaWithABusFunctionBuiltInTheWindowUploadsAndReadsBack()
@@ -36,9 +36,10 @@ namespace ZalteRo.Tests.ZalteRo
             {
                 global::ZalteRo.UserHelper.Http_Url = "127.0.0.1:18098";
                 CsConst.mstrINIDefault = new global::CommonUserControl.IniFile(System.IO.Path.GetTempFileName());
-                CsConst.myOnlines = new List<DevOnLine> { new DevOnLine { intDIndex = 1, bytSub = 1, bytDev = 2, DeviceType = 3537, DevName = "Relay", MAC = "01-02-03-04-05-06-07-08", strIP = "127.0.0.1" } };
-                CsConst.myDeviceTypeLists = new List<DeviceTypeList> { new DeviceTypeList { DeviceType = 3537, MaxValue = 2, Model = "R4", ModelEng = "R4" } };
+                CsConst.myOnlines = new List<DevOnLine> { new DevOnLine { intDIndex = 1, bytSub = 1, bytDev = 6, DeviceType = 606, DevName = "Dimmer", MAC = "01-02-03-04-05-06-07-08", strIP = "127.0.0.1" } };
+                ShippedCatalogue.Load();
                 string project, area;
+                int channels;
                 using (var form = new global::ZalteRo.frmGraphicalMonitoring())
                 {
                     form.Show();
@@ -52,7 +53,8 @@ namespace ZalteRo.Tests.ZalteRo
                     TabControl tabs = Find<TabControl>(form, "tabControl3");
                     tabs.SelectedTab = tabs.TabPages["tabBus"];
                     TreeView devices = Find<TreeView>(form, "tvDevices");
-                    devices.Nodes[0].Nodes[1].Checked = true;
+                    channels = devices.Nodes[0].Nodes.Count;
+                    devices.Nodes[0].Checked = true;
                     devices.ContextMenuStrip.Items["tsmAdd"].PerformClick();
 
                     Find<Button>(form, "btnUpload").PerformClick();
@@ -63,9 +65,11 @@ namespace ZalteRo.Tests.ZalteRo
                 Assert.True(back.ReadAllModuleListFromServer());
                 Assert.True(back.ReadAllFunctionListFromServer());
                 var module = Assert.Single(back.responeObjBackModules);
-                var function = Assert.Single(back.responeObjBackFunction);
-                Assert.Equal("1-2 01-02-03-04-05-06-07-08 renveto_relay_", module.ModuleSubnet + "-" + module.ModuleDeviceNumber + " " + module.ModuleMac + " " + module.ModuleType);
-                Assert.Equal(module.ModuleGuid + " " + area + " 1-2-2 1", function.ModuleGuid + " " + function.ZoneGuid + " " + function.Bus_SubnetID + "-" + function.Bus_DeviceID + "-" + function.Bus_Channel + " " + function.DeviceFunctionType);
+                Assert.Equal(4, channels);
+                Assert.Equal("1-6 01-02-03-04-05-06-07-08 renveto_relay_", module.ModuleSubnet + "-" + module.ModuleDeviceNumber + " " + module.ModuleMac + " " + module.ModuleType);
+                Assert.Equal(new[] { "1-6-1 2", "1-6-2 2", "1-6-3 2", "1-6-4 2" },
+                    back.responeObjBackFunction.Select(f => f.Bus_SubnetID + "-" + f.Bus_DeviceID + "-" + f.Bus_Channel + " " + f.DeviceFunctionType).OrderBy(f => f));
+                Assert.All(back.responeObjBackFunction, f => Assert.Equal(module.ModuleGuid + " " + area, f.ModuleGuid + " " + f.ZoneGuid));
             }
             finally
             {

@@ -14,7 +14,7 @@ namespace ZalteRo.Tests.ZalteRo
     /// </summary>
     public class PanelSensorFormsTests : StandInBus
     {
-        // a DLP panel (158) with 2 keys a page: key 1 in mode 1 (one target), remark "Hall",
+        // a DLP panel (158, 8 keys a page in the shipped catalogue): key 1 in mode 1 (one target), remark "Hall",
         // its target 1: type 89, subnet 1, device 2, parameters 3..6
         public PanelSensorFormsTests()
             : base(new[] { "--port", "0",
@@ -23,14 +23,7 @@ namespace ZalteRo.Tests.ZalteRo
         {
             CsConst.MyEditMode = 1;
             CsConst.mstrINIDefault = new global::CommonUserControl.IniFile(System.IO.Path.GetTempFileName());
-            CsConst.myDeviceTypeLists.RemoveAll(p => p.DeviceType == 158);
-            CsConst.myDeviceTypeLists.Insert(0, new DeviceTypeList { DeviceType = 158, MaxValue = 2 });
-        }
-
-        public override void Dispose()
-        {
-            CsConst.myDeviceTypeLists.RemoveAll(p => p.DeviceType == 158);
-            base.Dispose();
+            ShippedCatalogue.Load();
         }
 
         [Fact]
@@ -61,13 +54,13 @@ namespace ZalteRo.Tests.ZalteRo
             };
             Application.Run(frm);
 
-            Assert.Equal(2, keys);
+            Assert.Equal(8, keys);
             Assert.Equal("Hall", remark);
             Assert.Equal(1, targets);
             Assert.Equal("1-2 3", targetType);
             var again = new global::ZalteRo.DLP();
             Assert.True(again.DownloadDLPInfosToBuffer("1-70\\", 158, 1));
-            Assert.Equal(8, again.PanelKey.Count);
+            Assert.Equal(32, again.PanelKey.Count);
             Assert.Equal("Stair", again.PanelKey[0].Remark);
             Assert.Equal(1, again.PanelKey[0].Mode);
         }

@@ -24,8 +24,8 @@ namespace ZalteRo.Tests.ZalteRo
                 "--data", string.Format("1,1,{0:X4} 01 02=00 0A C8 32 00 00", (int)RENVETO_CMD_SINGLE.READ_SCENE_PARAM),
             })
         {
-            // the dimmer's channel count as the device type catalogue (defDeviceType) gives it
-            CsConst.myDeviceTypeLists.Insert(0, new DeviceTypeList { DeviceType = 606, MaxValue = 4 });
+            // the dimmer's channel count as the shipped device type catalogue (defDeviceType) gives it
+            ShippedCatalogue.Load();
         }
 
         static LightDeviceBasic Dimmer()

@@ -43,39 +43,39 @@ namespace ZalteRo.Tests.ZalteRo
         [Fact]
         public void Security_AreaNameReadEditedAndWrittenBack()
         {
-            var catalogue = CsConst.myDeviceTypeLists;
-            CsConst.myDeviceTypeLists = new System.Collections.Generic.List<DeviceTypeList> { new DeviceTypeList { DeviceType = 3046, MaxValue = 1 } };
-            try
+            ShippedCatalogue.Load();
+            // what the window's close throws to the program (under Mono it ended the program)
+            var thrown = new System.Collections.Generic.List<Exception>();
+            Application.ThreadException += (s, e) => thrown.Add(e.Exception);
+            Form frm = global::ZalteRo.RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-80\\Security", 3046, 9702);
+            Assert.IsType<global::ZalteRo.FrmSecurity>(frm);
+            string name = null, delay = null;
+            int areas = 0;
+            frm.Shown += (s, e) =>
             {
-                Form frm = global::ZalteRo.RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-80\\Security", 3046, 9702);
-                Assert.IsType<global::ZalteRo.FrmSecurity>(frm);
-                string name = null, delay = null;
-                frm.Shown += (s, e) =>
-                {
-                    Find<TabControl>(frm, "tabSecurity").SelectedIndex = 1;
-                    TextBox txt = Find<TextBox>(frm, "txtBasicSettingSelectAreaRemark");
-                    name = txt.Text;
-                    delay = Find<TextBox>(frm, "txtSirenDelay").Text;
-                    txt.Text = "Door";
-                    Find<CheckBox>(frm, "chkBasicSettingSelectAreaEnable").Checked = false;
-                    DataGridView types = Find<DataGridView>(frm, "dgvBasicSettingType");
-                    types.CurrentCell = types[1, 0];
-                    Find<Button>(frm, "btnSave").PerformClick();
-                    frm.Close();
-                };
-                Application.Run(frm);
+                areas = Find<ComboBox>(frm, "cmbBasicSettingSelectArea").Items.Count;
+                Find<TabControl>(frm, "tabSecurity").SelectedIndex = 1;
+                TextBox txt = Find<TextBox>(frm, "txtBasicSettingSelectAreaRemark");
+                name = txt.Text;
+                delay = Find<TextBox>(frm, "txtSirenDelay").Text;
+                txt.Text = "Door";
+                Find<CheckBox>(frm, "chkBasicSettingSelectAreaEnable").Checked = false;
+                DataGridView types = Find<DataGridView>(frm, "dgvBasicSettingType");
+                types.CurrentCell = types[1, 0];
+                Find<Button>(frm, "btnSave").PerformClick();
+                frm.Close();
+            };
+            Application.Run(frm);
 
-                Assert.Equal("Hall", name);
-                Assert.Equal("30", delay);
-                var again = new global::ZalteRo.Security();
-                Assert.True(again.DownloadSecurityInfosToBuffer("1-80\\", 3046, 1));
-                Assert.Equal("Door", again.mySecurityArea[0].Name);
-                Assert.Equal(0, again.mySecurityArea[0].FunctionEnable);
-            }
-            finally
-            {
-                CsConst.myDeviceTypeLists = catalogue;
-            }
+            Assert.Empty(thrown);
+            Assert.True(frm.IsDisposed);
+            Assert.Equal(4, areas);
+            Assert.Equal("Hall", name);
+            Assert.Equal("30", delay);
+            var again = new global::ZalteRo.Security();
+            Assert.True(again.DownloadSecurityInfosToBuffer("1-80\\", 3046, 1));
+            Assert.Equal("Door", again.mySecurityArea[0].Name);
+            Assert.Equal(0, again.mySecurityArea[0].FunctionEnable);
         }
 
         [Fact]

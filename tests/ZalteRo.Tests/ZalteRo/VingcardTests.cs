@@ -14,21 +14,13 @@ namespace ZalteRo.Tests.ZalteRo
     /// </summary>
     public class VingcardTests : StandInBus
     {
-        readonly System.Collections.Generic.List<DeviceTypeList> catalogue = CsConst.myDeviceTypeLists;
-
         public VingcardTests()
             : base(new[] { "--port", "0",
                 "--device", "1,62,4504,Lock", "--data", "1,62,E004 01=" + Hex("Door") })
         {
             CsConst.MyEditMode = 1;
-            CsConst.myDeviceTypeLists = new System.Collections.Generic.List<DeviceTypeList> { new DeviceTypeList { DeviceType = 4504, MaxValue = 2 } };
+            ShippedCatalogue.Load();
             CsConst.mstrINIDefault = new global::CommonUserControl.IniFile(System.IO.Path.GetTempFileName());
-        }
-
-        public override void Dispose()
-        {
-            base.Dispose();
-            CsConst.myDeviceTypeLists = catalogue;
         }
 
         static string Hex(string text)
