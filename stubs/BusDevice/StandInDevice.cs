@@ -3,7 +3,9 @@
 // program's own read and write code implies:
 //   - every command X is answered by X + 1 (0x2090 by 0x209D), to the sender of X;
 //   - a read X with payload K (K names what is read, e.g. a channel) is answered by K followed by
-//     the data kept for (X, K); data never written reads as zeros;
+//     the data kept for (X, K); data never written reads as zeros, but data kept with no key
+//     answers any K that has none of its own (e.g. a request number, as the Zigbee converter's
+//     group read sends);
 //   - a write is the read command + 2 (read 0x000E / write 0x0010 for the remark, 0xF016 / 0xF018,
 //     ...): X + 2 with payload K followed by data overwrites the data kept for (X, K) and is answered
 //     by X + 3 with K followed by 0xF8 (done; the program takes 0xF5 as failed), so a later read X
@@ -174,7 +176,10 @@ namespace BusDevice
                     else
                     {
                         Kept read = Find(command, payload);
-                        if (read == null)
+                        Kept anyKey = read == null ? Find(command, new byte[0]) : null;
+                        if (anyKey != null)
+                            read = new Kept { Key = payload, Data = anyKey.Data };
+                        else if (read == null)
                         {
                             read = new Kept { Key = payload, Data = new byte[Math.Max(0, BusFrame.MaxShortPayload - payload.Length)] };
                             if (!kept.ContainsKey(command))
