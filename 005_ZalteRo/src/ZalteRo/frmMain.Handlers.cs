@@ -271,7 +271,13 @@ namespace ZalteRo
         private void targetsCreateToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (!RENVETOSysPF.IsAlreadyOpenedForm("FrmEasyDesign"))
-                new FrmEasyDesign().Show();
+            {
+                // 放在 FrmBorder 里，同其它打开它的地方(串口、感应器窗体的"Targets create"找的是它的外框)
+                FrmEasyDesign frmDesign = new FrmEasyDesign();
+                FrmBorder frmBorder = new FrmBorder(frmDesign);
+                frmBorder.SetPicMain(frmDesign.Text);
+                frmBorder.Show();
+            }
         }
 
         private void tsmGlobelScenes_Click(object sender, EventArgs e)
