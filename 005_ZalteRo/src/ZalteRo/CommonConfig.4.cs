@@ -8,7 +8,7 @@ using System.Drawing;
 namespace ZalteRo
 {
     [Serializable]
-    public class CommonConfig : RenvetoDeviceBackupAndRestore
+    public partial class CommonConfig : RenvetoDeviceBackupAndRestore
     {
         /// <summary>
         /// Writes one property to the device with command 12036. On success it clears the matching

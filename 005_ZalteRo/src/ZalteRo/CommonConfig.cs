@@ -8,7 +8,6 @@ using System.Windows.Forms;
 
 namespace ZalteRo
 {
-    [Serializable]
     public partial class CommonConfig:RenvetoDeviceBackupAndRestore
     {
 
@@ -414,55 +413,6 @@ namespace ZalteRo
             return true;
         }
 
-
-        public bool DownloadConfig(int DeviceType, string DevName, int intActivePage, byte num1, byte num2)
-        {
-            string strFileName = DevName.Split('\\')[1].Trim();
-            DevName = DevName.Split('\\')[0].Trim();
-            byte subnet = byte.Parse(DevName.Split('-')[0].ToString());
-            byte id = byte.Parse(DevName.Split('-')[1].ToString());
-
-            if (CsConst.isBackUp) {
-                if (RENVETOSysPF.ReadDeviceMainRemark(subnet, id, ref DevName))
-                {
-                    this.DeviceName = subnet.ToString() + "-" + id.ToString() + "\\" + DevName;
-                }
-                else return false;
-            }
-            if (!readTypeMaxChannelCount(subnet, id)) return false;
-            if (CsConst.calculationWorker != null && CsConst.calculationWorker.IsBusy)
-                CsConst.calculationWorker.ReportProgress(1);
-            if (!readAllTypeChannel(intActivePage, DeviceType, subnet, id, num1, num2)) return false;
-
-            if (CsConst.calculationWorker != null && CsConst.calculationWorker.IsBusy)
-                CsConst.calculationWorker.ReportProgress(100);
-            return true;
-        }
-
-        public bool saveAdTouchPanleInfo(int DeviceType, string DevName, int intActivePage)
-        {
-            string strFileName = DevName.Split('\\')[1].Trim();
-            DevName = DevName.Split('\\')[0].Trim();
-            byte subnet = byte.Parse(DevName.Split('-')[0].ToString());
-            byte id = byte.Parse(DevName.Split('-')[1].ToString());
-
-            if (CsConst.isRestore) {
-                if (RENVETOSysPF.ModifyDeviceMainRemark(subnet, id, strFileName, intDeviceType, this.DevicestrIP))
-                {
-                    HDLUDP.TimeBetwnNext(20);
-                }
-                else return false;
-            }
-          
-
-            if (CsConst.calculationWorker != null && CsConst.calculationWorker.IsBusy)
-                CsConst.calculationWorker.ReportProgress(1);
-            if (!saveAllTypeChannel(intActivePage, DeviceType, subnet, id)) return false;
-
-            if (CsConst.calculationWorker != null && CsConst.calculationWorker.IsBusy)
-                CsConst.calculationWorker.ReportProgress(100);
-            return true;
-        }
 
         public bool readTypeMaxChannelCount(byte bytSubID, byte bytDevID)
         {

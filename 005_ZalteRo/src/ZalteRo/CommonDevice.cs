@@ -1215,10 +1215,10 @@ namespace ZalteRo
             0x089C, 0x08B0
         };
 
-        //方泽系列面板(面板图片编辑窗体的图标栏按它们分调光、音乐、温控)：型号代码哪里都没有，列表为空
-        public static readonly int[] intFangZeDeviceType = { };
-        public static readonly int[] intFangZeDimmerDeviceType = { };
-        public static readonly int[] intFangZeMusicDeviceType = { };
+        //方泽系列面板(面板图片编辑窗体的图标栏按它们分调光、音乐、温控)：就是上面的 DraleLor 系列(图标栏各行与图标读写的类型、通道、图号一一对应)
+        public static readonly int[] intFangZeDeviceType = intDraleLorDeviceType;
+        public static readonly int[] intFangZeDimmerDeviceType = intDraleLorDimmerDeviceType;
+        public static readonly int[] intFangZeMusicDeviceType = intDraleLorMusicDeviceType;
 
         #region 新风面板不包含室外和室内温度
 

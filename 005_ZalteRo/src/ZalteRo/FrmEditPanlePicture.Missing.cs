@@ -27,7 +27,7 @@ namespace ZalteRo
         private byte DeviceID;
 
         /// <summary>
-        /// 面板类型的图标配置(图标栏的自定义图)：代码里没有哪里给它赋值，为 null 时图标栏用内置图
+        /// 面板的图标配置(图标栏的自定义图)：打开窗体时为这个面板建立，Read 从面板读进来，Upload 写回去
         /// </summary>
         private CommonConfig oCommonConfig;
 
@@ -76,6 +76,7 @@ namespace ZalteRo
             string str = strname.Split('\\')[0];
             SubnetID = Convert.ToByte(str.Split('-')[0]);
             DeviceID = Convert.ToByte(str.Split('-')[1]);
+            oCommonConfig = new CommonConfig { DeviceName = strname, DIndex = dindex, intDeviceType = devicetype };
             LoadControlsText.DisplayTextToFormWhenFirstShow(this);
         }
 
@@ -125,9 +126,10 @@ namespace ZalteRo
         }
 
         /// <summary>
-        /// Upload(Tag 1)：彩屏面板的主菜单图(PicMenu，菜单选"主菜单"时)按 FrmNewPicture 的主图地址交给下载窗体(做法 3)写进面板；
-        /// 其它菜单页、图标和文字图在面板里的地址代码里都没有，不上传。
-        /// Read(Tag 0)：读面板图片的命令代码里没有，不做
+        /// Upload(Tag 1)：图标栏改过的图标(CommonConfig.UploadPanelIconsToDevice)写进面板；
+        /// 彩屏面板的主菜单图(PicMenu，菜单选"主菜单"时)按 FrmNewPicture 的主图地址交给下载窗体(做法 3)写进面板；
+        /// 其它菜单页和文字图在面板里的地址代码里都没有，不上传。
+        /// Read(Tag 0)：面板的图标(CommonConfig.readPanelIconsToDevice)读进图标配置，图标栏重新显示
         /// </summary>
         private void btnDownload_Click(object sender, EventArgs e)
         {
@@ -140,7 +142,13 @@ namespace ZalteRo
                 SelDeviceType = Convert.ToInt32(dgvDevice[7, row].Value.ToString());
                 DIndex = Convert.ToInt32(dgvDevice[8, row].Value.ToString());
                 byte Tag = Convert.ToByte((sender as Button).Tag);
-                if (Tag != 1) return;
+                if (Tag == 0)
+                {
+                    oCommonConfig.readPanelIconsToDevice(SelDeviceType, strName);
+                    cbFreshType_SelectedIndexChanged(cbFreshType, e);
+                    return;
+                }
+                oCommonConfig.UploadPanelIconsToDevice(SelDeviceType, strName);
 
                 EnviroPanel oPanel = RENVETOSysPF.GetPublicDevice(DIndex) as EnviroPanel;
                 if (oPanel == null) return;

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DeviceCommon;
@@ -13,11 +14,26 @@ namespace ZalteRo.Tests.ZalteRo
     /// frmMain opens it, it lists the panel in its device grid, and a 272*480 main menu picture put in
     /// PicMenu is uploaded by its Upload button through the download window (mode 3) into the stand-in
     /// panel's memory at the main picture address (0x041DB0) with the raw-data write 0xE46A.
+    /// Its Read and Upload carry a music panel's (type 2202) icon through the editor's CommonConfig:
+    /// read in chunks with 0x2F02 (12034: chunk 0 the size, 48*24, then 56-byte chunks 1..3) and
+    /// written back with 0x2F04 (12036, chunks numbered from 0, as UploadPanelIconsToDevice numbers them).
     /// </summary>
     public class PanelPictureEditorTests : StandInBus
     {
+        static readonly byte[] IconKey = { 9, 1, 1, 6, 0 }; // music page, channel 1, attribute 6, picture 0
+        static readonly byte[] Icon = Enumerable.Range(0, 48 * 24 / 8).Select(i => (byte)(i * 7 + 1)).ToArray();
+
+        static string IconData(int chunk, byte[] data)
+        {
+            return "1,4,2F02 " + string.Join(" ", IconKey.Concat(new[] { (byte)chunk }).Select(b => b.ToString("X2")))
+                + "=" + string.Join(" ", data.Select(b => b.ToString("X2")));
+        }
+
         public PanelPictureEditorTests()
-            : base(new[] { "--port", "0", "--device", "1,3,9106,Colour panel" })
+            : base(new[] { "--port", "0", "--device", "1,3,9106,Colour panel", "--device", "1,4,2202,Music panel",
+                "--data", IconData(0, new byte[] { 0, 48, 0, 24 }),
+                "--data", IconData(1, Icon.Take(56).ToArray()), "--data", IconData(2, Icon.Skip(56).Take(56).ToArray()),
+                "--data", IconData(3, Icon.Skip(112).ToArray()) })
         {
             CsConst.mstrINIDefault = new global::CommonUserControl.IniFile(Path.GetTempFileName());
         }
@@ -52,6 +68,24 @@ namespace ZalteRo.Tests.ZalteRo
             }
             Assert.Equal(65280, expected.Length);
             Assert.Equal(expected, server.Devices[0].Memory(0x041DB0, expected.Length));
+        }
+
+        [Fact]
+        public void PanelIcon_ReadIntoTheEditor_IsUploadedBackToThePanel()
+        {
+            using (FrmEditPanlePicture frm = new FrmEditPanlePicture("1-4\\Music panel", 2202, 9121))
+            {
+                frm.Show();
+                ((Button)Field(frm, "btnDownload")).PerformClick();
+                ((Button)Field(frm, "btnUpload")).PerformClick();
+            }
+            byte[] written = new byte[0];
+            for (byte chunk = 0; chunk < 3; chunk++)
+            {
+                Assert.True(CsConst.mySends.AddBufToSndList(IconKey.Concat(new[] { chunk }).ToArray(), 0x2F02, 1, 4, false, true, true));
+                written = written.Concat(CsConst.myReceiveTmp.myRevBuf.Skip(31).Take(chunk < 2 ? 56 : 32)).ToArray();
+            }
+            Assert.Equal(Icon, written);
         }
     }
 }
