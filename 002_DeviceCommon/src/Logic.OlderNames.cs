@@ -114,6 +114,31 @@ namespace DeviceCommon
                     return arayTargets;
                 }
             }
+
+            /// <summary>
+            /// 块里各表格的表格号(没有表格时只有一个 0)
+            /// </summary>
+            [Newtonsoft.Json.JsonIgnore]
+            public byte[] TableIDs
+            {
+                get { return TableList.Count == 0 ? new byte[1] : TableList.Select(p => Convert.ToByte(p.LoopID)).ToArray(); }
+            }
+
+            /// <summary>
+            /// 各表格的 50 个字节(引脚配置)，按表格号(第 i 个是表格 i+1 的 TableInfo，块里没有这个表格时为空)；改其中的字节就是改表格
+            /// </summary>
+            [Newtonsoft.Json.JsonIgnore]
+            public List<IList<byte>> MyPins
+            {
+                get
+                {
+                    int intCount = TableList.Count == 0 ? 0 : TableList.Max(p => p.LoopID);
+                    List<IList<byte>> pins = new List<IList<byte>>(new IList<byte>[intCount]);
+                    foreach (LogicTableInfo table in TableList.Where(p => p.LoopID >= 1))
+                        pins[table.LoopID - 1] = table.TableInfo;
+                    return pins;
+                }
+            }
         }
     }
 }

@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace ZalteRo
@@ -63,16 +64,16 @@ namespace ZalteRo
                     return;
                 if (oLogic == null)
                     return;
-                if (oLogic.MyDesign[LogicID].TableIDs == null)
+                if (oLogic.myLogicBlock[LogicID].TableIDs == null)
                     return;
-                if (oLogic.MyDesign[LogicID].TableIDs[0] == 0)
+                if (oLogic.myLogicBlock[LogicID].TableIDs[0] == 0)
                     return;
-                if (oLogic.MyDesign[LogicID].MyPins == null || oLogic.MyDesign[LogicID].MyPins.Count == 0)
+                if (oLogic.myLogicBlock[LogicID].MyPins == null || oLogic.myLogicBlock[LogicID].MyPins.Count == 0)
                     return;
 
                 // This blocks both CheckedChanged handlers while the controls are reset.
                 isRead = true;
-                byte[] arayData = oLogic.MyDesign[LogicID].MyPins[TableID];
+                byte[] arayData = oLogic.myLogicBlock[LogicID].MyPins[TableID].ToArray();
                 arayOldData = arayData;
                 for (byte i = 0; i <= 3; i++)
                 {
@@ -132,17 +133,17 @@ namespace ZalteRo
                         {
                             // This changes the shared Logic model before sending, so a failed send
                             // still leaves the change in memory.
-                            oLogic.MyDesign[LogicID].MyPins[TableID][byteh] = 1;
+                            oLogic.myLogicBlock[LogicID].MyPins[TableID][byteh] = 1;
                             // The target table is stored 1-based, so ConnectTableID 0 is written
                             // as 1. A value above 254 makes ToByte throw, and the form stays open.
-                            oLogic.MyDesign[LogicID].MyPins[TableID][byteh + 1] = System.Convert.ToByte(ConnectTableID + 1);
+                            oLogic.myLogicBlock[LogicID].MyPins[TableID][byteh + 1] = System.Convert.ToByte(ConnectTableID + 1);
                         }
                         else
                         {
                             // An enabled end point with flag 1 was freed through its Disconnect
                             // box. Only the flag is cleared; the target byte is kept.
-                            if (oLogic.MyDesign[LogicID].MyPins[TableID][byteh] == 1)
-                                oLogic.MyDesign[LogicID].MyPins[TableID][byteh] = 0;
+                            if (oLogic.myLogicBlock[LogicID].MyPins[TableID][byteh] == 1)
+                                oLogic.myLogicBlock[LogicID].MyPins[TableID][byteh] = 0;
                         }
                     }
                 }
@@ -153,7 +154,7 @@ namespace ZalteRo
                 arayDataSnd[2] = System.Convert.ToByte((TableID + 1));
                 // 3 header bytes plus 0x32 (50) table bytes fill the 53-byte payload. The table
                 // array must hold at least 50 bytes.
-                System.Array.Copy(oLogic.MyDesign[LogicID].MyPins[TableID], 0, arayDataSnd, 3, 0x32);
+                System.Array.Copy(oLogic.myLogicBlock[LogicID].MyPins[TableID].ToArray(), 0, arayDataSnd, 3, 0x32);
                 // The form closes only once the frame is queued. Otherwise it stays open.
                 if (CsConst.mySends.AddBufToSndList(arayDataSnd, 0xDA1A, SubnetID, DeviceID, false, true, true, false, oLogic.DevicestrIP, 0))
                 {

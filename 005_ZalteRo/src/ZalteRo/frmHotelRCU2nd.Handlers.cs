@@ -524,8 +524,8 @@ namespace ZalteRo
         private void dgvKey_KeyUp(object sender, KeyEventArgs e) { ShowPurposeUnknown(sender); }
         private void dgvIR_CellContentClick(object sender, DataGridViewCellEventArgs e) { ShowPurposeUnknown(sender); }
         private void dgvIR_CellValueChanged(object sender, DataGridViewCellEventArgs e) { if (!isLoading) ShowPurposeUnknown(sender); }
-        // what the IR grid paints beside the default, the logic canvas draws and the device panel does on a scroll or
-        // resize can't be told from the code (their models are written nowhere), so these draw and move nothing more.
+        // what the IR grid paints beside the default, the logic canvas draws beside its tables (the links between them) and
+        // the device panel does on a scroll or resize can't be told from the code, so these draw and move nothing more.
         private void dgvIR_CellPainting(object sender, DataGridViewCellPaintingEventArgs e) { }
         private void txtKeyFrm_KeyDown(object sender, KeyEventArgs e) { ShowPurposeUnknown(sender); }
         private void txtKeyFrm_KeyPress(object sender, KeyPressEventArgs e) { ShowPurposeUnknown(sender); }
@@ -534,14 +534,71 @@ namespace ZalteRo
         private void txtKeyTo_TextChanged(object sender, EventArgs e) { ShowPurposeUnknown(sender); }
         #endregion
 
-        #region 逻辑设计(图形逻辑的模型哪里都没有)
-        private void btnAND_Click(object sender, EventArgs e) { ShowPurposeUnknown(sender); }
-        private void btnNAND_Click(object sender, EventArgs e) { ShowPurposeUnknown(sender); }
-        private void btnOR_Click(object sender, EventArgs e) { ShowPurposeUnknown(sender); }
-        private void btnNOR_Click(object sender, EventArgs e) { ShowPurposeUnknown(sender); }
+        #region 逻辑设计(新逻辑 myNewLogic 的第一个块：DeviceCommon.Logic 的表格)
+        /// <summary>
+        /// "Confirm start point" 选的表格(表格号 - 1)，没选时 -1
+        /// </summary>
+        private int iStartTable = -1;
+
+        /// <summary>
+        /// 新建 或/与/与非/或非 表：逻辑块里加一个表格(Logic.CreatTableStruct)，表格类型是按钮的 Tag(或 0、与 1、与非 3、或非 4)
+        /// </summary>
+        private void btnOR_Click(object sender, EventArgs e)
+        {
+            DeviceCommon.Logic logic = oHotelModule2nd.myNewLogic;
+            if (logic.myLogicBlock.Count == 0) logic.myLogicBlock.Add(new DeviceCommon.Logic.LogicBlock { LoopID = 1 });
+            DeviceCommon.Logic.LogicBlock block = logic.myLogicBlock[0];
+            DeviceCommon.Logic.LogicTableInfo table = DeviceCommon.Logic.CreatTableStruct(logic, Convert.ToByte(((Button)sender).Tag), block);
+            if (table == null) return;
+            block.TableList.Add(table);
+            block.isSaveTableCount = true;
+            ShowLogicTables();
+        }
+
+        private void btnAND_Click(object sender, EventArgs e) { btnOR_Click(sender, e); }
+        private void btnNAND_Click(object sender, EventArgs e) { btnOR_Click(sender, e); }
+        private void btnNOR_Click(object sender, EventArgs e) { btnOR_Click(sender, e); }
+
+        /// <summary>
+        /// 逻辑设计区：块里每个表格一个按钮(表格号)，放在表格记下的位置(TableInfo 第 2-3 字节上、4-5 字节左)，右键菜单是 CmsCopy
+        /// </summary>
+        private void ShowLogicTables()
+        {
+            gbLogic.Controls.Clear();
+            if (oHotelModule2nd.myNewLogic.myLogicBlock.Count == 0) return;
+            foreach (DeviceCommon.Logic.LogicTableInfo table in oHotelModule2nd.myNewLogic.myLogicBlock[0].TableList)
+            {
+                Button btnTable = new Button();
+                btnTable.Name = "btnTable" + table.LoopID.ToString();
+                btnTable.Text = table.LoopID.ToString();
+                btnTable.Tag = table.LoopID - 1;
+                btnTable.Top = table.TableInfo[2] * 256 + table.TableInfo[3];
+                btnTable.Left = table.TableInfo[4] * 256 + table.TableInfo[5];
+                btnTable.ContextMenuStrip = CmsCopy;
+                gbLogic.Controls.Add(btnTable);
+            }
+        }
+
+        /// <summary>
+        /// "Confirm start point"：右键所在的表格作起点
+        /// </summary>
+        private void tsmStart_Click(object sender, EventArgs e)
+        {
+            if (CmsCopy.SourceControl != null && CmsCopy.SourceControl.Tag is int) iStartTable = (int)CmsCopy.SourceControl.Tag;
+        }
+
+        /// <summary>
+        /// "Confirm end point"：右键所在的表格作终点，连接表格窗口选起点表格连到它的输出端(它写进主机：0xDA1A)
+        /// </summary>
+        private void tsmEnd_Click(object sender, EventArgs e)
+        {
+            if (iStartTable < 0 || CmsCopy.SourceControl == null || !(CmsCopy.SourceControl.Tag is int)) return;
+            FrmConnectLogicTable frmConnect = new FrmConnectLogicTable(oHotelModule2nd.myNewLogic, myDevName, 0, iStartTable, (int)CmsCopy.SourceControl.Tag);
+            frmConnect.ShowDialog();
+            iStartTable = -1;
+        }
+
         private void tsmPin_Click(object sender, EventArgs e) { ShowPurposeUnknown(sender); }
-        private void tsmStart_Click(object sender, EventArgs e) { ShowPurposeUnknown(sender); }
-        private void tsmEnd_Click(object sender, EventArgs e) { ShowPurposeUnknown(sender); }
         private void tsmAuto_Click(object sender, EventArgs e) { ShowPurposeUnknown(sender); }
         private void gbLogic_Paint(object sender, PaintEventArgs e) { }
         #endregion
