@@ -102,9 +102,9 @@ namespace ZalteRo
         { get; set; }
 
         #region viriables for iot RENVETOMqttg2
-        public GateWayCommon.oidLists modules
+        public RenvetoMqttG2.Oids modules
         { get; set; }
-        public GateWayCommon.sidLists functions
+        public RenvetoMqttG2.Sids functions
         { get; set; }
         #endregion
 

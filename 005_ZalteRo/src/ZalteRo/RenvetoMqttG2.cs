@@ -126,9 +126,49 @@ namespace ZalteRo
         public static RenvetoMqtt.NewMqttAccountPager myNewMqttHomeList = null;
 
         /// <summary>
-        /// 单口网关上传前已确认
+        /// IoT 工程上传前在 frmSelectWhichUploadToIot 里按了确定(Sure)
         /// </summary>
         public static bool isSureToUploadForOneport = false;
+
+        /// <summary>
+        /// IoT 工程的模块(oid)列表(IotCloud.modules)
+        /// </summary>
+        [Serializable]
+        public class Oids
+        {
+            public List<Oid> devices = new List<Oid>();
+        }
+
+        [Serializable]
+        public class Oid
+        {
+            public string oid { get; set; }
+            public string device_name { get; set; }
+            public string deviceType { get; set; }
+            /// <summary>
+            /// 子网号、设备号各两位十六进制，如 "010A" 是 1-10
+            /// </summary>
+            public string addresses { get; set; }
+        }
+
+        /// <summary>
+        /// IoT 工程的功能(sid)列表(IotCloud.functions)；isSelected：上传前选中的
+        /// </summary>
+        [Serializable]
+        public class Sids
+        {
+            public List<Sid> devices = new List<Sid>();
+        }
+
+        [Serializable]
+        public class Sid
+        {
+            public string sid { get; set; }
+            public string oid { get; set; }
+            public string name { get; set; }
+            public string spk { get; set; }
+            public bool isSelected { get; set; }
+        }
 
         public static long GetTimestampInt()
         {

@@ -72,10 +72,19 @@ namespace ZalteRo
         }
 
         /// <summary>
-        /// 把工程作为新的家庭上传到云, 再读回工程列表; 成功时该工程为当前工程
+        /// 先在 frmSelectWhichUploadToIot 里选工程的哪些功能、模块上传(没选的从工程里去掉), 按了确定才上传:
+        /// 把工程作为新的家庭上传到云, 再读回工程列表; 成功时该工程为当前工程, 选下的功能、模块随它
         /// </summary>
         public static bool UploadProject(IotCloud project)
         {
+            if (project.modules == null)
+                project.modules = new RenvetoMqttG2.Oids();
+            if (project.functions == null)
+                project.functions = new RenvetoMqttG2.Sids();
+            RenvetoMqttG2.isSureToUploadForOneport = false;
+            new frmSelectWhichUploadToIot(ref project).ShowDialog();
+            if (!RenvetoMqttG2.isSureToUploadForOneport)
+                return false;
             JObject home = new JObject();
             home["homeName"] = project.projectName;
             home["modifyTime"] = RENVETOSysPF.ConvertDateTimeLong13();
@@ -102,6 +111,8 @@ namespace ZalteRo
             if (uploaded == null)
                 return false;
             uploaded.devices = devices;
+            uploaded.modules = project.modules;
+            uploaded.functions = project.functions;
             IotEdit.myProjects.activeId = IotEdit.myProjects.projects.IndexOf(uploaded);
             return true;
         }

@@ -75,7 +75,7 @@ namespace ZalteRo
                                     myIotCloud.functions.devices[iFunc].name,//function Name
                                     myIotCloud.functions.devices[iFunc].sid,
                                     myIotCloud.functions.devices[iFunc].spk,
-                                    myIotCloud.modules.devices.Find(p => p.oid == myIotCloud.functions.devices[iFunc].oid).device_name + "(" + CsConst.myDeviceTypeLists.Find(Q => Q.DeviceType == Convert.ToInt64(myIotCloud.modules.devices.Find(p => p.oid == myIotCloud.functions.devices[iFunc].oid).deviceType)).DeviceName + ")",
+                                    myIotCloud.modules.devices.Find(p => p.oid == myIotCloud.functions.devices[iFunc].oid).device_name + "(" + CsConst.myDeviceTypeLists.Find(Q => Q.DeviceType == Convert.ToInt64(myIotCloud.modules.devices.Find(p => p.oid == myIotCloud.functions.devices[iFunc].oid).deviceType)).Model + ")",
                                     Convert.ToInt32(myIotCloud.modules.devices.Find(p => p.oid == myIotCloud.functions.devices[iFunc].oid).addresses.Substring(0, 2), 16)
                                                 + "-" +
                                      Convert.ToInt32(myIotCloud.modules.devices.Find(p => p.oid == myIotCloud.functions.devices[iFunc].oid).addresses.Substring(2, 2), 16));
@@ -163,7 +163,7 @@ namespace ZalteRo
                     // was kept. IP module types are always kept.
                     for (int iDev = 0; iDev < myIotCloud.modules.devices.Count; iDev++)//IOT上传模块IOT没有空间显示--step3
                     {
-                        if (IPmoduleDeviceTypeList.HDLIPModuleDeviceTypeLists.Contains(Convert.ToInt32(myIotCloud.modules.devices[iDev].deviceType)))
+                        if (GatewayDeviceTypeList.HDLIPModuleDeviceTypeLists.Contains(Convert.ToInt32(myIotCloud.modules.devices[iDev].deviceType)))
                         {
                             continue;
                         }

@@ -85,17 +85,47 @@ namespace ZalteRo.Tests.ZalteRo
         }
 
         /// <summary>
-        /// A project uploaded from the project manager becomes a home of the account and reads
-        /// back in the account's project list.
+        /// A project uploaded from the project manager goes through the choice of its functions
+        /// (frmSelectWhichUploadToIot): one of its two functions unticked, "Sure and upload" makes it
+        /// a home of the account that reads back in the account's project list, and the uploaded
+        /// project keeps the ticked function and the one module it belongs to.
         /// </summary>
         [Fact]
         public void UploadedProjectReadsBack()
         {
+            typeof(global::ZalteRo.IotCloud).Assembly.GetType("ZalteRo.Program").GetMethod("LoadSettings").Invoke(null, null);
             Assert.True(LoginPage("right", out _));
             var project = new global::ZalteRo.IotCloud { projectName = "Site A", devices = new List<global::ZalteRo.DevOnLine>() };
+            project.modules = new global::ZalteRo.RenvetoMqttG2.Oids();
+            project.modules.devices.Add(new global::ZalteRo.RenvetoMqttG2.Oid { oid = "o1", device_name = "Hall dimmer", deviceType = "606", addresses = "010A" });
+            project.modules.devices.Add(new global::ZalteRo.RenvetoMqttG2.Oid { oid = "o2", device_name = "Stair relay", deviceType = "3537", addresses = "010B" });
+            project.functions = new global::ZalteRo.RenvetoMqttG2.Sids();
+            project.functions.devices.Add(new global::ZalteRo.RenvetoMqttG2.Sid { sid = "s1", oid = "o1", name = "Hall light", spk = "light.dimming" });
+            project.functions.devices.Add(new global::ZalteRo.RenvetoMqttG2.Sid { sid = "s2", oid = "o2", name = "Stair light", spk = "light.switch" });
+            string belong = null;
+            var choose = new Timer { Interval = 100 };
+            choose.Tick += (s, e) =>
+            {
+                Form dialog = Application.OpenForms.OfType<global::ZalteRo.frmSelectWhichUploadToIot>().FirstOrDefault();
+                if (dialog == null) return;
+                choose.Stop();
+                var table = Ui.Find<DataGridView>(dialog, "dgvTable");
+                belong = (string)table[5, 0].Value;
+                table.ClearSelection(); // the click on row 2's box selects that row alone
+                table.Rows[1].Selected = true;
+                table[0, 1].Value = false;
+                Ui.Find<Button>(dialog, "btnSure").PerformClick();
+            };
+            choose.Start();
 
             Assert.True(global::ZalteRo.frmProjectManager.UploadProject(project));
 
+            Assert.Equal("Hall dimmer(" + global::DeviceCommon.DeviceTypeList.GetDeviceModel(606) + ")", belong);
+            object projects = typeof(global::ZalteRo.IotCloud).Assembly.GetType("ZalteRo.IotEdit").GetField("myProjects").GetValue(null);
+            var uploaded = ((List<global::ZalteRo.IotCloud>)projects.GetType().GetField("projects").GetValue(projects))
+                .Single(p => p.projectName == "Site A" && p.homeId != null);
+            Assert.Equal(new[] { "s1" }, uploaded.functions.devices.Select(f => f.sid));
+            Assert.Equal(new[] { "o1" }, uploaded.modules.devices.Select(m => m.oid));
             Assert.True(global::ZalteRo.frmProjectManager.ReadProjectListFromCloud());
             Assert.Contains(global::ZalteRo.RenvetoMqttG2.myNewMqttHomeList.data, home => home.homeName == "Site A");
         }
