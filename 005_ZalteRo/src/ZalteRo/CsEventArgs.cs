@@ -4,6 +4,7 @@ using System.Linq;
 using System.ComponentModel;
 using System.Xml.Serialization;
 using System.Security.Cryptography;
+using DeviceCommon;
 
 namespace ZalteRo
 {

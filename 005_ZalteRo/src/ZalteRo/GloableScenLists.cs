@@ -76,9 +76,4 @@ namespace ZalteRo
         public byte DaLiTime;
         public bool isSaveTime;
     }
-
-    [Serializable]
-    public class SerializableDictionary<TKey, TValue> : Dictionary<TKey, TValue>
-    {
-    }
 }

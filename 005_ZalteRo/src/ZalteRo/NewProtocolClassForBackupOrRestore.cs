@@ -202,7 +202,7 @@ namespace ZalteRo
                 if (CsConst.isRestore)
                 {
                     //参数
-                    if (RENVETOSysPF.ModifyDeviceMainRemark(subnetId, deviceId, strRemark, 0, DevicestrIP))
+                    if (RENVETOSysPF.ModifyDeviceMainRemark(subnetId, deviceId, strOperModelName, 0, DevicestrIP))
                     {
                         HDLUDP.TimeBetwnNext(300);
                     }
