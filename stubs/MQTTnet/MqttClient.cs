@@ -14,6 +14,7 @@ using System.Threading.Tasks;
 using MQTTnet.Adapter;
 using MQTTnet.Exceptions;
 using MQTTnet.Protocol;
+using MQTTnet.Serializer;
 
 namespace MQTTnet.Client
 {
@@ -94,9 +95,9 @@ namespace MQTTnet.Client
 
                 Send(0x10, BuildConnectBody(options));
                 var connAck = await WithTimeout(Task.Run(() => ReadPacket(stream)));
-                if (connAck == null || connAck.Item1 >> 4 != 2 || connAck.Item2.Length < 2)
+                if (connAck == null || connAck.FixedHeader >> 4 != 2 || connAck.Body.Length < 2)
                     throw new MqttCommunicationException("The server did not answer CONNECT with CONNACK.");
-                var returnCode = (MqttConnectReturnCode)connAck.Item2[1];
+                var returnCode = (MqttConnectReturnCode)connAck.Body.ReadRemainingData()[1];
                 if (returnCode != MqttConnectReturnCode.ConnectionAccepted)
                     throw new MqttConnectingFailedException(returnCode);
             }
@@ -233,11 +234,11 @@ namespace MQTTnet.Client
                 {
                     var packet = ReadPacket(stream);
                     if (packet == null) break;
-                    int type = packet.Item1 >> 4;
-                    byte[] body = packet.Item2;
+                    int type = packet.FixedHeader >> 4;
+                    byte[] body = packet.Body.ReadRemainingData();
                     if (type == PublishType)
                     {
-                        ReceivePublish(packet.Item1, body);
+                        ReceivePublish(packet.FixedHeader, body);
                     }
                     else if (type == PubRelType)
                     {
@@ -375,7 +376,7 @@ namespace MQTTnet.Client
         }
 
         /// <summary>Reads one control packet: fixed header byte and body; null at the end of the stream.</summary>
-        private static Tuple<byte, byte[]> ReadPacket(Stream stream)
+        private static ReceivedMqttPacket ReadPacket(Stream stream)
         {
             int header = stream.ReadByte();
             if (header < 0) return null;
@@ -395,7 +396,7 @@ namespace MQTTnet.Client
                 if (n <= 0) return null;
                 read += n;
             }
-            return Tuple.Create((byte)header, body);
+            return new ReceivedMqttPacket((byte)header, new MqttPacketBodyReader(body));
         }
 
         private async Task WithTimeout(Task task)
