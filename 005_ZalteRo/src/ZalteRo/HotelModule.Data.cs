@@ -68,6 +68,7 @@ namespace ZalteRo
         [Serializable]
         public class Channel
         {
+            public int ID;
             public string Remark;
         }
 
