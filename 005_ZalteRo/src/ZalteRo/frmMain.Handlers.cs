@@ -14,7 +14,7 @@ namespace ZalteRo
         /// </summary>
         private void ShowPurposeUnknown(object sender)
         {
-            string name = (sender is ToolStripItem && ((ToolStripItem)sender).Text != "") ? ((ToolStripItem)sender).Text : (sender as ToolStripItem)?.Name ?? (sender as Control)?.Name;
+            string name = (sender is ToolStripItem && !string.IsNullOrEmpty(((ToolStripItem)sender).Text)) ? ((ToolStripItem)sender).Text : (sender as ToolStripItem)?.Name ?? (sender as Control)?.Name;
             MessageBox.Show(name + ": what this item does can't be told from the program's code; it does nothing here.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
