@@ -68,6 +68,9 @@ namespace DeviceCommon
             36865, 9600, 19600
         };
 
+        // 4602 的 IP 模块：快捷窗口的楼栋树按它的备注(楼栋--楼层--房间)分组(列表只从名字得来，同 HotelMixModuleDeviceType.HDLRCUDeviceTypeSpecial3522)
+        public static readonly int[] IPModuleSpecialDevice4602 = new int[] { 4602 };
+
         //是RF接收模块的设备类型
         public static readonly int[] RFIpModuleDeviceType = new int[]
         {

@@ -258,7 +258,7 @@ namespace ZalteRo
                                             // Only hotel host, special IP module and special RCU
                                             // device types create rooms from their names; other
                                             // devices wait for the passes that group by IP.
-                                            if (HotelHostDeviceTypeList.RENVETOHotelHostModuleDeviceTypeLists.Contains(CsConst.myOnlines[i].DeviceType) || IPmoduleDeviceTypeList.IPModuleSpecialDevice4602.Contains(CsConst.myOnlines[i].DeviceType) || HotelMixModuleDeviceType.HDLRCUDeviceTypeSpecial3522.Contains(CsConst.myOnlines[i].DeviceType) )
+                                            if (HotelHostDeviceTypeList.RENVETOHotelHostModuleDeviceTypeLists.Contains(CsConst.myOnlines[i].DeviceType) || GatewayDeviceTypeList.IPModuleSpecialDevice4602.Contains(CsConst.myOnlines[i].DeviceType) || HotelMixModuleDeviceType.HDLRCUDeviceTypeSpecial3522.Contains(CsConst.myOnlines[i].DeviceType) )
                                             {
                                                 InfoByIP tmVK = new InfoByIP();
                                                 tmVK.Count = 1;
@@ -284,7 +284,7 @@ namespace ZalteRo
                                     // A new floor under a known building is made only for the same
                                     // three type lists, and the building count is raised only
                                     // then.
-                                    if (HotelHostDeviceTypeList.RENVETOHotelHostModuleDeviceTypeLists.Contains(CsConst.myOnlines[i].DeviceType) || IPmoduleDeviceTypeList.IPModuleSpecialDevice4602.Contains(CsConst.myOnlines[i].DeviceType) || HotelMixModuleDeviceType.HDLRCUDeviceTypeSpecial3522.Contains(CsConst.myOnlines[i].DeviceType))
+                                    if (HotelHostDeviceTypeList.RENVETOHotelHostModuleDeviceTypeLists.Contains(CsConst.myOnlines[i].DeviceType) || GatewayDeviceTypeList.IPModuleSpecialDevice4602.Contains(CsConst.myOnlines[i].DeviceType) || HotelMixModuleDeviceType.HDLRCUDeviceTypeSpecial3522.Contains(CsConst.myOnlines[i].DeviceType))
                                     {
                                         myTmpRoom.Count++;
                                         InfoByFloor tm2 = new InfoByFloor();
@@ -316,7 +316,7 @@ namespace ZalteRo
                         {
                             // A building is created only from a device of one of these types, so a
                             // building never starts from an ordinary module.
-                            if (HotelHostDeviceTypeList.RENVETOHotelHostModuleDeviceTypeLists.Contains(CsConst.myOnlines[i].DeviceType) || IPmoduleDeviceTypeList.IPModuleSpecialDevice4602.Contains(CsConst.myOnlines[i].DeviceType) || HotelMixModuleDeviceType.HDLRCUDeviceTypeSpecial3522.Contains(CsConst.myOnlines[i].DeviceType))
+                            if (HotelHostDeviceTypeList.RENVETOHotelHostModuleDeviceTypeLists.Contains(CsConst.myOnlines[i].DeviceType) || GatewayDeviceTypeList.IPModuleSpecialDevice4602.Contains(CsConst.myOnlines[i].DeviceType) || HotelMixModuleDeviceType.HDLRCUDeviceTypeSpecial3522.Contains(CsConst.myOnlines[i].DeviceType))
                             {
                                 myTmpRoom = new InfoByBuilding();
                                 myTmpRoom.strBuilding = tmprt[0];
@@ -517,9 +517,11 @@ namespace ZalteRo
                     CsConst.mySends.AddBufToSndList(buf, 8261, bytSubnetID, bytDeviceID, false, false, true, false, strCurIP);
                 }
                 // The grouping is rebuilt without the sort in getBuilding and the current node is
-                // selected again so the list shows new devices.
+                // selected again so the list shows new devices; with no node chosen yet (an empty
+                // tree) the tree is built anew.
                 getBuffer();
-                tvList_AfterSelect(tvList, new TreeViewEventArgs(tvList.SelectedNode));
+                if (tvList.SelectedNode == null) showList();
+                else tvList_AfterSelect(tvList, new TreeViewEventArgs(tvList.SelectedNode));
             }
             catch { }
         }
@@ -708,7 +710,7 @@ namespace ZalteRo
                                         // In building and floor views only the three hotel and
                                         // module type lists are shown, while a room view shows
                                         // every device behind the IP.
-                                        if (HotelHostDeviceTypeList.RENVETOHotelHostModuleDeviceTypeLists.Contains(CsConst.myOnlines[j3].DeviceType) || IPmoduleDeviceTypeList.IPModuleSpecialDevice4602.Contains(CsConst.myOnlines[j3].DeviceType) || HotelMixModuleDeviceType.HDLRCUDeviceTypeSpecial3522.Contains(CsConst.myOnlines[j3].DeviceType))
+                                        if (HotelHostDeviceTypeList.RENVETOHotelHostModuleDeviceTypeLists.Contains(CsConst.myOnlines[j3].DeviceType) || GatewayDeviceTypeList.IPModuleSpecialDevice4602.Contains(CsConst.myOnlines[j3].DeviceType) || HotelMixModuleDeviceType.HDLRCUDeviceTypeSpecial3522.Contains(CsConst.myOnlines[j3].DeviceType))
                                         {
                                             if (CsConst.myOnlines[j3].intDIndex == myTmpRoom.FloorList[j].IPList[j1].DIndex[j2])
                                             {
@@ -730,7 +732,7 @@ namespace ZalteRo
                             {
                                 for (int j3 = 0; j3 < CsConst.myOnlines.Count; j3++)
                                 {
-                                    if (HotelHostDeviceTypeList.RENVETOHotelHostModuleDeviceTypeLists.Contains(CsConst.myOnlines[j3].DeviceType) || IPmoduleDeviceTypeList.IPModuleSpecialDevice4602.Contains(CsConst.myOnlines[j3].DeviceType) || HotelMixModuleDeviceType.HDLRCUDeviceTypeSpecial3522.Contains(CsConst.myOnlines[j3].DeviceType))
+                                    if (HotelHostDeviceTypeList.RENVETOHotelHostModuleDeviceTypeLists.Contains(CsConst.myOnlines[j3].DeviceType) || GatewayDeviceTypeList.IPModuleSpecialDevice4602.Contains(CsConst.myOnlines[j3].DeviceType) || HotelMixModuleDeviceType.HDLRCUDeviceTypeSpecial3522.Contains(CsConst.myOnlines[j3].DeviceType))
                                     {
                                         if (CsConst.myOnlines[j3].intDIndex == myTmpRoom.IPList[j1].DIndex[j2])
                                         {

@@ -69,7 +69,8 @@ namespace ZalteRo
         {
             pbProcess.Visible = isShowProgressBar;
             intDIndex = FoundList.Count > 0 ? FoundList.Max(p => p.intDIndex) : 0;
-            if (isSearchRJ45) FoundList.ForEach(p => p.isOnline = false);
+            // 所搜地址(strIP，空为全部)上的设备先标为离线，回答了的再标为在线
+            FoundList.Where(p => strIP == "" || p.strIP == strIP).ToList().ForEach(p => p.isOnline = false);
             UDPReceive.SearchQueue.QueueChanged -= SearchQueue_QueueChanged;
             UDPReceive.SearchQueue.QueueChanged += SearchQueue_QueueChanged;
             worker.RunWorkerAsync();
@@ -115,7 +116,7 @@ namespace ZalteRo
 
         /// <summary>
         /// 一个回答(整包：第17、18字节是子网ID、设备ID，19、20是类型，21、22是命令，第25字节起20字节备注)：
-        /// 已经在列表里的设备(子网、设备、类型都一样)标为在线并更新备注，返回 null；新设备加进列表(CsConst.myOnlines，搜网络模块时 CsConst.myOnlineRJ45)并返回
+        /// 已经在列表里的设备(子网、设备、类型都一样)标为在线并更新备注(列表和表格)，返回 null；新设备加进列表(CsConst.myOnlines，搜网络模块时 CsConst.myOnlineRJ45)并返回
         /// </summary>
         public DevOnLine AddFoundDevice(byte[] BytesData, string strReplyIP)
         {
@@ -134,6 +135,7 @@ namespace ZalteRo
                 {
                     old.isOnline = true;
                     old.DevName = strDevName;
+                    if (!isSearchRJ45) ShowRemarkInGrid(old);
                     return null;
                 }
                 DevOnLine online = new DevOnLine();
@@ -148,6 +150,24 @@ namespace ZalteRo
                 online.intDIndex = intDIndex;
                 FoundList.Add(online);
                 return online;
+            }
+        }
+
+        /// <summary>
+        /// 已在表格里的设备(第9列是 DIndex)：备注(第6列)换成这次回答的
+        /// </summary>
+        private void ShowRemarkInGrid(DevOnLine online)
+        {
+            if (dgvOnline == null) return;
+            try
+            {
+                if (dgvOnline.InvokeRequired) { dgvOnline.BeginInvoke(new Action(() => ShowRemarkInGrid(online))); return; }
+                foreach (DataGridViewRow row in dgvOnline.Rows)
+                    if (Convert.ToString(row.Cells[9].Value) == online.intDIndex.ToString()) row.Cells[6].Value = online.DevName.Split('\\')[1];
+            }
+            catch (Exception ex)
+            {
+                System.Diagnostics.Debug.WriteLine(ex.ToString());
             }
         }
 

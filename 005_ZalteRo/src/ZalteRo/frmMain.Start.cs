@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -48,6 +49,8 @@ namespace ZalteRo
 
                 // 建立总线的收发
                 HDLUDP.IniTheSocket(this);
+                // 状态栏的在线/离线数量定时刷新
+                timer1.Start();
             }
             catch (Exception ex)
             {
@@ -59,6 +62,23 @@ namespace ZalteRo
         {
             // 第一次显示在线设备列表
             UpdateDataGridViewOfOnlineDevice();
+            ShowShortCut();
+        }
+
+        /// <summary>
+        /// 快捷窗口(按楼栋、楼层、房间分组的在线设备树，可搜索)停在屏幕右边，随主界面关闭；关掉它时显示它的小窗，点小窗再显示
+        /// </summary>
+        private void ShowShortCut()
+        {
+            FrmMainShortCut frmShortCut = new FrmMainShortCut();
+            frmShortCut.frmTmp = new FrmMainShortCutWhenHide();
+            frmShortCut.frmTmp.Owner = frmShortCut;
+            Rectangle area = Screen.FromControl(this).WorkingArea;
+            frmShortCut.Location = new Point(area.Right - frmShortCut.Width, area.Top);
+            frmShortCut.frmTmp.Location = new Point(area.Right - frmShortCut.frmTmp.Width, area.Top);
+            frmShortCut.isShow = true;
+            frmShortCut.Show(this);
+            frmShortCut.showList();
         }
 
         private void frmMain_Activated(object sender, EventArgs e)

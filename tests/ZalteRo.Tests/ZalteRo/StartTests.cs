@@ -120,10 +120,12 @@ namespace ZalteRo.Tests.ZalteRo
                     var menu = (ContextMenuStrip)grid.ContextMenuStrip;
                     menu.Items.Find("tsmAutoVersion", true).Single().PerformClick();
                     var until = DateTime.Now.AddSeconds(20);
-                    while (DateTime.Now < until && CsConst.myOnlines[1].strVersion != CsConst.mstrUnRead)
+                    // the shortcut window sorts the list by remark (the unnamed one first): devices found by address
+                    Func<byte, DevOnLine> device = dev => CsConst.myOnlines.Single(d => d.bytDev == dev);
+                    while (DateTime.Now < until && (device(9).strVersion != CsConst.mstrUnRead || string.IsNullOrEmpty(device(1).strVersion)))
                         Application.DoEvents();
-                    versions[0] = CsConst.myOnlines[0].strVersion;
-                    versions[1] = CsConst.myOnlines[1].strVersion;
+                    versions[0] = device(1).strVersion;
+                    versions[1] = device(9).strVersion;
                     frm.Close();
                 };
                 Application.Run(frm);
@@ -139,8 +141,8 @@ namespace ZalteRo.Tests.ZalteRo
 
         /// <summary>
         /// The online list's commands on the main window's grid: "Search" on a listed device searches
-        /// the bus (the stand-ins answer; the listed one is kept, the new one added with its address
-        /// and remark), "Delete" removes the selected row and its device, "Clear" empties both.
+        /// the bus (the stand-ins answer; the listed one, with no remark as an address set by button
+        /// leaves it, is kept and shows its remark, the new one added with its address and remark), "Delete" removes the selected row and its device, "Clear" empties both.
         /// </summary>
         [Fact]
         public void ListSearchAddsTheAnsweringDevices_DeleteAndClearRemoveThem()
@@ -156,7 +158,7 @@ namespace ZalteRo.Tests.ZalteRo
                 global::ZalteRo.FrmProcess.SearchTimes = 1;
                 global::ZalteRo.FrmProcess.SearchWaitMilliseconds = 500;
                 CsConst.myOnlines.Clear();
-                CsConst.myOnlines.Add(new DevOnLine { bytSub = 1, bytDev = 1, DeviceType = 3537, intDIndex = 1, DevName = "1-1\\Relay 1", strIP = "127.0.0.1" });
+                CsConst.myOnlines.Add(new DevOnLine { bytSub = 1, bytDev = 1, DeviceType = 3537, intDIndex = 1, DevName = "1-1\\", strIP = "127.0.0.1" });
                 string[] found = null;
                 int afterDelete = -1, devicesAfterDelete = -1, afterClear = -1, devicesAfterClear = -1;
                 var frm = NewMainWindow();
@@ -164,6 +166,8 @@ namespace ZalteRo.Tests.ZalteRo
                 {
                     var grid = (DataGridView)frm.Controls.Find("dgOnline", true).Single();
                     var menu = grid.ContextMenuStrip;
+                    // the shortcut window's tree, once built, lists its device in the grid anew
+                    Ui.WaitFor(() => Ui.Find<TreeView>(frm.OwnedForms.Single(f => f.Name == "FrmMainShortCut"), "tvList").Nodes.Count > 0);
                     grid.CurrentCell = grid[2, 0];
                     menu.Items.Find("tbSearch", true).Single().PerformClick();
                     found = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[3].Value + "-" + r.Cells[4].Value + " " + r.Cells[6].Value).OrderBy(x => x).ToArray();
@@ -181,6 +185,93 @@ namespace ZalteRo.Tests.ZalteRo
                 Assert.Equal(new[] { "1-1 Relay 1", "1-2 Dimmer 1" }, found);
                 Assert.Equal(new[] { 1, 1 }, new[] { afterDelete, devicesAfterDelete });
                 Assert.Equal(new[] { 0, 0 }, new[] { afterClear, devicesAfterClear });
+            }
+            finally
+            {
+                server.Stop();
+                CsConst.myOnlines.Clear();
+            }
+        }
+
+        /// <summary>
+        /// The shortcut window frmMain shows beside it (FrmMainShortCut): with an empty list its Search
+        /// finds the stand-in's five devices, its tree groups them under the hotel host's remark
+        /// (building--floor--room; the devices behind the same address join that room), and the room
+        /// lists them all with their remarks in the online grid.
+        /// </summary>
+        [Fact]
+        public void ShortCutSearch_ListsTheBusDevicesWithRemarks_AndItsTreeGroupsThem()
+        {
+            string[] tree = null, listed = null;
+            RunShortCutSearch((frm, shortcut, tvList, grid) =>
+            {
+                tree = new[] { tvList.Nodes.Count.ToString(), tvList.Nodes[0].Text, tvList.Nodes[0].Nodes[0].Text, tvList.Nodes[0].Nodes[0].Nodes[0].Text };
+                listed = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[3].Value + "-" + r.Cells[4].Value + " " + r.Cells[6].Value).ToArray();
+            });
+
+            Assert.Equal(new[] { "1", "Tower", "3", "301" }, tree);
+            Assert.Equal(new[] { "1-1 Relay 1", "1-2 Hall", "1-3 Panel 1", "1-4 Sensor 1", "1-30 Tower--3--301" }, listed);
+        }
+
+        /// <summary>
+        /// A device that stops answering is offline after the shortcut window's next search, and the
+        /// main window's status bar (its timer) counts it.
+        /// </summary>
+        [Fact]
+        public void DeviceThatStopsAnswering_IsOfflineAfterTheNextSearch_AndTheBarCountsIt()
+        {
+            bool relayOnline = true;
+            string online = null, offline = null;
+            RunShortCutSearch((frm, shortcut, tvList, grid) =>
+            {
+                lock (server.Devices) server.Devices.RemoveAll(d => d.DeviceType == 3537);
+                // the bar's timer ticks every 30 s in the program; here sooner
+                ((Timer)frm.GetType().GetField("timer1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm)).Interval = 200;
+                Ui.Find<Button>(shortcut, "btnSearch").PerformClick();
+                var bar = ((StatusStrip)Ui.Find<Control>(frm, "statusStrip1")).Items;
+                Ui.WaitFor(() => bar["tspOffline"].Text == "1");
+                relayOnline = CsConst.myOnlines.Single(d => d.bytDev == 1).isOnline;
+                online = bar["tspOnline"].Text;
+                offline = bar["tspOffline"].Text;
+            });
+
+            Assert.False(relayOnline);
+            Assert.Equal(new[] { "4", "1" }, new[] { online, offline });
+        }
+
+        private global::BusDevice.BusDeviceServer server;
+
+        /// <summary>
+        /// The program's start with an empty list and the stand-in holding a hotel host, a relay, a
+        /// dimmer, a panel and a sensor: the shortcut window's Search, then its room chosen in its tree;
+        /// then more (main window, shortcut window, its tree, the online grid) while the window is up.
+        /// </summary>
+        private void RunShortCutSearch(Action<Form, Form, TreeView, DataGridView> more)
+        {
+            server = global::BusDevice.Program.FromSettings(new[] { "--port", "0", "--device", "1,30,3512,Tower--3--301", "--device", "1,1,relay,Relay 1",
+                "--device", "1,2,dimmer,Hall", "--device", "1,3,panel,Panel 1", "--device", "1,4,sensor,Sensor 1" });
+            server.Start();
+            try
+            {
+                LoadSettings();
+                CommonHelper.myLocalIP = "127.0.0.1";
+                CsConst.myDestIP = "127.0.0.1";
+                CsConst.myDesPort = server.Port;
+                global::ZalteRo.FrmProcess.SearchTimes = 1;
+                global::ZalteRo.FrmProcess.SearchWaitMilliseconds = 500;
+                CsConst.myOnlines.Clear();
+                var frm = NewMainWindow();
+                frm.Shown += (s, e) =>
+                {
+                    Form shortcut = frm.OwnedForms.Single(f => f.Name == "FrmMainShortCut");
+                    var tvList = Ui.Find<TreeView>(shortcut, "tvList");
+                    Ui.Find<Button>(shortcut, "btnSearch").PerformClick();
+                    Ui.WaitFor(() => tvList.Nodes.Count > 0);
+                    tvList.SelectedNode = tvList.Nodes[0].Nodes[0].Nodes[0];
+                    more(frm, shortcut, tvList, Ui.Find<DataGridView>(frm, "dgOnline"));
+                    frm.Close();
+                };
+                Application.Run(frm);
             }
             finally
             {
