@@ -669,8 +669,8 @@ namespace ZalteRo
                     // must be set before the dialog opens.
                     CsConst.bytAryTmp = new List<List<int[]>>();
                     string path = saveFileDialog1.FileName.ToString();
-                    CsConst.mstrInputString = path.Substring(path.LastIndexOf("\\") + 1);
-                    CsConst.mstcurCardID = path.Substring(0, path.LastIndexOf("\\"));
+                    CsConst.mstrInputString = Path.GetFileName(path);
+                    CsConst.mstcurCardID = Path.GetDirectoryName(path);
                     // An existing file is deleted before the export starts.
                     if (File.Exists(saveFileDialog1.FileName))
                         File.Delete(saveFileDialog1.FileName);

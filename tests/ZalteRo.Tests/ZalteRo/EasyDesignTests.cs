@@ -11,7 +11,8 @@ namespace ZalteRo.Tests.ZalteRo
     /// dimmer's channels; a channel remark typed in the list is saved to the bus device stand-in
     /// ("Save current list remark", 0xF010) and read back ("Read all channel remark", 0xF00E);
     /// targets dropped on a panel button are written by the download window (mode 5, 0xE002) and
-    /// the panel then answers the target read (0xE000) with them.
+    /// the panel then answers the target read (0xE000) with them. Its export writes the listed
+    /// channels and remarks to the Excel file chosen in the save dialog.
     /// </summary>
     public class EasyDesignTests : StandInBus
     {
@@ -67,6 +68,29 @@ namespace ZalteRo.Tests.ZalteRo
                 frm.dgvLighting[3, 0].Value = "";
                 Item(frm, "tsbAllRemark").PerformClick();
                 Assert.Equal("Hall", frm.dgvLighting[3, 0].Value);
+            }
+        }
+
+        [Fact]
+        public void Export_WritesTheListedChannelsToTheChosenFile()
+        {
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "design_" + Guid.NewGuid().ToString("N") + ".xls");
+            try
+            {
+                using (FrmEasyDesign frm = new FrmEasyDesign())
+                {
+                    frm.Show();
+                    frm.dgvLighting[3, 0].Value = "Hall";
+                    using (Ui.AnswerDialogs(file, new System.Collections.Generic.List<string>()))
+                        Item(frm, "tsbExport").PerformClick();
+                }
+                System.Data.DataTable list = ExcelUtility.ExcelToDataTable(file, true);
+                Assert.Equal(4, list.Rows.Count);
+                Assert.Equal("Hall", list.Rows[0]["Remark"]);
+            }
+            finally
+            {
+                System.IO.File.Delete(file);
             }
         }
 
