@@ -10,7 +10,7 @@ namespace DeviceCommon
     /// JSON tells which concrete type was written.
     /// </summary>
     [Serializable]
-    public class IRCode : FunctionBasic
+    public partial class IRCode : FunctionBasic
     {
         private int _IRDeviceID = 0;    //	IR设备的ID 红外红外万能遥控器
         private int _IRDeviceCodeIndex = 0; //	红外万能遥控器中红外码库的ID

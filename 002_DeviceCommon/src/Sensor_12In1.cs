@@ -8,7 +8,7 @@ using System.Linq;
 namespace DeviceCommon
 {
     [Serializable]
-    public class Sensor_12In1 : SensorBasic
+    public partial class Sensor_12In1 : SensorBasic
     {
         #region JsonMark
 
@@ -638,6 +638,7 @@ namespace DeviceCommon
                 byte irCount = 0;
                 byte startLoopID = 0;
                 byte remainCount = 0;
+                myb = null;
                 if (HDLUDP.AddBufToSndList(ref myb, 5770, SubnetID, DeviceID, false, true, false, DeviceIP, this))
                 {
                     irCount = myb[26];

@@ -7,7 +7,8 @@
 //   - a write is the read command + 2 (read 0x000E / write 0x0010 for the remark, 0xF016 / 0xF018,
 //     ...): X + 2 with payload K followed by data overwrites the data kept for (X, K) and is answered
 //     by X + 3 with K followed by 0xF8 (done; the program takes 0xF5 as failed), so a later read X
-//     with K returns what was written (a few writes sit two below their read, WritesBelowTheirRead);
+//     with K returns what was written (a few writes sit two below their read, WritesBelowTheirRead,
+//     and a few reads two above another read, ReadsAboveARead);
 //   - the remark is the data of the search/remark read 0x000E: 20 bytes, answered by 0x000F from
 //     this device's subnet id, device id and device type.
 // A frame sent to subnet 255, device 255 reaches every device and is only ever read.
@@ -161,7 +162,7 @@ namespace BusDevice
                     answer = UpgradeStep(payload);
                 else
                 {
-                    Kept written = isBroadcast ? null : FindWritten(ReadCommandOf(command), payload);
+                    Kept written = isBroadcast || ReadsAboveARead.Contains(command) ? null : FindWritten(ReadCommandOf(command), payload);
                     if (written != null)
                     {
                         byte[] data = payload.Skip(written.Key.Length).ToArray();
@@ -253,6 +254,12 @@ namespace BusDevice
         /// 0x7030 / read 0x7032 (TrietexCurtainModule).
         /// </summary>
         static readonly int[] WritesBelowTheirRead = { 0x7030 };
+
+        /// <summary>
+        /// Reads two above another read, not writes of it: the 12-in-1 sensor's IR code list 0x168C and
+        /// name 0x168E reads, after its IR code count read 0x168A (Sensor_12In1).
+        /// </summary>
+        static readonly int[] ReadsAboveARead = { 0x168C, 0x168E };
 
         /// <summary>
         /// The read command whose data the write command overwrites.

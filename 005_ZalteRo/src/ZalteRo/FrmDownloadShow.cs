@@ -191,6 +191,7 @@ namespace ZalteRo
                 if (!isKnown) DownloadOrUploadDLPPanel(job, ref isKnown, ref isDone);
                 if (!isKnown) DownloadOrUploadZigbeeConverter(job, ref isKnown, ref isDone);
                 if (!isKnown) DownloadOrUploadRS232Converter(job, ref isKnown, ref isDone);
+                if (!isKnown) DownloadOrUploadSensor12In1(job, ref isKnown, ref isDone);
                 if (isDone) SucceededCount++;
             }
         }
@@ -215,6 +216,7 @@ namespace ZalteRo
         partial void DownloadOrUploadDLPPanel(DeviceJob job, ref bool isKnown, ref bool isDone);
         partial void DownloadOrUploadZigbeeConverter(DeviceJob job, ref bool isKnown, ref bool isDone);
         partial void DownloadOrUploadRS232Converter(DeviceJob job, ref bool isKnown, ref bool isDone);
+        partial void DownloadOrUploadSensor12In1(DeviceJob job, ref bool isKnown, ref bool isDone);
 
         private void ShowTip(string strTip)
         {

@@ -28,6 +28,7 @@ namespace ZalteRo
             if (frm == null) OpenDLPPanelForm(devName, deviceType, DIndex, ref frm);
             if (frm == null) OpenZigbeeConverterForm(devName, deviceType, DIndex, ref frm);
             if (frm == null) OpenRS232ConverterForm(devName, deviceType, DIndex, ref frm);
+            if (frm == null) OpenSensor12In1Form(devName, deviceType, DIndex, ref frm);
             return frm;
         }
 
@@ -73,5 +74,10 @@ namespace ZalteRo
         /// 串口转换器 SH5106BG 系列(RENVETOSysPF.Dispatch.RS232.cs)
         /// </summary>
         static partial void OpenRS232ConverterForm(string devName, int deviceType, int DIndex, ref Form frm);
+
+        /// <summary>
+        /// 12合1传感器(RENVETOSysPF.Dispatch.Sensor12In1.cs)
+        /// </summary>
+        static partial void OpenSensor12In1Form(string devName, int deviceType, int DIndex, ref Form frm);
     }
 }

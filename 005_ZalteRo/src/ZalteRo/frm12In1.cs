@@ -1,4 +1,3 @@
-using ZalteRo.Model;
 using System;
 using System.Windows.Forms;
 
