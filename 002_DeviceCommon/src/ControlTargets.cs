@@ -15,7 +15,7 @@ namespace DeviceCommon
     /// 动作目标
     /// </summary>
     [Serializable]
-    public class ControlTargets : INotifyPropertyChanged
+    public partial class ControlTargets : INotifyPropertyChanged
     {
         #region 变量定义
         /// <summary>

@@ -149,7 +149,7 @@ namespace ZalteRo
                     if (myDralaToSensor.myLogicInfo[j].myInputs == null)
                         myDralaToSensor.myLogicInfo[j].myInputs = new List<SH5106BG.LogicInput>();
                     if (myDralaToSensor.myLogicInfo[j].TargetList == null)
-                        myDralaToSensor.myLogicInfo[j].TargetList = new List<UVCMD.ControlTargets>();
+                        myDralaToSensor.myLogicInfo[j].TargetList = new List<ControlTargets>();
 
                     myDralaToSensor.myLogicInfo[j].strRemark = CsConst.mstrInputString;
                     myDralaToSensor.myLogicInfo[j].isSaveRemark = true;
@@ -177,7 +177,7 @@ namespace ZalteRo
                         // rows of the target view created in the Load handler.
                         for (byte i = 1; i <= 20; i++)
                         {
-                            UVCMD.ControlTargets tempTarget = new UVCMD.ControlTargets();
+                            ControlTargets tempTarget = new ControlTargets();
                             tempTarget.ID = i;
                             tempTarget.Type = 0;
                             tempTarget.SubnetID = 0xff;
@@ -249,12 +249,12 @@ namespace ZalteRo
             try
             {
                 myTagetsView.dgvTarget.Rows.Clear();
-                List<UVCMD.ControlTargets> TargetList = myDralaToSensor.myLogicInfo[SelectedLogicIndex].TargetList;
+                List<ControlTargets> TargetList = myDralaToSensor.myLogicInfo[SelectedLogicIndex].TargetList;
                 if (TargetList != null && TargetList.Count > 0)
                 {
                     for (int i = 0; i < TargetList.Count; i++)
                     {
-                        UVCMD.ControlTargets temp = TargetList[i];
+                        ControlTargets temp = TargetList[i];
                         string strFunctionName = RENVETOSysPF.InquireKeyFunTypeStringFromDB(temp.Type);
                         string strParam1 = "0";
                         string strParam2 = "0";
@@ -350,7 +350,7 @@ namespace ZalteRo
 
                 // The grid row index is used directly as the index into TargetList, so rows must
                 // stay in list order.
-                UVCMD.ControlTargets temp = myDralaToSensor.myLogicInfo[CurrentSelectedAutoIndex].TargetList[e.RowIndex];
+                ControlTargets temp = myDralaToSensor.myLogicInfo[CurrentSelectedAutoIndex].TargetList[e.RowIndex];
                 temp.Type = getbytesFT[1];
                 temp.SubnetID = getbytesFT[2];
                 temp.DeviceID = getbytesFT[3];
