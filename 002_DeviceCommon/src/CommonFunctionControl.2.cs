@@ -395,7 +395,7 @@ namespace DeviceCommon
                                         else
                                         {
                                             function.LoopID = i + 1;
-                                            ((temp as HotelHost).myIRSender.myIRACList.Add(function));
+                                            (temp as HotelHost).myIRSender.myIRACList.Add(function);
                                         }
 
                                         // A slot takes its name from the IR code at the same index
@@ -1978,7 +1978,7 @@ namespace DeviceCommon
                                 else
                                 {
                                     function.LoopID = i + 1;
-                                    ((temp as FourChannelIRSender).myIRACList.Add(function));
+                                    (temp as FourChannelIRSender).myIRACList.Add(function);
                                 }
 
                                 if (i < (temp as FourChannelIRSender).NewIRCodes.Count && i < (temp as FourChannelIRSender).MaxACCount)
