@@ -9,6 +9,8 @@ using System.ComponentModel;
 using System.Data;
 using System.Data.OleDb;
 using System.Drawing;
+using Panel = DeviceCommon.PanelBasic;
+using static ZalteRo.UVTargetsOlderModel;
 
 namespace ZalteRo
 {
@@ -57,7 +59,7 @@ namespace ZalteRo
             // On 60-button panels, all three icon ranges move up by 24. AC 39..47 becomes 63..71,
             // heat 48..56 becomes 72..80, and music 57..65 becomes 81..89. Each range always spans
             // nine icon IDs.
-            if (EnviroNewDeviceTypeList.EnviroPanelHas60Buttons.Contains(this.DeviceType))
+            if (EnviroPanelDeviceTypeList.EnviroPanelHas60Buttons.Contains(this.DeviceType))
             {
                 this.FrmAC = 63;
                 this.ToAC = 71;
@@ -291,7 +293,7 @@ namespace ZalteRo
         /// </summary>
         private void addUVControlType()
         {
-            OleDbDataReader reader = null;
+            System.Data.Common.DbDataReader reader = null;
             try
             {
                 string text = "";
@@ -388,9 +390,9 @@ namespace ZalteRo
         private void ShowMusicUVTargets()
         {
             UVCMD.ControlTargets[] array = null;
-            if (this.oPanel is DLP)
+            if (this.oPanel is DLPPanel)
             {
-                array = (this.oPanel as DLP).DLPMusic.KeyTargets;
+                array = (this.oPanel as DLPPanel).DLPMusic.KeyTargets;
             }
             else
             {
@@ -1028,9 +1030,9 @@ namespace ZalteRo
                     if (this.Type == 1)
                     {
                         UVCMD.ControlTargets[] keyTargets = null;
-                        if (this.oPanel is DLP)
+                        if (this.oPanel is DLPPanel)
                         {
-                            keyTargets = (this.oPanel as DLP).DLPMusic.KeyTargets;
+                            keyTargets = (this.oPanel as DLPPanel).DLPMusic.KeyTargets;
                         }
                         else
                         {
@@ -1335,9 +1337,9 @@ namespace ZalteRo
                 {
                     if (this.Type == 1)
                     {
-                        if (this.oPanel is DLP)
+                        if (this.oPanel is DLPPanel)
                         {
-                            if ((this.oPanel as DLP).DLPMusic.KeyTargets != null && (this.oPanel as DLP).DLPMusic.KeyTargets.Length != 0)
+                            if ((this.oPanel as DLPPanel).DLPMusic.KeyTargets != null && (this.oPanel as DLPPanel).DLPMusic.KeyTargets.Length != 0)
                             {
                                 this.ShowMusicUVTargets();
                             }
@@ -2086,9 +2088,9 @@ namespace ZalteRo
                                 if (this.Type == 1)
                                 {
                                     UVCMD.ControlTargets[] array2 = null;
-                                    if (this.oPanel is DLP)
+                                    if (this.oPanel is DLPPanel)
                                     {
-                                        array2 = (this.oPanel as DLP).DLPMusic.KeyTargets;
+                                        array2 = (this.oPanel as DLPPanel).DLPMusic.KeyTargets;
                                     }
                                     else
                                     {

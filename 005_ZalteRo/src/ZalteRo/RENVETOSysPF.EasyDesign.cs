@@ -17,5 +17,13 @@ namespace ZalteRo
             foreach (ButtonBasic key in oPanel.myButtonList.ToList())
                 key.KeyTargets.Clear();
         }
+
+        /// <summary>
+        /// 面板页的音乐目标改过后(FrmUVTargets)：同 sysKeyTargetInfo，这个面板各按键已读的目标清掉，下次用到时从设备重新读
+        /// </summary>
+        public static void sysMusicKeyTargetInfo(string strLoadInfo, int DIndex)
+        {
+            sysKeyTargetInfo(strLoadInfo, DIndex);
+        }
     }
 }

@@ -101,6 +101,12 @@ tsmInsert.Click += (s, e) => { int intMax; if (myMaxCountLabel == null || !int.T
             Controls.Add(dgvTarget);
         }
 
+        /// <summary>Width of the first (number or name) column.</summary>
+        public void setIndexWidth(int intWidth)
+        {
+            dgvTarget.Columns[0].Width = intWidth;
+        }
+
         /// <summary>Shows or hides the editing controls laid over the grid.</summary>
         public void setAllControlVisible(bool isVisible)
         {
