@@ -8,5 +8,15 @@ namespace ZalteRo
     public static class ADTouchPanleDeviceType
     {
         public static readonly int[] HDLADTouchPanleDeviceType = { };
+
+        /// <summary>
+        /// AdTouchPanle 按型号取舍上传和读入的字段所用的几组类型(background 总为自定义、场景图片、无 Logo、房间、定时重启)；
+        /// 哪里都没有给出这些代码，所以都为空
+        /// </summary>
+        public static readonly int[] HDLchengduWallappDeviceType = { };
+        public static readonly int[] RENVETOStanderVersionWithImangeDeviceType = { };
+        public static readonly int[] RENVETOAustraliaPanelDeviceType = { };
+        public static readonly int[] RENVETOWallappWithRoomSettingDeviceType = { };
+        public static readonly int[] HDLS57WithTimerReStartFunction = { };
     }
 }

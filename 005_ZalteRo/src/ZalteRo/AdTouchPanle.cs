@@ -1060,15 +1060,15 @@ namespace ZalteRo
                                         paramObject.scene[j].Targets[c] = new List<UVCMD.ControlTargets>();
                                     for (int j1 = 0; j1 < paramObject.scene[j].Targets[c].Count; j1++)
                                     {
-                                        AdTouchPanleForUpload.SceneTargetParamForUpload obj1 = new AdTouchPanleForUpload.SceneTargetParamForUpload();
-                                        obj1.SubnetID = paramObject.scene[j].Targets[c][j1].SubnetID;
-                                        obj1.DeviceID = paramObject.scene[j].Targets[c][j1].DeviceID;
-                                        obj1.Type = paramObject.scene[j].Targets[c][j1].Type;
-                                        obj1.Param1 = paramObject.scene[j].Targets[c][j1].Param1;
-                                        obj1.Param2 = paramObject.scene[j].Targets[c][j1].Param2;
-                                        obj1.Param3 = paramObject.scene[j].Targets[c][j1].Param3;
-                                        obj1.Param4 = paramObject.scene[j].Targets[c][j1].Param4;
-                                        obj.targets[c].Add(obj1);
+                                        AdTouchPanleForUpload.SceneTargetParamForUpload objTarget = new AdTouchPanleForUpload.SceneTargetParamForUpload();
+                                        objTarget.SubnetID = paramObject.scene[j].Targets[c][j1].SubnetID;
+                                        objTarget.DeviceID = paramObject.scene[j].Targets[c][j1].DeviceID;
+                                        objTarget.Type = paramObject.scene[j].Targets[c][j1].Type;
+                                        objTarget.Param1 = paramObject.scene[j].Targets[c][j1].Param1;
+                                        objTarget.Param2 = paramObject.scene[j].Targets[c][j1].Param2;
+                                        objTarget.Param3 = paramObject.scene[j].Targets[c][j1].Param3;
+                                        objTarget.Param4 = paramObject.scene[j].Targets[c][j1].Param4;
+                                        obj.targets[c].Add(objTarget);
                                     }
                                 }
                                 paramObject2.scene.Add(obj);

@@ -26,6 +26,12 @@ namespace ZalteRo
             /// <summary>The target is in force (ON/OFF column of a motion sensor's targets); isSaveValid: changed, not yet written.</summary>
             public bool IsValid;
             public bool isSaveValid;
+
+            /// <summary>A copy of this target (the AD touch panel's scene copies).</summary>
+            public ControlTargets Clone()
+            {
+                return (ControlTargets)MemberwiseClone();
+            }
         }
 
         /// <summary>
