@@ -10,7 +10,7 @@ namespace ZalteRo
     /// panel.
     /// </summary>
     [Serializable]
-    public class HotelACPanel:Panel
+    public partial class HotelACPanel:Panel
     {
         /// <summary>
         /// Used in edit mode 0 only. It finds this panel's device type in the offline list by
