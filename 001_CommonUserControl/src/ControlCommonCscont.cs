@@ -24,9 +24,9 @@ namespace CommonUserControl
         /// </summary>
         public static string strBrightness
         {
-            // Every getter in this class looks its text up by position in myLanguageList, so that
-            // list must already be filled before any label is read. It starts empty, and List<T>
-            // throws ArgumentOutOfRangeException for any index past its count. Each read looks the
+            // Every getter in this class looks its text up by position in myLanguageList, which the
+            // program fills from the language file's [LanguageList] section at start and on a language
+            // switch; List<T> throws ArgumentOutOfRangeException for any index past its count. Each read looks the
             // entry up again and nothing is cached, so a label always reflects whatever entry sits
             // at that index at the moment it is read.
             get { return myLanguageList[558].CurrentDisplay; }    //亮度

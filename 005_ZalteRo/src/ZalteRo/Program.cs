@@ -45,21 +45,34 @@ namespace ZalteRo
         }
 
         /// <summary>
-        /// 按序号取用的文字(ControlCommonCscont.WholeTextsList[序号])：语言文件 [WholeTextsList] 节，键为序号；
-        /// 没有的序号为空文字。程序开始和切换语言时调用
+        /// 按序号取用的文字：ControlCommonCscont.WholeTextsList[序号] 取语言文件 [WholeTextsList] 节，
+        /// ControlCommonCscont.myLanguageList[序号] 取 [LanguageList] 节，键为序号；没有的序号为空文字。
+        /// 程序开始和切换语言时调用
         /// </summary>
-        public static void LoadWholeTextsList()
+        public static void LoadIndexedTexts()
         {
-            List<LoadControlsText.FormDisplayTextList> texts = ControlCommonCscont.WholeTextsList;
-            texts.Clear();
-            foreach (string key in CsConst.mstrINIDefault.IniReadKeysInALlSectionStr("WholeTextsList"))
+            ControlCommonCscont.WholeTextsList.Clear();
+            foreach (string text in ReadIndexedTexts("WholeTextsList"))
+                ControlCommonCscont.WholeTextsList.Add(new LoadControlsText.FormDisplayTextList { sDisplayName = text });
+            ControlCommonCscont.myLanguageList.Clear();
+            foreach (string text in ReadIndexedTexts("LanguageList"))
+                ControlCommonCscont.myLanguageList.Add(new LanguageTable { CurrentDisplay = text });
+        }
+
+        private static List<string> ReadIndexedTexts(string section)
+        {
+            List<string> texts = new List<string>();
+            string[] keys = CsConst.mstrINIDefault.IniReadKeysInALlSectionStr(section);
+            string[] values = CsConst.mstrINIDefault.IniReadValuesInALlSectionStr(section);
+            for (int i = 0; i < keys.Length; i++)
             {
                 int index;
-                if (!int.TryParse(key, out index) || index < 0) continue;
+                if (!int.TryParse(keys[i], out index) || index < 0) continue;
                 while (texts.Count <= index)
-                    texts.Add(new LoadControlsText.FormDisplayTextList { sDisplayName = "" });
-                texts[index].sDisplayName = CsConst.mstrINIDefault.IniReadValue("WholeTextsList", key, "");
+                    texts.Add("");
+                texts[index] = values[i];
             }
+            return texts;
         }
 
         /// <summary>
@@ -72,7 +85,7 @@ namespace ZalteRo
             CsConst.iLanguageId = Convert.ToByte(iniFile.IniReadValue("LanguageID", "Value", "0"));
             CommonUserControl.ControlCommonCscont.LanguageID = CsConst.iLanguageId;
             CsConst.mstrINIDefault = new IniFile(LanguageIniPath(CsConst.iLanguageId));
-            LoadWholeTextsList();
+            LoadIndexedTexts();
 
             CsConst.isNeedVerify = Convert.ToInt32(iniFile.IniReadValue("HKVerifyUpdateFW", "isNeedVerify", "1"));
             CsConst.isOfficialServer = Convert.ToInt32(iniFile.IniReadValue("Remote", "isOfficialServer", "1"));

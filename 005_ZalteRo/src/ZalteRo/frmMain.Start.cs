@@ -107,7 +107,7 @@ namespace ZalteRo
             CsConst.iLanguageId = languageId;
             CommonUserControl.ControlCommonCscont.LanguageID = languageId;
             CsConst.mstrINIDefault = new IniFile(Program.LanguageIniPath(languageId));
-            Program.LoadWholeTextsList();
+            Program.LoadIndexedTexts();
             IniFile iniFile = new IniFile(Program.DefaultIniPath);
             iniFile.IniWriteValue("LanguageID", "Value", languageId.ToString());
             LoadLanguageTexts();

@@ -1,5 +1,7 @@
 using System;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using CommonUserControl;
@@ -12,7 +14,8 @@ namespace ZalteRo.Tests.ZalteRo
     /// The shipped language files (ini\Eng.ini, ini\Chn.ini) from the program's start: the texts
     /// other windows read and the indexed text list (WholeTextsList), in English and after
     /// Language > Chinese; and Tools > Auto Address > Auto modify, which shows texts of that list
-    /// while it gives a held-button bus device stand-in the next address.
+    /// while it gives a held-button bus device stand-in the next address; the control library's
+    /// indexed list (myLanguageList) in the hint the start shows when the bus port is taken.
     /// </summary>
     public class LanguageTextsTests
     {
@@ -96,6 +99,36 @@ namespace ZalteRo.Tests.ZalteRo
 
             Assert.Equal(new[] { "By address", "Phone number or e-mail", "Auto modify" }, english);
             Assert.Equal(new[] { "按地址", "手机号码或邮箱", "自动修改" }, chinese);
+        }
+
+        /// <summary>
+        /// Another program holds the bus port: the main window's start (HDLUDP.IniTheSocket) tells
+        /// so in its hint box, text 5 of the control library's indexed list.
+        /// </summary>
+        [Fact]
+        public void BusPortTaken_StartShowsTheHint()
+        {
+            LoadSettings();
+            CsConst.myLocalIP = CommonHelper.myLocalIP = "127.0.0.1";
+            string hint = null;
+            using (var other = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp) { ExclusiveAddressUse = true })
+            using (var timer = new Timer { Interval = 100 })
+            {
+                other.Bind(new IPEndPoint(IPAddress.Loopback, 6000));
+                timer.Tick += (s, e) =>
+                {
+                    var box = Application.OpenForms.OfType<FrmHint>().FirstOrDefault();
+                    if (box == null) return;
+                    hint = Ui.Find<Label>(box, "lbContent").Text;
+                    box.Close();
+                };
+                timer.Start();
+                var frm = NewMainWindow();
+                frm.Shown += (s, e) => frm.Close();
+                Application.Run(frm);
+            }
+
+            Assert.Equal("The bus port is in use by another program; close it and start again", hint);
         }
 
         /// <summary>
