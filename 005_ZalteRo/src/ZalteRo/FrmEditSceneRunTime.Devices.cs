@@ -22,10 +22,12 @@ namespace ZalteRo
     public static class GloableSceneDevice
     {
         /// <summary>
-        /// 读设备的区域(区域数和各回路所在区域)
+        /// 读设备的区域(区域数和各回路所在区域)：区域读只记到已有的回路上，还没有的回路先读出(备注)加上
         /// </summary>
         public static bool ReadZone(this LightDeviceBasic oDevice, byte bytSubnetID, byte bytDeviceID, int wdDeviceType)
         {
+            for (int i = 1; i <= oDevice.MaxChannelCount; i++)
+                if (!oDevice.myLightDimmerList.Any(P => P.LoopID == i) && !oDevice.readChannelRemark(true, i)) return false;
             return oDevice.ReadTotalArea();
         }
 

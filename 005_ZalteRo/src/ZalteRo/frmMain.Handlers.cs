@@ -274,8 +274,21 @@ namespace ZalteRo
                 new FrmEasyDesign().Show();
         }
 
+        /// <summary>
+        /// 全局场景：窗口从在线列表列出调光、继电器、DMX，读区域和场景用的是这些设备的对象(CsConst.myDimmers ...)，
+        /// 像 DlpImage_Click 一样先给还没有对象的设备建好
+        /// </summary>
         private void tsmGlobelScenes_Click(object sender, EventArgs e)
         {
+            foreach (DevOnLine online in CsConst.myOnlines.Where(P => RENVETOSysPF.GetPublicDevice(P.intDIndex) as LightDeviceBasic == null))
+            {
+                LightDeviceBasic oDevice = DimmerDeviceType.RENVETODimmerDeviceTypeList.Contains(online.DeviceType) ? new Dimmer()
+                    : RelayDeviceTypeList.RENVETORelayDeviceTypeList.Contains(online.DeviceType) ? new Relay()
+                    : DMXDeviceTypeList.HDLDMXDeviceTypeList.Contains(online.DeviceType) ? (LightDeviceBasic)new DMX() : null;
+                if (oDevice == null) continue;
+                oDevice.SubnetID = online.bytSub; oDevice.DeviceID = online.bytDev; oDevice.DeviceType = online.DeviceType; oDevice.DeviceIP = online.strIP;
+                RENVETOSysPF.AddBackupsBufferToPublicDevices(oDevice, online.DevName, online.intDIndex, true, false, false, online.DeviceType);
+            }
             if (!RENVETOSysPF.IsAlreadyOpenedForm("FrmGloableScene"))
                 new FrmGloableScene().Show();
         }

@@ -9,16 +9,14 @@ using static ZalteRo.Tests.Ui;
 namespace ZalteRo.Tests.ZalteRo
 {
     /// <summary>
-    /// The global scenes window (Templates > Global scenes): opened on a dimmer of the bus device stand-in it reads
-    /// the dimmer's zones, the zone's scene 1 shows the dimmer's channels; a channel level set there with a scene
-    /// run time is written by the window's scene sync (sysSceneRuntime) and the window's scene read
-    /// (ReadOneSceneInfo) gets it back from the device.
+    /// The global scenes window from the program's start: settings, the main window, a search that finds the bus
+    /// device stand-in's dimmer, Templates > Global scenes. The window reads the dimmer's zones, the zone's scene 1
+    /// shows the dimmer's channels; a channel level set there with a scene run time is written by the window's
+    /// scene sync (sysSceneRuntime) and the window's scene read (ReadOneSceneInfo) gets it back from the device;
+    /// the scene run-time window lists the scene.
     /// </summary>
     public class GloableSceneWindowTests : StandInBus
     {
-        const int DIndex = 9181;
-        readonly DevOnLine online = new DevOnLine { bytSub = 1, bytDev = 1, DeviceType = 606, intDIndex = DIndex, DevName = "1-1\\Dimmer 1", strIP = "" };
-
         public GloableSceneWindowTests()
             : base(new[]
             {
@@ -29,19 +27,11 @@ namespace ZalteRo.Tests.ZalteRo
                 "--data", string.Format("1,1,{0:X4} 01 01=00 00 00 00 00 00", (int)RENVETO_CMD_SINGLE.READ_SCENE_PARAM),
             })
         {
-            CsConst.myDeviceTypeLists.Insert(0, new DeviceTypeList { DeviceType = 606, MaxValue = 4, DescribeInEng = "Dimmer", DescribeInChn = "Dimmer" });
-            CsConst.mstrINIDefault = new global::CommonUserControl.IniFile(System.IO.Path.GetTempFileName());
-            CsConst.myOnlines.Clear();
-            CsConst.myOnlines.Add(online);
-            CsConst.myGloableScene.Clear();
-            // the window lists the opened devices of each kind: only this test's dimmer
-            RENVETOSysPF.myPublicDevices.Clear();
         }
 
         public override void Dispose()
         {
             CsConst.myGloableScene.Clear();
-            CsConst.myOnlines.Remove(online);
             RENVETOSysPF.myPublicDevices.Clear();
             base.Dispose();
         }
@@ -49,42 +39,64 @@ namespace ZalteRo.Tests.ZalteRo
         [Fact]
         public void ZoneSceneLevel_SetInTheWindow_IsSavedToTheDimmerAndReadBack()
         {
-            Dimmer dimmer = new Dimmer { SubnetID = 1, DeviceID = 1, DeviceType = 606, DeviceIP = "" };
-            for (int i = 1; i <= 4; i++)
-                dimmer.myLightDimmerList.Add(new LightBasic { LoopID = i });
-            RENVETOSysPF.AddBackupsBufferToPublicDevices(dimmer, online.DevName, DIndex, true, false, false, 606);
-
-            var context = System.Threading.SynchronizationContext.Current;
-            System.Threading.SynchronizationContext.SetSynchronizationContext(new ThisThreadContext());
-            try
+            System.Reflection.Assembly program = typeof(RENVETOSysPF).Assembly;
+            program.GetType("ZalteRo.Program").GetMethod("LoadSettings").Invoke(null, null);
+            CommonHelper.myLocalIP = "127.0.0.1";
+            CsConst.myDestIP = "127.0.0.1";
+            CsConst.myDesPort = server.Port;
+            CsConst.mstrINIDefault = new global::CommonUserControl.IniFile(System.IO.Path.GetTempFileName());
+            CsConst.myDeviceTypeLists.Insert(0, new DeviceTypeList { DeviceType = 606, MaxValue = 4, DescribeInEng = "Dimmer", DescribeInChn = "Dimmer" });
+            FrmProcess.SearchTimes = 1;
+            FrmProcess.SearchWaitMilliseconds = 500;
+            int zones = 0, channels = 0, levelRead = -1, runTimeRows = 0;
+            byte[] levels = null;
+            bool readBack = false;
+            Form main = (Form)Activator.CreateInstance(program.GetType("ZalteRo.frmMain"), true);
+            main.Shown += (s, e) =>
             {
-                using (FrmGloableScene frm = new FrmGloableScene())
-                {
-                    frm.Show();
-                    Panel pnlZone2 = (Panel)frm.Controls.Find("pnlZone2", true)[0];
-                    Panel pnlScene2 = (Panel)frm.Controls.Find("pnlScene2", true)[0];
-                    DataGridView dgvScenes = (DataGridView)frm.Controls.Find("dgvScenes", true)[0];
-                    UserZoneID zone = pnlZone2.Controls.OfType<UserZoneID>().Single(P => P.ZoneID == 1);
-                    typeof(UserZoneID).GetMethod("lbNum_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(zone, new object[] { zone, EventArgs.Empty });
-                    GloableScen scene = CsConst.myGloableScene.Single(P => P.ZoneID == 1);
-                    WaitFor(() => scene.myGloableScenSceneLevele.Any(P => P.SceneID == 1) && pnlScene2.Controls.OfType<UserChannel>().Count() == 4);
+                using (FrmProcess search = new FrmProcess(CsConst.DgvMain, "", "", 0, 0, false))
+                    search.ShowDialog();
+                ToolStrip toolStrip = Find<ToolStrip>(main, "toolStrip1");
+                ((ToolStripDropDownItem)toolStrip.Items["tbTemplates"]).DropDownItems["tsmGlobelScenes"].PerformClick();
+                FrmGloableScene frm = Application.OpenForms.OfType<FrmGloableScene>().Single();
+                Panel pnlZone2 = Find<Panel>(frm, "pnlZone2");
+                Panel pnlScene2 = Find<Panel>(frm, "pnlScene2");
+                DataGridView dgvScenes = Find<DataGridView>(frm, "dgvScenes");
+                zones = pnlZone2.Controls.OfType<UserZoneID>().Count();
+                UserZoneID zone = pnlZone2.Controls.OfType<UserZoneID>().Single(P => P.ZoneID == 1);
+                typeof(UserZoneID).GetMethod("lbNum_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(zone, new object[] { zone, EventArgs.Empty });
+                GloableScen scene = CsConst.myGloableScene.Single(P => P.ZoneID == 1);
+                WaitFor(() => scene.myGloableScenSceneLevele.Any(P => P.SceneID == 1) && pnlScene2.Controls.OfType<UserChannel>().Count() == 4);
+                channels = pnlScene2.Controls.OfType<UserChannel>().Count();
 
-                    UserChannel channel2 = pnlScene2.Controls.OfType<UserChannel>().Single(P => P.ChannelID == 2);
-                    channel2.tbLevel.Value = 60;
-                    dgvScenes[2, 0].Value = HDLPF.GetStringFromTime(5, ":");
-                    frm.sysSceneRuntime();
+                UserChannel channel2 = pnlScene2.Controls.OfType<UserChannel>().Single(P => P.ChannelID == 2);
+                channel2.tbLevel.Value = 60;
+                dgvScenes[2, 0].Value = HDLPF.GetStringFromTime(5, ":");
+                frm.sysSceneRuntime();
 
-                    scene.myGloableScenSceneLevele.Clear();
-                    channel2.SetPercent(0);
-                    Assert.True(frm.ReadOneSceneInfo(1, 1, pnlScene2));
-                    Assert.Equal(60, channel2.bytLevel);
-                    Assert.Equal(new byte[] { 0, 60, 0, 0 }, scene.myGloableScenSceneLevele.Single(P => P.SceneID == 1).LevelList.Take(4).ToArray());
-                }
-            }
-            finally
-            {
-                System.Threading.SynchronizationContext.SetSynchronizationContext(context);
-            }
+                scene.myGloableScenSceneLevele.Clear();
+                channel2.SetPercent(0);
+                readBack = frm.ReadOneSceneInfo(1, 1, pnlScene2);
+                levelRead = channel2.bytLevel;
+                levels = scene.myGloableScenSceneLevele.Single(P => P.SceneID == 1).LevelList.Take(4).ToArray();
+
+                Find<Button>(frm, "btnSceneRunTimeEdit").PerformClick();
+                Form runTime = Application.OpenForms.OfType<FrmEditSceneRunTime>().Single();
+                DataGridView runTimeRowsGrid = Find<DataGridView>(runTime, "dgvScenes");
+                WaitFor(() => runTimeRowsGrid.RowCount > 0);
+                runTimeRows = runTimeRowsGrid.RowCount;
+                runTime.Close();
+                frm.Close();
+                main.Close();
+            };
+            Application.Run(main);
+
+            Assert.Equal(1, zones);
+            Assert.Equal(4, channels);
+            Assert.True(readBack);
+            Assert.Equal(60, levelRead);
+            Assert.Equal(new byte[] { 0, 60, 0, 0 }, levels);
+            Assert.Equal(1, runTimeRows);
         }
     }
 }
