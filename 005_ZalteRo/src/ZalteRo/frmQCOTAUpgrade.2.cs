@@ -272,6 +272,8 @@ namespace ZalteRo
             // reloads the ticked rows and, in remote type 2, drops the open SSL links.
             if (this.isUpgrading) return;
             this.isHandExitUpgrade = false;
+            // A closed upgrade window leaves the stop flag set; a new start clears it.
+            CsConst.isStopDealUogradeBackground = false;
             this.btnStart.Enabled = false;
             this.numUpgradeCount.Enabled = false;
             this.button3.Enabled = true;

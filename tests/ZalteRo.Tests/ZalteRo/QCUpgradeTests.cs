@@ -77,6 +77,37 @@ namespace ZalteRo.Tests.ZalteRo
             Assert.Equal(status, rowStatus);
         }
 
+        /// <summary>
+        /// The OTA batch upgrade (frmQCOTAUpgrade) started after another upgrade window was closed:
+        /// Start goes through the imported room's ticked device, reading its model (0x000E) from the
+        /// stand-in into the row.
+        /// </summary>
+        [Fact]
+        public void OtaStart_AfterAnUpgradeWindowWasClosed_ReadsTheRoomsDevice()
+        {
+            using (frmQCUpgrade closed = new frmQCUpgrade())
+            {
+                closed.Show();
+                closed.Close();
+            }
+            object model;
+            using (frmQCOTAUpgrade frm = new frmQCOTAUpgrade())
+            {
+                frm.Show();
+                ((NumericUpDown)frm.Controls.Find("numUpgradeCount", true)[0]).Value = 1;
+                DataGridView rows = (DataGridView)frm.Controls.Find("dgvBulkUpgrade", true)[0];
+                ((Button)frm.Controls.Find("btnStart", true)[0]).PerformClick();
+                Ui.WaitFor(() => Equals(rows[8, 0].Value, "DLP-T"));
+                model = rows[8, 0].Value;
+                ((Button)frm.Controls.Find("button3", true)[0]).PerformClick();
+                frm.Close();
+            }
+            // the form's closing keeps its upgrade history beside the program (here the test runner)
+            File.Delete(Path.Combine(Application.StartupPath, "UpgradeHistory.dat"));
+
+            Assert.Equal("DLP-T", model);
+        }
+
         [Fact]
         public void UpgradeRaw_PutsTheFileInThePanelFromTheRawAddressOn()
         {
