@@ -145,7 +145,7 @@ namespace DeviceCommon
             rt_get_route_no = 0xF60C,
             rt_read_zb_device_info = 0xE442,
             rt_set_route_no = 0xF60E,
-            rt_zb_acc_set = 0xF61C,
+            rt_zb_acc_set = 0xF622,
             rt_zb_device_accept = 0xF620,
         }
 

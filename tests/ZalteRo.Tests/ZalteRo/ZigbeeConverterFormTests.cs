@@ -12,21 +12,22 @@ namespace ZalteRo.Tests.ZalteRo
     /// A Zigbee converter (1162) opened as the main window's double-click opens it (RENVETOSysPF's
     /// type dispatch -> frmRENVETOZigbee on 002's ZigbeeToBusproConverter) against the bus device
     /// stand-in on 127.0.0.1: the form reads the converter through FrmDownloadShow, a channel changed
-    /// in the form is written by its change button and a new read of the converter gives it back.
+    /// in the form is written by its change button and device access switched by its join/leave
+    /// button; a new read of the converter gives both back.
     /// </summary>
     public class ZigbeeConverterFormTests : StandInBus
     {
-        // route (channel) 15; device access allowed (1)
+        // route (channel) 15; device access not allowed (0)
         public ZigbeeConverterFormTests()
             : base(new[] { "--port", "0",
-                "--device", "1,60,1162,Zigbee", "--data", "1,60,F60C =0F", "--data", "1,60,F620 =01 00" })
+                "--device", "1,60,1162,Zigbee", "--data", "1,60,F60C =0F", "--data", "1,60,F620 =00 00" })
         {
             CsConst.MyEditMode = 1;
             CsConst.mstrINIDefault = new global::CommonUserControl.IniFile(System.IO.Path.GetTempFileName());
         }
 
         [Fact]
-        public void Converter_ChannelAndAccessRead_ChannelChangeWrittenBack()
+        public void Converter_ChannelAndAccessRead_ChannelAndAccessChangeWrittenBack()
         {
             Form frm = global::ZalteRo.RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-60\\Zigbee", 1162, 9621);
             Assert.IsType<global::ZalteRo.frmRENVETOZigbee>(frm);
@@ -39,12 +40,13 @@ namespace ZalteRo.Tests.ZalteRo
                 access = Find<PictureBox>(frm, "pbStatus").BackColor;
                 tbChannel.Text = "20";
                 Find<Button>(frm, "btnChannelChange").PerformClick();
+                Find<Button>(frm, "btnInOutNet").PerformClick();
                 frm.Close();
             };
             Application.Run(frm);
 
             Assert.Equal("15", channel);
-            Assert.Equal(Color.Green, access);
+            Assert.Equal(Color.Red, access);
             var again = new ZigbeeToBusproConverter { SubnetID = 1, DeviceID = 60, DeviceType = 1162, DeviceIP = "" };
             Assert.True(again.ReadDeviceConfig(DeviceBasic.DeviceReadPageDefine.ZigbeeToBusproConvertsBasic));
             Assert.Equal(20, again.RouteValue);
