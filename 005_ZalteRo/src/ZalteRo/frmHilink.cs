@@ -43,6 +43,7 @@ namespace ZalteRo
         public frmHilink(Hilink tempHilink)
         {
             this.InitializeComponent();
+            myHilink = tempHilink;
             mystrName = tempHilink.DeviceName;
             mywdDeviceType = tempHilink.DeviceType;
             this.myintDIndex = tempHilink.DIndex;
@@ -74,7 +75,7 @@ namespace ZalteRo
             dgvDevices.Rows[idgvDevicesRow].Cells[0].Value = idgvDevicesRow + 1;
             idgvDevicesRow++;
             DeviceTemp = new Hilink.DeviceItem();
-            // Needs networkinfo, which frmHilink_Shown only creates in offline mode.
+            // The module's address, read by networkinfo in frmHilink_Shown.
             DeviceTemp.remote_address = networkinfo.strIP;
             HilinkTemp.devices.objects.Add(DeviceTemp);
         }
@@ -91,16 +92,13 @@ namespace ZalteRo
 
         private void frmHilink_Shown(object sender, EventArgs e)
         {
-            if (CsConst.MyEditMode == 0)
-            {
-                this.pnlNet.Controls.Clear();
-                networkinfo = new NetworkInForm(SubNetID,DevID, this.mywdDeviceType);
-                pnlNet.Controls.Add(networkinfo);
-                networkinfo.Dock = DockStyle.Top;
-                networkinfo.BringToFront();
-                myHilink.DevicestrIP = networkinfo.strIP;
-                ipAddressNew1.UserControlText = networkinfo.strIP;
-            }
+            this.pnlNet.Controls.Clear();
+            networkinfo = new NetworkInForm(SubNetID,DevID, this.mywdDeviceType);
+            pnlNet.Controls.Add(networkinfo);
+            networkinfo.Dock = DockStyle.Top;
+            networkinfo.BringToFront();
+            myHilink.DevicestrIP = networkinfo.strIP;
+            ipAddressNew1.UserControlText = networkinfo.strIP;
         }
 
         /// <summary>

@@ -40,8 +40,7 @@ namespace ZalteRo.Tests.ZalteRo
         [Fact]
         public void SmartHomeBridge_AddressReadFromTheModule_DeviceListPostedToIt()
         {
-            // the form reads the module's network settings in edit mode 0 (frmHilink_Shown)
-            CsConst.MyEditMode = 0;
+            // the program's edit mode (1, the main window's online list): the form reads the module's network settings (frmHilink_Shown)
             var bridge = new global::HilinkBridge.BridgeServer("http://127.0.0.1:8000/");
             bridge.Start();
             try
