@@ -49,7 +49,6 @@ namespace DeviceCommon
                 session.ReceiveLength = session.WorkSocket.EndReceiveFrom(ar, ref session.UdpEndPoint);
                 session.ReceivedTime = DateTime.Now;
                 session.BytesData = session.BytesData.Take(session.ReceiveLength).ToArray();
-                StarAsyncGatewayReplyReceive();
                 IPEndPoint from = (IPEndPoint)session.UdpEndPoint;
                 RowSocket.PacketArrivedEventArgs e = new RowSocket.PacketArrivedEventArgs();
                 e.Protocol = "UDP";
@@ -58,6 +57,8 @@ namespace DeviceCommon
                 e.DestinationAddress = CommonHelper.myLocalIP;
                 e.DestinationPort = "8585";
                 row_OnPacketArrival(session, e);
+                // the next receive once this reply is handled, as the bus receive does
+                StarAsyncGatewayReplyReceive();
             }
             catch (Exception ex)
             {

@@ -306,6 +306,12 @@ namespace ZalteRo
         {
             try
             {
+                // A reply handled on the socket's thread goes to the window's thread, which touches the grid.
+                if (InvokeRequired)
+                {
+                    BeginInvoke(new Action<string>(WYR_GatewayDelegateEvent_GroupSearchGateway), sReceiveJson);
+                    return;
+                }
                 // Null or empty payloads are ignored before parsing.
                 if(sReceiveJson== null || sReceiveJson.Length==0)return;
                 sReceiveJson = sReceiveJson.Trim();

@@ -8,8 +8,8 @@ namespace ZalteRo.Tests.ZalteRo
 {
     /// <summary>
     /// The gateway list as the main menu opens it (in a FrmBorder): a search reply, as the receive
-    /// path leaves it in UDPReceive.SearchQueue, lists a gateway, and a later reply from the same
-    /// gateway updates its row.
+    /// path leaves it in UDPReceive.SearchQueue on the socket's thread, lists a gateway once, and a
+    /// later reply from the same gateway updates its row.
     /// </summary>
     public class GatewayListTests
     {
@@ -35,10 +35,19 @@ namespace ZalteRo.Tests.ZalteRo
                 object[][] rows = null;
                 border.Shown += (s, e) =>
                 {
-                    UDPReceive.SearchQueue.Enqueue(new AppSession { strContext = Reply.Replace("{0}", "127.0.0.9") });
-                    // The same MAC again with another address updates its row.
-                    UDPReceive.SearchQueue.Enqueue(new AppSession { strContext = Reply.Replace("{0}", "127.0.0.5") });
+                    // the grid refuses a touch from another thread, as Windows does
+                    Control.CheckForIllegalCrossThreadCalls = true;
+                    var socketThread = new System.Threading.Thread(() =>
+                    {
+                        UDPReceive.SearchQueue.Enqueue(new AppSession { strContext = Reply.Replace("{0}", "127.0.0.9") });
+                        // The same MAC again with another address updates its row.
+                        UDPReceive.SearchQueue.Enqueue(new AppSession { strContext = Reply.Replace("{0}", "127.0.0.5") });
+                    });
+                    socketThread.Start();
+                    socketThread.Join();
                     var grid = (DataGridView)list.Controls.Find("dgvGatewayAList", true).Single();
+                    Ui.WaitFor(() => grid.Rows.Count == 2 && Equals(grid.Rows[1].Cells[2].Value, "127.0.0.5"));
+                    Control.CheckForIllegalCrossThreadCalls = false;
                     rows = grid.Rows.Cast<DataGridViewRow>().Select(r => new[] { r.Cells[0].Value, r.Cells[1].Value, r.Cells[2].Value, r.Cells[3].Value }).ToArray();
                     list.Close(); // the hosted form closes (its Closing drops its event handlers), the frame follows
                 };
