@@ -254,7 +254,7 @@ namespace ZalteRo
         {
             byte[] bytSend = new byte[1];
             bytSend[0] = CsConst.bytChnLoadTest;
-            if (CsConst.mySends.AddBufToSndList(bytSend, (UInt16)61454, CsConst.bytSubnetLoadTest, CsConst.bytDeviceLoadTest, false))
+            if (CsConst.mySends.AddBufToSndList(bytSend, (UInt16)61454, CsConst.bytSubnetLoadTest, CsConst.bytDeviceLoadTest, false, true, true, false, "", 0))
             {
                 byte[] bname = new byte[20];
                 for (int i = 0; i < 20; i++)

@@ -36,11 +36,16 @@ namespace ZalteRo.Tests.ZalteRo
 
         /// <summary>
         /// The load test (test tools menu) switches the chosen channel of the listed relay on and off
-        /// (0x0031, level 100 then 0) at its interval until it is stopped; the stand-in sees both.
+        /// (0x0031, level 100 then 0) at its interval until it is stopped; the stand-in sees both. Its
+        /// remark read (0xF00E) shows the channel's remark.
         /// </summary>
         [Fact]
-        public void LoadTest_SwitchesTheChosenChannelOnAndOffUntilStopped()
+        public void LoadTest_SwitchesTheChosenChannelOnAndOffUntilStopped_AndReadsItsRemark()
         {
+            byte[] remark = new byte[20];
+            System.Text.Encoding.ASCII.GetBytes("Hall lamp").CopyTo(remark, 0);
+            server.Devices[1].Keep(0xF00E, new byte[] { 2 }, remark);
+            string remarkRead = null;
             var log = new System.IO.StringWriter();
             // the synchronized writer's calls hold a lock on it: the log is read under the same lock
             var synchronizedLog = System.IO.TextWriter.Synchronized(log);
@@ -60,6 +65,8 @@ namespace ZalteRo.Tests.ZalteRo
                     while (DateTime.Now < until && switched().Length < 2)
                         Application.DoEvents();
                     ((Button)frm.Controls.Find("btnStop", true)[0]).PerformClick();
+                    ((Button)frm.Controls.Find("btnRead1A", true)[0]).PerformClick();
+                    remarkRead = frm.Controls.Find("txtRemark", true)[0].Text;
                 }
             }
             finally
@@ -69,6 +76,7 @@ namespace ZalteRo.Tests.ZalteRo
             }
 
             Assert.Equal(new[] { "02 64 00 00", "02 00 00 00" }, switched().Take(2).Select(l => l.Substring(l.LastIndexOf(": ") + 2).Trim()).ToArray());
+            Assert.Equal("Hall lamp", remarkRead);
         }
 
         [Fact]
