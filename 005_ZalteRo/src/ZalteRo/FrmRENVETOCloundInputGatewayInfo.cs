@@ -133,7 +133,7 @@ namespace ZalteRo
         {
             AddGatewayTmp = new RENVETOCloud.Devices();
             AddGatewayTmp.Gateway = new RENVETOCloud.Gateway();
-            AddGatewayTmp.Gateway.MAC = tbMAC.Text.Trim();
+            AddGatewayTmp.Gateway.MAC = tbMAC.Text.Replace(",", "").Replace(".", "").Trim();
             AddGatewayTmp.Gateway.Password = tbPWD.Text.Trim();
             AddGatewayTmp.Gateway.ProjectName = tbProject.Text.Trim();
             AddGatewayTmp.Gateway.UserName = tbUser.Text.Trim();

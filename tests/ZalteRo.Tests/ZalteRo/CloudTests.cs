@@ -101,6 +101,37 @@ namespace ZalteRo.Tests.ZalteRo
         }
 
         /// <summary>
+        /// The cloud window's add-gateway dialog gives the MAC typed in its masked box as the 16 hex
+        /// digits the window's gateway list and its modify dialog take apart again.
+        /// </summary>
+        [Fact]
+        public void AddGatewayDialog_GivesTheTypedMacAsHexDigits()
+        {
+            global::DeviceCommon.CsConst.mstrINIDefault = new global::CommonUserControl.IniFile(System.IO.Path.GetTempFileName());
+            global::ZalteRo.RENVETOCloud.Gateway added;
+            using (var dialog = new global::ZalteRo.FrmRENVETOCloundInputGatewayInfo(1))
+            {
+                dialog.Show();
+                dialog.Controls.Find("tbProject", true)[0].Text = "Site A";
+                dialog.Controls.Find("tbUser", true)[0].Text = "admin";
+                dialog.Controls.Find("tbPWD", true)[0].Text = "pw";
+                dialog.Controls.Find("tbMAC", true)[0].Text = "00.11.22.33.44.55.66.77";
+                ((Button)dialog.Controls.Find("btnSure", true)[0]).PerformClick();
+                Assert.Equal(DialogResult.OK, dialog.DialogResult);
+                added = dialog.SetGatewayInfo().Gateway;
+            }
+            string shown;
+            using (var modify = new global::ZalteRo.FrmRENVETOCloundInputGatewayInfo(true, added))
+            {
+                modify.Show();
+                shown = modify.Controls.Find("tbMAC", true)[0].Text;
+            }
+
+            Assert.Equal("0011223344556677", added.MAC);
+            Assert.Equal("00.11.22.33.44.55.66.77", shown);
+        }
+
+        /// <summary>
         /// Signed in to the region server, a driver licence is still refused: the check passes
         /// only on the cloud's explicit yes, and the licence service never gives one.
         /// </summary>
