@@ -228,6 +228,9 @@ namespace ZalteRo
                         P4.Visible = true;
                         CurrentStep = 2;
                         btnBack.Visible = true;
+                        // as the e-mail path: the Register button in place of Next
+                        P5.Visible = false;
+                        P6.Visible = true;
                     }
                     else
                     {

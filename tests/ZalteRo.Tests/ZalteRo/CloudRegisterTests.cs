@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 
 namespace ZalteRo.Tests.ZalteRo
@@ -56,6 +57,59 @@ namespace ZalteRo.Tests.ZalteRo
             }
             finally
             {
+                cloud.Stop();
+            }
+        }
+
+        /// <summary>
+        /// A phone account through the page's own buttons: Next checks the account, the code button
+        /// has the SMS code sent (the stand-in writes it to its console), Next with the right code
+        /// leads to the password step with its Register button.
+        /// </summary>
+        [Fact]
+        public void PhoneAccountWithTheRightSmsCodeReachesRegister()
+        {
+            const string server = "http://127.0.0.1:18095";
+            var cloud = new global::CloudServer.CloudService(new Dictionary<string, string>());
+            cloud.Start(server + "/");
+            global::DeviceCommon.CsConst.mstrINIDefault = new global::CommonUserControl.IniFile(System.IO.Path.GetTempFileName());
+            var console = new System.IO.StringWriter();
+            System.IO.TextWriter savedConsole = System.Console.Out;
+            var context = System.Threading.SynchronizationContext.Current;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new ThisThreadContext());
+            try
+            {
+                using (var form = new Form())
+                {
+                    var page = new global::ZalteRo.UserRegister();
+                    Set(page, "strCheckAccount", server + "/FeerView/IsExistingAccount");
+                    Set(page, "strSendSMS", server + "/FeerView/SignPhone");
+                    Set(page, "strCheckSMS", server + "/FeerView/ValidateSmsCode");
+                    form.Controls.Add(page);
+                    form.Show();
+                    System.Func<string, Control> control = name => page.Controls.Find(name, true)[0];
+                    page.txtAccount.Text = "13800000000";
+                    ((Button)control("btnNext")).PerformClick();
+                    Ui.WaitFor(() => control("P3").Visible);
+
+                    System.Console.SetOut(console);
+                    ((Button)control("btnCode")).PerformClick();
+                    // sent: the page's resend countdown runs
+                    Ui.WaitFor(() => ((Timer)Get(page, "timer1")).Enabled);
+                    System.Console.SetOut(savedConsole);
+                    string sent = console.ToString();
+                    control("txtCode").Text = sent.Substring(sent.LastIndexOf(": ") + 2).Trim();
+                    ((Button)control("btnNext")).PerformClick();
+                    Ui.WaitFor(() => control("P4").Visible);
+
+                    Assert.True(control("btnRegedit").Visible);
+                    Assert.False(control("btnNext").Visible);
+                }
+            }
+            finally
+            {
+                System.Console.SetOut(savedConsole);
+                System.Threading.SynchronizationContext.SetSynchronizationContext(context);
                 cloud.Stop();
             }
         }
