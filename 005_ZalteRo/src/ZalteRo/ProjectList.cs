@@ -376,6 +376,11 @@ namespace ZalteRo
             try
             {
                 string sProjectName = dgvProjectList[2, dgvProjectList.CurrentRow.Index].Value.ToString();
+                // the new name from the program's input dialog; the project's .dat takes it
+                new FrmInputCardNum(renameProjectToolStripMenuItem.Text, lbProjectName.Text).ShowDialog();
+                if (CsConst.mstrInputString.Trim() == "" || CsConst.mstrInputString.Trim() == sProjectName) return;
+                File.Move(dgvProjectList[1, dgvProjectList.CurrentRow.Index].Value.ToString(), Path.Combine(strFolderFullName, CsConst.mstrInputString.Trim() + ".dat"));
+                DisPlayProjectToDataGridView();
             }
             catch { }
         }
