@@ -72,8 +72,9 @@ namespace ZalteRo
             }
         	
    		  // Page 1 reads flag 0 and page 2 reads flag 1. A download starts only while that page's
-   		  // flag is false.
+   		  // flag is false; a page already read (the device reopened) is drawn from it.
    		  if(!oDMX.MyRead2UpFlags[MyActivePage-1]) tsbDown_Click(0);
+   		  else UpdateDisplayInformationAccordingly(null, null);
         }
         private void UpdateDisplayInformationAccordingly(object sender, FormClosingEventArgs e)
         {

@@ -11,7 +11,8 @@ namespace ZalteRo.Tests.ZalteRo
     /// A motion sensor and a DMX module opened as the main window's double-click opens them
     /// (RENVETOSysPF's type dispatch) against the bus device stand-in on 127.0.0.1: the form reads
     /// the device through FrmDownloadShow and the device class's download, a value changed in the
-    /// form is written by its save (the device class's upload) and a new read gives it back.
+    /// form is written by its save (the device class's upload) and a new read gives it back; the DMX
+    /// module reopened shows its channels again.
     /// </summary>
     public class SensorDmxFormsTests : StandInBus
     {
@@ -54,7 +55,7 @@ namespace ZalteRo.Tests.ZalteRo
         }
 
         [Fact]
-        public void DmxModule_NetworkAndChannelReadAndChannelTargetWrittenBack()
+        public void DmxModule_NetworkAndChannelReadAndChannelTargetWrittenBack_ReopenedShowsItsChannels()
         {
             Form frm = global::ZalteRo.RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-64\\Stage", 10, 9612);
             Assert.IsType<global::ZalteRo.frmHDLDMX>(frm);
@@ -81,6 +82,18 @@ namespace ZalteRo.Tests.ZalteRo
             var again = new global::ZalteRo.HDLDMX();
             Assert.True(again.DownloadDMXInfosToBuffer("1-64\\", 10, 2));
             Assert.Equal(new byte[] { 9, 3, 7 }, new[] { again.myDMXinfo[0].subnet, again.myDMXinfo[0].device, again.myDMXinfo[0].trigger });
+
+            Form reopened = global::ZalteRo.RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-64\\Stage", 10, 9612);
+            string subnetShown = null;
+            reopened.Shown += (s, e) =>
+            {
+                Find<TabControl>(reopened, "tabHDLDMX").SelectedIndex = 1;
+                Panel p2 = Find<Panel>(reopened, "p2");
+                subnetShown = p2.Controls.Count == 0 ? null : ((global::ZalteRo.TargetsView)p2.Controls[0]).dgvTarget[1, 0].Value.ToString();
+                reopened.Close();
+            };
+            Application.Run(reopened);
+            Assert.Equal("9", subnetShown);
         }
     }
 }
