@@ -86,7 +86,7 @@ namespace ZalteRo
                 {
                     // A remark made entirely of 0xFF bytes is not decoded, and the text box stays
                     // empty.
-                    if (HDLPF.isArrayAll255(CommonThermostatTmp.aryRemark) == false)
+                    if (CommonFunction.isArrayAll255(CommonThermostatTmp.aryRemark) == false)
                         txtRemark.Text = System.Text.Encoding.UTF8.GetString(CommonThermostatTmp.aryRemark);
                 }
 
@@ -302,7 +302,7 @@ namespace ZalteRo
 
             // The helper is called with a limit of 13. Assigning Text moves the caret to the
             // start, so SelectionStart is put back at the end afterwards.
-            txtRemark.Text = HDLPF.UTF8MaxLengthString(txtRemark.Text, 13);
+            txtRemark.Text = CommonFunction.GetRightString(txtRemark.Text, 1, null, 13);
 
             txtRemark.SelectionStart = txtRemark.Text.Length;
 
