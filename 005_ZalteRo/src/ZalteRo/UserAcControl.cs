@@ -85,7 +85,7 @@ namespace ZalteRo
                     if (FourCunTouchPanleDeviceType.intFourCunTouchPanleDeviceType.Contains(DeviceType))
                     {
                         // A remark of all 255 bytes is left blank instead of decoded.
-                        if (!HDLPF.isArrayAll255(CommonACTmp.aryRemark)) txtRemark.Text = Encoding.UTF8.GetString(CommonACTmp.aryRemark);
+                        if (!CommonFunction.isArrayAll255(CommonACTmp.aryRemark)) txtRemark.Text = Encoding.UTF8.GetString(CommonACTmp.aryRemark);
                     }
                 }
                 if (CommonACTmp.isShowOperationType)
@@ -448,7 +448,7 @@ namespace ZalteRo
             {
                 // Assigning Text here can raise this handler again; moving the caret to the end
                 // keeps typing in place.
-                txtRemark.Text = HDLPF.UTF8MaxLengthString(txtRemark.Text, 13);
+                txtRemark.Text = CommonFunction.GetRightString(txtRemark.Text, 1, null, 13);
                 txtRemark.SelectionStart = txtRemark.Text.Length;
                 Byte[] rxByte = System.Text.Encoding.UTF8.GetBytes(txtRemark.Text);
                 // Copies at most 20 bytes so the fixed array is never exceeded.
