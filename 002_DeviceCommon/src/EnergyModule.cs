@@ -10,7 +10,7 @@ namespace DeviceCommon
     /// <summary>
     /// 四回路能耗模块控制类
     /// </summary>
-    public class EnergyModule : DeviceBasic
+    public partial class EnergyModule : DeviceBasic
     {
         [JsonProperty]
         private string _EnergyModuleJsonMark = "EnergyModule";
