@@ -1,5 +1,4 @@
 using ValdaRix;
-using ValdaRix.Mapping;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
