@@ -1,5 +1,3 @@
-using ZalteRo.CommonClasses;
-using ZalteRo.TCP;
 using System;
 using System.Data;
 using System.Drawing;
@@ -99,7 +97,7 @@ namespace ZalteRo
                 // The remark is decoded only for four-inch panel types, and only when not every
                 // byte is 255.
                 if (FourCunTouchPanleDeviceType.intFourCunTouchPanleDeviceType.Contains(DeviceType))
-                    if (!HDLPF.isArrayAll255(CommonFreshAirTmp.aryRemark))
+                    if (!CommonFunction.isArrayAll255(CommonFreshAirTmp.aryRemark))
                         txtRemark.Text = Encoding.UTF8.GetString(CommonFreshAirTmp.aryRemark);
             }
             if (CommonFreshAirTmp.isShowTemperatureType)
@@ -646,7 +644,7 @@ namespace ZalteRo
             // The remark buffer is a fresh 20-byte zero array on every edit. Unused bytes stay
             // zero, and for device types outside the four-inch list it stays all zero.
             CommonFreshAirTmp.aryRemark = new byte[20];
-            txtRemark.Text = HDLPF.UTF8MaxLengthString(txtRemark.Text, 13);
+            txtRemark.Text = CommonFunction.GetRightString(txtRemark.Text, 1, null, 13);
             txtRemark.SelectionStart = txtRemark.Text.Length;
             if (FourCunTouchPanleDeviceType.intFourCunTouchPanleDeviceType.Contains(DeviceType))
             {
