@@ -6,13 +6,10 @@ using System.Drawing;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using ZalteRo.OPCV2;
 using System.Diagnostics;
 using ValdaRix;
 using Newtonsoft.Json;
-using ZalteRo.Entity;
 using Newtonsoft.Json.Linq;
-using ZalteRo.RENVETO_Universal;
 
 namespace ZalteRo
 {
@@ -164,7 +161,7 @@ namespace ZalteRo
                     // The remark is only read for device types in this list. A remark of all 255
                     // bytes counts as never set and leaves the box empty.
                     if (FourCunTouchPanleDeviceType.intFourCunTouchPanleDeviceType.Contains(DeviceType))
-                        if (!HDLPF.isArrayAll255(CommonHeatTmp.aryRemark))
+                        if (!CommonFunction.isArrayAll255(CommonHeatTmp.aryRemark))
                             txtRemark.Text = Encoding.UTF8.GetString(CommonHeatTmp.aryRemark);
                 }
                 if (pnlEnable.Visible)
@@ -632,7 +629,7 @@ namespace ZalteRo
             // Reassigning Text re-enters this handler, which stops once the shortened text equals
             // what is already there. The caret is moved to the end because replacing Text resets
             // it.
-            txtRemark.Text = HDLPF.UTF8MaxLengthString(txtRemark.Text, 13);
+            txtRemark.Text = CommonFunction.GetRightString(txtRemark.Text, 1, null, 13);
             txtRemark.SelectionStart = txtRemark.Text.Length;
             if (FourCunTouchPanleDeviceType.intFourCunTouchPanleDeviceType.Contains(DeviceType))
             {
