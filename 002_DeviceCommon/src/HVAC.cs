@@ -9,7 +9,7 @@ using System.Collections.Generic;
 namespace DeviceCommon
 {
     [Serializable]
-    public class HVAC : NetworkDeviceBasic
+    public partial class HVAC : NetworkDeviceBasic
     {
         public string HVACJsonMark
         {

@@ -16,12 +16,12 @@ namespace ZalteRo
         string TemCurMode;
         string TemCurSpeed;
         string TemCurSweep;
-        private ACSetting myHVAC = null;
+        private HVAC myHVAC = null;
         bool isRead = false;
         int mywdDeviceType = -1;
         string myDevName = null;
 
-        public UserACControl1(ACSetting oHVAC, string strName, string TemDevicestrIP, int intDeviceType)
+        public UserACControl1(HVAC oHVAC, string strName, string TemDevicestrIP, int intDeviceType)
         {
             InitializeComponent();
             myHVAC = oHVAC;
