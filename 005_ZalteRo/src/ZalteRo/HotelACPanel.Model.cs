@@ -21,6 +21,8 @@ namespace ZalteRo
         public byte bytTempType;
         public byte Backlight;
         public byte Ledlight;
+        // 以下为面板地暖控件 UserHeatingControl 用的：LCD 显示方式(1 时温度后显示 P)，哪里都不设，为 0
+        public byte LcdDisplayFlag;
 
         public bool ReadInfrared(byte bytSubID, byte bytDevID, int DeviceType, byte bytType, byte SelACNO, bool isUnReadEsxit, byte bytProecess)
         {
@@ -104,6 +106,84 @@ namespace ZalteRo
             MyBytes[9] = minTemp;
             MyBytes[10] = maxTemp;
             if (!CsConst.mySends.AddBufToSndList(MyBytes, 0x1902, SubnetID, DeviceID, false, true, true, CsConst.minAllWirelessDeviceType.Contains(DeviceType), strIP)) return false;
+            HDLUDP.TimeBetwnNext(20);
+            return true;
+        }
+
+        // ---- 以下为面板地暖设置页 UserFHSetControl 和地暖状态页 UserHeatingControl 用的，按它们的调用写 ----
+
+        /// <summary>设置页：启用、类型、主从(0 主 1 从)、温度源(0 内部 1、2 外部)</summary>
+        public byte HeatEnable;
+        public byte HeatType;
+        public byte ControlMode;
+        public byte SourceTemp;
+        /// <summary>两个外部温度源、两个温度源参数：各 4 字节(类型、子网、设备、通道)</summary>
+        public byte[] OutDoorParam = new byte[8];
+        public byte[] SourceParam = new byte[8];
+        public byte ProtectTemperature;
+        public byte PIDEnable;
+        public byte Switch;
+        /// <summary>[0] 系统命令，[1..3] 三个同步选项</summary>
+        public byte[] SysEnable = new byte[4];
+        public byte OutputType;
+        public byte Cycle;
+        public byte minPWM;
+        public byte maxPWM;
+        public byte Speed;
+        /// <summary>开始时、分，结束时、分</summary>
+        public byte[] TimeAry = new byte[4];
+        /// <summary>五个模式是否可选</summary>
+        public byte[] ModeAry = new byte[5];
+        /// <summary>模式切换温差(1..5)</summary>
+        public byte CompenValue;
+
+        /// <summary>状态页：开关、当前温度(第 7 位为负号)、当前模式(1..5)和四个模式温度</summary>
+        public byte WorkingSwitch;
+        public byte CurrentTemp;
+        public byte WorkingTempMode;
+        public byte[] ModeTemp = new byte[4];
+
+        public enum TemperatureType { C = 0, F = 1 }
+        public enum SwitchMode { OFF = 0, ON = 1 }
+
+        /// <summary>设置页改了地暖类型(0 为关)：状态页跟着启用或停用</summary>
+        public delegate void FloorHeatingModeChangEventHander(int iType);
+        public static event FloorHeatingModeChangEventHander FloorHeatingModeChangeEvent;
+        public static void FloorHeatingModeEvent(int iType)
+        {
+            if (FloorHeatingModeChangeEvent != null) FloorHeatingModeChangeEvent(iType);
+        }
+
+        /// <summary>设置页改了温度上下限：状态页跟着改滑块范围</summary>
+        public delegate void TemperatureRange(byte min, byte max);
+        public static event TemperatureRange TemperatureRangeChangeEvent;
+        public static void TemperatureChangeEvent(byte min, byte max)
+        {
+            if (TemperatureRangeChangeEvent != null) TemperatureRangeChangeEvent(min, max);
+        }
+
+        /// <summary>
+        /// 读面板的地暖当前状态 0x1944：回复第 26 字节当前温度，27 开关，28 模式，29 到 32 四个模式温度(同 002 PanelFH.ReadCurrentStatus)
+        /// </summary>
+        public bool ReadCurrentStatusFromFloorheatingModule(byte SubnetID, byte DeviceID, int DeviceType, string strIP)
+        {
+            if (!CsConst.mySends.AddBufToSndList(null, 0x1944, SubnetID, DeviceID, false, true, true, CsConst.minAllWirelessDeviceType.Contains(DeviceType), strIP)) return false;
+            CurrentTemp = CsConst.myReceiveTmp.myRevBuf[26];
+            WorkingSwitch = CsConst.myReceiveTmp.myRevBuf[27];
+            WorkingTempMode = CsConst.myReceiveTmp.myRevBuf[28];
+            ModeTemp = new byte[4];
+            Array.Copy(CsConst.myReceiveTmp.myRevBuf, 29, ModeTemp, 0, 4);
+            HDLUDP.TimeBetwnNext(20);
+            return true;
+        }
+
+        /// <summary>
+        /// 写面板的地暖当前状态 0x1946：温度类型、开关、模式、四个模式温度、地暖类型(同 002 PanelFH.SaveCurrentStatus 的旧面板格式)
+        /// </summary>
+        public bool ModifyCurrentStatusFromFloorheatingModule(byte SubnetID, byte DeviceID, int DeviceType, byte bytTempType, string strIP)
+        {
+            byte[] MyBytes = new byte[] { bytTempType, WorkingSwitch, WorkingTempMode, ModeTemp[0], ModeTemp[1], ModeTemp[2], ModeTemp[3], HeatType };
+            if (!CsConst.mySends.AddBufToSndList(MyBytes, 0x1946, SubnetID, DeviceID, false, true, true, CsConst.minAllWirelessDeviceType.Contains(DeviceType), strIP)) return false;
             HDLUDP.TimeBetwnNext(20);
             return true;
         }

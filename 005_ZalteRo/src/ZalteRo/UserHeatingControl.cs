@@ -16,7 +16,7 @@ namespace ZalteRo
 		// 若收到下位机的命令来自于此设备，则可以操控界面
 		public int mintIDIndex { get; set; } = -1;
 		
-		private Panel oPanel = null;
+		private HotelACPanel oPanel = null;
 		private String MyDevName = null;
 		private int mywdDevicerType = 0;
 		private byte SubNetID=0, DeviceID=0;
@@ -31,7 +31,7 @@ namespace ZalteRo
 		/// oPan supplies the shared DLPFH data, the temperature unit, the LCD display flag and the
 		/// device IP.
 		/// </summary>
-		public UserHeatingControl(Panel oPan, String strName, int intDeviceType, int intDIndex)
+		public UserHeatingControl(HotelACPanel oPan, String strName, int intDeviceType, int intDIndex)
 		{
 			InitializeComponent();
 			
