@@ -17,5 +17,23 @@ namespace DeviceCommon
         /// 这次读目标读到的无效目标数
         /// </summary>
         public static int CmdInvalidSum;
+
+        // ---- 以下为面板地暖设置页(005 UserFHSetControl)用的 ----
+        /// <summary>
+        /// 地暖温度列表一律放宽到 5..99 度(除了 DLPPanelDeviceTypeList.mintFHMaxTemperatureWith99DeviceType 的类型)；哪里都不设
+        /// </summary>
+        public static bool isFHMaxTemperatureWith99;
+        /// <summary>
+        /// 五个地暖模式的名字(语言文件 [Public] 00070..00074，和地暖控件的模式列表一样)
+        /// </summary>
+        public static string[] FloorheatingModeLists
+        {
+            get
+            {
+                string[] strModes = new string[5];
+                for (int i = 0; i < 5; i++) strModes[i] = mstrINIDefault.IniReadValue("Public", "0007" + i.ToString(), "");
+                return strModes;
+            }
+        }
     }
 }
