@@ -24,6 +24,15 @@ namespace DeviceCommon
         public static readonly int[] RelayWithoutExclusion = { };
         public static readonly int[] RelayWithoutSequences = { };
         public static readonly int[] RelayWithoutZone = { };
+        // Lists the relay channel editor (005 UserRelayChnControl) tests: codes known nowhere, empty;
+        // the relays with dry-contact inputs are DryContactDeviceType's list of that name.
+        public static readonly int[] RelayHasBroadcastFlag = { };
+        public static readonly int[] RelayModuleWorkAsCurtainControlGroup = { };
+        public static readonly int[] RelaySequenceHasExitFunction = { };
+        public static readonly int[] RelayWithDryContactDeviceType = DryContactDeviceType.RelayWithDryContactDeviceType;
+        public static readonly int[] RelayWithLedDeviceType = { };
+        public static readonly int[] RelayWithTableLamp = { };
+        public static readonly int[] RelayWithNewBroadCastDeviceType = { };
     }
 
     /// <summary>

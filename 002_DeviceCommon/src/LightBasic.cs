@@ -10,7 +10,7 @@ namespace DeviceCommon
     /// Controles Light,Dimming,RGB
     /// </summary>
     [Serializable]
-    public class LightBasic : FunctionBasic
+    public partial class LightBasic : FunctionBasic
     {
         /// <summary>
         /// Serialized marker naming this class in the JSON. Subclasses add their own mask fields

@@ -15,7 +15,7 @@ namespace ZalteRo
         private string MyDevName = null;
         public delegate void DoubleClickValueChanged(object sender, EventArgs e);
         TimeText txtONDelay = new TimeText(".");
-        private RelayChns myRelayChn = null;
+        private Relay myRelayChn = null;
         private bool isLoad = false;
         private int ONDelayIndex = 3;
         private int DeviceType;
@@ -34,12 +34,12 @@ namespace ZalteRo
         }
       
         /// <summary>
-        /// temp must be a RelayChns. Any other object makes the cast throw here.
+        /// temp must be a Relay. Any other object makes the cast throw here.
         /// </summary>
         public UserRelayChnControl(object temp, int devicetype, int dindex, Byte bytSub, Byte bytDev, String strname, string DevicestrIP)
         {
             InitializeComponent();
-            myRelayChn = (RelayChns)temp;
+            myRelayChn = (Relay)temp;
             this.DevicestrIP = DevicestrIP;
             DeviceType = devicetype;
             DIndex = dindex;
@@ -237,29 +237,29 @@ namespace ZalteRo
                     {
                         tempstr = DgChns[1, j].Value.ToString();
                         DgChns[1, j].Value = tempstr;
-                        myRelayChn.relayChns[j].Remark = tempstr;
+                        myRelayChn.Chans[j].Remark = tempstr;
                         // Marks the remark as edited for the code that saves it.
-                        myRelayChn.relayChns[j].isSaveRemark = true;
+                        myRelayChn.Chans[j].isSaveRemark = true;
                     }
                     else if (e.ColumnIndex == 2)
                     {
                         tempstr = DgChns[2, j].Value.ToString().ToLower();
                         DgChns[2, j].Value = tempstr;
                         // Checkbox values arrive as "True" or "False" and are stored as 1 or 0.
-                        if (tempstr == "true") myRelayChn.relayChns[j].bEnableChn = 1;
-                        else myRelayChn.relayChns[j].bEnableChn = 0;
+                        if (tempstr == "true") myRelayChn.Chans[j].bEnableChn = 1;
+                        else myRelayChn.Chans[j].bEnableChn = 0;
                     }
                     else if (e.ColumnIndex == 3)
                     {
                         // LoadType is the position of the chosen text in cbType's items, or -1 if
                         // the text is not among them.
-                        myRelayChn.relayChns[j].LoadType = cbType.Items.IndexOf(DgChns[3, j].Value.ToString());
+                        myRelayChn.Chans[j].LoadType = (byte)cbType.Items.IndexOf(DgChns[3, j].Value.ToString());
 
                         if (RelayDeviceTypeList.RelayWithTableLamp.Contains(DeviceType))
                         {
                             // For table lamp models, load type 1 locks both delays and both
                             // protect times, so those cells are greyed out and read-only.
-                            if (myRelayChn.relayChns[j].LoadType == 1)
+                            if (myRelayChn.Chans[j].LoadType == 1)
                             {
                                 DgChns.Rows[j].Cells[4].ReadOnly = true;
                                 DgChns.Rows[j].Cells[4].Style.BackColor = Color.LightGray;
@@ -302,7 +302,7 @@ namespace ZalteRo
                         // The time comes from the overlay editor and not from the cell, so every
                         // selected row gets the editor's current value.
                         DgChns[4, j].Value = HDLPF.GetStringFromTime(Convert.ToInt32(txtONDelay.UserControlText.ToString()), ".");
-                        myRelayChn.relayChns[j].OnDelay = int.Parse(HDLPF.GetTimeFromString(DgChns[4, j].Value.ToString(), '.'));
+                        myRelayChn.Chans[j].OnDelay = (byte)int.Parse(HDLPF.GetTimeFromString(DgChns[4, j].Value.ToString(), '.'));
                     }
                     else if (e.ColumnIndex == 5)
                     {
@@ -310,18 +310,18 @@ namespace ZalteRo
                         // Bounds 0 and 60 match the 0-60 range in the protect delay column
                         // headers.
                         DgChns[5, j].Value = HDLPF.IsNumStringMode(tempstr, 0, 60);
-                        myRelayChn.relayChns[j].ProtectDelay = int.Parse(DgChns[5, j].Value.ToString());
+                        myRelayChn.Chans[j].ProtectDelay = (byte)int.Parse(DgChns[5, j].Value.ToString());
                     }
                     else if (e.ColumnIndex == 6)
                     {
                         DgChns[6, j].Value = HDLPF.GetStringFromTime(Convert.ToInt32(txtONDelay.UserControlText.ToString()), ".");
-                        myRelayChn.relayChns[j].OFFDelay = int.Parse(HDLPF.GetTimeFromString(DgChns[6, j].Value.ToString(), '.'));
+                        myRelayChn.Chans[j].OFFDelay = (byte)int.Parse(HDLPF.GetTimeFromString(DgChns[6, j].Value.ToString(), '.'));
                     }
                     else if (e.ColumnIndex == 7)
                     {
                         tempstr = DgChns[7, j].Value.ToString();
                         DgChns[7, j].Value = HDLPF.IsNumStringMode(tempstr, 0, 60);
-                        myRelayChn.relayChns[j].OFFProtectDelay = int.Parse(DgChns[7, j].Value.ToString());
+                        myRelayChn.Chans[j].OFFProtectDelay = (byte)int.Parse(DgChns[7, j].Value.ToString());
                     }
                     else if (e.ColumnIndex == 8)
                     {
@@ -360,9 +360,9 @@ namespace ZalteRo
                 // The grid is cleared first. With no channels it stays empty.
                 DgChns.Rows.Clear();
                 if (myRelayChn == null) return;
-                if (myRelayChn.relayChns == null || myRelayChn.relayChns.Count == 0) return;
+                if (myRelayChn.Chans == null || myRelayChn.Chans.Count == 0) return;
 
-                foreach (RelayChannel DryC in myRelayChn.relayChns)
+                foreach (LightBasic DryC in myRelayChn.Chans)
                 {
                     // A LoadType past the end of the list falls back to the first item. This needs
                     // cbType to be filled first, which the Load handler does.
