@@ -18,4 +18,12 @@ namespace ZalteRo
     {
         public const byte Edit = 1;
     }
+
+    /// <summary>
+    /// CsConst.MyEditMode 的值(按键编辑控件 UserButtonControl 用的名字)：1 是连着设备编辑
+    /// </summary>
+    public static class EditMode
+    {
+        public const byte CommonEdit = 1;
+    }
 }

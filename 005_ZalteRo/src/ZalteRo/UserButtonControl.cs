@@ -1,13 +1,11 @@
-using MyEntity;
-using mySweetPlcHvacLighting;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using UVCMD;
-using static ZalteRo.LoadControlsText;
+using static CommonUserControl.LoadControlsText;
+using ControlTargets = ZalteRo.UVCMD.ControlTargets;
 
 namespace ZalteRo
 {
