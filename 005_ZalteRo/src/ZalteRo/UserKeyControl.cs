@@ -32,7 +32,7 @@ namespace ZalteRo
         /// </summary>
         public string DevicestrIP;
         /// <summary>
-        /// 对象（Logic.LogicBlock or RENVETOButton）
+        /// 对象（Logic.LogicBlock or ButtonBasic）
         /// </summary>
         public object Myobj;
         /// <summary>
@@ -168,24 +168,24 @@ namespace ZalteRo
                 lbID.Text = "ID:" + (ButtonID + 1).ToString();
             }
             // 加载key模式
-            else if (Myobj is RENVETOButton)
+            else if (Myobj is ButtonBasic)
             {
 
-                if (Myobj is MS04Key)//干节点
+                if (Myobj is DryContactKey)//干节点
                 {
                     RENVETOSysPF.LoadDrynModeWithDifferentDeviceType(cbMode, DeviceType);
                     string[] cbModeItems = new string[cbMode.Items.Count];
                     cbMode.Items.CopyTo(cbModeItems, 0);
-                    string mode = DryMode.ConvertorKeyModeToPublicModeGroup((Myobj as MS04Key).Mode, true, cbModeItems);
+                    string mode = DryMode.ConvertorKeyModeToPublicModeGroup((Myobj as DryContactKey).Mode, true, cbModeItems);
                     // If the converted mode text is not an item, IndexOf gives -1. That leaves
                     // nothing selected, and the mode handler returns early.
                     cbMode.SelectedIndex = cbMode.Items.IndexOf(mode);
-                    txtRemark.Text = (Myobj as MS04Key).Remark;
+                    txtRemark.Text = (Myobj as DryContactKey).Remark;
                 }
                 else
                 {
                     RENVETOSysPF.LoadButtonModeWithDifferentDeviceType(cbMode, DeviceType);
-                    string mode = ButtonMode.ConvertorKeyModeToPublicModeGroup((Myobj as RENVETOButton).Mode);
+                    string mode = ButtonMode.ConvertorKeyModeToPublicModeGroup((Myobj as ButtonBasic).Mode);
                     // 若在特殊情况下
                     if (!cbMode.Items.Contains(mode))
                     {
@@ -194,7 +194,7 @@ namespace ZalteRo
                         mode = cbMode.Items[0].ToString();
                     }
                     cbMode.SelectedIndex = cbMode.Items.IndexOf(mode);
-                    txtRemark.Text = (Myobj as RENVETOButton).Remark;
+                    txtRemark.Text = (Myobj as ButtonBasic).Remark;
                 }
             }
             // isLoad is cleared after all SelectedIndex assignments, so loading never writes the
@@ -227,27 +227,27 @@ namespace ZalteRo
                 // 清空目标
                 myTagetsView.dgvTarget.Rows.Clear();
                 // 仅保存HDLButton mode改变
-                if (Myobj is RENVETOButton || Myobj is MS04Key)
+                if (Myobj is ButtonBasic || Myobj is DryContactKey)
                 {
                     strCurModeText = cbMode.Text;
                     // 针对不同mode的单独特殊处理 如针对干节点
                     bool isSet = false;
-                    if (Myobj is MS04Key)
+                    if (Myobj is DryContactKey)
                     {
                         // The device is written only when the chosen mode differs from the stored
                         // one. Re-selecting the same item just reloads the targets.
-                        if ((Myobj as MS04Key).Mode != DryMode.ConvertorKeyModesToPublicModeGroup(cbMode.Text))
+                        if ((Myobj as DryContactKey).Mode != DryMode.ConvertorKeyModesToPublicModeGroup(cbMode.Text))
                         {
                             isSet = true;
-                            (Myobj as MS04Key).Mode = DryMode.ConvertorKeyModesToPublicModeGroup(cbMode.Text);
+                            (Myobj as DryContactKey).Mode = DryMode.ConvertorKeyModesToPublicModeGroup(cbMode.Text);
                         }
                     }
-                    else if (Myobj is RENVETOButton)
+                    else if (Myobj is ButtonBasic)
                     {
-                        if ((Myobj as RENVETOButton).Mode != ButtonMode.ConvertorKeyModesToPublicModeGroup(cbMode.Text))
+                        if ((Myobj as ButtonBasic).Mode != ButtonMode.ConvertorKeyModesToPublicModeGroup(cbMode.Text))
                         {
                             isSet = true;
-                            (Myobj as RENVETOButton).Mode = ButtonMode.ConvertorKeyModesToPublicModeGroup(cbMode.Text);//确保按键模式正确
+                            (Myobj as ButtonBasic).Mode = ButtonMode.ConvertorKeyModesToPublicModeGroup(cbMode.Text);//确保按键模式正确
                         }
                     }
                     // 若开关模式改变，这就设置
@@ -256,10 +256,10 @@ namespace ZalteRo
                         if (!SetKeyMode())//设置开关模式
                         {
                             cbMode.SelectedIndex = cbMode.Items.IndexOf(strCurModeText);
-                            if (Myobj is RENVETOButton)
-                                (Myobj as RENVETOButton).Mode = ButtonMode.ConvertorKeyModesToPublicModeGroup(cbMode.Text);//确保按键模式正确
-                            else if (Myobj is MS04Key)
-                                (Myobj as MS04Key).Mode = DryMode.ConvertorKeyModesToPublicModeGroup(cbMode.Text);
+                            if (Myobj is ButtonBasic)
+                                (Myobj as ButtonBasic).Mode = ButtonMode.ConvertorKeyModesToPublicModeGroup(cbMode.Text);//确保按键模式正确
+                            else if (Myobj is DryContactKey)
+                                (Myobj as DryContactKey).Mode = DryMode.ConvertorKeyModesToPublicModeGroup(cbMode.Text);
                             isLoad = false;
                             return;
                         }
@@ -296,16 +296,16 @@ namespace ZalteRo
 
                 strCurModeText = cbMode.Text;
                 // 如果是开关按键,显示上下左右目标
-                if (Myobj is RENVETOButton)
+                if (Myobj is ButtonBasic)
                 {
-                    // MS04Key is tested inside the RENVETOButton branch, so dry contacts are
+                    // DryContactKey is tested inside the ButtonBasic branch, so dry contacts are
                     // handled by this first block and never reach the generic button code.
-                    if (Myobj is MS04Key)
+                    if (Myobj is DryContactKey)
                     {
                         // Dry-contact modes 0 and 9 use ON/OFF, 10 uses Low/High and 11 uses
                         // Short/Long press. Modes 4 to 7 take a free range, and all others are
                         // fixed to target 1.
-                        if ((Myobj as MS04Key).Mode == 0)
+                        if ((Myobj as DryContactKey).Mode == 0)
                         {
                             // All radios are children of P4 and form one exclusive group. Checking
                             // the default here therefore unchecks any radio left checked by an
@@ -316,7 +316,7 @@ namespace ZalteRo
                             rbDryOFF.Visible = true;
                             P4.Visible = true;
                         }
-                        else if ((Myobj as MS04Key).Mode == 9)
+                        else if ((Myobj as DryContactKey).Mode == 9)
                         {
                             if (!rbDryON.Checked && !rbDryOFF.Checked)
                                 rbDryON.Checked = true;
@@ -324,7 +324,7 @@ namespace ZalteRo
                             rbDryOFF.Visible = true;
                             P4.Visible = true;
                         }
-                        else if ((Myobj as MS04Key).Mode == 10)
+                        else if ((Myobj as DryContactKey).Mode == 10)
                         {
                             if (!rbLow.Checked && !rbHigh.Checked)
                                 rbLow.Checked = true;
@@ -332,7 +332,7 @@ namespace ZalteRo
                             rbHigh.Visible = true;
                             P4.Visible = true;
                         }
-                        else if ((Myobj as MS04Key).Mode == 11)
+                        else if ((Myobj as DryContactKey).Mode == 11)
                         {
                             if (!rbShort.Checked && !rbLongPress.Checked)
                                 rbShort.Checked = true;
@@ -340,7 +340,7 @@ namespace ZalteRo
                             rbLongPress.Visible = true;
                             P4.Visible = true;
                         }
-                        else if ((Myobj as MS04Key).Mode == 4 || (Myobj as MS04Key).Mode == 5 || (Myobj as MS04Key).Mode == 6 || (Myobj as MS04Key).Mode == 7)
+                        else if ((Myobj as DryContactKey).Mode == 4 || (Myobj as DryContactKey).Mode == 5 || (Myobj as DryContactKey).Mode == 6 || (Myobj as DryContactKey).Mode == 7)
                         {
                             txtFrm.Enabled = true;
                             txtTo.Enabled = true;
@@ -361,9 +361,9 @@ namespace ZalteRo
                         {
                             MaxCount = 49;
                         }
-                        if (MS04DeviceTypeList.MS04WirelessSmallDevicesDeviceTypeList.Contains(DeviceType))
+                        if (DryContactDeviceType.MS04WirelessSmallDevicesDeviceTypeList.Contains(DeviceType))
                         {
-                            if ((Myobj as MS04Key).Mode == 0)
+                            if ((Myobj as DryContactKey).Mode == 0)
                             {
                                 MaxCount = 20;
                             }
@@ -372,26 +372,26 @@ namespace ZalteRo
                                 MaxCount = 40;
                             }
                         }
-                        else if (MS04DeviceTypeList.MS04HotelMixModule.Contains(DeviceType))
+                        else if (IOUDeviceTypeList.RENVETOIouDeviceType.Contains(DeviceType))
                         {
                             MaxCount = 48;
                         }
-                        else if (MS04DeviceTypeList.MS04DryContactMS38DryType.Contains(DeviceType))
+                        else if (DryContactDeviceType.MS04DryContactMS38DryType.Contains(DeviceType))
                         {
                             MaxCount = 49;
                         }
-                        else if (MS04DeviceTypeList.MS04IOModuleDeviceTypeList.Contains(DeviceType))
+                        else if (DryContactDeviceType.MS04IOModuleDeviceTypeList.Contains(DeviceType))
                         {
                             MaxCount = 20;
                         }
-                        else if (MS04DeviceTypeList.MS04DryContactWithMax49TargetsCountDeviceType.Contains(DeviceType))
+                        else if (DryContactDeviceType.MS04DryContactWithMax49TargetsCountDeviceType.Contains(DeviceType))
                         {
                             MaxCount = 49;
                         }
                     }
                     else
                     {
-                        RENVETOButton obj = Myobj as RENVETOButton;
+                        ButtonBasic obj = Myobj as ButtonBasic;
                         // Modes 0, 1, 2, 3, 6, 8, 15 and 20 take a single target, so the range is
                         // fixed at 1-1.
                         if (obj.Mode == 0 || obj.Mode == 1 || obj.Mode == 2 || obj.Mode == 3 || obj.Mode == 6 || obj.Mode == 15 || obj.Mode == 8 || obj.Mode == 20)
@@ -573,10 +573,10 @@ namespace ZalteRo
                 Debug.WriteLine(ex.ToString());
             }
             // Key
-            if (Myobj is RENVETOButton)
+            if (Myobj is ButtonBasic)
             {
                 byte Bias = 0;
-                IList<UVCMD.ControlTargets> mytagetList = (Myobj as RENVETOButton).KeyTargets;
+                IList<ControlTargets> mytagetList = (Myobj as ButtonBasic).KeyTargets;
                 // All press variants keep their target IDs in one list, and each variant owns a
                 // slice that starts at Bias. The offset is 49 for Double Click, ON (mode 9), Long
                 // jog, Long press, Combination OFF and dry OFF; 24 for Left long press (rbL1); 48
@@ -598,16 +598,16 @@ namespace ZalteRo
                 else if (rbDryOFF.Visible && rbDryOFF.Checked)//干节点
                 {
                     Bias = 49;
-                    if (Myobj is MS04Key)
+                    if (Myobj is DryContactKey)
                     {
-                        mytagetList = (Myobj as MS04Key).KeyOffTargets;
+                        mytagetList = (Myobj as DryContactKey).KeyTargets;
                         // On E000-family dry contacts the OFF slice starts at 100, or 50 on hotel
                         // mix modules, instead of 49. The OFF-side variants of a dry contact are
                         // listed from KeyOffTargets.
-                        if (MS04DeviceTypeList.MS04DryContactWithE000PublicCMD.Contains(DeviceType))
+                        if (DryContactDeviceType.MS04DryContactWithE000PublicCMD.Contains(DeviceType))
                         {
                             byte Add = 100;
-                            if (MS04DeviceTypeList.MS04HotelMixModule.Contains(DeviceType))
+                            if (IOUDeviceTypeList.RENVETOIouDeviceType.Contains(DeviceType))
                             {
                                 Add = 50;
                             }
@@ -618,13 +618,13 @@ namespace ZalteRo
                 else if (rbLongPress.Visible && rbLongPress.Checked)//干节点
                 {
                     Bias = 49;
-                    if (Myobj is MS04Key)
+                    if (Myobj is DryContactKey)
                     {
-                        mytagetList = (Myobj as MS04Key).KeyOffTargets;
-                        if (MS04DeviceTypeList.MS04DryContactWithE000PublicCMD.Contains(DeviceType))
+                        mytagetList = (Myobj as DryContactKey).KeyTargets;
+                        if (DryContactDeviceType.MS04DryContactWithE000PublicCMD.Contains(DeviceType))
                         {
                             byte Add = 100;
-                            if (MS04DeviceTypeList.MS04HotelMixModule.Contains(DeviceType))
+                            if (IOUDeviceTypeList.RENVETOIouDeviceType.Contains(DeviceType))
                             {
                                 Add = 50;
                             }
@@ -636,13 +636,13 @@ namespace ZalteRo
                 else if (rbLow.Visible && rbLow.Checked)//干节点
                 {
                     // Low on non-E000 dry contacts reads KeyOffTargets with no offset.
-                    if (Myobj is MS04Key)
+                    if (Myobj is DryContactKey)
                     {
-                        mytagetList = (Myobj as MS04Key).KeyOffTargets;
-                        if (MS04DeviceTypeList.MS04DryContactWithE000PublicCMD.Contains(DeviceType))
+                        mytagetList = (Myobj as DryContactKey).KeyTargets;
+                        if (DryContactDeviceType.MS04DryContactWithE000PublicCMD.Contains(DeviceType))
                         {
                             byte Add = 100;
-                            if (MS04DeviceTypeList.MS04HotelMixModule.Contains(DeviceType))
+                            if (IOUDeviceTypeList.RENVETOIouDeviceType.Contains(DeviceType))
                             {
                                 Add = 50;
                             }
@@ -653,9 +653,9 @@ namespace ZalteRo
                 else if (rbCombinationOFF.Visible && rbCombinationOFF.Checked)
                 {
                     Bias = 49;
-                    if (Myobj is MS04Key)
+                    if (Myobj is DryContactKey)
                     {
-                        mytagetList = (Myobj as MS04Key).KeyOffTargets;
+                        mytagetList = (Myobj as DryContactKey).KeyTargets;
                     }
                 }
                 // 当前方向显示目标
@@ -668,19 +668,19 @@ namespace ZalteRo
                     {
                         for (int i = 0; i < mytmptargets.Count; i++)
                         {
-                            UVCMD.ControlTargets tmpTarget = mytmptargets[i];
+                            ControlTargets tmpTarget = mytmptargets[i];
                             string strFun = "";
                             strFun = RENVETOSysPF.InquireKeyFunTypeStringFromDB(tmpTarget.Type);
                             // IO, E000 and MS04WithNewTargetTypeButOldCMD types name the function
                             // from the raw type. Other dry contacts map the type through
                             // GetIDAccordinglyRightControlType first, as logic entries always do
                             // (696).
-                            if (Myobj is MS04Key)
+                            if (Myobj is DryContactKey)
                             {
-                                if (MS04DeviceTypeList.MS04IOModuleDeviceTypeList.Contains(DeviceType))//MS04IO模块系列
+                                if (DryContactDeviceType.MS04IOModuleDeviceTypeList.Contains(DeviceType))//MS04IO模块系列
                                 {
                                 }
-                                else if (MS04DeviceTypeList.MS04DryContactWithE000PublicCMD.Contains(DeviceType))//干节点  DL系列
+                                else if (DryContactDeviceType.MS04DryContactWithE000PublicCMD.Contains(DeviceType))//干节点  DL系列
                                 {
                                 }
                                 else if (MS04DeviceTypeList.MS04WithNewTargetTypeButOldCMD.Contains(DeviceType))//18 19 23 24 25 26
@@ -737,17 +737,17 @@ namespace ZalteRo
                             {
                                 FromF = (tmpTarget.ID - Bias).ToString();
                             }
-                            // For MS04Key the last assignment wins. IO modules and the generic
+                            // For DryContactKey the last assignment wins. IO modules and the generic
                             // dry-contact types store 0-based IDs and show ID + 1, replacing the
                             // bias subtraction above. Only the E000 family keeps the value
                             // computed above.
-                            if (Myobj is MS04Key)
+                            if (Myobj is DryContactKey)
                             {
-                                if (MS04DeviceTypeList.MS04IOModuleDeviceTypeList.Contains(DeviceType))//MS04IO模块系列
+                                if (DryContactDeviceType.MS04IOModuleDeviceTypeList.Contains(DeviceType))//MS04IO模块系列
                                 {
                                     FromF = (tmpTarget.ID + 1).ToString();
                                 }
-                                else if (MS04DeviceTypeList.MS04DryContactWithE000PublicCMD.Contains(DeviceType))//干节点  DL系列
+                                else if (DryContactDeviceType.MS04DryContactWithE000PublicCMD.Contains(DeviceType))//干节点  DL系列
                                 {
                                 }
                                 else
@@ -774,15 +774,15 @@ namespace ZalteRo
                     if ((Myobj as Logic.LogicBlock).ArmCmds != null && (Myobj as Logic.LogicBlock).ArmCmds.Length > cbMode.SelectedIndex)
                     {
                         if ((Myobj as Logic.LogicBlock).ArmCmds[cbMode.SelectedIndex] == null)
-                            (Myobj as Logic.LogicBlock).ArmCmds[cbMode.SelectedIndex] = new List<UVCMD.ControlTargets>();
+                            (Myobj as Logic.LogicBlock).ArmCmds[cbMode.SelectedIndex] = new List<ControlTargets>();
                         if ((Myobj as Logic.LogicBlock).ArmCmds[cbMode.SelectedIndex].Count > 0)
                         {
                             var mytmplist = (Myobj as Logic.LogicBlock).ArmCmds[cbMode.SelectedIndex];
                             // Rows are listed in ascending ID.
-                            mytmplist = mytmplist.OrderBy<UVCMD.ControlTargets, byte>(P => P.ID).ToList();
+                            mytmplist = mytmplist.OrderBy(P => P.ID).ToList();
                             for (int i = 0; i < mytmplist.Count; i++)
                             {
-                                UVCMD.ControlTargets tmpTarget = mytmplist[i];
+                                ControlTargets tmpTarget = mytmplist[i];
                                 string strFun = RENVETOSysPF.InquireKeyFunTypeStringFromDB(RENVETOSysPF.GetIDAccordinglyRightControlType(tmpTarget.Type));
                                 string param1 = "0";
                                 string param2 = "0";
@@ -823,19 +823,19 @@ namespace ZalteRo
                 // Only an explicit false from the queue or save call reports failure. An exception
                 // is logged and the method still returns true, and so does a panel that is not
                 // found.
-                if (Myobj is RENVETOButton)//常规按键
+                if (Myobj is ButtonBasic)//常规按键
                 {
-                    if (Myobj is MS04Key)
+                    if (Myobj is DryContactKey)
                     {
 
-                        MS04 dry = null;
+                        DryContact dry = null;
                         MHRCU rcu = null;
                         // The device is looked up by DIndex in myDrys first, then in
                         // myRcuMixModules.
                         if (CsConst.myDrys.Where(P => P.DIndex == DIndex).Count() > 0)
                             dry = CsConst.myDrys.Where(P => P.DIndex == DIndex).FirstOrDefault();
-                        else if (CsConst.myRcuMixModules.Where(P => P.DIndex == DIndex).Count() > 0)
-                            rcu = CsConst.myRcuMixModules.Where(P => P.DIndex == DIndex).FirstOrDefault();
+                        else if (RENVETOSysPF.GetPublicDevice(DIndex) is MHRCU)
+                            rcu = RENVETOSysPF.GetPublicDevice(DIndex) as MHRCU;
                         byte[] arr = null;
                         if (dry != null)
                         {
@@ -869,7 +869,7 @@ namespace ZalteRo
                     else
                     {
                         EnviroPanel EnviroPanel = null;
-                        Panel Panel = null;
+                        PanelBasic Panel = null;
                         if (EnviroNewDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(DeviceType))
                             EnviroPanel = CsConst.myEnviroPanels.Where(P => P.DIndex == DIndex).FirstOrDefault();
                         else
@@ -987,10 +987,10 @@ namespace ZalteRo
                 if (!SendRemakTimer.Enabled)
                     SendRemakTimer.Enabled = true;
                 // key
-                if (Myobj is RENVETOButton)
+                if (Myobj is ButtonBasic)
                 {
                     // 干节点
-                    if (Myobj is MS04Key)
+                    if (Myobj is DryContactKey)
                     {
                         byte[] arr = new byte[22];
                         // The dry-contact remark frame is [0] key ID 0-based, [1] 0 and the remark
@@ -1074,9 +1074,9 @@ namespace ZalteRo
             {
                 if (Myobj != null)
                 {
-                    if (Myobj is RENVETOButton)
+                    if (Myobj is ButtonBasic)
                     {
-                        (Myobj as RENVETOButton).Remark = txtRemark.Text;
+                        (Myobj as ButtonBasic).Remark = txtRemark.Text;
                     }
                     else if (Myobj is Logic.LogicBlock)
                     {
@@ -1198,14 +1198,14 @@ namespace ZalteRo
                 {
                     Command = 0xDA1C;
                 }
-                if (Myobj is MS04Key)
+                if (Myobj is DryContactKey)
                 {
                     Command = 0xD21C;
-                    if (MS04DeviceTypeList.MS04IOModuleDeviceTypeList.Contains(DeviceType))//MS04IO模块系列
+                    if (DryContactDeviceType.MS04IOModuleDeviceTypeList.Contains(DeviceType))//MS04IO模块系列
                     {
                         Command = 0x1CEE;
                     }
-                    else if (MS04DeviceTypeList.MS04DryContactWithE000PublicCMD.Contains(DeviceType))//干节点  DL系列
+                    else if (DryContactDeviceType.MS04DryContactWithE000PublicCMD.Contains(DeviceType))//干节点  DL系列
                     {
                         Command = 0xE000;
                     }
@@ -1285,15 +1285,15 @@ namespace ZalteRo
                     MyTmpCmds[13] = Convert.ToByte(ButtonID * 20 + cbMode.SelectedIndex + 1);
                     MyTmpCmds[15] = 0;
                 }
-                else if (Myobj is MS04Key)
+                else if (Myobj is DryContactKey)
                 {
-                    // MS04Key rebuilds the range from the raw text, so the offsets added at
+                    // DryContactKey rebuilds the range from the raw text, so the offsets added at
                     // 1079-1122 do not apply to it. IO modules and generic dry contacts send the
                     // range 0-based: an entered "1" goes out as 0, and an entered 0 throws an
                     // OverflowException that the catch logs without opening the dialog.
                     MyTmpCmds[8] = Convert.ToByte(txtFrm.Text);
                     MyTmpCmds[9] = Convert.ToByte(txtTo.Text);
-                    if (MS04DeviceTypeList.MS04IOModuleDeviceTypeList.Contains(DeviceType))//MS04IO模块系列
+                    if (DryContactDeviceType.MS04IOModuleDeviceTypeList.Contains(DeviceType))//MS04IO模块系列
                     {
                         MyTmpCmds[8] = Convert.ToByte(MyTmpCmds[8] - 1);
                         MyTmpCmds[9] = Convert.ToByte(MyTmpCmds[9] - 1);
@@ -1310,13 +1310,13 @@ namespace ZalteRo
                             MyTmpCmds[13] = 0;
                         }
                     }
-                    else if (MS04DeviceTypeList.MS04DryContactWithE000PublicCMD.Contains(DeviceType))//干节点
+                    else if (DryContactDeviceType.MS04DryContactWithE000PublicCMD.Contains(DeviceType))//干节点
                     {
                         // E000-family dry contacts put their OFF, long-press and low slices 100
                         // above the base, or 50 on hotel mix modules. Example: From 3 To 5 with
                         // OFF on a hotel mix module is sent as 53..55.
                         int Add = 100;
-                        if (MS04DeviceTypeList.MS04HotelMixModule.Contains(DeviceType))
+                        if (IOUDeviceTypeList.RENVETOIouDeviceType.Contains(DeviceType))
                         {
                             Add = 50;
                         }
@@ -1453,12 +1453,12 @@ namespace ZalteRo
                 else if (rbDryOFF.Visible && rbDryOFF.Checked)//干节点
                 {
                     Bias = 49;
-                    if (Myobj is MS04Key)
+                    if (Myobj is DryContactKey)
                     {
-                        if (MS04DeviceTypeList.MS04DryContactWithE000PublicCMD.Contains(DeviceType))
+                        if (DryContactDeviceType.MS04DryContactWithE000PublicCMD.Contains(DeviceType))
                         {
                             byte Add = 100;
-                            if (MS04DeviceTypeList.MS04HotelMixModule.Contains(DeviceType))
+                            if (IOUDeviceTypeList.RENVETOIouDeviceType.Contains(DeviceType))
                             {
                                 Add = 50;
                             }
@@ -1469,12 +1469,12 @@ namespace ZalteRo
                 else if (rbLongPress.Visible && rbLongPress.Checked)//干节点
                 {
                     Bias = 49;
-                    if (Myobj is MS04Key)
+                    if (Myobj is DryContactKey)
                     {
-                        if (MS04DeviceTypeList.MS04DryContactWithE000PublicCMD.Contains(DeviceType))
+                        if (DryContactDeviceType.MS04DryContactWithE000PublicCMD.Contains(DeviceType))
                         {
                             byte Add = 100;
-                            if (MS04DeviceTypeList.MS04HotelMixModule.Contains(DeviceType))
+                            if (IOUDeviceTypeList.RENVETOIouDeviceType.Contains(DeviceType))
                             {
                                 Add = 50;
                             }
@@ -1485,12 +1485,12 @@ namespace ZalteRo
                 // low
                 else if (rbLow.Visible && rbLow.Checked)//干节点
                 {
-                    if (Myobj is MS04Key)
+                    if (Myobj is DryContactKey)
                     {
-                        if (MS04DeviceTypeList.MS04DryContactWithE000PublicCMD.Contains(DeviceType))
+                        if (DryContactDeviceType.MS04DryContactWithE000PublicCMD.Contains(DeviceType))
                         {
                             byte Add = 100;
-                            if (MS04DeviceTypeList.MS04HotelMixModule.Contains(DeviceType))
+                            if (IOUDeviceTypeList.RENVETOIouDeviceType.Contains(DeviceType))
                             {
                                 Add = 50;
                             }
@@ -1518,12 +1518,12 @@ namespace ZalteRo
                             strFun = RENVETOSysPF.InquireKeyFunTypeStringFromDB(Convert.ToInt32(arr[1]));
                             if (Myobj is Logic.LogicBlock)
                                 strFun = RENVETOSysPF.InquireKeyFunTypeStringFromDB(RENVETOSysPF.GetIDAccordinglyRightControlType(arr[1]));
-                            if (Myobj is MS04Key)
+                            if (Myobj is DryContactKey)
                             {
-                                if (MS04DeviceTypeList.MS04IOModuleDeviceTypeList.Contains(DeviceType))//MS04IO模块系列
+                                if (DryContactDeviceType.MS04IOModuleDeviceTypeList.Contains(DeviceType))//MS04IO模块系列
                                 {
                                 }
-                                else if (MS04DeviceTypeList.MS04DryContactWithE000PublicCMD.Contains(DeviceType))//干节点  DL系列
+                                else if (DryContactDeviceType.MS04DryContactWithE000PublicCMD.Contains(DeviceType))//干节点  DL系列
                                 {
                                 }
                                 else if (MS04DeviceTypeList.MS04WithNewTargetTypeButOldCMD.Contains(DeviceType))//18 19 23 24 25 26
@@ -1580,15 +1580,15 @@ namespace ZalteRo
                             {
                                 FromF = (arr[0] - Bias).ToString();
                             }
-                            // This follows the same rule as 659: for MS04Key outside the E000
+                            // This follows the same rule as 659: for DryContactKey outside the E000
                             // family the shown number is ID + 1, replacing the bias subtraction.
-                            if (Myobj is MS04Key)
+                            if (Myobj is DryContactKey)
                             {
-                                if (MS04DeviceTypeList.MS04IOModuleDeviceTypeList.Contains(DeviceType))//MS04IO模块系列
+                                if (DryContactDeviceType.MS04IOModuleDeviceTypeList.Contains(DeviceType))//MS04IO模块系列
                                 {
                                     FromF = (arr[0] + 1).ToString();
                                 }
-                                else if (MS04DeviceTypeList.MS04DryContactWithE000PublicCMD.Contains(DeviceType))//干节点  DL系列
+                                else if (DryContactDeviceType.MS04DryContactWithE000PublicCMD.Contains(DeviceType))//干节点  DL系列
                                 {
                                 }
                                 else
@@ -1732,19 +1732,19 @@ namespace ZalteRo
                             // sending.
                             arayTmp[3] = RENVETOSysPF.GetValueAfterChangeType(arayTmp[3]);
                         }
-                        else if (Myobj is RENVETOButton)
+                        else if (Myobj is ButtonBasic)
                         {
-                            if (Myobj is MS04Key)
+                            if (Myobj is DryContactKey)
                             {
-                                IList<UVCMD.ControlTargets> mytagetList = (Myobj as MS04Key).KeyTargets;
+                                IList<ControlTargets> mytagetList = (Myobj as DryContactKey).KeyTargets;
                                 if (rbDryOFF.Visible && rbDryOFF.Checked)
-                                    mytagetList = (Myobj as MS04Key).KeyOffTargets;
+                                    mytagetList = (Myobj as DryContactKey).KeyTargets;
                                 else if (rbLow.Visible && rbLow.Checked)
-                                    mytagetList = (Myobj as MS04Key).KeyOffTargets;
+                                    mytagetList = (Myobj as DryContactKey).KeyTargets;
                                 else if (rbCombinationOFF.Visible && rbCombinationOFF.Checked)
-                                    mytagetList = (Myobj as MS04Key).KeyOffTargets;
+                                    mytagetList = (Myobj as DryContactKey).KeyTargets;
                                 else if (rbLongPress.Visible && rbLongPress.Checked)
-                                    mytagetList = (Myobj as MS04Key).KeyOffTargets;
+                                    mytagetList = (Myobj as DryContactKey).KeyTargets;
 
                                 // OFF, low, Combination OFF and long press compare against
                                 // KeyOffTargets, the same list 532-583 used when listing them.
@@ -1765,11 +1765,11 @@ namespace ZalteRo
                                 // IO modules and E000 types address the key with ButtonID as is.
                                 // Other dry contacts use ButtonID - 1, which throws
                                 // OverflowException when ButtonID is 0.
-                                if (MS04DeviceTypeList.MS04IOModuleDeviceTypeList.Contains(DeviceType))//MS04IO模块系列
+                                if (DryContactDeviceType.MS04IOModuleDeviceTypeList.Contains(DeviceType))//MS04IO模块系列
                                 {
                                     arayTmp[0] = ButtonID;
                                 }
-                                else if (MS04DeviceTypeList.MS04DryContactWithE000PublicCMD.Contains(DeviceType))//干节点  DL系列
+                                else if (DryContactDeviceType.MS04DryContactWithE000PublicCMD.Contains(DeviceType))//干节点  DL系列
                                 {
                                     arayTmp[0] = ButtonID;
                                 }
@@ -1781,7 +1781,7 @@ namespace ZalteRo
                                 // except the E000 family, which takes them as shown. The variant
                                 // offset is added below.
                                 arayTmp[1] = Convert.ToByte(Convert.ToInt32(myTagetsView.dgvTarget[0, row].Value.ToString()) - 1);
-                                if (MS04DeviceTypeList.MS04DryContactWithE000PublicCMD.Contains(DeviceType))//干节点  DL系列
+                                if (DryContactDeviceType.MS04DryContactWithE000PublicCMD.Contains(DeviceType))//干节点  DL系列
                                 {
                                     arayTmp[1] = Convert.ToByte(myTagetsView.dgvTarget[0, row].Value.ToString());
                                 }
@@ -1789,7 +1789,7 @@ namespace ZalteRo
                                 // or 50 on hotel mix modules. Other dry contacts use 49 for OFF
                                 // and long press and no offset for low.
                                 byte Add = 100;
-                                if (MS04DeviceTypeList.MS04HotelMixModule.Contains(DeviceType))
+                                if (IOUDeviceTypeList.RENVETOIouDeviceType.Contains(DeviceType))
                                 {
                                     Add = 50;
                                 }
@@ -1801,21 +1801,21 @@ namespace ZalteRo
                                 }
                                 else if (rbLongPress.Visible && rbLongPress.Checked)//干节点
                                 {
-                                    if (MS04DeviceTypeList.MS04DryContactWithE000PublicCMD.Contains(DeviceType))
+                                    if (DryContactDeviceType.MS04DryContactWithE000PublicCMD.Contains(DeviceType))
                                         arayTmp[1] = Convert.ToByte(arayTmp[1] + Add);
                                     else
                                         arayTmp[1] = Convert.ToByte(arayTmp[1] + 49);
                                 }
                                 else if (rbDryOFF.Visible && rbDryOFF.Checked)//干节点
                                 {
-                                    if (MS04DeviceTypeList.MS04DryContactWithE000PublicCMD.Contains(DeviceType))
+                                    if (DryContactDeviceType.MS04DryContactWithE000PublicCMD.Contains(DeviceType))
                                         arayTmp[1] = Convert.ToByte(arayTmp[1] + Add);
                                     else
                                         arayTmp[1] = Convert.ToByte(arayTmp[1] + 49);
                                 }
                                 else if (rbLow.Visible && rbLow.Checked)
                                 {
-                                    if (MS04DeviceTypeList.MS04DryContactWithE000PublicCMD.Contains(DeviceType))//干节点  DL系列
+                                    if (DryContactDeviceType.MS04DryContactWithE000PublicCMD.Contains(DeviceType))//干节点  DL系列
                                     {
                                         arayTmp[1] = Convert.ToByte(arayTmp[1] + Add);
                                     }
@@ -1828,7 +1828,7 @@ namespace ZalteRo
                                 // The IO module frame is [0] key, [1] 1 for OFF and 0 otherwise,
                                 // then row bytes 1..8 (target ID, type, subnet, device, params) at
                                 // 2..9. The row data must therefore hold at least 9 bytes.
-                                if (MS04DeviceTypeList.MS04IOModuleDeviceTypeList.Contains(DeviceType))//MS04IO模块系列
+                                if (DryContactDeviceType.MS04IOModuleDeviceTypeList.Contains(DeviceType))//MS04IO模块系列
                                 {
                                     arayTmp = new byte[10];
                                     arayTmp[0] = arayTmpTmp[0];
@@ -1840,7 +1840,7 @@ namespace ZalteRo
                                         arayTmp[1] = 0;
                                     System.Array.Copy(arayTmpTmp, 1, arayTmp, 2, 8);
                                 }
-                                else if (MS04DeviceTypeList.MS04DryContactWithE000PublicCMD.Contains(DeviceType))//干节点  DL系列
+                                else if (DryContactDeviceType.MS04DryContactWithE000PublicCMD.Contains(DeviceType))//干节点  DL系列
                                 {
                                 }
                                 else
@@ -1888,7 +1888,7 @@ namespace ZalteRo
                             }
                             else
                             {
-                                IList<UVCMD.ControlTargets> mytagetList = (Myobj as RENVETOButton).KeyTargets;
+                                IList<ControlTargets> mytagetList = (Myobj as ButtonBasic).KeyTargets;
                                 if (mytagetList != null && mytagetList.Count > 0 && mytagetList.Where(P => P.ID == arayTmp[1]).Count() > 0)//找到
                                 {
                                     var myTarget = mytagetList.Where(P => P.ID == arayTmp[1]).FirstOrDefault();
@@ -1974,14 +1974,14 @@ namespace ZalteRo
                 {
                     Command = 0xDA1E;
                 }
-                else if (Myobj is MS04Key)
+                else if (Myobj is DryContactKey)
                 {
                     Command = 0xD21E;
-                    if (MS04DeviceTypeList.MS04IOModuleDeviceTypeList.Contains(DeviceType))//MS04IO模块系列
+                    if (DryContactDeviceType.MS04IOModuleDeviceTypeList.Contains(DeviceType))//MS04IO模块系列
                     {
                         Command = 0x1CEC;
                     }
-                    else if (MS04DeviceTypeList.MS04DryContactWithE000PublicCMD.Contains(DeviceType))//干节点  DL系列
+                    else if (DryContactDeviceType.MS04DryContactWithE000PublicCMD.Contains(DeviceType))//干节点  DL系列
                     {
                         Command = 0xE002;
                     }
@@ -2134,7 +2134,7 @@ namespace ZalteRo
             {
                 // The panel is looked up in myPanels only. With no match the lookup throws, and
                 // the empty catch leaves the dialog unopened.
-                FrmEditClock frmclock = new FrmEditClock(CsConst.myPanels.Where(P => P.DIndex == DIndex).FirstOrDefault().DeviceName, (RENVETOButton)Myobj, DeviceType, ButtonID, DevicestrIP);
+                FrmEditClock frmclock = new FrmEditClock(CsConst.myPanels.Where(P => P.DIndex == DIndex).FirstOrDefault().DeviceName, (ButtonBasic)Myobj, DeviceType, ButtonID, DevicestrIP);
                 frmclock.ShowDialog();
             }
             catch { }
