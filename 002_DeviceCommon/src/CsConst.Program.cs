@@ -47,6 +47,10 @@ namespace DeviceCommon
         /// 打开其他窗体时是否一直显示选择项目的窗体
         /// </summary>
         public static bool isAllwaysShowChooseProject = false;
+        /// <summary>
+        /// 输入过正确的维护密码(FrmPassWord；密码哪里都没有给出，所以一直为 false)
+        /// </summary>
+        public static bool isRightPasswork = false;
         public static bool isBraroren = false;
         public static bool isIndia = false;
         /// <summary>

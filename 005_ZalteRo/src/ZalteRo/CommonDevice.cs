@@ -1354,6 +1354,10 @@ namespace ZalteRo
         {
             0x08F0
         };
+
+        // Lists the basic-settings editor (UserBasicControl) tests; their codes are in no file, so they are empty.
+        public static readonly int[] intFangZhiPanelSensorUsedOtherDescribeDeviceTypeList = new int[] { };
+        public static readonly int[] intJiesitePanelDeviceTypeList = new int[] { };
     }
 
     #endregion

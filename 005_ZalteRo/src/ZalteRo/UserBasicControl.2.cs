@@ -4,11 +4,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using MyRENVETOHomeHelper;
 using System.Net.Sockets;
-using RenvetoAppHelper;
-using static ZalteRo.RENVETOHelper;
-using LightControlUC;
 using System.Management;
 
 
