@@ -477,13 +477,13 @@ namespace ZalteRo
             if (isSetValue) return;
             if (!FourCunTouchPanleDeviceType.intHoneyWellScene64TargetDeviceTypeList.Contains(DeviceType))
             {
-                // Limit passed is 13 here, or 20 with EncodingMaxLengthString for HoneyWell types.
+                // Limit passed is 13 UTF-8 bytes here, or 20 default-encoding bytes for HoneyWell types.
                 // getCommonButtonValue stores at most 20 bytes.
-                txtRemark.Text = HDLPF.UTF8MaxLengthString(txtRemark.Text, 13);
+                txtRemark.Text = CommonFunction.GetRightString(txtRemark.Text, 1, null, 13);
             }
             else
             {
-                txtRemark.Text = HDLPF.EncodingMaxLengthString(txtRemark.Text, 20);
+                txtRemark.Text = CommonFunction.GetRightString(txtRemark.Text, 0, null, 20);
             }
             // Rewriting Text moves the caret, so it is put back at the end.
             txtRemark.SelectionStart = txtRemark.Text.Length;
@@ -564,7 +564,7 @@ namespace ZalteRo
             if (txtRemark.Visible)
             {
                 // A remark of all 0xFF bytes leaves the text box as it is.
-                if (!HDLPF.isArrayAll255(CommonButtonTmp.aryRemark))
+                if (!CommonFunction.isArrayAll255(CommonButtonTmp.aryRemark))
                 {
                     if (FourCunTouchPanleDeviceType.intHoneyWellScene64TargetDeviceTypeList.Contains(DeviceType))
                     {

@@ -101,7 +101,7 @@ namespace ZalteRo
         private void tbremark_TextChanged(object sender, EventArgs e)
         {
             if (isSetValue) return;
-            tbremark.Text = HDLPF.UTF8MaxLengthString(tbremark.Text, 13);
+            tbremark.Text = CommonFunction.GetRightString(tbremark.Text, 1, null, 13);
             // Reassigning Text moves the caret to the start, so put it back at the end.
             tbremark.SelectionStart = tbremark.Text.Length;
             /*公共的设置为false,该设置关闭后,在其他的地方修改值时候,不需要是设置为true,再缺省赋值*/
@@ -165,7 +165,7 @@ namespace ZalteRo
                 P2.Visible = true;
                 // An all-255 remark is not shown, and the box stays empty.
                 if (FourCunTouchPanleDeviceType.intFourCunTouchPanleDeviceType.Contains(DeviceType))
-                    if (!HDLPF.isArrayAll255(CommonCurtainTmp.aryRemark))
+                    if (!CommonFunction.isArrayAll255(CommonCurtainTmp.aryRemark))
                         tbremark.Text = System.Text.Encoding.UTF8.GetString(CommonCurtainTmp.aryRemark);
             }
             isSetValue = false;

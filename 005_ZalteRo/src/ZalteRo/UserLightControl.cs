@@ -204,7 +204,7 @@ namespace ZalteRo
                 // The remark is shown only for these device types, and a remark made entirely of
                 // 255 bytes is left blank.
                 if (FourCunTouchPanleDeviceType.intFourCunTouchPanleDeviceType.Contains(DeviceType))
-                    if (!HDLPF.isArrayAll255(CommonLightTmp.aryRemark))
+                    if (!CommonFunction.isArrayAll255(CommonLightTmp.aryRemark))
                         tbremark.Text = System.Text.Encoding.UTF8.GetString(CommonLightTmp.aryRemark);
 
             }
@@ -261,11 +261,11 @@ namespace ZalteRo
             {
                 // Setting Text here raises TextChanged again. The second pass runs the same code
                 // on the capped text and the caret move.
-                tbremark.Text = HDLPF.UTF8MaxLengthString(tbremark.Text, 24);
+                tbremark.Text = CommonFunction.GetRightString(tbremark.Text, 1, null, 24);
             }
             else
             {
-                tbremark.Text = HDLPF.UTF8MaxLengthString(tbremark.Text, 13);
+                tbremark.Text = CommonFunction.GetRightString(tbremark.Text, 1, null, 13);
             }
             // Assigning Text puts the caret back at the start, so it is moved to the end to let
             // typing continue.
