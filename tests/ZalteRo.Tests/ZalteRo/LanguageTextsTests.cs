@@ -14,19 +14,18 @@ namespace ZalteRo.Tests.ZalteRo
     /// The shipped language files (ini\Eng.ini, ini\Chn.ini) from the program's start: the texts
     /// other windows read and the indexed text list (WholeTextsList), in English and after
     /// Language > Chinese; and Tools > Auto Address > Auto modify, which shows texts of that list
-    /// while it gives a held-button bus device stand-in the next address; the control library's
-    /// indexed list (myLanguageList) in the hint the start shows when the bus port is taken.
+    /// while it gives a held-button bus device stand-in the next address.
     /// </summary>
     public class LanguageTextsTests
     {
         static readonly Assembly ZalteRoAssembly = typeof(global::ZalteRo.RENVETOSysPF).Assembly;
 
-        private static void LoadSettings()
+        internal static void LoadSettings()
         {
             ZalteRoAssembly.GetType("ZalteRo.Program").GetMethod("LoadSettings").Invoke(null, null);
         }
 
-        private static Form NewMainWindow()
+        internal static Form NewMainWindow()
         {
             return (Form)Activator.CreateInstance(ZalteRoAssembly.GetType("ZalteRo.frmMain"), true);
         }
@@ -102,36 +101,6 @@ namespace ZalteRo.Tests.ZalteRo
         }
 
         /// <summary>
-        /// Another program holds the bus port: the main window's start (HDLUDP.IniTheSocket) tells
-        /// so in its hint box, text 5 of the control library's indexed list.
-        /// </summary>
-        [Fact]
-        public void BusPortTaken_StartShowsTheHint()
-        {
-            LoadSettings();
-            CsConst.myLocalIP = CommonHelper.myLocalIP = "127.0.0.1";
-            string hint = null;
-            using (var other = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp) { ExclusiveAddressUse = true })
-            using (var timer = new Timer { Interval = 100 })
-            {
-                other.Bind(new IPEndPoint(IPAddress.Loopback, 6000));
-                timer.Tick += (s, e) =>
-                {
-                    var box = Application.OpenForms.OfType<FrmHint>().FirstOrDefault();
-                    if (box == null) return;
-                    hint = Ui.Find<Label>(box, "lbContent").Text;
-                    box.Close();
-                };
-                timer.Start();
-                var frm = NewMainWindow();
-                frm.Shown += (s, e) => frm.Close();
-                Application.Run(frm);
-            }
-
-            Assert.Equal("The bus port is in use by another program; close it and start again", hint);
-        }
-
-        /// <summary>
         /// The hotel list's first sort item (opened from its menu), the register page's account
         /// placeholder and the auto modify button text of the indexed list.
         /// </summary>
@@ -150,6 +119,44 @@ namespace ZalteRo.Tests.ZalteRo
             host.Close();
 
             return new[] { sort, account, ControlCommonCscont.WholeTextsList[1316].sDisplayName };
+        }
+    }
+
+    /// <summary>
+    /// The control library's indexed list (myLanguageList) in the hint the start shows when the bus
+    /// port is taken. A class of its own, so that it runs in a process no earlier start has left
+    /// holding the port.
+    /// </summary>
+    public class BusPortTakenTests
+    {
+        /// <summary>
+        /// Another program holds the bus port: the main window's start (HDLUDP.IniTheSocket) tells
+        /// so in its hint box, text 5 of the control library's indexed list.
+        /// </summary>
+        [Fact]
+        public void BusPortTaken_StartShowsTheHint()
+        {
+            LanguageTextsTests.LoadSettings();
+            CsConst.myLocalIP = CommonHelper.myLocalIP = "127.0.0.1";
+            string hint = null;
+            using (var other = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp) { ExclusiveAddressUse = true })
+            using (var timer = new Timer { Interval = 100 })
+            {
+                other.Bind(new IPEndPoint(IPAddress.Loopback, 6000));
+                timer.Tick += (s, e) =>
+                {
+                    var box = Application.OpenForms.OfType<FrmHint>().FirstOrDefault();
+                    if (box == null) return;
+                    hint = Ui.Find<Label>(box, "lbContent").Text;
+                    box.Close();
+                };
+                timer.Start();
+                var frm = LanguageTextsTests.NewMainWindow();
+                frm.Shown += (s, e) => frm.Close();
+                Application.Run(frm);
+            }
+
+            Assert.Equal("The bus port is in use by another program; close it and start again", hint);
         }
     }
 }

@@ -123,6 +123,11 @@ namespace ZalteRo.Tests.ZalteRo
                 var frm = NewMainWindow();
                 frm.Shown += (s, e) =>
                 {
+                    // as a user, once the shortcut window has built its tree (its worker sorts the online list)
+                    var shortCut = frm.OwnedForms.OfType<global::ZalteRo.FrmMainShortCut>().Single();
+                    var building = (System.ComponentModel.BackgroundWorker)typeof(global::ZalteRo.FrmMainShortCut)
+                        .GetField("backgroundWorker1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(shortCut);
+                    Ui.WaitFor(() => !building.IsBusy);
                     var grid = (DataGridView)frm.Controls.Find("dgOnline", true).Single();
                     var menu = (ContextMenuStrip)grid.ContextMenuStrip;
                     menu.Items.Find("tsmAutoVersion", true).Single().PerformClick();
