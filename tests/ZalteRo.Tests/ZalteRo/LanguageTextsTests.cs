@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Windows.Forms;
 using CommonUserControl;
 using DeviceCommon;
@@ -18,18 +17,6 @@ namespace ZalteRo.Tests.ZalteRo
     /// </summary>
     public class LanguageTextsTests
     {
-        static readonly Assembly ZalteRoAssembly = typeof(global::ZalteRo.RENVETOSysPF).Assembly;
-
-        internal static void LoadSettings()
-        {
-            ZalteRoAssembly.GetType("ZalteRo.Program").GetMethod("LoadSettings").Invoke(null, null);
-        }
-
-        internal static Form NewMainWindow()
-        {
-            return (Form)Activator.CreateInstance(ZalteRoAssembly.GetType("ZalteRo.frmMain"), true);
-        }
-
         /// <summary>An item of one of the main window's menus.</summary>
         private static ToolStripItem MenuItem(Form frm, string menu, string name)
         {
@@ -43,14 +30,14 @@ namespace ZalteRo.Tests.ZalteRo
             server.Start();
             try
             {
-                LoadSettings();
+                StartTests.LoadSettings();
                 CommonHelper.myLocalIP = "127.0.0.1";
                 CsConst.myDestIP = "127.0.0.1";
                 CsConst.myDesPort = server.Port;
                 CsConst.myOnlines.Clear();
                 var dimmer = server.Devices.Single();
                 string running = null, success = null, stopped = null;
-                var frm = NewMainWindow();
+                var frm = StartTests.NewMainWindow();
                 frm.Shown += (s, e) =>
                 {
                     MenuItem(frm, "tsbTool", "tsmAutoAddress").PerformClick();
@@ -83,9 +70,9 @@ namespace ZalteRo.Tests.ZalteRo
         [Fact]
         public void WindowsShowTheirTextsInEnglishAndAfterLanguageChinese()
         {
-            LoadSettings();
+            StartTests.LoadSettings();
             string[] english = null, chinese = null;
-            var frm = NewMainWindow();
+            var frm = StartTests.NewMainWindow();
             frm.Shown += (s, e) =>
             {
                 english = Texts(frm);
@@ -136,7 +123,7 @@ namespace ZalteRo.Tests.ZalteRo
         [Fact]
         public void BusPortTaken_StartShowsTheHint()
         {
-            LanguageTextsTests.LoadSettings();
+            StartTests.LoadSettings();
             CsConst.myLocalIP = CommonHelper.myLocalIP = "127.0.0.1";
             string hint = null;
             using (var other = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp) { ExclusiveAddressUse = true })
@@ -151,7 +138,7 @@ namespace ZalteRo.Tests.ZalteRo
                     box.Close();
                 };
                 timer.Start();
-                var frm = LanguageTextsTests.NewMainWindow();
+                var frm = StartTests.NewMainWindow();
                 frm.Shown += (s, e) => frm.Close();
                 Application.Run(frm);
             }

@@ -17,12 +17,23 @@ namespace ZalteRo.Tests.ZalteRo
         /// <summary>
         /// What Main does before it opens the main window
         /// </summary>
-        private static void LoadSettings()
+        internal static void LoadSettings()
         {
             ZalteRoAssembly.GetType("ZalteRo.Program").GetMethod("LoadSettings").Invoke(null, null);
         }
 
-        private static Form NewMainWindow()
+        /// <summary>
+        /// Main's setup with the program's bus pointed at the started bus device stand-in on this machine
+        /// </summary>
+        private static void LoadSettingsOnStandIn(global::BusDevice.BusDeviceServer server)
+        {
+            LoadSettings();
+            CommonHelper.myLocalIP = "127.0.0.1";
+            CsConst.myDestIP = "127.0.0.1";
+            CsConst.myDesPort = server.Port;
+        }
+
+        internal static Form NewMainWindow()
         {
             return (Form)Activator.CreateInstance(ZalteRoAssembly.GetType("ZalteRo.frmMain"), true);
         }
@@ -113,10 +124,7 @@ namespace ZalteRo.Tests.ZalteRo
             server.Start();
             try
             {
-                LoadSettings();
-                CommonHelper.myLocalIP = "127.0.0.1";
-                CsConst.myDestIP = "127.0.0.1";
-                CsConst.myDesPort = server.Port;
+                LoadSettingsOnStandIn(server);
                 CsConst.myOnlines.Add(new DevOnLine { bytSub = 1, bytDev = 1, DeviceType = 3537, intDIndex = 1, DevName = "1-1\\Relay 1", strIP = "127.0.0.1" });
                 CsConst.myOnlines.Add(new DevOnLine { bytSub = 1, bytDev = 9, DeviceType = 3537, intDIndex = 2, DevName = "1-9\\", strIP = "127.0.0.1" });
                 var versions = new object[2];
@@ -163,10 +171,7 @@ namespace ZalteRo.Tests.ZalteRo
             server.Start();
             try
             {
-                LoadSettings();
-                CommonHelper.myLocalIP = "127.0.0.1";
-                CsConst.myDestIP = "127.0.0.1";
-                CsConst.myDesPort = server.Port;
+                LoadSettingsOnStandIn(server);
                 global::ZalteRo.FrmProcess.SearchTimes = 1;
                 global::ZalteRo.FrmProcess.SearchWaitMilliseconds = 500;
                 CsConst.myOnlines.Clear();
@@ -265,10 +270,7 @@ namespace ZalteRo.Tests.ZalteRo
             server.Start();
             try
             {
-                LoadSettings();
-                CommonHelper.myLocalIP = "127.0.0.1";
-                CsConst.myDestIP = "127.0.0.1";
-                CsConst.myDesPort = server.Port;
+                LoadSettingsOnStandIn(server);
                 global::ZalteRo.FrmProcess.SearchTimes = 1;
                 global::ZalteRo.FrmProcess.SearchWaitMilliseconds = 500;
                 CsConst.myOnlines.Clear();
