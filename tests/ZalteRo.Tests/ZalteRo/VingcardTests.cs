@@ -9,8 +9,9 @@ namespace ZalteRo.Tests.ZalteRo
 {
     /// <summary>
     /// The card-lock interface (type 4504) opened through RENVETOSysPF's type dispatch against the
-    /// bus device stand-in: its keys page reads the key names, a name changed in the grid is written
-    /// by the form's save and a new read of the stand-in gives it back.
+    /// bus device stand-in with the shipped language files: its keys page reads the key names and shows
+    /// each key's ID text, in English and, refreshed after the language turns Chinese, in Chinese; a name
+    /// changed in the grid is written by the form's save and a new read of the stand-in gives it back.
     /// </summary>
     public class VingcardTests : StandInBus
     {
@@ -20,7 +21,13 @@ namespace ZalteRo.Tests.ZalteRo
         {
             CsConst.MyEditMode = 1;
             ShippedCatalogue.Load();
-            CsConst.mstrINIDefault = new global::CommonUserControl.IniFile(System.IO.Path.GetTempFileName());
+            CsConst.mstrINIDefault = Shipped("Eng.ini");
+        }
+
+        /// <summary>A language file as the program ships it beside itself.</summary>
+        static global::CommonUserControl.IniFile Shipped(string file)
+        {
+            return new global::CommonUserControl.IniFile(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(VingcardTests).Assembly.Location), "ini", file));
         }
 
         static string Hex(string text)
@@ -34,18 +41,26 @@ namespace ZalteRo.Tests.ZalteRo
             Form frm = global::ZalteRo.RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-62\\Lock", 4504, 9603);
             Assert.IsType<global::ZalteRo.FrmVingcard>(frm);
             string read = null;
+            string[] english = null, chinese = null;
             frm.Shown += (s, e) =>
             {
                 ((TabControl)frm.Controls.Find("tab", true).Single()).SelectedIndex = 1;
                 DataGridView dgv = (DataGridView)frm.Controls.Find("dgvKey", true).Single();
+                Func<string[]> ids = () => dgv.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()).ToArray();
                 read = dgv[1, 0].Value.ToString();
+                english = ids();
                 dgv[1, 0].Value = "Balcony";
                 ((Button)frm.Controls.Find("btnSave", true).Single()).PerformClick();
+                CsConst.mstrINIDefault = Shipped("Chn.ini"); // as Language > Chinese sets it
+                ((Button)frm.Controls.Find("btnRef", true).Single()).PerformClick();
+                chinese = ids();
                 frm.Close();
             };
             Application.Run(frm);
 
             Assert.Equal("Door", read);
+            Assert.Equal(new[] { "1-Button 1", "2-Button 2", "3-Button 3", "4-Button 4" }, english);
+            Assert.Equal(new[] { "1-按键1", "2-按键2", "3-按键3", "4-按键4" }, chinese);
             var again = new global::ZalteRo.Vingcard();
             Assert.True(again.DownloadInfosToDevice("1-62\\", 4504, 2));
             Assert.Equal("Balcony", again.PanelKey[0].Remark);
