@@ -518,7 +518,7 @@ namespace ZalteRo
                 this.numTime1.Value = Convert.ToDecimal(now.Hour);
                 this.numTime2.Value = Convert.ToDecimal(now.Minute);
                 this.numTime3.Value = Convert.ToDecimal(now.Second);
-                this.DatePicker.Text = now.ToString();
+                this.DatePicker.Value = now;
             }
             catch
             {

@@ -13,7 +13,8 @@ namespace ZalteRo.Tests.ZalteRo
     /// type dispatch -> frmRENVETOZigbee on 002's ZigbeeToBusproConverter) against the bus device
     /// stand-in on 127.0.0.1: the form reads the converter through FrmDownloadShow, a channel changed
     /// in the form is written by its change button and device access switched by its join/leave
-    /// button; a new read of the converter gives both back.
+    /// button; a new read of the converter gives both back. On the time page the PC time button shows
+    /// today's date and its weekday (shipped language file).
     /// </summary>
     public class ZigbeeConverterFormTests : StandInBus
     {
@@ -23,7 +24,7 @@ namespace ZalteRo.Tests.ZalteRo
                 "--device", "1,60,1162,Zigbee", "--data", "1,60,F60C =0F", "--data", "1,60,F620 =00 00" })
         {
             CsConst.MyEditMode = 1;
-            CsConst.mstrINIDefault = new global::CommonUserControl.IniFile(System.IO.Path.GetTempFileName());
+            CsConst.mstrINIDefault = new global::CommonUserControl.IniFile(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(ZigbeeConverterFormTests).Assembly.Location), "ini", "Eng.ini"));
         }
 
         [Fact]
@@ -33,6 +34,8 @@ namespace ZalteRo.Tests.ZalteRo
             Assert.IsType<global::ZalteRo.frmRENVETOZigbee>(frm);
             string channel = null;
             Color access = Color.Empty;
+            DateTime date = DateTime.MinValue;
+            string week = null;
             frm.Shown += (s, e) =>
             {
                 TextBox tbChannel = Find<TextBox>(frm, "tbChannel");
@@ -41,12 +44,18 @@ namespace ZalteRo.Tests.ZalteRo
                 tbChannel.Text = "20";
                 Find<Button>(frm, "btnChannelChange").PerformClick();
                 Find<Button>(frm, "btnInOutNet").PerformClick();
+                Find<TabControl>(frm, "tabControl1").SelectedTab = Find<TabPage>(frm, "tabBasic");
+                Find<Button>(frm, "btnPC").PerformClick();
+                date = Find<DateTimePicker>(frm, "DatePicker").Value.Date;
+                week = Find<Label>(frm, "lbWeek").Text;
                 frm.Close();
             };
             Application.Run(frm);
 
             Assert.Equal("15", channel);
             Assert.Equal(Color.Red, access);
+            Assert.Equal(DateTime.Today, date);
+            Assert.Equal(DateTime.Today.ToString("ddd", System.Globalization.CultureInfo.InvariantCulture), week);
             var again = new ZigbeeToBusproConverter { SubnetID = 1, DeviceID = 60, DeviceType = 1162, DeviceIP = "" };
             Assert.True(again.ReadDeviceConfig(DeviceBasic.DeviceReadPageDefine.ZigbeeToBusproConvertsBasic));
             Assert.Equal(20, again.RouteValue);
