@@ -11,6 +11,12 @@
 //     by X + 3 with K followed by 0xF8 (done; the program takes 0xF5 as failed), so a later read X
 //     with K returns what was written (a few writes sit two below their read, WritesBelowTheirRead,
 //     and a few reads two above another read, ReadsAboveARead);
+//   - a write that finds nothing kept for its read is kept as well: a later read X with payload K,
+//     with nothing kept for (X, K), answers K followed by what such a write of X carried after K;
+//   - a few reads (ReadsWithAByteBeforeTheData: the 12-in-1 sensor's) answer one byte (0) after K
+//     before the data their write carries;
+//   - a few writes carry one byte (WritesOfOneByte: the Zigbee converter's access write 0xF622);
+//     a longer payload of theirs is a request, answered as a read of it, and changes nothing kept;
 //   - the remark is the data of the search/remark read 0x000E: 20 bytes, answered by 0x000F from
 //     this device's subnet id, device id and device type.
 // A frame sent to subnet 255, device 255 reaches every device and is only ever read.
@@ -164,10 +170,10 @@ namespace BusDevice
                     answer = UpgradeStep(payload);
                 else
                 {
-                    Kept written = isBroadcast || ReadsAboveARead.Contains(command) ? null : FindWritten(ReadCommandOf(command), payload);
+                    Kept written = isBroadcast || !MayWrite(command, payload) ? null : FindWritten(ReadCommandOf(command), payload);
                     if (written != null)
                     {
-                        byte[] data = payload.Skip(written.Key.Length).ToArray();
+                        byte[] data = ByteBeforeTheData(ReadCommandOf(command)).Concat(payload.Skip(written.Key.Length)).ToArray();
                         // Kept data longer than the write keeps its tail, as a device's memory would.
                         if (written.Data != null && written.Data.Length > data.Length)
                             data = data.Concat(written.Data.Skip(data.Length)).ToArray();
@@ -182,7 +188,9 @@ namespace BusDevice
                             read = new Kept { Key = payload, Data = anyKey.Data };
                         else if (read == null)
                         {
-                            read = new Kept { Key = payload, Data = new byte[Math.Max(0, BusFrame.MaxShortPayload - payload.Length)] };
+                            Kept write = EarlierWrite(command, payload);
+                            read = new Kept { Key = payload, Data = write != null ? ByteBeforeTheData(command).Concat(write.Key.Skip(payload.Length)).ToArray()
+                                : new byte[Math.Max(0, BusFrame.MaxShortPayload - payload.Length)] };
                             if (!kept.ContainsKey(command))
                                 kept[command] = new List<Kept>();
                             kept[command].Add(read);
@@ -267,6 +275,30 @@ namespace BusDevice
         static readonly int[] ReadsAboveARead = { 0x168C, 0x168E };
 
         /// <summary>
+        /// Reads that answer one byte after the key before the data their write carries: the 12-in-1
+        /// sensor's logic enable 0x165A / 0x165C, target 0x1654 / 0x1656 and power-on and delay
+        /// 0x169E / 0x16A0 reads (Sensor_12In1).
+        /// </summary>
+        static readonly int[] ReadsWithAByteBeforeTheData = { 0x165A, 0x1654, 0x169E };
+
+        /// <summary>
+        /// Writes of one byte whose longer payloads are requests, not data: the Zigbee converter's
+        /// access write 0xF622, whose status, battery and removal requests carry a sub-command and a
+        /// channel (ZigbeeToBusproConverter).
+        /// </summary>
+        static readonly int[] WritesOfOneByte = { 0xF622 };
+
+        static bool MayWrite(int command, byte[] payload)
+        {
+            return !ReadsAboveARead.Contains(command) && (payload.Length < 2 || !WritesOfOneByte.Contains(command));
+        }
+
+        static byte[] ByteBeforeTheData(int readCommand)
+        {
+            return new byte[ReadsWithAByteBeforeTheData.Contains(readCommand) ? 1 : 0];
+        }
+
+        /// <summary>
         /// The read command whose data the write command overwrites.
         /// </summary>
         static int ReadCommandOf(int writeCommand)
@@ -280,6 +312,16 @@ namespace BusDevice
             if (!kept.TryGetValue(readCommand, out list))
                 return null;
             return list.FirstOrDefault(k => k.Key.SequenceEqual(key));
+        }
+
+        /// <summary>
+        /// The last write of readCommand's data, kept as a read of the write command (nothing being
+        /// kept for readCommand then), whose payload starts with key and goes beyond.
+        /// </summary>
+        Kept EarlierWrite(int readCommand, byte[] key)
+        {
+            return kept.Where(c => ReadCommandOf(c.Key) == readCommand).SelectMany(c => c.Value.Where(k => MayWrite(c.Key, k.Key)))
+                .LastOrDefault(k => k.Key.Length > key.Length && k.Key.Take(key.Length).SequenceEqual(key));
         }
 
         /// <summary>
