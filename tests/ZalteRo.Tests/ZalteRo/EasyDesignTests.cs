@@ -9,7 +9,8 @@ namespace ZalteRo.Tests.ZalteRo
     /// <summary>
     /// Target creation (FrmEasyDesign, opened from the main window's Templates menu) lists an online
     /// dimmer's channels; a channel remark typed in the list is saved to the bus device stand-in
-    /// ("Save current list remark", 0xF010) and read back ("Read all channel remark", 0xF00E);
+    /// ("Save current list remark", 0xF010) before any read and read back ("Read all channel
+    /// remark", 0xF00E);
     /// targets dropped on a panel button are written by the download window (mode 5, 0xE002) and
     /// the panel then answers the target read (0xE000) with them. Its export writes the listed
     /// channels and remarks to the Excel file chosen in the save dialog.
@@ -23,7 +24,6 @@ namespace ZalteRo.Tests.ZalteRo
             {
                 "--port", "0",
                 "--device", "1,1,dimmer,Dimmer 1",
-                "--data", "1,1,F00E 01=" + string.Join(" ", Enumerable.Repeat("00", 20)),
                 // button 2 target 1 of the panel 1-2, empty
                 "--device", "1,2,panel,Panel 1",
                 "--data", "1,2,E000 02 01=00 00 00 00 00 00 00",

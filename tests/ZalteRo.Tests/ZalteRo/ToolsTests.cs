@@ -36,15 +36,12 @@ namespace ZalteRo.Tests.ZalteRo
 
         /// <summary>
         /// The load test (test tools menu) switches the chosen channel of the listed relay on and off
-        /// (0x0031, level 100 then 0) at its interval until it is stopped; the stand-in sees both. Its
-        /// remark read (0xF00E) shows the channel's remark.
+        /// (0x0031, level 100 then 0) at its interval until it is stopped; the stand-in sees both. A
+        /// channel remark written (0xF010) before any read is what its remark read (0xF00E) shows.
         /// </summary>
         [Fact]
         public void LoadTest_SwitchesTheChosenChannelOnAndOffUntilStopped_AndReadsItsRemark()
         {
-            byte[] remark = new byte[20];
-            System.Text.Encoding.ASCII.GetBytes("Hall lamp").CopyTo(remark, 0);
-            server.Devices[1].Keep(0xF00E, new byte[] { 2 }, remark);
             string remarkRead = null;
             var log = new System.IO.StringWriter();
             // the synchronized writer's calls hold a lock on it: the log is read under the same lock
@@ -65,8 +62,12 @@ namespace ZalteRo.Tests.ZalteRo
                     while (DateTime.Now < until && switched().Length < 2)
                         Application.DoEvents();
                     ((Button)frm.Controls.Find("btnStop", true)[0]).PerformClick();
+                    Control txtRemark = frm.Controls.Find("txtRemark", true)[0];
+                    txtRemark.Text = "Lamp A";
+                    ((Button)frm.Controls.Find("btnModifyRemark", true)[0]).PerformClick();
+                    txtRemark.Text = "";
                     ((Button)frm.Controls.Find("btnRead1A", true)[0]).PerformClick();
-                    remarkRead = frm.Controls.Find("txtRemark", true)[0].Text;
+                    remarkRead = txtRemark.Text;
                 }
             }
             finally
@@ -76,7 +77,7 @@ namespace ZalteRo.Tests.ZalteRo
             }
 
             Assert.Equal(new[] { "02 64 00 00", "02 00 00 00" }, switched().Take(2).Select(l => l.Substring(l.LastIndexOf(": ") + 2).Trim()).ToArray());
-            Assert.Equal("Hall lamp", remarkRead);
+            Assert.Equal("Lamp A", remarkRead);
         }
 
         [Fact]

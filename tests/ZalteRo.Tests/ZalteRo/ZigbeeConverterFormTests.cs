@@ -13,7 +13,8 @@ namespace ZalteRo.Tests.ZalteRo
     /// type dispatch -> frmRENVETOZigbee on 002's ZigbeeToBusproConverter) against the bus device
     /// stand-in on 127.0.0.1: the form reads the converter through FrmDownloadShow, a channel changed
     /// in the form is written by its change button and device access switched by its join/leave
-    /// button; a new read of the converter gives both back.
+    /// button; a refresh (which also sends the status and battery requests) and a new read of the
+    /// converter give both back.
     /// </summary>
     public class ZigbeeConverterFormTests : StandInBus
     {
@@ -41,6 +42,7 @@ namespace ZalteRo.Tests.ZalteRo
                 tbChannel.Text = "20";
                 Find<Button>(frm, "btnChannelChange").PerformClick();
                 Find<Button>(frm, "btnInOutNet").PerformClick();
+                Find<Button>(frm, "btnRef1").PerformClick();
                 frm.Close();
             };
             Application.Run(frm);
