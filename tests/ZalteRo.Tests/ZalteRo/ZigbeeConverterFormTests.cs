@@ -13,8 +13,9 @@ namespace ZalteRo.Tests.ZalteRo
     /// type dispatch -> frmRENVETOZigbee on 002's ZigbeeToBusproConverter) against the bus device
     /// stand-in on 127.0.0.1: the form reads the converter through FrmDownloadShow, a channel changed
     /// in the form is written by its change button and device access switched by its join/leave
-    /// button; a new read of the converter gives both back. On the time page the PC time button shows
-    /// today's date and its weekday (shipped language file).
+    /// button; a refresh (which also sends the status and battery requests) and a new read of the
+    /// converter give both back. On the time page the PC time button shows today's date and its
+    /// weekday (shipped language file).
     /// </summary>
     public class ZigbeeConverterFormTests : StandInBus
     {
@@ -44,6 +45,7 @@ namespace ZalteRo.Tests.ZalteRo
                 tbChannel.Text = "20";
                 Find<Button>(frm, "btnChannelChange").PerformClick();
                 Find<Button>(frm, "btnInOutNet").PerformClick();
+                Find<Button>(frm, "btnRef1").PerformClick();
                 Find<TabControl>(frm, "tabControl1").SelectedTab = Find<TabPage>(frm, "tabBasic");
                 Find<Button>(frm, "btnPC").PerformClick();
                 date = Find<DateTimePicker>(frm, "DatePicker").Value.Date;
