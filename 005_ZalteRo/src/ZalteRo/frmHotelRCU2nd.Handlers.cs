@@ -90,6 +90,8 @@ namespace ZalteRo
                     ShowBasicInformation();
                 else if (tabControl.SelectedTab == tabDoorbell)
                     ShowDoorbellInformation();
+                else if (tabControl.SelectedTab == tabCustomLogic)
+                    ShowLogicTables();
             }
             finally
             {
