@@ -12,15 +12,15 @@ namespace ZalteRo.Tests.ZalteRo
     /// control module's address (0x2095), an address changed there is written by the window's save
     /// (the module's upload, 0x2097) and a new read of the stand-in gives it back.
     /// On its custom logic page two tables made with "Create AND table" are linked, start point then end
-    /// point, through the connect-table window (FrmConnectLogicTable), which writes the first table's
-    /// 50 bytes to the module (0xDA1A, read 0xDA18): its end point 1 (byte 18) linked to table 2 (byte 19).
+    /// point, through the connect-table window (FrmConnectLogicTable) and saved (0xDA16 count and IDs,
+    /// 0xDA3A names, 0xDA1A table bytes); the module opened again reads them (0xDA14, 0xDA38, 0xDA18) and
+    /// the page shows both tables, table 1's end point 1 linked.
     /// </summary>
     public class HotelModule2ndTests : StandInBus
     {
         public HotelModule2ndTests()
             : base(new[] { "--port", "0",
-                "--device", "1,70,3600,Room", "--data", "1,70,2095 =05 06 01 00",
-                "--data", "1,70,DA18 00 01 01=" + string.Join(" ", Enumerable.Repeat("00", 50)) })
+                "--device", "1,70,3600,Room", "--data", "1,70,2095 =05 06 01 00" })
         {
             CsConst.MyEditMode = 1;
             CsConst.mstrINIDefault = new global::CommonUserControl.IniFile(System.IO.Path.GetTempFileName());
@@ -52,40 +52,60 @@ namespace ZalteRo.Tests.ZalteRo
         }
 
         [Fact]
-        public void LogicTablesLinkedOnTheCustomLogicPage_AreWrittenToTheModule()
+        public void LogicTablesLinkedAndSavedOnTheCustomLogicPage_ComeBackWhenTheModuleIsOpenedAgain()
         {
-            Form frm = global::ZalteRo.RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-70\\Room", 3600, 9702);
-            var menu = (ContextMenuStrip)typeof(global::ZalteRo.frmHotelRCU2nd)
-                .GetField("CmsCopy", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(frm);
+            var menu = typeof(global::ZalteRo.frmHotelRCU2nd).GetField("CmsCopy", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
             // a right click on the table: the window message it gives (WM_CONTEXTMENU) opens the table's menu on it
             Action<Control> rightClick = c => typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                 .Invoke(c, new object[] { Message.Create(c.Handle, 0x7B, c.Handle, (IntPtr)0) });
-            var connect = new Timer { Interval = 100 };
-            connect.Tick += (s, e) =>
+            // the module opened as from the grid on its custom logic page (read as it is shown): before runs, table 1 as
+            // start point and table 2 as end point open the connect-table window (answer gets it), after runs, it closes
+            Action<int, Action<Form>, Action<Form>, Action<Form>> open = (dIndex, before, answer, after) =>
             {
-                Form dialog = Application.OpenForms.OfType<global::ZalteRo.FrmConnectLogicTable>().FirstOrDefault();
-                if (dialog == null) return;
-                connect.Stop();
+                Form frm = global::ZalteRo.RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-70\\Room", 3600, dIndex);
+                var connect = new Timer { Interval = 100 };
+                connect.Tick += (s, e) =>
+                {
+                    Form dialog = Application.OpenForms.OfType<global::ZalteRo.FrmConnectLogicTable>().FirstOrDefault();
+                    if (dialog == null) return;
+                    connect.Stop();
+                    answer(dialog);
+                };
+                frm.Shown += (s, e) =>
+                {
+                    ((TabControl)frm.Controls.Find("tabControl", true).Single()).SelectedIndex = 7;
+                    before(frm);
+                    rightClick(Ui.Find<Button>(frm, "btnTable1"));
+                    ((ContextMenuStrip)menu.GetValue(frm)).Items["tsmStart"].PerformClick();
+                    rightClick(Ui.Find<Button>(frm, "btnTable2"));
+                    connect.Start();
+                    ((ContextMenuStrip)menu.GetValue(frm)).Items["tsmEnd"].PerformClick();
+                    after(frm);
+                    frm.Close();
+                };
+                Application.Run(frm);
+            };
+
+            open(9702, frm =>
+            {
+                Ui.Find<Button>(frm, "btnAND").PerformClick();
+                Ui.Find<Button>(frm, "btnAND").PerformClick();
+            }, dialog =>
+            {
                 Ui.Find<RadioButton>(dialog, "rb1").Checked = true;
                 Ui.Find<Button>(dialog, "btnConfirm").PerformClick();
-            };
-            frm.Shown += (s, e) =>
+            }, frm => Ui.Find<Button>(frm, "btnSaveInfo").PerformClick());
+            int tables = 0;
+            bool linked = false;
+            // as after a new start: the module not opened before in this run
+            open(9703, frm => tables = Ui.Find<Panel>(frm, "gbLogic").Controls.Count, dialog =>
             {
-                ((TabControl)frm.Controls.Find("tabControl", true).Single()).SelectedIndex = 7;
-                Ui.Find<Button>(frm, "btnAND").PerformClick();
-                Ui.Find<Button>(frm, "btnAND").PerformClick();
-                rightClick(Ui.Find<Button>(frm, "btnTable1"));
-                menu.Items["tsmStart"].PerformClick();
-                rightClick(Ui.Find<Button>(frm, "btnTable2"));
-                connect.Start();
-                menu.Items["tsmEnd"].PerformClick();
-                frm.Close();
-            };
-            Application.Run(frm);
+                linked = !Ui.Find<RadioButton>(dialog, "rb1").Enabled && Ui.Find<CheckBox>(dialog, "chb1").Visible;
+                Ui.Find<Button>(dialog, "btnCancel").PerformClick();
+            }, frm => { });
 
-            Assert.True(CsConst.mySends.AddBufToSndList(new byte[] { 0, 1, 1 }, 0xDA18, 1, 70, false, true, true));
-            Assert.Equal(1, CsConst.myReceiveTmp.myRevBuf[28]); // an AND table
-            Assert.Equal(new byte[] { 1, 2 }, CsConst.myReceiveTmp.myRevBuf.Skip(28 + 18).Take(2).ToArray());
+            Assert.Equal(2, tables);
+            Assert.True(linked, "end point 1 of table 1 shows linked to table 2");
         }
     }
 }
