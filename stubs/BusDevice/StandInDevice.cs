@@ -13,8 +13,8 @@
 //     and a few reads two above another read, ReadsAboveARead);
 //   - a write that finds nothing kept for its read is kept as well: a later read X with payload K,
 //     with nothing kept for (X, K), answers K followed by what such a write of X carried after K;
-//   - a few reads (ReadsWithAByteBeforeTheData: the 12-in-1 sensor's) answer one byte (0) after K
-//     before the data their write carries;
+//   - a few reads (ReadsWithAByteBeforeTheData: the 12-in-1 sensor's and the logic blocks') answer
+//     one byte (0) after K before the data their write carries;
 //   - a few writes carry one byte (WritesOfOneByte: the Zigbee converter's access write 0xF622);
 //     a longer payload of theirs is a request, answered as a read of it, and changes nothing kept;
 //   - the remark is the data of the search/remark read 0x000E: 20 bytes, answered by 0x000F from
@@ -195,6 +195,8 @@ namespace BusDevice
                                 kept[command] = new List<Kept>();
                             kept[command].Add(read);
                         }
+                        else if (kept[command].Remove(read))
+                            kept[command].Add(read); // the last of repeated writes is the one EarlierWrite finds
                         answer = read.Key.Concat(read.Data).ToArray();
                     }
                 }
@@ -276,10 +278,12 @@ namespace BusDevice
 
         /// <summary>
         /// Reads that answer one byte after the key before the data their write carries: the 12-in-1
-        /// sensor's logic enable 0x165A / 0x165C, target 0x1654 / 0x1656 and power-on and delay
-        /// 0x169E / 0x16A0 reads (Sensor_12In1).
+        /// sensor's reads (Sensor_12In1: e.g. logic enable 0x165A / 0x165C, target 0x1654 / 0x1656,
+        /// power-on and delay 0x169E / 0x16A0, logic names 0x1648, logic 0x1650) and DeviceCommon.Logic's
+        /// block reads (table count and IDs 0xDA14, table bytes 0xDA18, table name 0xDA38).
         /// </summary>
-        static readonly int[] ReadsWithAByteBeforeTheData = { 0x165A, 0x1654, 0x169E };
+        static readonly int[] ReadsWithAByteBeforeTheData = { 0x1641, 0x1648, 0x1650, 0x1654, 0x165A, 0x165E, 0x1662,
+            0x1666, 0x166E, 0x167E, 0x1682, 0x169E, 0x16A9, 0xDA14, 0xDA18, 0xDA38 };
 
         /// <summary>
         /// Writes of one byte whose longer payloads are requests, not data: the Zigbee converter's
