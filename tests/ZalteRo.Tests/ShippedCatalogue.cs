@@ -5,8 +5,9 @@ using CommonUserControl;
 namespace ZalteRo.Tests
 {
     /// <summary>
-    /// The device type catalogue as the program ships it: a new local database, filled at its
-    /// first start by the program's own DeviceTypeCatalogue.Load (into CsConst.myDeviceTypeLists).
+    /// The device type and target type catalogues as the program ships them: a new local database,
+    /// filled at its first start by the program's own DeviceTypeCatalogue.Load and
+    /// TargetTypeCatalogue.Load (into CsConst.myDeviceTypeLists and CsConst.TargetControlTypeList).
     /// </summary>
     internal static class ShippedCatalogue
     {
@@ -14,6 +15,7 @@ namespace ZalteRo.Tests
         {
             DataModule.strDataBasePath = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
             global::ZalteRo.DeviceTypeCatalogue.Load();
+            global::ZalteRo.TargetTypeCatalogue.Load();
         }
     }
 }

@@ -105,6 +105,8 @@ namespace ZalteRo
 
             // 设备类型目录(本地数据库)：第一次启动时填入，读入 CsConst.myDeviceTypeLists
             DeviceTypeCatalogue.Load();
+            // 目标控制类型目录(同一数据库)：第一次启动时填入，读入 CsConst.TargetControlTypeList
+            TargetTypeCatalogue.Load();
 
             System.Reflection.AssemblyName assemblyName = typeof(Program).Assembly.GetName();
             CsConst.softwareverson = assemblyName.Name + " " + assemblyName.Version;
