@@ -16,8 +16,8 @@ namespace ZalteRo
         /// <summary>Delete every row / the selected rows; hidden unless a form turns them on.</summary>
         public ToolStripMenuItem tsmDelAll = new ToolStripMenuItem("-*");
         public ToolStripMenuItem tsmDelSel = new ToolStripMenuItem("-");
-        /// <summary>When set, a click on the type cell lays the type chooser over it.</summary>
-        public bool isShowControls;
+        /// <summary>When set (as it is unless a form clears it), a click on the type cell or the last cell lays its chooser over it.</summary>
+        public bool isShowControls = true;
         private readonly int mywdDeviceType;
 
         /// <summary>Chooser of the last column (column 7), laid over its cell like the type chooser; the forms fill its items.</summary>
@@ -40,7 +40,7 @@ namespace ZalteRo
             myMaxCount = intMaxCount;
             if (DMXDeviceTypeList.HDLDMXDeviceTypeList.Contains(wdDeviceType))
             {
-                dgvTarget.Columns.Add("clTrigger", "clTrigger");
+                dgvTarget.Columns.Add("clTrigger", HeaderText("clTrigger"));
                 HDLDMXhadChangedChannel = new bool[intMaxCount];
                 dgvTarget.CellValueChanged += (s, e) =>
                 {
@@ -76,7 +76,7 @@ namespace ZalteRo
             dgvTarget.AllowUserToAddRows = false;
             dgvTarget.RowHeadersVisible = false;
             foreach (string name in new[] { "clNo", "clSubnet", "clDevice", "clType", "clParam1", "clParam2", "clParam3", "clParam4" })
-                dgvTarget.Columns.Add(name, name);
+                dgvTarget.Columns.Add(name, HeaderText(name));
 tsmInsert.Click += (s, e) => { int intMax; if (myMaxCountLabel == null || !int.TryParse(myMaxCountLabel.Text, out intMax)) intMax = myMaxCount; if (dgvTarget.RowCount < intMax) dgvTarget.Rows.Add(dgvTarget.RowCount + 1, "0", "0", "", "0", "0", "0", "0"); };
             dgvTarget.ContextMenuStrip = new ContextMenuStrip();
             dgvTarget.ContextMenuStrip.Items.Add(tsmInsert);
@@ -90,6 +90,12 @@ tsmInsert.Click += (s, e) => { int intMax; if (myMaxCountLabel == null || !int.T
             dgvTarget.CellClick += dgvTarget_CellClick;
             cbControlType.DropDownStyle = ComboBoxStyle.DropDownList;
             cbControlType.Visible = false;
+            // 控制类型的名字(当前语言)，选中的名字放进类型格
+            cbControlType.Items.AddRange(CsConst.TargetControlTypeList.Select(p => p.strCurrent).ToArray());
+            cbControlType.SelectedIndexChanged += (s, e) =>
+            {
+                if (cbControlType.Visible && dgvTarget.CurrentCell != null && dgvTarget.CurrentCell.ColumnIndex == 3) dgvTarget.CurrentCell.Value = cbControlType.Text;
+            };
             dgvTarget.Controls.Add(cbControlType);
             cbbox4.DropDownStyle = ComboBoxStyle.DropDownList;
             cbbox4.Visible = false;
@@ -99,6 +105,12 @@ tsmInsert.Click += (s, e) => { int intMax; if (myMaxCountLabel == null || !int.T
             };
             dgvTarget.Controls.Add(cbbox4);
             Controls.Add(dgvTarget);
+        }
+
+        /// <summary>A column's header: the language file's [TargetsView] text of its name.</summary>
+        private static string HeaderText(string name)
+        {
+            return CsConst.mstrINIDefault.IniReadValue("TargetsView", name, name);
         }
 
         /// <summary>Width of the first (number or name) column.</summary>
@@ -121,16 +133,17 @@ tsmInsert.Click += (s, e) => { int intMax; if (myMaxCountLabel == null || !int.T
             dgvTarget.Columns[7].Visible = isVisible;
         }
 
-        /// <summary>Places the type chooser over the clicked type cell while editing is on.</summary>
+        /// <summary>Places the type chooser (or the last column's) over the clicked cell while editing is on and it has items, showing the cell's value.</summary>
         public void dgvTarget_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             cbControlType.Visible = false;
             cbbox4.Visible = false;
             if (!isShowControls || e.RowIndex < 0 || (e.ColumnIndex != 3 && e.ColumnIndex != 7)) return;
             ComboBox cbChooser = e.ColumnIndex == 3 ? cbControlType : cbbox4;
+            if (cbChooser.Items.Count == 0) return;
             System.Drawing.Rectangle rect = dgvTarget.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, true);
             cbChooser.SetBounds(rect.X, rect.Y, rect.Width, rect.Height);
-            cbChooser.Text = System.Convert.ToString(dgvTarget[e.ColumnIndex, e.RowIndex].Value);
+            cbChooser.SelectedIndex = cbChooser.Items.IndexOf(System.Convert.ToString(dgvTarget[e.ColumnIndex, e.RowIndex].Value));
             cbChooser.Visible = true;
         }
 
