@@ -16,11 +16,13 @@ namespace ZalteRo.Tests.ZalteRo
     /// </summary>
     public class SensorDmxFormsTests : StandInBus
     {
-        // a motion sensor (133): enable 1 on, enable 2 off, sensitivity byte 15 (shown 115 - 15);
+        // a motion sensor (133): enable 1 on, enable 2 off, sensitivity byte 15 (shown 115 - 15); its action 0
+        // targets 1 and 2 kept in the sensor's short types: 04 single channel (1-10, channel 1 at 100) and 00 scene (1-11);
         // a DMX module (10): IP 192.168.1.10, forwarding to the bus, channel 1 targets 2-3 with trigger 7
         public SensorDmxFormsTests()
             : base(new[] { "--port", "0",
                 "--device", "1,63,133,Hall", "--data", "1,63,F280 =01 00 0F",
+                "--data", "1,63,F28C 00 00=04 01 0A 01 64 00 00 01", "--data", "1,63,F28C 00 01=00 01 0B 05 00 00 00 01",
                 "--device", "1,64,10,Stage", "--data", "1,64,F037 =C0 A8 01 0A C0 A8 01 01 48 44 4C 00 00 01 17 70 01 00 00 FF FF FF 00", "--data", "1,64,F2C0 =01",
                 "--data", "1,64,F2C4 00 01=00 02 03 00 00 00 00 07" })
         {
@@ -52,6 +54,41 @@ namespace ZalteRo.Tests.ZalteRo
             Assert.True(again.DownloadMotionInfosToBuffer("1-63\\", 133, 1, 0, 0, 0));
             Assert.Equal(65, again.bytSensitivity);
             Assert.Equal(1, again.bytEnable1);
+        }
+
+        /// <summary>
+        /// The sensor's targets in the shipped target type catalogue and language file: the grid
+        /// shows each type by name under worded headers, the type chosen on a type cell with the
+        /// grid's chooser is saved, the other target keeps its type.
+        /// </summary>
+        [Fact]
+        public void MotionSensor_TargetTypesShownByName_TheTypeChosenInTheGridIsSavedAndTheOtherKept()
+        {
+            CsConst.mstrINIDefault = new global::CommonUserControl.IniFile(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(global::ZalteRo.TargetsView).Assembly.Location), "ini", "Eng.ini"));
+            global::CommonUserControl.ControlCommonCscont.LanguageID = 0;
+            ShippedCatalogue.Load();
+            Form frm = global::ZalteRo.RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-63\\Hall", 133, 9613);
+            string[] shown = null;
+            frm.Shown += (s, e) =>
+            {
+                Find<TabControl>(frm, "tabControl1").SelectedIndex = 1;
+                Find<TextBox>(frm, "txtTo").Text = "2";
+                Find<Button>(frm, "btnSure").PerformClick();
+                var view = (global::ZalteRo.TargetsView)Find<Panel>(frm, "pnlTarget").Controls[0];
+                DataGridView dgv = view.dgvTarget;
+                shown = new[] { dgv.Columns[3].HeaderText, dgv[3, 0].Value.ToString(), dgv[3, 1].Value.ToString() };
+                dgv.CurrentCell = dgv[3, 1];
+                view.dgvTarget_CellClick(dgv, new DataGridViewCellEventArgs(3, 1));
+                view.cbControlType.SelectedItem = "Universal switch";
+                Find<Button>(frm, "btnSave1").PerformClick();
+                frm.Close();
+            };
+            Application.Run(frm);
+
+            Assert.Equal(new[] { "Type", "Single channel", "Scene" }, shown);
+            var again = new global::ZalteRo.MotionSensor();
+            Assert.True(again.DownloadMotionInfosToBuffer("1-63\\", 133, 2, 0, 0, 1));
+            Assert.Equal(new byte[] { 4, 2 }, again.myTargetList1.Select(t => t.Type));
         }
 
         [Fact]
