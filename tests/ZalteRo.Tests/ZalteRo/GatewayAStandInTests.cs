@@ -38,7 +38,7 @@ namespace ZalteRo.Tests.ZalteRo
             CommonHelper.myLocalIP = "127.0.0.1";
             CsConst.myLocalIP = "127.0.0.1";
             CsConst.MyEditMode = 1;
-            CsConst.mstrINIDefault = new global::CommonUserControl.IniFile(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(GatewayAStandInTests).Assembly.Location), "ini", "Eng.ini"));
+            CsConst.mstrINIDefault = ShippedCatalogue.Language("Eng.ini");
             CsConst.mySends = new HDLUDP();
             HDLUDP.IniTheSocket(null);
         }

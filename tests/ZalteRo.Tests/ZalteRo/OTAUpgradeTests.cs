@@ -20,7 +20,7 @@ namespace ZalteRo.Tests.ZalteRo
         [Fact]
         public void Template_IsWrittenToTheChosenFile()
         {
-            CsConst.mstrINIDefault = new global::CommonUserControl.IniFile(Path.Combine(Path.GetDirectoryName(typeof(OTAUpgradeTests).Assembly.Location), "ini", "Eng.ini"));
+            CsConst.mstrINIDefault = ShippedCatalogue.Language("Eng.ini");
             string file = Path.Combine(Path.GetTempPath(), "ota_" + Guid.NewGuid().ToString("N") + ".xls");
             var boxes = new List<string>();
             try

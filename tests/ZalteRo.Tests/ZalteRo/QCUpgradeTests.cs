@@ -30,7 +30,7 @@ namespace ZalteRo.Tests.ZalteRo
             server.Start();
             Directory.CreateDirectory(folder);
             // the program's English texts, as it ships them
-            CsConst.mstrINIDefault = new global::CommonUserControl.IniFile(Path.Combine(Path.GetDirectoryName(typeof(QCUpgradeTests).Assembly.Location), "ini", "Eng.ini"));
+            CsConst.mstrINIDefault = ShippedCatalogue.Language("Eng.ini");
             CommonHelper.myLocalIP = "127.0.0.1";
             CsConst.myDestIP = "127.0.0.1";
             CsConst.myDesPort = server.Port;

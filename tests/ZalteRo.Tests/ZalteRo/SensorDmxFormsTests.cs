@@ -64,7 +64,7 @@ namespace ZalteRo.Tests.ZalteRo
         [Fact]
         public void MotionSensor_TargetTypesShownByName_TheTypeChosenInTheGridIsSavedAndTheOtherKept()
         {
-            CsConst.mstrINIDefault = new global::CommonUserControl.IniFile(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(global::ZalteRo.TargetsView).Assembly.Location), "ini", "Eng.ini"));
+            CsConst.mstrINIDefault = ShippedCatalogue.Language("Eng.ini");
             global::CommonUserControl.ControlCommonCscont.LanguageID = 0;
             ShippedCatalogue.Load();
             Form frm = global::ZalteRo.RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-63\\Hall", 133, 9613);

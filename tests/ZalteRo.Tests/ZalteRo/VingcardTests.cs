@@ -21,13 +21,7 @@ namespace ZalteRo.Tests.ZalteRo
         {
             CsConst.MyEditMode = 1;
             ShippedCatalogue.Load();
-            CsConst.mstrINIDefault = Shipped("Eng.ini");
-        }
-
-        /// <summary>A language file as the program ships it beside itself.</summary>
-        static global::CommonUserControl.IniFile Shipped(string file)
-        {
-            return new global::CommonUserControl.IniFile(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(VingcardTests).Assembly.Location), "ini", file));
+            CsConst.mstrINIDefault = ShippedCatalogue.Language("Eng.ini");
         }
 
         static string Hex(string text)
@@ -51,7 +45,7 @@ namespace ZalteRo.Tests.ZalteRo
                 english = ids();
                 dgv[1, 0].Value = "Balcony";
                 ((Button)frm.Controls.Find("btnSave", true).Single()).PerformClick();
-                CsConst.mstrINIDefault = Shipped("Chn.ini"); // as Language > Chinese sets it
+                CsConst.mstrINIDefault = ShippedCatalogue.Language("Chn.ini"); // as Language > Chinese sets it
                 ((Button)frm.Controls.Find("btnRef", true).Single()).PerformClick();
                 chinese = ids();
                 frm.Close();

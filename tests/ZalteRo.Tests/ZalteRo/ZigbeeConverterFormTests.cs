@@ -25,7 +25,7 @@ namespace ZalteRo.Tests.ZalteRo
                 "--device", "1,60,1162,Zigbee", "--data", "1,60,F60C =0F", "--data", "1,60,F620 =00 00" })
         {
             CsConst.MyEditMode = 1;
-            CsConst.mstrINIDefault = new global::CommonUserControl.IniFile(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(ZigbeeConverterFormTests).Assembly.Location), "ini", "Eng.ini"));
+            CsConst.mstrINIDefault = ShippedCatalogue.Language("Eng.ini");
         }
 
         [Fact]
