@@ -312,7 +312,8 @@ namespace CommonUserControl
         /// </summary>
         public static int Compare(System.DateTime dt1, System.DateTime dt2)
         {
-            int diff = (int)(dt1 - dt2).TotalMilliseconds;
+            double ms = (dt1 - dt2).TotalMilliseconds;
+            int diff = (int)Math.Max(int.MinValue, Math.Min(int.MaxValue, ms));
             return diff;
         }
         /// <summary>
