@@ -321,11 +321,16 @@ namespace CommonUserControl
         /// </summary>
         void LoadingTaskTmp_Finished(int percentFinished, string strParam)
         {
-            this.Invoke(new Action(() =>
-                {
-                    Cursor = Cursors.Hand;
-                    isFinishTask = true;
-                }));
+            try
+            {
+                this.Invoke(new Action(() =>
+                    {
+                        Cursor = Cursors.Hand;
+                        isFinishTask = true;
+                    }));
+            }
+            catch (ObjectDisposedException) { }
+            catch (InvalidOperationException) { }
             if (TaskFinishEvent != null) TaskFinishEvent(this, new EventArgs());
         }
         protected override void OnSizeChanged(EventArgs e)
@@ -349,18 +354,26 @@ namespace CommonUserControl
             Rectangle rec = new Rectangle(0, 0, this.Width, this.Height);
 
             GraphicsPath path = new GraphicsPath();
-            path.AddArc(1, 1, CornerRadius * 2, CornerRadius * 2, 180f, 90f);           //左上角
-            path.AddArc(rec.Width - CornerRadius * 2 - 2, 1, CornerRadius * 2, CornerRadius * 2, 270f, 90f);   //右上角
-            path.AddArc(rec.Width - CornerRadius * 2 - 2, rec.Height - CornerRadius * 2 - 2, CornerRadius * 2, CornerRadius * 2, 0f, 90f); //右下角
-            path.AddArc(1, rec.Height - CornerRadius * 2 - 2, CornerRadius * 2, CornerRadius * 2, 90f, 90f);//左下角
-            path.CloseFigure();
-
             GraphicsPath pathBorder = new GraphicsPath();
-            pathBorder.AddArc(0, 0, CornerRadius * 2, CornerRadius * 2, 180f, 90f);           //左上角
-            pathBorder.AddArc(rec.Width - CornerRadius * 2 - 1, 0, CornerRadius * 2, CornerRadius * 2, 270f, 90f);   //右上角
-            pathBorder.AddArc(rec.Width - CornerRadius * 2 - 1, rec.Height - CornerRadius * 2 - 1, CornerRadius * 2, CornerRadius * 2, 0f, 90f); //右下角
-            pathBorder.AddArc(0, rec.Height - CornerRadius * 2 - 1, CornerRadius * 2, CornerRadius * 2, 90f, 90f);//左下角
-            pathBorder.CloseFigure();
+            if (CornerRadius > 0)
+            {
+                path.AddArc(1, 1, CornerRadius * 2, CornerRadius * 2, 180f, 90f);           //左上角
+                path.AddArc(rec.Width - CornerRadius * 2 - 2, 1, CornerRadius * 2, CornerRadius * 2, 270f, 90f);   //右上角
+                path.AddArc(rec.Width - CornerRadius * 2 - 2, rec.Height - CornerRadius * 2 - 2, CornerRadius * 2, CornerRadius * 2, 0f, 90f); //右下角
+                path.AddArc(1, rec.Height - CornerRadius * 2 - 2, CornerRadius * 2, CornerRadius * 2, 90f, 90f);//左下角
+                path.CloseFigure();
+
+                pathBorder.AddArc(0, 0, CornerRadius * 2, CornerRadius * 2, 180f, 90f);           //左上角
+                pathBorder.AddArc(rec.Width - CornerRadius * 2 - 1, 0, CornerRadius * 2, CornerRadius * 2, 270f, 90f);   //右上角
+                pathBorder.AddArc(rec.Width - CornerRadius * 2 - 1, rec.Height - CornerRadius * 2 - 1, CornerRadius * 2, CornerRadius * 2, 0f, 90f); //右下角
+                pathBorder.AddArc(0, rec.Height - CornerRadius * 2 - 1, CornerRadius * 2, CornerRadius * 2, 90f, 90f);//左下角
+                pathBorder.CloseFigure();
+            }
+            else
+            {
+                path.AddRectangle(new Rectangle(1, 1, rec.Width - 3, rec.Height - 3));
+                pathBorder.AddRectangle(new Rectangle(0, 0, rec.Width - 1, rec.Height - 1));
+            }
 
             Pen penBorder = new Pen(BorderColor);
             Brush brush1;                   //文字颜色
