@@ -64,9 +64,17 @@ namespace CommonUserControl
         }
         public override object Clone()
         {
-            // Only the base state is copied; isShowDisable, isInvalidCell, isUnShowCell,
-            // isMidiumHeight and ValueText all revert to defaults in the clone.
+            // The base state is copied, then isShowDisable, isInvalidCell, isUnShowCell,
+            // isMidiumHeight and ValueText are carried over to the clone.
             CustomCheckBoxCell c = base.Clone() as CustomCheckBoxCell;
+            if (c != null)
+            {
+                c.isShowDisable = this.isShowDisable;
+                c.isInvalidCell = this.isInvalidCell;
+                c.isUnShowCell = this.isUnShowCell;
+                c.isMidiumHeight = this.isMidiumHeight;
+                c.ValueText = this.ValueText;
+            }
 
             return c;
         }
@@ -108,7 +116,7 @@ namespace CommonUserControl
             graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
             Brush backColor = new SolidBrush(cellStyle.BackColor);
             // Selection is read from the whole row, not this cell.
-            if (DataGridView.Rows[this.RowIndex].Selected)
+            if ((DataGridView.Rows.GetRowState(rowIndex) & DataGridViewElementStates.Selected) != 0)
             {
                 backColor = new SolidBrush(cellStyle.SelectionBackColor);
             }

@@ -47,8 +47,8 @@ namespace CommonUserControl
         public override object Clone()
         {
             CustomCheckBoxColumn c = (CustomCheckBoxColumn)base.Clone();
-            // Template cloned so columns don't share one; the template's custom flags are not
-            // carried, as the cell Clone drops them.
+            // Template cloned so columns don't share one; the cell Clone carries the template's
+            // custom flags.
             c.CellTemplate = (DataGridViewCell)((CustomCheckBoxCell)CellTemplate).Clone();
             return c;
         }
