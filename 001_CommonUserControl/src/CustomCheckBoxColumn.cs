@@ -13,7 +13,7 @@ namespace CommonUserControl
     [ToolboxBitmap(typeof(CheckBox))]
     public class CustomCheckBoxColumn : DataGridViewColumn
     {
-        [DefaultValue(DataGridViewColumnSortMode.Automatic)]
+        [DefaultValue(DataGridViewColumnSortMode.NotSortable)]
         public new DataGridViewColumnSortMode SortMode
         {
             get
