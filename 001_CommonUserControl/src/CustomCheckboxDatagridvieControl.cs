@@ -68,8 +68,8 @@ namespace CommonUserControl
             CustomCheckBoxCell currentCell = dataGridView.CurrentCell as CustomCheckBoxCell;
             if (currentCell != null)
             {
-                // Cast throws when the current cell value is null or DBNull.
-                this.Checked = (bool)currentCell.Value;
+                // A null, DBNull or non-bool cell value shows as unchecked.
+                this.Checked = currentCell.Value is bool && (bool)currentCell.Value;
             }
         }
         public bool EditingControlWantsInputKey(Keys key, bool dataGridViewWantsInputKey)
