@@ -533,7 +533,7 @@ namespace CommonUserControl
             Rectangle FillRect = cellBounds;
             // A selected row uses the selection colours for both the background and the text
             // brush.
-            if (this.DataGridView.Rows[this.RowIndex].Selected)
+            if ((this.DataGridView.Rows.GetRowState(rowIndex) & DataGridViewElementStates.Selected) != 0)
             {
                 bkColorBrush.Dispose();
                 foreColorBrush.Dispose();
