@@ -290,7 +290,7 @@ namespace CommonUserControl
             // Parent.Tag is read as colon-separated text whose fifth field is a font size. The 5px
             // vertical inset scales by Font.Size divided by that size. With 14 and a 21 font the
             // rate is 1.5, so the top moves down 3.75 and the height shrinks by 7.5.
-            if (MargeeRegion && Parent.Tag != null && Parent.Tag.ToString().Split(':')[4] != null)
+            if (MargeeRegion && Parent.Tag != null && Parent.Tag.ToString().Split(':').Length > 4)
             {
                 float mySaveRate = 14f;
                 float.TryParse(Parent.Tag.ToString().Split(':')[4], out mySaveRate);
