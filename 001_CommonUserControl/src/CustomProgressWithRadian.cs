@@ -84,6 +84,8 @@ namespace CommonUserControl
             set
             {
                 _MaxValue = value;
+                if (_Value > _MaxValue) Value = _MaxValue;
+                if (ActualValue > _MaxValue) ActualValue = _MaxValue;
                 Invalidate();
             }
         }
@@ -478,7 +480,7 @@ namespace CommonUserControl
 
         protected override void OnResize(EventArgs e)
         {
-
+            base.OnResize(e);
         }
         private System.ComponentModel.IContainer components = null;
 
