@@ -144,6 +144,8 @@ namespace CommonUserControl
             {
                 if (text.Trim() == "")
                     base.Paint(graphics, clipBounds, cellBounds, rowIndex, cellState, value, formattedValue, errorText, cellStyle, advancedBorderStyle, paintParts);
+                else
+                    graphics.FillRectangle(backColor, cellBounds);
             }
             else
                 graphics.FillRectangle(backColor, cellBounds);
@@ -216,9 +218,9 @@ namespace CommonUserControl
                 float x = cellBounds.X;
                 if (image != null)
                 {
-                    // Centre of the image column, then centre of the text on it. Example: cell
-                    // 100, image 60, text 40 gives x = X + 20 + 10.
-                    x += (cellBounds.Width - image.Width) / 2f;
+                    // Left padding where the image is drawn, then centre of the text on it.
+                    // Example: padding 20, image 60, text 40 gives x = X + 20 + 10.
+                    x += cellStyle.Padding.Left;
                     x += (image.Width - size.Width) / 2;
                 }
                 else
@@ -235,10 +237,9 @@ namespace CommonUserControl
                     }
                 }
 
-                // Y is rebuilt from header height, row index and scroll offset rather than
-                // cellBounds.Y, so it assumes every row has the height of this cell.
+                // Y is taken from cellBounds.Y, with the text centred vertically in the cell.
                 graphics.DrawString(text, cellStyle.Font, foreColor, x,
-                  DataGridView.ColumnHeadersHeight + cellBounds.Height * rowIndex + (cellBounds.Height - size.Height) / 2 - DataGridView.VerticalScrollingOffset);
+                  cellBounds.Y + (cellBounds.Height - size.Height) / 2);
 
             }
             foreColor.Dispose();
@@ -271,7 +272,7 @@ namespace CommonUserControl
                 if (Value == null || Value is DBNull)
                 {
                     // A null or DBNull value shows the new-row default as text.
-                    ctl.Text = DefaultNewRowValue.ToString();
+                    ctl.Text = Convert.ToString(DefaultNewRowValue);
                 }
                 else
                 {
