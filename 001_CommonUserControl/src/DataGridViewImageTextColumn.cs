@@ -66,7 +66,7 @@ namespace CommonUserControl
             }
         }
 
-        [DefaultValue(DataGridViewColumnSortMode.Automatic)]
+        [DefaultValue(DataGridViewColumnSortMode.NotSortable)]
         public new DataGridViewColumnSortMode SortMode
         {
             get
