@@ -214,6 +214,7 @@ namespace CommonUserControl
                 _textRect.Width -= 22;
             }
             SetButtonRectangle();
+            base.OnSizeChanged(e);
         }
         /// <summary>
         /// Specifies the color of the border. Defaults to a dark gray.
@@ -223,7 +224,14 @@ namespace CommonUserControl
         public Color BorderColor
         {
             get { return _BorderColor; }
-            set { _BorderColor = value; }
+            set
+            {
+                _BorderColor = value;
+                if (_borderPen != null)
+                    _borderPen.Dispose();
+                _borderPen = new Pen(_BorderColor);
+                Invalidate();
+            }
         }
         /// <summary>
         /// Indicates whether the DropDown arrow should be shown.
