@@ -38,7 +38,13 @@ namespace CommonUserControl
         void Items_CollectionChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs e)
         {
             // BeginInvoke defers the relayout to the UI thread. It needs the window handle to
-            // exist, otherwise changing Items throws InvalidOperationException.
+            // exist, so before the handle is created the relayout runs directly.
+            if (!this.IsHandleCreated)
+            {
+                CheckSize();
+                ChildPanel.Invalidate();
+                return;
+            }
             this.BeginInvoke(new Action(() =>
                 {
                     CheckSize();
