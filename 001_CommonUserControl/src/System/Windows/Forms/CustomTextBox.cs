@@ -55,9 +55,12 @@ namespace System.Windows.Forms
                 }
                 else if (e.KeyData == (Keys.X | Keys.Control))
                 {
-                    // Cut copies the whole text, not only the selection, then empties the box.
-                    Clipboard.SetDataObject(((TextBox)sender).Text.ToString());
-                    ((TextBox)sender).Clear();
+                    // Cut copies only the selection, then removes it from the box.
+                    if (((TextBox)sender).SelectedText != "")
+                    {
+                        Clipboard.SetDataObject(((TextBox)sender).SelectedText);
+                        ((TextBox)sender).SelectedText = "";
+                    }
                 }
                 else if (e.KeyData == (Keys.A | Keys.Control))
                 {
