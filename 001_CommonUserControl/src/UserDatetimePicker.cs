@@ -209,6 +209,7 @@ namespace CommonUserControl
                 // Out-of-range parts are replaced, not rejected: 2001/2/30 becomes 2001/2/1
                 // because February 2001 has 28 days, and 1999/13/5 becomes 2000/1/5.
                 if (year < 2000) year = 2000;
+                if (year > DateTime.MaxValue.Year) year = DateTime.MaxValue.Year;
                 if (month < 1 || month > 12) month = 1;
                 if (day < 1 || day > DateTime.DaysInMonth(year, month)) day = 1;
 
