@@ -81,6 +81,7 @@ namespace CommonUserControl
 
         protected override void OnMouseEnter(EventArgs e)
         {
+            base.OnMouseEnter(e);
             isMouseDown = true;
             this.Invalidate();
         }
