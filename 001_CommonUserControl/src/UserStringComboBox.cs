@@ -423,6 +423,8 @@ namespace CommonUserControl
                     isTipText = false;
                     if (ToolTipHint != null && ToolTipHint != "")
                         txtAccount.Text = txtAccount.Text.Replace(ToolTipHint, "");
+                    if (isTipText)
+                        return;
                     if (isReadToSelect)
                     {
                         // Assigning Text above puts the caret at the start, so it is moved to the
