@@ -987,6 +987,8 @@ namespace DeviceCommon
                     isSaveACStatus = false;
                     CommonFunction.TimeBetwnNext(10, device);
                 }
+                else
+                    return false;
 
             }
             catch (Exception ex)
@@ -1473,13 +1475,15 @@ namespace DeviceCommon
                     temp[0] = ThirdPartConfig[0];
             }
 
-            // The method returns true whether or not the send succeeds; only the saved flag and
-            // the pause depend on the result.
+            // The method returns false when the send fails; the saved flag and the pause follow
+            // only a successful send.
             if (HDLUDP.AddBufToSndList(ref temp, cmd, device.SubnetID, device.DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(device.DeviceType), device.DeviceIP, device))
             {
                 isSaveACStatus = false;
                 CommonFunction.TimeBetwnNext(50, device);
             }
+            else
+                return false;
             return true;
         }
 
