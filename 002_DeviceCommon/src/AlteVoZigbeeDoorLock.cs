@@ -506,13 +506,12 @@ namespace DeviceCommon
                     temp.UserID = bufsend[28];
 
                     // Out-of-range date fields are replaced with valid ones so the DateTime
-                    // constructor does not throw. Day 31 in a short month is not caught and will
-                    // still throw.
+                    // constructor does not throw. A day past the end of its month is replaced too.
                     byte month = bufsend[30];
                     if (month > 12 || month < 1)
                         month = 1;
                     byte day = bufsend[31];
-                    if (day > 31 || day < 1)
+                    if (day > DateTime.DaysInMonth((int)bufsend[29] + 2000, month) || day < 1)
                         day = 1;
                     byte hour = bufsend[32];
                     if (hour > 23)
@@ -562,6 +561,8 @@ namespace DeviceCommon
 
                 for(byte bytUserID = 0;bytUserID <= bytMaxUserID;bytUserID++)
                 {
+                    if (myUserInfoList.Where(p => p.UserType == bytUserType && p.UserID == bytUserID).Count() <= 0)
+                        myUserInfoList.Add(new UserInfo() { UserType = bytUserType, UserID = bytUserID });
                     if (myUserInfoList.Where(p => p.UserType == bytUserType && p.UserID == bytUserID).Count() > 0)
                     {
                         UserInfo temp = myUserInfoList.Where(p => p.UserType == bytUserType && p.UserID == bytUserID).FirstOrDefault();
