@@ -1603,7 +1603,7 @@ namespace DeviceCommon
                                 btemp[11] = 36;
                                 if (EnviroPanelDeviceTypeList.EnviroPanelHas60Buttons.Contains(device.DeviceType))
                                 {
-                                    btemp[10] = 5;
+                                    btemp[9] = 5;
                                     btemp[11] = 60;
                                 }
                             }
