@@ -174,7 +174,7 @@ namespace DeviceCommon
                 {
                     foreach (var f in Bind.functions)
                     {
-                        if (f.sid == temp.sid)
+                        if (f != null && f.sid == temp.sid)
                         {
                             // Breaking right after Remove is required, because going on with the
                             // foreach over a changed list would throw.
@@ -192,7 +192,7 @@ namespace DeviceCommon
                 {
                     for (int ii = BindTmp.functions.Count - 1; ii >= 0; ii--)
                     {
-                        if (BindTmp.functions[ii].sid == temp.sid)
+                        if (BindTmp.functions[ii] != null && BindTmp.functions[ii].sid == temp.sid)
                         {
                             BindTmp.functions.RemoveAt(ii);
                         }
