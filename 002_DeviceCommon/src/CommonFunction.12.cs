@@ -30,11 +30,11 @@ namespace DeviceCommon
                 || tmp.spk == "hvac.airFresh" || tmp.spk == "airFresh.standard" || tmp.spk == "airFresh.altevo" || tmp.spk == "hvac.airFresh.altevo")
             {
                 VirtualDeviceBasic vDb = null;
-                // An existing device is matched on tmp.net_id and tmp.dev_id parsed as hex, so
-                // "1A" matches SubnetID 26. A non-hex value throws FormatException here.
-                if (ProjectStructTmp.myVirtualDeviceBasicList.Where(p => p != null && p.SubnetID == Convert.ToByte(tmp.net_id, 16) && p.DeviceID == Convert.ToByte(tmp.dev_id, 16)).Count() > 0)
+                // An existing device is matched on tmp.attrs.net_id and tmp.attrs.dev_id parsed as
+                // hex, so "1A" matches SubnetID 26. A non-hex value throws FormatException here.
+                if (ProjectStructTmp.myVirtualDeviceBasicList.Where(p => p != null && p.SubnetID == Convert.ToByte(tmp.attrs.net_id, 16) && p.DeviceID == Convert.ToByte(tmp.attrs.dev_id, 16)).Count() > 0)
                 {
-                    vDb = ProjectStructTmp.myVirtualDeviceBasicList.Where(p => p != null && p.SubnetID == Convert.ToByte(tmp.net_id, 16) && p.DeviceID == Convert.ToByte(tmp.dev_id, 16)).FirstOrDefault();
+                    vDb = ProjectStructTmp.myVirtualDeviceBasicList.Where(p => p != null && p.SubnetID == Convert.ToByte(tmp.attrs.net_id, 16) && p.DeviceID == Convert.ToByte(tmp.attrs.dev_id, 16)).FirstOrDefault();
                 }
                 else
                 {
@@ -42,9 +42,8 @@ namespace DeviceCommon
                     vDb = new VirtualDeviceBasic();
                     vDb.DeviceGuid = Guid.NewGuid();
                     vDb.DeviceAddType = CommonEnum.DeviceAddType.VirtualAdd;
-                    // A new device takes its address from tmp.attrs, not from tmp.net_id and
-                    // tmp.dev_id used in the lookup. If the two pairs differ, later calls will not
-                    // find this device and a second one with the same address can be added.
+                    // A new device takes its address from tmp.attrs, the same pair used in the
+                    // lookup, so later calls find this device.
                     vDb.SubnetID = Convert.ToByte(tmp.attrs.net_id, 16);
                     vDb.DeviceID = Convert.ToByte(tmp.attrs.dev_id, 16);
                     // The old address starts equal to the new one, so a freshly added device never
