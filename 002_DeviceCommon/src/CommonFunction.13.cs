@@ -540,6 +540,11 @@ namespace DeviceCommon
                 AddDefaultParam(AddDeviceDBKNXObjectsTmp, "up", tmp_Addr_ListItemObj, false, strDefaultGroupAddress, false);
                 AddDefaultParam(AddDeviceDBKNXObjectsTmp, "up", tmp_Addr_ListItemObj, true, strDefaultGroupAddress, false);
 
+                tmp_Addr_ListItemObj = AddDefaultAddr("down", strDefaultGroupAddress, AddDeviceDBKNXObjectsTmp);
+                tmp_Addr_ListItemObj.type = "2";
+                AddDefaultParam(AddDeviceDBKNXObjectsTmp, "down", tmp_Addr_ListItemObj, false, strDefaultGroupAddress, false);
+                AddDefaultParam(AddDeviceDBKNXObjectsTmp, "down", tmp_Addr_ListItemObj, true, strDefaultGroupAddress, false);
+
                 tmp_Addr_ListItemObj = AddDefaultAddr("av_tv", strDefaultGroupAddress, AddDeviceDBKNXObjectsTmp);
                 tmp_Addr_ListItemObj.type = "2";
                 AddDefaultParam(AddDeviceDBKNXObjectsTmp, "av_tv", tmp_Addr_ListItemObj, false, strDefaultGroupAddress, false);
