@@ -18,7 +18,8 @@ namespace DeviceCommon
             string strReturn = "";
             PanelControlType pcttmp = CsConst.PanelControlTypeList.Where(p => p.ID == Param1).FirstOrDefault();
             if (pcttmp != null) strReturn = pcttmp.strCurrent;
-            strReturn = CsConst.TargetControlTypeList.Where(p => p.KeyFunType == (int)CommonEnum.TargetControlType.KeyTypeSpecialFunction).FirstOrDefault().strCurrent;
+            else if (CsConst.TargetControlTypeList.Any(p => p.KeyFunType == (int)CommonEnum.TargetControlType.KeyTypeSpecialFunction))
+                strReturn = CsConst.TargetControlTypeList.Where(p => p.KeyFunType == (int)CommonEnum.TargetControlType.KeyTypeSpecialFunction).FirstOrDefault().strCurrent;
             // Every detail is appended as a comma-separated segment after the base text. A Param1
             // not matched below returns just the base text.
             if ((Param1 == (int)PanelControlType.CloseLight) || (Param1 == (int)PanelControlType.CloseLightWaitTime1) || (Param1 == (int)PanelControlType.OpenCurtain)
