@@ -146,7 +146,7 @@ namespace DeviceCommon
                             DeviceTmp2 = ProjectStructTmp.myDeviceList.Where(p => p.DeviceGuid == BindFunctionGuidTmp.DeviceGuid).FirstOrDefault();
                             if (DeviceTmp2 != null)
                             {
-                                if (BindFunctionGuidTmp.FunctionGuid != System.Guid.Empty) FunctionTmp2 = DeviceTmp2.GetFunctionBasicByGuid(BindFunctionGuidTmp.FunctionGuid.ToString(), BindFunctionGuidTmp.FunctionType);
+                                FunctionTmp2 = BindFunctionGuidTmp.FunctionGuid != System.Guid.Empty ? DeviceTmp2.GetFunctionBasicByGuid(BindFunctionGuidTmp.FunctionGuid.ToString(), BindFunctionGuidTmp.FunctionType) : null;
                                 // The binding stores its own action and parameters. These replace
                                 // the caller's panlecontrol and Param1 for this entry.
                                 panlecontrolTmp = BindFunctionGuidTmp.PanelControEnumTmp;
@@ -164,6 +164,7 @@ namespace DeviceCommon
                     {
                         //如果是其他品牌的网关场景对象，在此进行解包
                         DeviceTmp2 = null;
+                        FunctionTmp2 = null;
                         // A scene member that cannot be resolved leaves DeviceTmp2 null, so no
                         // binding is produced for it.
                         panlecontrolTmp = CommonEnum.InvalidFunctionAndTargetAddDefine.Invalid;
