@@ -39,7 +39,14 @@ namespace DeviceCommon
                                     //解压
                                     if (!((string)objectTmp[3]).Contains("ReadedPages") && !((string)objectTmp[3]).Contains("DeviceChildNodeGuid") && !((string)objectTmp[3]).Contains("SubnetID"))
                                     {
-                                        objectTmp[3] = Decompress((string)objectTmp[3]);
+                                        try
+                                        {
+                                            objectTmp[3] = Decompress((string)objectTmp[3]);
+                                        }
+                                        catch
+                                        {
+                                            continue;
+                                        }
                                     }
                                     // A row is loaded only when its JSON holds all three markers.
                                     // Rows that do not decompress into such text are skipped
