@@ -493,7 +493,6 @@ namespace DeviceCommon
                             else
                                 statusObj.value = "on";
 
-                            statusObj.value = "on";
                             statusObj.data_type = "string";
                         }
                         else
