@@ -309,7 +309,7 @@ namespace DeviceCommon
                 // master flags are ignored, and the result is null if no gateway has that MAC.
                 if (strMac != "")
                 {
-                    GateWayCommonTmp = ProjectStructTmp.myDeviceList.Where(p => p is GateWayCommon && (p as GateWayCommon).objects.device_mac.ToLower() == strMac.ToLower()).FirstOrDefault() as GateWayCommon;
+                    GateWayCommonTmp = ProjectStructTmp.myDeviceList.Where(p => p is GateWayCommon && (p as GateWayCommon).objects != null && (p as GateWayCommon).objects.device_mac != null && (p as GateWayCommon).objects.device_mac.ToLower() == strMac.ToLower()).FirstOrDefault() as GateWayCommon;
                 }
                 else
                 {
@@ -323,7 +323,7 @@ namespace DeviceCommon
                     }
                     else
                     {
-                        DeviceBasic deviceTmp = ProjectStructTmp.myDeviceList.Where(p => p is GateWayCommon && (p as GateWayCommon).objects.master != null && ((p as GateWayCommon).objects.master == "true" && (p as GateWayCommon).objects.device_model != "MKSDJXM-LK.10" && (p as GateWayCommon).objects.device_model != "MKSDJ-LK.10" && (p as GateWayCommon).objects.device_model != "TMC-R5" && (p as GateWayCommon).objects.device_model != "LMA1-SR1")).FirstOrDefault() ;
+                        DeviceBasic deviceTmp = ProjectStructTmp.myDeviceList.Where(p => p is GateWayCommon && (p as GateWayCommon).objects != null && (p as GateWayCommon).objects.master != null && ((p as GateWayCommon).objects.master == "true" && (p as GateWayCommon).objects.device_model != "MKSDJXM-LK.10" && (p as GateWayCommon).objects.device_model != "MKSDJ-LK.10" && (p as GateWayCommon).objects.device_model != "TMC-R5" && (p as GateWayCommon).objects.device_model != "LMA1-SR1")).FirstOrDefault() ;
                         if (deviceTmp!=null)
                             GateWayCommonTmp = deviceTmp as GateWayCommon;
                     }
