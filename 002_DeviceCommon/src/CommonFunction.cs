@@ -417,7 +417,10 @@ namespace DeviceCommon
             if (System.IO.File.Exists(strPath))
             {
                 var fileStream = new FileStream(strPath, FileMode.Open, FileAccess.Read);
-                img = Image.FromStream(fileStream);
+                var memStream = new MemoryStream();
+                fileStream.CopyTo(memStream);
+                memStream.Position = 0;
+                img = Image.FromStream(memStream);
                 fileStream.Close();
             }
             return img;
