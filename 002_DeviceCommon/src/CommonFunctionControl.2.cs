@@ -2130,6 +2130,7 @@ namespace DeviceCommon
                                     var function = (temp as RS232).myFHChannel.Where(p => p.LoopID == tmp.LoopID).FirstOrDefault();
                                     function.FunctionEnable = tmp.FunctionEnable;
                                     function.Name = tmp.Name;
+                                    function.ThirdPartConfig.Clear();
                                     for (int j = 0; j < tmp.ThirdPartConfig.Count; j++)
                                         function.ThirdPartConfig.Add(tmp.ThirdPartConfig[j]);
                                 }
