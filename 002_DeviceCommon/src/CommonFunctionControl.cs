@@ -152,7 +152,7 @@ namespace DeviceCommon
             if (!isGroupControlFunction)
             {
                 if (strcbFunctionText == CommonUserControl.ControlCommonCscont.myLanguageList[1494].CurrentDisplay ||
-                    strcbFunctionText == CommonUserControl.ControlCommonCscont.myLanguageList[325].CurrentDisplay)
+                    strcbFunctionText == CommonUserControl.ControlCommonCscont.myLanguageList[343].CurrentDisplay)
                 {
                     btnOff.Visible = false;
                 }
