@@ -1153,9 +1153,8 @@ namespace DeviceCommon
                         if (TargetValueEnumTmp == TargetValueEnum.OFF) cmd.Param2 = 0;
                         else if (TargetValueEnumTmp == TargetValueEnum.ON) cmd.Param2 = 1;
                     }
-                    // This unconditional assignment overwrites the value chosen just above, so FH
-                    // power always ends with Param2 = 1.
-                    cmd.Param2 = 1;
+                    // When neither a value nor ON/OFF is given, FH power defaults to Param2 = 1.
+                    if (!isSetParam1 && TargetValueEnumTmp != TargetValueEnum.OFF && TargetValueEnumTmp != TargetValueEnum.ON) cmd.Param2 = 1;
                     cmd.Param3 = ChannelNum; cmd.Param4 = 0;
                 }
                 else if (PanelControEnumTmp == CommonEnum.InvalidFunctionAndTargetAddDefine.FH_mode)
