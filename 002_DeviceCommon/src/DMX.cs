@@ -933,7 +933,7 @@ namespace DeviceCommon
                     if (!DMXDeviceTypeList.LEDDimmerSpecialDevice648.Contains(DeviceType))
                     {
                         // Rebuilds the 48-channel map from list order: light j takes the next
-                        // LogicType slots, tagged with j+1. Total types above 48 overflow the
+                        // LogicType slots, tagged with its LoopID. Total types above 48 overflow the
                         // 50-byte buffer.
                         cmd1 = new byte[50];
                         cmd1[0] = 48;
@@ -945,9 +945,8 @@ namespace DeviceCommon
                             {
                                 for (int i = 0; i < myLogicLight[j].LogicType; i++)
                                 {
-                                    // The slot holds the list position j+1, not LoopID, so the map
-                                    // assumes LoopIDs follow list order.
-                                    cmd1[2 + k + i] = (byte)(j + 1);
+                                    // The slot holds the light's LoopID, as the read expects.
+                                    cmd1[2 + k + i] = (byte)myLogicLight[j].LoopID;
                                 }
                                 k += myLogicLight[j].LogicType;
                             }
