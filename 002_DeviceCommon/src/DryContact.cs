@@ -2645,14 +2645,15 @@ namespace DeviceCommon
                 }
             }
 
-            if (DryContactDeviceType.MS04DryContactWithTemperatureBroadcast.Contains(DeviceType))
+            if (DryContactDeviceType.MS04IModuleWithTemperature.Contains(DeviceType))
             {
                 for (byte byt = 0; byt < myTemperatureSensor.Count; byt++)
                 {
                     TemperatureSensor tptmp = myTemperatureSensor[byt];
                     if ((PageIndex == 0) || (tptmp.isSaveBroadcastInfo)) if (!tptmp.SaveTemperatureBroadcastInfo(this)) return false;
                     if ((PageIndex == 0) || (tptmp.isSaveAlarmInfo)) if (!tptmp.SaveTemperatureAlarmInfo(this)) return false;
-                    if ((PageIndex == 0) || (tptmp.isSaveResistanceInfo)) if (!tptmp.SaveResistanceInfo(this)) return false;
+                    if (DryContactDeviceType.MS04DryContactWithTemperatureBroadcast.Contains(DeviceType))
+                        if ((PageIndex == 0) || (tptmp.isSaveResistanceInfo)) if (!tptmp.SaveResistanceInfo(this)) return false;
                     OnProcess(55 + byt);
                 }
             }
