@@ -185,10 +185,10 @@ namespace DeviceCommon
                 {
                     if (_Datas != null)
                     {
-                        // Main group is bits 6–3 and middle is bits 2–0; the top bit is dropped.
-                        // Example: 0x9B = 10011011 gives main 0011 = 3 and middle 011 = 3.
+                        // Main group is bits 7–3 and middle is bits 2–0.
+                        // Example: 0x9B = 10011011 gives main 10011 = 19 and middle 011 = 3.
                         string strTemp = CommonFunction.AddLeftZero(Convert.ToString(_Datas[26], 2), 8);
-                        string str1 = strTemp.Substring(1, 4);
+                        string str1 = strTemp.Substring(0, 5);
                         string str2 = strTemp.Substring(5, 3);
                         _eibObj.Num = Convert.ToByte(_byte + 1);
                         _eibObj.GroupAddress = Convert.ToInt32(str1, 2) + "/" + Convert.ToInt32(str2, 2) + "/" + _Datas[27];
