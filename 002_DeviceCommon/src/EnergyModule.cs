@@ -1250,7 +1250,7 @@ namespace DeviceCommon
 
             if (ReadHistoryType == 1)
             {
-                while (true)
+                while (min <= max)
                 {
                     byte[] buf;
                     buf = new byte[10];
@@ -1327,8 +1327,8 @@ namespace DeviceCommon
                     HistoryList.Add(temp);
                     min = min + 1;
                     // Stops when min reaches EndHour, so the last listed span ends at EndHour. If
-                    // StartHour is greater than EndHour, min never equals max and the loop keeps
-                    // going until Convert.ToByte throws past 255.
+                    // StartHour is greater than EndHour, the loop is not entered and nothing is
+                    // listed.
                     if (min == max)
                     {
                         break;
