@@ -611,6 +611,8 @@ namespace DeviceCommon
 
             string strPath = UploadRawFilePath;
 
+            try
+            {
             if (isUploadRawFile)
             {
                 // The raw resource file is written starting at panel address 0x041DB0.
@@ -628,12 +630,16 @@ namespace DeviceCommon
                 ret = UploadRawFileFunction(0x000000, System.Windows.Forms.Application.StartupPath + "\\StudioRawFile\\password.raw");
             }
 
+            }
+            finally
+            {
             // Runs whether or not the uploads succeeded, so the bus is always returned to its
             // normal rate.
             PanelBasic.ModifyDeviceBaudRateVersion(this, false);
             PanelBasic.ModifyDeviceBaudRateVersion(NewDevice, false);
 
             isUploadRawFileing = false;
+            }
             // Fail and done are always opposite once the method ends.
             isUploadRawFileFail = !ret;
             isUploadRawed = ret;
