@@ -1010,11 +1010,11 @@ namespace DeviceCommon
                 FHSensorInfo temp = myOutdoorSensor.mySensorInfo[i];
                 if ((PageIndex == DeviceReadPageDefine.AllInfo) || temp.isSaveInfo)
                 {
-                    // The calibration frame is 32 bytes: a leading 0, eight data bytes at 1 to 8,
+                    // The calibration frame is 32 bytes: the sensor ID at 0, eight data bytes at 1 to 8,
                     // byte 9 left at 0, the compensation at 10, the name at 11 to 30 and the
                     // DS18B20 ID at 31. DataTmp must hold at least eight entries.
                     bytTmp = new byte[32];
-                    bytTmp[0] = 0;
+                    bytTmp[0] = temp.ID;
                     for (int j = 0; j <= 7; j++)
                         bytTmp[1 + j] = temp.DataTmp[j];
                     bytTmp[10] = temp.Compensation;
@@ -1575,13 +1575,17 @@ namespace DeviceCommon
                 0,0, temp.NormalTemperatureDecimal, temp.DayTemperatureDecimal, temp.NightTemperatureDecimal, temp.AwayTemperatureDecimal};
             }
 
-            // When this send fails, the method still returns true. The flag stays set, so the next
+            // When this send fails, the method returns false. The flag stays set, so the next
             // save retries it.
             if (HDLUDP.AddBufToSndList(ref bytTmp, (int)CsConst.FloorHeatingOperationCode.ModeAndTemperatureConfig, SubnetID, DeviceID, false, true,
                 CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this, true, bytTmp[0]))
             {
                 temp.isSaveWorkingControl = false;
                 CommonFunction.TimeBetwnNext(50,this);
+            }
+            else
+            {
+                return false;
             }
 
             return true;
