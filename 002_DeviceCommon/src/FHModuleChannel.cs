@@ -296,10 +296,9 @@ namespace DeviceCommon
             set
             {
                 _TemperatureCompensation = value;
-                // Unlike the other sensor settings, this one reports under
-                // "ProtectionInternalSensorID" rather than "OperationAndSensorSetting", so
-                // listeners filtering on the group will not see it.
-                NotifyPropertyChanged(_TemperatureCompensation, "ProtectionInternalSensorID");
+                // Like the other sensor settings, this one reports under
+                // "OperationAndSensorSetting".
+                NotifyPropertyChanged(_TemperatureCompensation, "OperationAndSensorSetting");
             }
         }
         public ObservableCollection<ControlTargets> myTargets1 = new ObservableCollection<ControlTargets>();
