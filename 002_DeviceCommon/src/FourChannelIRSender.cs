@@ -324,7 +324,9 @@ namespace DeviceCommon
                 // int.MaxValue means there is no split. Every library slot then stays in the first
                 // group when saving.
                 int t = int.MaxValue;
-                if (HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(DeviceType)) t = 2;
+                if ((HDLIRSenderDeviceType.RENVETONewIrModuleDeviceTypeListsWith4Channel.Contains(DeviceType)) || HDLIRSenderDeviceType.RENVETONewIRModuleDevuceType1300.Contains(DeviceType)) t = 4;
+                else if (HDLIRSenderDeviceType.RENVETONewIRModuleDevuceType6100.Contains(DeviceType)) t = 3;
+                else if (HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(DeviceType)) t = 2;
                 return t;
             }
         }
@@ -1248,7 +1250,7 @@ namespace DeviceCommon
                             }
                             else return false;
                         }
-                        if (PageIndex == DeviceReadPageDefine.AllInfo || ir.isSaveCodes)
+                        if ((PageIndex == DeviceReadPageDefine.AllInfo || ir.isSaveCodes) && ir.Codes != null && ir.Codes.Trim() != "")
                         {
                             // A saved learned code must be 16-byte blocks joined by ';', the same
                             // form the reader builds. Each block is copied as exactly 16 bytes
