@@ -334,7 +334,7 @@ namespace DeviceCommon
             }
             else
             {
-                Failed_Message = ee.ReplyMessage;
+                Failed_Message = ee?.ReplyMessage;
                 return false;
             }
         }
@@ -360,7 +360,7 @@ namespace DeviceCommon
             }
             else
             {
-                Failed_Message = ee.ReplyMessage;
+                Failed_Message = ee?.ReplyMessage;
                 return false;
             }
         }
@@ -401,7 +401,7 @@ namespace DeviceCommon
             }
             else
             {
-                Failed_Message = ret.ReplyMessage;
+                Failed_Message = ret?.ReplyMessage;
                 return false;
             }
         }
@@ -429,7 +429,7 @@ namespace DeviceCommon
             }
             else
             {
-                Failed_Message = ee.ReplyMessage;
+                Failed_Message = ee?.ReplyMessage;
                 return false;
             }
         }
@@ -456,7 +456,7 @@ namespace DeviceCommon
             }
             else
             {
-                Failed_Message = ee.ReplyMessage;
+                Failed_Message = ee?.ReplyMessage;
                 return false;
             }
         }
@@ -487,7 +487,7 @@ namespace DeviceCommon
             }
             else
             {
-                Failed_Message = ee.ReplyMessage;
+                Failed_Message = ee?.ReplyMessage;
                 return false;
             }
         }
@@ -513,7 +513,7 @@ namespace DeviceCommon
             }
             else
             {
-                Failed_Message = ret.ReplyMessage;
+                Failed_Message = ret?.ReplyMessage;
                 return false;
             }
         }
@@ -543,7 +543,7 @@ namespace DeviceCommon
             }
             else
             {
-                Failed_Message = retjsonObj.ReplyMessage;
+                Failed_Message = retjsonObj?.ReplyMessage;
                 return false;
             }
         }
@@ -571,7 +571,7 @@ namespace DeviceCommon
             }
             else
             {
-                Failed_Message = retjsonObj.ReplyMessage;
+                Failed_Message = retjsonObj?.ReplyMessage;
                 return false;
             }
         }
@@ -720,11 +720,12 @@ namespace DeviceCommon
                     if (myFunctionList[i].NewAddOrNeedDelete == 1)
                         myFunctionList.RemoveAt(i);
                 }
+                FunctionRemoveList.Clear();
                 return true;
             }
             else
             {
-                Failed_Message = ee.ReplyMessage;
+                Failed_Message = ee?.ReplyMessage;
                 return false;
             }
         }
@@ -769,7 +770,7 @@ namespace DeviceCommon
             }
             else
             {
-                Failed_Message = ee.ReplyMessage;
+                Failed_Message = ee?.ReplyMessage;
                 return false;
             }
         }
@@ -832,7 +833,7 @@ namespace DeviceCommon
             }
             else
             {
-                Failed_Message = ret.ReplyMessage;
+                Failed_Message = ret?.ReplyMessage;
                 return false;
             }
         }
@@ -864,7 +865,7 @@ namespace DeviceCommon
             }
             else
             {
-                Failed_Message = retjsonObj.ReplyMessage;
+                Failed_Message = retjsonObj?.ReplyMessage;
                 return false;
             }
         }
@@ -900,7 +901,7 @@ namespace DeviceCommon
                 }
                 else
                 {
-                    Failed_Message = ee.ReplyMessage;
+                    Failed_Message = ee?.ReplyMessage;
                     return false;
                 }
             }
@@ -947,7 +948,7 @@ namespace DeviceCommon
             }
             else
             {
-                Failed_Message = ret.ReplyMessage;
+                Failed_Message = ret?.ReplyMessage;
                 return false;
             }
         }
@@ -1059,7 +1060,7 @@ namespace DeviceCommon
                 }
                 else
                 {
-                    Failed_Message = ee.ReplyMessage;
+                    Failed_Message = ee?.ReplyMessage;
                     return false;
                 }
             }
