@@ -36,21 +36,21 @@ namespace DeviceCommon
                         {
                             // Loop IDs start at 1 and run up to the count byte, so a count of 0
                             // adds no channel.
-                            for (byte j = 1; j <= arayTmp[index + 2]; j++)
+                            for (int j = 1; j <= arayTmp[index + 2]; j++)
                             {
                                 LightRelay lightRelay = new LightRelay(DeviceGuid,ProjectGuid);
                                 lightRelay.Name = objects.device_name + "-" + ControlCommonCscont.myLanguageList[290].CurrentDisplay + j.ToString();
-                                lightRelay.LoopID = j;
+                                lightRelay.LoopID = (byte)j;
                                 myBaseLightList.Add(lightRelay);
                             }
                         }
                         else if (arayTmp[index] == 1 && arayTmp[index + 1] == 0)//类型为1且标识符为0是调光类型
                         {
-                            for (byte j = 1; j <= arayTmp[index + 2]; j++)
+                            for (int j = 1; j <= arayTmp[index + 2]; j++)
                             {
                                 LightDimmer lightDimmer = new LightDimmer(DeviceGuid, ProjectGuid);
                                 lightDimmer.Name = objects.device_name + "-" + ControlCommonCscont.myLanguageList[1757].CurrentDisplay + j.ToString();
-                                lightDimmer.LoopID = j;
+                                lightDimmer.LoopID = (byte)j;
                                 myBaseLightList.Add(lightDimmer);
                             }
                         }
