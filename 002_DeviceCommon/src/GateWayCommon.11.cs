@@ -144,15 +144,15 @@ namespace DeviceCommon
                                                     projectInfo.BindGatewayMac.Add(ListObj[i].mac.ToUpper());
                                                     // The gateway and home ids are taken only from an
                                                     // entry whose homeId matches the project and whose
-                                                    // MAC matches this device. The loop stops at that
-                                                    // entry.
+                                                    // MAC matches this device. The loop carries on past
+                                                    // that entry so every MAC is collected.
                                                     if (ListObj[i].homeId == projectInfo.homeId)
                                                     {
                                                         if (ListObj[i].mac.ToUpper() == mac)
                                                         {
                                                             this.gatewayIdTmp = ListObj[i].gatewayId;
                                                             this.homeIdTmp = ListObj[i].homeId;
-                                                            break;
+                                                            continue;
                                                         }
                                                     }
                                                 }
@@ -172,9 +172,9 @@ namespace DeviceCommon
                             }
                         }
                         // These models also fetch their voice licence as part of the basic page.
-                        if(objects.device_model.Contains("MGWSIPD-LK") || objects.device_model.Contains("MGWSIPD10-LK.18")||
+                        if(objects.device_model != null && (objects.device_model.Contains("MGWSIPD-LK") || objects.device_model.Contains("MGWSIPD10-LK.18")||
                             objects.device_model.Contains("MPTL4C-D-ZB.18")|| objects.device_model.Contains("MPTL4C-D-KT.18") ||
-                            objects.device_model.Contains("MPTL4C-D-BP.18") || objects.device_model.Contains("MPTL4C-D-X.18") )
+                            objects.device_model.Contains("MPTL4C-D-BP.18") || objects.device_model.Contains("MPTL4C-D-X.18")) )
                         {
                             GetSourceGateWayVoiceLicense();
                         }
@@ -244,7 +244,7 @@ namespace DeviceCommon
                 // in the same project skip it.
                 if (_myProjectList.Where(p => p != null && p.myDeviceList.Contains(this)).Count() > 0)
                 {
-                    ProjectStruct tempProject = _myProjectList.Where(p => p.myDeviceList.Contains(this)).FirstOrDefault();
+                    ProjectStruct tempProject = _myProjectList.Where(p => p != null && p.myDeviceList.Contains(this)).FirstOrDefault();
                     GateWayCommon gateWay = CommonFunction.GetProjectMasterGateway(tempProject, "");
                     if (tempProject != null && gateWay != null && gateWay.Equals(this))
                         if (!GetGateWaySpace())
