@@ -355,12 +355,12 @@ namespace DeviceCommon
             MyUpload.objects.device_name = strRemark;
 
             string resultJsonString = null;
-            // The result is true even if the send fails, so callers cannot tell whether the name
-            // was applied.
+            // The result is false if the send fails or the gateway does not reply.
             if (KNXUDP.FinalTcpSendArray(ref resultJsonString, tcpClient, MyUpload, MyUpload.id, editGatewayTopic, this, true, null, 3000) == true)
             {
                 CommonFunction.TimeBetwnNext(20, this);
             }
+            else return false;
             return true;
         }
         #endregion
