@@ -188,15 +188,43 @@ namespace DeviceCommon
                     }
 
                 }
-                // Group sids get a new time stamp, but no other list is searched for the old group
-                // sid.
+                // Group sids get a new time stamp, then scene functions and logic inputs and
+                // outputs that used the old group sid are repointed.
                 foreach (GroupControlObjectStructWhitFlag temp in GateWayCommonTmp.myGroupControl.objects)
                 {
+                    string _tempSID = temp.sid;
                     string _sceneTime = temp.sid.Substring(6, 8);
                     long _time = CommonFunction.ConvertDateTimeLong();
                     string _time2 = "";
                     CommonFunction.ConvertIntToByteArray(_time, ref _time2);
                     temp.sid = temp.sid.Replace(_sceneTime, _time2);
+                    foreach (sceneObj sceneTmp in GateWayCommonTmp.SceneLists.objects)
+                    {
+                        foreach (SceneFuncObj funcTmp in sceneTmp.functions)
+                        {
+                            if (funcTmp.sid == _tempSID)
+                            {
+                                funcTmp.sid = temp.sid;
+                            }
+                        }
+                    }
+                    foreach (LogicObject LogicTmp in GateWayCommonTmp.LogicResponse.objects)
+                    {
+                        foreach (LogicInput funcTmp in LogicTmp.input)
+                        {
+                            if (funcTmp.sid == _tempSID)
+                            {
+                                funcTmp.sid = temp.sid;
+                            }
+                        }
+                        foreach (LogicOutput funcTmp in LogicTmp.output)
+                        {
+                            if (funcTmp.sid == _tempSID)
+                            {
+                                funcTmp.sid = temp.sid;
+                            }
+                        }
+                    }
                 }
                 // Logic sids are renamed after scenes, so scene functions that point at logic
                 // rules must also be updated here.
