@@ -103,11 +103,11 @@ namespace DeviceCommon
                         LogicSid.isAndNewLogic = true;
                     }
                 }
-                // The device list is copied before the collection is cleared. The copied oidObject
-                // entries are renamed in place below, but OidLists.objects itself stays empty from
-                // here on.
+                // The device list is copied before the collection is cleared. The same oidObject
+                // entries are put back at once and renamed in place below.
                 List<oidObject> DevicesList = GateWayCommonTmp.OidLists.objects.ToList();
                 GateWayCommonTmp.OidLists.objects.Clear();
+                foreach (oidObject Dev in DevicesList) GateWayCommonTmp.OidLists.objects.Add(Dev);
                 //第一步，将每一个设备的设备类型下的所有SID解释出来
                 foreach (sidObject SidInfo in GateWayCommonTmp.SidLists.objects)
                 {
@@ -139,7 +139,7 @@ namespace DeviceCommon
                         // UpdateSidTimeStamp so the last step can find old references.
                         foreach (sidObject SidInfoTmp in GateWayCommonTmp.SidLists.objects)
                         {
-                            if (SidInfoTmp != null && SidInfoTmp.oid == ThisDeviceOid)
+                            if (SidInfoTmp != null && SidInfoTmp != SidInfo && SidInfoTmp.oid == ThisDeviceOid)
                             {
                                 SidInfoTmp.UpdateSidTimeStamp = SidInfoTmp.sid;
                                 SidInfoTmp.sid = buf2 + SidInfoTmp.sid.Substring(16, 12);
