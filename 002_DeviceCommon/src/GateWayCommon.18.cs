@@ -799,9 +799,9 @@ namespace DeviceCommon
                     // the device are shown under the active brand. When both flags are set, only
                     // the first replacement applies, because the second no longer finds the text.
                     _device_name = value;
-                    if (CsConst.isHoneyWell)
+                    if (CsConst.isHoneyWell && _device_name != null)
                         _device_name = _device_name.Replace("RENVETO", "Honeywell");
-                    if (CommonUserControl.ControlCommonCscont.isJALRITRO)
+                    if (CommonUserControl.ControlCommonCscont.isJALRITRO && _device_name != null)
                         _device_name = _device_name.Replace("RENVETO", "ST");
                     NotifyPropertyChanged("device_name");
 
