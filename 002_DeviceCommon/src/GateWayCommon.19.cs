@@ -76,7 +76,7 @@ namespace DeviceCommon
 
                         // Each part is meant to fill one byte, so each should stay within 0 to
                         // 255. A larger value spills into the byte above it.
-                        busproInfo = netIdInt * 256 * 256 * 256 + devIdInt * 256 * 256 + channelHInt * 256 + channelLInt;
+                        busproInfo = (Int64)netIdInt * 256 * 256 * 256 + devIdInt * 256 * 256 + channelHInt * 256 + channelLInt;
                     }
 
                 }
