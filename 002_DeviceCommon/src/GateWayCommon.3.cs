@@ -649,6 +649,8 @@ namespace DeviceCommon
                         // Only the first i bytes are valid, so they are copied out before the
                         // shared buffer is reused.
                         int i = sslStream.Read(buffer, 0, tcpClientSsl.ReceiveBufferSize);
+                        if (i == 0)
+                            throw new IOException("Connection closed by remote host.");
                         byte[] ss = new byte[i];
                         Array.Copy(buffer, ss, i);
                         ReceiveMessageDel(ss.Length, ss, true);
