@@ -149,6 +149,7 @@ namespace DeviceCommon
                     else
                     {
                         int startIndex = 0;
+                        int countBefore = intType == 1 ? gateway.udpByteList.Count : gateway.byteList.Count;
 
                         if (intType == 1)
                         {
@@ -222,6 +223,8 @@ namespace DeviceCommon
                         }
 
 
+                            if ((intType == 1 ? gateway.udpByteList.Count : gateway.byteList.Count) == countBefore)
+                                goto endTcpReceive;
                             goto tets;
                     }
                 }
@@ -279,8 +282,9 @@ namespace DeviceCommon
                             }
                         }
                     }
-                    Run();
                     ReceiveMessageDel(length, buffer, false);
+                    if (length > 0)
+                        Run();
                 }
             }
             catch
