@@ -476,7 +476,7 @@ namespace DeviceCommon
                         // The Where above already shows a match exists, so tmp is not null here.
                         // Only the first match gets the name, and src is filled only when it is
                         // still null.
-                        var tmp = myAddDeviceDBToGWDriverKnx.objects.Where(p => p.sid == temp.sid).FirstOrDefault();
+                        var tmp = myAddDeviceDBToGWDriverKnx.objects.Where(p => p != null && p.sid == temp.sid).FirstOrDefault();
                         tmp.name = temp.name;
                         if (tmp.src == null && temp.src != null && temp.src != "")
                              tmp.src = temp.src;
