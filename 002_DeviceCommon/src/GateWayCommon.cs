@@ -394,7 +394,7 @@ namespace DeviceCommon
         private void MySerialPassThroughtObj_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
 
-            NotifyPropertyChanged(myModbusStandarClient, "mySerialPassThroughtObj_Info");
+            NotifyPropertyChanged(mySerialPassThroughtObj, "mySerialPassThroughtObj_Info");
         }
 
         private void MyModbusStandarClient_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
@@ -421,7 +421,7 @@ namespace DeviceCommon
         private void MyModbusCommonDriver_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
 
-            NotifyPropertyChanged(mySiemensModbusTrancefer, "myModbusCommonDriver_Info");
+            NotifyPropertyChanged(myModbusCommonDriver, "myModbusCommonDriver_Info");
         }
         private void MySiemensModbusTrancefer_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
@@ -530,7 +530,7 @@ namespace DeviceCommon
 		/// </summary>
 		private void SecurityLists_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
 		{
-			NotifyPropertyChanged(LogicResponse, sender, "SecurityLists_" + e.PropertyName);
+			NotifyPropertyChanged(SecurityLists, sender, "SecurityLists_" + e.PropertyName);
 		}
 
 		private void MyAddDeviceDBToGWDriverBus_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
