@@ -792,6 +792,18 @@ namespace DeviceCommon
                 catch (Exception ex)
                 {
                     Debug.WriteLine(ex);
+                    if (!(ex is ObjectDisposedException))
+                    {
+                        try
+                        {
+                            //重新等待接收数据
+                            StarAsyncDataReceive();
+                        }
+                        catch (Exception ex2)
+                        {
+                            Debug.WriteLine(ex2);
+                        }
+                    }
                 }
             }
         }
@@ -809,6 +821,7 @@ namespace DeviceCommon
                         session.ReceiveLength = session.WorkSocket.EndReceiveFrom(ar, ref session.UdpEndPoint);
                         session.ReceivedTime = DateTime.Now;
                         byte[] byts = session.BytesData.Take(session.ReceiveLength).ToArray();
+                        session.BytesData = byts;
                         RevBuf(session);
 
                         //重新等待接收数据
@@ -818,6 +831,18 @@ namespace DeviceCommon
                 catch (Exception ex)
                 {
                     Debug.WriteLine(ex.ToString());
+                    if (!(ex is ObjectDisposedException))
+                    {
+                        try
+                        {
+                            //重新等待接收数据
+                            StarAsyncDataReceiveForHotel();
+                        }
+                        catch (Exception ex2)
+                        {
+                            Debug.WriteLine(ex2);
+                        }
+                    }
                 }
             }
         }
@@ -2563,7 +2588,7 @@ namespace DeviceCommon
                     else if (myRemoteConnecType == RemoteConnecType.CustomMQTT)
                     {
                         byte[] bytesFinaData = buf;
-                        if (CurrentRemoteGateway.aesKey != null)
+                        if (CurrentRemoteGateway.aesKey != null && CurrentRemoteGateway.aesKey != "")
                             bytesFinaData = AesEncryptByte(buf, CsConst.CurrentRemoteGateway.aesKey);
                         var applicationMessage1 = new MqttApplicationMessage();
                         if (sCustomMQTTPublishingCustomTopic != "")
