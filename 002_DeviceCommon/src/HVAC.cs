@@ -208,7 +208,6 @@ namespace DeviceCommon
                 if (HVACDeviceTypeList.HDLHVACModuleSpecialDeviceType728.Contains(DeviceType))
                 {
                     //压缩机启动1保护+压缩机停止1保护+压缩机启动2保护+压缩机停止2保护+压缩机启动3保护+压缩机停止3保护+延时起动风机
-                    if (myCtrl.isSaveSpecialCompressONOFFDelay)
                     {
                         bufInfo = null;
                         if (HDLUDP.AddBufToSndList(ref bufInfo, 0x3547, SubnetID, DeviceID, false, true, false, DeviceIP, this))
@@ -1295,7 +1294,8 @@ namespace DeviceCommon
                 //4045的湿度传感器
                 if (HVACDeviceTypeList.HDLHVACHasHumiditySensorSetting.Contains(DeviceType))
                 {
-                    seasonalSetting.SaveHumiditySensorInfo(PageIndex, this);
+                    if (!seasonalSetting.SaveHumiditySensorInfo(PageIndex, this))
+                        return false;
                     OnProcess(26);
                 }
                 //空调模块比较特殊以下参数。
