@@ -1830,9 +1830,9 @@ namespace DeviceCommon
                 buf[4] = TemperatureType;
                 // A current temperature of zero is sent as 25.
                 buf[5] = CurrentTemperature == 0 ? (byte)25 : CurrentTemperature;
-                // Bytes 6 to 15 are filled from the read settings only when more than nine were
+                // Bytes 6 to 15 are filled from the read settings only when all sixteen were
                 // read. Otherwise they go out as zero.
-                if (ACDefaultSetting.Count > 9)
+                if (ACDefaultSetting.Count > 15)
                 {
                     buf[6] = ACDefaultSetting[6];
                     buf[7] = ACDefaultSetting[7];
@@ -2291,6 +2291,8 @@ namespace DeviceCommon
                 isSaveHVACOperationRelayRestore = false;
                 CommonFunction.TimeBetwnNext(10, device);
             }
+            else
+                return false;
             return true;
         }
         /// <summary>
