@@ -749,7 +749,7 @@ namespace DeviceCommon
                             bytSendBuf[27] = temp.Flush1Interval;
                         }
                         // For a channel type other than 1 or 2, the 22-byte buffer is kept. The
-                        // header and name then still fit, with nothing beyond them.
+                        // header fits, the name is cut to fit the rest, and nothing follows.
                         bytSendBuf[0] = 10;
                         bytSendBuf[1] = temp.bytChannelType;
                         bytSendBuf[2] = (byte)temp.LoopID;
@@ -757,8 +757,8 @@ namespace DeviceCommon
                     }
 
                     byte[] bytRemark = CommonFunction.StringToByte(temp.Name);
-                    if (bytRemark.Length < 20)Array.Copy(bytRemark, 0, bytSendBuf, Index, bytRemark.Length);
-                    else Array.Copy(bytRemark, 0, bytSendBuf, Index, 20);
+                    if (bytRemark.Length < 20)Array.Copy(bytRemark, 0, bytSendBuf, Index, Math.Min(bytRemark.Length, bytSendBuf.Length - Index));
+                    else Array.Copy(bytRemark, 0, bytSendBuf, Index, Math.Min(20, bytSendBuf.Length - Index));
 
                     if (HDLUDP.AddBufToSndList(ref bytSendBuf, intRealOperationCode, this.SubnetID, this.DeviceID, false, true, System.Linq.Enumerable.Contains(CsConst.minAllWirelessDeviceType, this.DeviceType), this.DeviceIP, this, true, System.Linq.Enumerable.Contains(HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList, this.DeviceType) ? bytSendBuf[1] : bytSendBuf[0], System.Linq.Enumerable.Contains(HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList, this.DeviceType) ? bytSendBuf[2] : bytSendBuf[1]))
                     {
