@@ -148,8 +148,7 @@ namespace DeviceCommon
                         // 28. This mirrors the read layout shifted by 25.
                         nameStartIndex = 4;
                         // For a curtain type other than 1 or 2, the buffer stays 22 bytes. The
-                        // header and the name at offsets 4 to 23 then fill it exactly, and no
-                        // settings are sent.
+                        // name then gets only offsets 4 to 21, and no settings are sent.
                         if (temp.HotelCurtainType == 2)
                         {
                             buff = new byte[29];
@@ -195,11 +194,13 @@ namespace DeviceCommon
                     }
 
                     byte[] nameArray = CommonFunction.StringToByte(temp.Name);
-                    // Names longer than 20 bytes are cut to 20. Shorter names leave the remaining
+                    // Names longer than the room left in the buffer (20 bytes, or 18 in the short
+                    // generation-two frame) are cut to it. Shorter names leave the remaining
                     // bytes zero.
-                    if (nameArray.Length > 20)
+                    int nameLength = Math.Min(20, buff.Length - nameStartIndex);
+                    if (nameArray.Length > nameLength)
                     {
-                        Array.Copy(nameArray, 0, buff, nameStartIndex, 20);
+                        Array.Copy(nameArray, 0, buff, nameStartIndex, nameLength);
                     }
                     else
                     {
