@@ -481,15 +481,14 @@ namespace DeviceCommon
                         {
                             RoomOccupiedNightShildList.Add(arr[50 + a]);
                         }
-                        // The extra shield bytes are appended after the first 10. Integer division
-                        // makes both 208 / 8 and 211 / 8 equal 26, so bytes 56 to 81 are read for
-                        // either device type.
+                        // The extra shield bytes are appended after the first 10. Rounding up gives
+                        // 26 bytes (56 to 81) for 208 and 27 bytes (56 to 82) for 211.
                         int num = 208;
                         if (HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoWith51DrycontactDeviceTypeLists.Contains(device.DeviceType))
                         {
                             num = 211;
                         }
-                        for (int a = 0; a < num / 8; a++)
+                        for (int a = 0; a < (num + 7) / 8; a++)
                         {
                             ShildFunctionList.Add(arr[56 + a]);
                         }
