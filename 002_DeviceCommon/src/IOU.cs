@@ -662,9 +662,8 @@ namespace DeviceCommon
                                 return false;
                         }
 
-                        // RCU types additionally read the on-delay and off-delay. The off-delay
-                        // reply is one byte earlier (bytes 25 and 26) than the on-delay reply
-                        // (bytes 26 and 27).
+                        // RCU types additionally read the on-delay and off-delay. Both replies
+                        // carry the value in bytes 26 and 27.
                         if (BusRCUDeviceTypeList.HDLRCUDeviceTypeLists.Contains(DeviceType))
                         {
                             arayTmp = new byte[1];
@@ -681,7 +680,7 @@ namespace DeviceCommon
                             arayTmp[0] = i;
                             if (HDLUDP.AddBufToSndList(ref arayTmp, 0xE809, SubnetID, DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this))
                             {
-                                temp1.ForwardOFFDelay = arayTmp[25] * 0x100 + arayTmp[26];//OFFDelayTime
+                                temp1.ForwardOFFDelay = arayTmp[26] * 0x100 + arayTmp[27];//OFFDelayTime
                                 temp1.isSaveForwardRunTime = false;
                                 CommonFunction.TimeBetwnNext(10, this);
                             }
