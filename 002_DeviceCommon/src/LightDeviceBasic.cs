@@ -1152,6 +1152,8 @@ namespace DeviceCommon
 
             OnProcess(32);
 
+            bufp = null;
+
             if (HDLUDP.AddBufToSndList(ref bufp, (int)RENVETO_CMD_SINGLE.GET_LOAD_LIST, SubnetID, DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this))
             {
                 for (byte i = 1; i <= this.myLightDimmerList.Count; i++)
