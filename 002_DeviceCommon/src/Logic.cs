@@ -1713,7 +1713,7 @@ namespace DeviceCommon
             {
                 // With the default configuration, the value read is replaced by 255, and the save
                 // flag is cleared either way.
-                EquipmentEnable = temp[26];
+                EquipmentEnable = temp[27];
                 if (isReadDefaultConfig)
                     EquipmentEnable = 255;
                 isSaveEquipmentEnable = false;
