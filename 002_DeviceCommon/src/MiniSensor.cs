@@ -259,7 +259,7 @@ namespace DeviceCommon
                                 ULSimulateEnable = bufrecv[40];
                             }
                             if (Sensor_MiniDeviceTypeList.SensorsWithHumidityDeviceTypeList.Contains(DeviceType))
-                                HumiditySimulateEnable = bufrecv[28];
+                                HumiditySimulateEnable = bufrecv[29];
                             else if (Sensor_MiniDeviceTypeList.SensorMASLADeviceTypeList.Contains(DeviceType))
                                 AirQualitySimulateEnable = bufrecv[30];
                         }
@@ -283,7 +283,7 @@ namespace DeviceCommon
                             IRSimulateValue = bufrecv[39];
                             if (Sensor_MiniDeviceTypeList.SensorsHasMicrowaveDeviceTypeList.Contains(DeviceType))
                             {
-                                WaveSimulateValue = bufrecv[39];
+                                WaveSimulateValue = bufrecv[37];
                             }
 
                         }
