@@ -502,9 +502,9 @@ namespace DeviceCommon
             // 200 links of 4 bytes plus the 2-byte length gives 802.
             LocalCount = coeffCount * 4 + 2;
             LeftCount = 0;
-            // (802 - 10) / 10 is 79, plus frame 0 gives 80; 792 % 8 is 0, so LeftCount stays 0 and
+            // (802 - 10) / 8 is 99, plus frame 0 gives 100; 792 % 8 is 0, so LeftCount stays 0 and
             // the short-frame branch is not taken.
-            SendCount = (LocalCount - 10) / 10;
+            SendCount = (LocalCount - 10) / 8;
             SendCount++;
             if ((LocalCount - 10) % 8 != 0)
             {
