@@ -1143,7 +1143,7 @@ namespace DeviceCommon
                     // throws.
                     senddata = new byte[48];
                     for (var i = 0; i < 8; i++)
-                        senddata[i] = Convert.ToByte(MAC.Split('.')[i], 16);
+                        senddata[i] = Convert.ToByte(MAC.Replace(",", ".").Split('.')[i], 16);
                     senddata[8] = SubnetID;
                     senddata[9] = DeviceID;
                     for (var i = 0; i < 4; i++)
