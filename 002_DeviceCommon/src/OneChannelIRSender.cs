@@ -184,7 +184,6 @@ namespace DeviceCommon
                  // read.
                  numAll = bTemp[26];//总编码数
                  startNum = bTemp[27];
-                 isSavePowerkey = false;
                  CommonFunction.TimeBetwnNext(10, this);
              }
              else
@@ -597,7 +596,7 @@ namespace DeviceCommon
                         }
                         c.isSaveName = false;
                     }
-                    if (PageIndex == DeviceReadPageDefine.AllInfo || c.isSaveCodes)//存储编码
+                    if ((PageIndex == DeviceReadPageDefine.AllInfo || c.isSaveCodes) && !String.IsNullOrEmpty(c.Codes))//存储编码
                     {
                         //1个编码最多有255个;单条长度16字节
                         string[] sArray = c.Codes.Split(';');
@@ -706,6 +705,7 @@ namespace DeviceCommon
 
             // The load-status read does not change the result: if it fails, LoadStatus keeps its
             // old value and the method still returns true.
+            bTemp = new byte[0];
             if (HDLUDP.AddBufToSndList(ref bTemp, 55652, SubnetID, DeviceID, false, true, false, DeviceIP, this))
             {
                 if (bTemp[25] == 1) //有效负载 //0 无效负载    //检测负载状态：0 空载（没有电流） 1 负载（有电流）
