@@ -649,7 +649,7 @@ namespace DeviceCommon
             ACSlaveInfoList.Clear();
             for (byte i = 1; i <= 8; i++)
             {
-                pData[0] = i;
+                pData = new byte[1] { i };
                 // The last two arguments pass the slot number along with the request, so each
                 // reply is taken for its own slot.
                 if (HDLUDP.AddBufToSndList(ref pData, (ushort)0xE0E8, device.SubnetID, device.DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(device.DeviceType), device.DeviceIP, device, true, pData[0]))
