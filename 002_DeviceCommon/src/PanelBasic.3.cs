@@ -132,7 +132,7 @@ namespace DeviceCommon
         public bool ReadPanelButtonColor()
         {
             // Types not listed below keep int.MaxValue. The loop stops on the first failed
-            // request, and because a byte counter can never exceed 255 it can only end that way.
+            // request or after button 255, the highest a byte counter can hold.
             int maxButtonID = int.MaxValue;
             if (NormalPanelDeviceTypeList.minWirelessOLEDDeviceType.Contains(DeviceType))
                 maxButtonID = 4;
@@ -185,10 +185,11 @@ namespace DeviceCommon
                     sndcommand = 13643;
                 }
 
-                // ButtonIndex is a byte, so with maxButtonID above 255 the loop ends only when a
-                // read fails and returns false.
+                // ButtonIndex is a byte, so with maxButtonID above 255 the loop ends when a read
+                // fails or when the counter wraps past 255.
                 for (byte ButtonIndex = 1; ButtonIndex <= maxButtonID; ButtonIndex++)
                 {
+                    if (ButtonIndex == 0) break;
                     byte[] sndBuf = new byte[] { ButtonIndex };
                     if (HDLUDP.AddBufToSndList(ref sndBuf, (ushort)sndcommand, SubnetID, DeviceID,
                                                false, true, CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP,
@@ -555,10 +556,11 @@ namespace DeviceCommon
                     // also missing from the save.
                     byte[] sndBuf = new byte[SensitivityList.Count];
                     SensitivityList.CopyTo(sndBuf, 0);
-                    // The result of the send is not checked; the flag is cleared and true is
-                    // returned even if the device did not answer.
-                    HDLUDP.AddBufToSndList(ref sndBuf, 57682, SubnetID, DeviceID,
-                               false, true, CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this);
+                    // The flag is cleared only when the device answers; otherwise false is
+                    // returned.
+                    if (!HDLUDP.AddBufToSndList(ref sndBuf, 57682, SubnetID, DeviceID,
+                               false, true, CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this))
+                        return false;
                     isSaveSensitivity = false;
                     CommonFunction.TimeBetwnNext(50, this);
                 }
