@@ -250,6 +250,7 @@ namespace DeviceCommon
                 isSaveBroadcastTemperature = false;
                 CommonFunction.TimeBetwnNext(50, this); 
             }
+            else return false;
             return true;
         }
         /// <summary>
