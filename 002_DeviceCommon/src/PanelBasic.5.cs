@@ -133,11 +133,11 @@ namespace DeviceCommon
                 arrData[0] = IRReceiveEnable;
                 arrData[1] = MinDimmingValue;
                 if (LongPressTime < 3) LongPressTime = 3;
-                // The write layout differs from the read layout: normal panels take long press at
-                // byte 2, and bytes 3 and 4 stay zero.
+                // Normal panels take long press at byte 2 and double click at byte 3, and byte 4
+                // stays zero.
                 arrData[2] = LongPressTime;
                 if (DoubleClickTime < 1) DoubleClickTime = 1;
-                arrData[5] = DoubleClickTime;
+                arrData[3] = DoubleClickTime;
             }
             else
             {
@@ -470,14 +470,14 @@ namespace DeviceCommon
             if (MaxKey > 0)
             {
                 // Panels with 60 buttons send type 5 and count 60 in the header of the alternate
-                // command; the 36/4 values are only used on that path.
+                // command; other new Enviro panels send the 36/4 values on that path.
                 byte btCount = 36; byte btType = 4;
                 int addr = 57354;
                 if (EnviroPanelDeviceTypeList.EnviroPanelHas60Buttons.Contains(DeviceType))
                 {
                     btCount = 60; btType = 5;
                 }
-                if (EnviroPanelDeviceTypeList.EnviroPanelHas60Buttons.Contains(DeviceType))
+                if (EnviroPanelDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(DeviceType))
                 {
                     addr = 6560;
                     arrData = new byte[MaxKey + 3];
@@ -492,11 +492,12 @@ namespace DeviceCommon
                 {
                     arrData = new byte[MaxKey + 1];
                     // The gateway frame appends the remote address after the per-button modes.
-                    // Positions whose button belongs to another remote stay 0.
+                    // Each position takes the mode of the button with that loop under this remote.
                     arrData[MaxKey] = (byte)RemoteAddress;
                     for (int i = 0; i < MaxKey; i++)
                     {
-                        if (myButtonList.Count > i && myButtonList[i].RemoteAddress == RemoteAddress && i < arrData.Length) arrData[i] = myButtonList[i].Mode;
+                        ButtonBasic bt = myButtonList.Where<ButtonBasic>(p => (p.LoopID == i + 1 && p.RemoteAddress == RemoteAddress)).FirstOrDefault();
+                        if (bt != null) arrData[i] = bt.Mode;
                     }
                 }
                 else
