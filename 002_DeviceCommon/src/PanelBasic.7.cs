@@ -283,10 +283,9 @@ namespace DeviceCommon
 							for (int sq = 0; sq < TotalCount; sq++)
 							{
 								buf = new byte[62];
-								// The last chunk is sized to the remainder, so an exact multiple
-								// of 56 gives a last chunk of only the header. Array.Copy then
-								// copies zero bytes.
-								if (sq == TotalCount - 1) buf = new byte[6 + lastCount];
+								// A short last chunk is sized to the remainder; for an exact
+								// multiple of 56 the last chunk stays full.
+								if (sq == TotalCount - 1 && lastCount != 0) buf = new byte[6 + lastCount];
 								buf[0] = myIconInfoItem.largeType;
 								buf[1] = myIconInfoItem.smallType;
 								buf[2] = myIconInfoItem.channelNo;
