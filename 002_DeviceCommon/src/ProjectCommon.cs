@@ -929,9 +929,9 @@ namespace DeviceCommon
                 if (compare == 0)//单元相等，比较楼层
                 {
                     compare = FloorName.CompareTo(other.FloorName);
-                    // houseNo is never defaulted, so a null or empty value reaches CompareSpace,
-                    // where indexing the first character throws.
-                    if (compare == 0) return CompareSpace(houseNo, other.houseNo);//楼层相等，比较房号
+                    // houseNo is never defaulted, so a null or empty value is compared as a plain
+                    // string instead of going through CompareSpace.
+                    if (compare == 0) return (string.IsNullOrEmpty(houseNo) || string.IsNullOrEmpty(other.houseNo)) ? string.Compare(houseNo, other.houseNo) : CompareSpace(houseNo, other.houseNo);//楼层相等，比较房号
                     else
                         return CompareSpace(floorNo, other.floorNo);
                 }
