@@ -1366,9 +1366,9 @@ namespace DeviceCommon
                 // The mode address defaults to 0. It only matches if one of the branches below
                 // sets it.
                 Byte bytModeAddr = 0;    //模式地址
-                // The KNX family sits outside the negated group, so it also gets 6. Families that
+                // The KNX family is tested alongside the group, so it also gets 6. Families that
                 // fail both tests keep 0.
-                if (!(RENVETOThermostatDeviceTypes.FreshAirDeviceTypes.Contains(DeviceType) ||
+                if ((RENVETOThermostatDeviceTypes.FreshAirDeviceTypes.Contains(DeviceType) ||
                     RENVETOThermostatDeviceTypes.LafiteDeviceTypes.Contains(DeviceType) ||
                     RENVETOThermostatDeviceTypes.SimonFhDeviceTypes.Contains(DeviceType) ||
                     RENVETOThermostatDeviceTypes.LanratorDeviceTypes.Contains(DeviceType) ||
