@@ -911,9 +911,8 @@ namespace DeviceCommon
                 }
 
                 // Progress advances by about 10 points across the loop, starting from bytProcess.
-                // When Total485CommandCount is 0, this line divides by zero. That can only happen
-                // if the list is non-empty from an earlier read.
-                OnProcess(Convert.ToByte(bytProcess + i * 10 / Total485CommandCount));
+                // The step uses the list size, which is never zero inside this loop.
+                OnProcess(Convert.ToByte(bytProcess + i * 10 / myRS485ToBus.Count));
             }
 
             return true;
@@ -1216,9 +1215,9 @@ namespace DeviceCommon
                 // The read stops after three disabled entries in a row.
                 if (bytRNT >= 3) break;
 
-                // This progress value is fixed at 20 and ignores bytProcess. With a count of 0,
-                // this line divides by zero.
-                OnProcess(Convert.ToByte(20 + i * 10 / Total485CommandCount));
+                // This progress value is fixed at 20 and ignores bytProcess. The step uses the
+                // list size, which is never zero inside this loop.
+                OnProcess(Convert.ToByte(20 + i * 10 / myBusToRS485.Count));
             }
 
 
@@ -3737,7 +3736,8 @@ namespace DeviceCommon
 
                 // The configuration is copied starting at byte 1. The name then overwrites from
                 // offset 4 or 5, so ThirdPartConfig must stay short enough, for example 3 bytes,
-                // to avoid colliding with the name.
+                // to avoid colliding with the name; the curtain types that keep 14 bytes send no
+                // name here.
                 Array.Copy(FHModuleChannelTmp.ThirdPartConfig.ToArray(), 0, sndbuf, 1, FHModuleChannelTmp.ThirdPartConfig.Count);
                 byte[] tmpbuf = CommonFunction.StringToByte(FHModuleChannelTmp.Name);
 
@@ -3755,7 +3755,7 @@ namespace DeviceCommon
                     else
                         Array.Copy(tmpbuf, 0, sndbuf, 5, 9);
                 }
-                else
+                else if (!Rs232DeviceTypeList.RS232DeviceListCurtaiReadConfigWithNormal.Contains(DeviceType))
                 {
                     if (tmpbuf.Length <= 10)
                         Array.Copy(tmpbuf, 0, sndbuf, 4, tmpbuf.Length);
@@ -3800,8 +3800,10 @@ namespace DeviceCommon
                     }
                 }
                 // After a successful write, the name counts as saved because it was carried inside
-                // the same frame.
-                FHModuleChannelTmp.isSaveName = false;
+                // the same frame (the 14-byte curtain types save theirs just before it). Sensor
+                // frames carry no name, so their name is saved separately.
+                if (!Rs232DeviceTypeList.RS232WithSensorDeviceTypeList.Contains(DeviceType))
+                    FHModuleChannelTmp.isSaveName = false;
             }
             else//地暖的地址可能存在错误，在此作个判断，地暖冲突的话下一级数据继续发送
             {
