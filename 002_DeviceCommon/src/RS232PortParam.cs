@@ -7,7 +7,7 @@ namespace DeviceCommon
     /// Settings of one serial port; changes are reported through PropertyChanged.
     /// </summary>
     [Serializable]
-    public class RS232PortParam
+    public class RS232PortParam : INotifyPropertyChanged
     {
         private bool _isSavePortInfo = false;
         
@@ -113,6 +113,7 @@ namespace DeviceCommon
         }
 
         #region 属性更改通知方法
+        [field: NonSerialized]
         public event PropertyChangedEventHandler PropertyChanged;
         protected virtual void NotifyPropertyChanged(object porperty, [System.Runtime.CompilerServices.CallerMemberName] String propertyName = "")
         {
