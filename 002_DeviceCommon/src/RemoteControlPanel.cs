@@ -143,14 +143,14 @@ namespace DeviceCommon
                         else
                             return false;
 
-                        for (byte k = 1; k <= TargetCount; k++)
+                        for (int k = 1; k <= TargetCount; k++)
                         {
                             // Target k is read only when bit k-1 of the mask is set.
                             if (CommonFunction.GetBit(TargetType[(k - 1) / 8], (k - 1) % 8) == 1)
                             {
                                 sndBuf = new byte[2];
                                 sndBuf[0] = (byte)temp.LoopID;
-                                sndBuf[1] = k;
+                                sndBuf[1] = (byte)k;
 
                                 // Wireless device types pass true for this flag, so their target
                                 // reads are sent differently.
@@ -158,7 +158,7 @@ namespace DeviceCommon
                                 {
                                     ControlTargets mTargets = new ControlTargets(this.ProjectGuid, temp.FunctionGuid);
                                     mTargets.KeyID = (byte)temp.LoopID;
-                                    mTargets.ID = k;
+                                    mTargets.ID = (byte)k;
                                     mTargets.Type = sndBuf[27];
                                     mTargets.SetSubnetIDAndDeviceID(sndBuf[28], sndBuf[29]);
                                     mTargets.Param1 = sndBuf[30];
@@ -172,7 +172,7 @@ namespace DeviceCommon
                                     {
                                         sndBuf = new byte[2];
                                         sndBuf[0] = (byte)temp.LoopID;
-                                        sndBuf[1] = k;
+                                        sndBuf[1] = (byte)k;
 
                                         if (HDLUDP.AddBufToSndList(ref sndBuf, 0xE0A0, SubnetID, DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this, true, sndBuf[0], sndBuf[1]))
                                         {
