@@ -158,8 +158,6 @@ namespace DeviceCommon
             }
             catch (Exception ex)
             {
-                if (KeepRunning)
-                    Run();
                 Debug.WriteLine(ex.ToString());
             }
         }
@@ -291,13 +289,13 @@ namespace DeviceCommon
                     }
                     else if (e.Protocol == "TCP")
                     {
-                        // Removes a fixed 20 bytes of TCP header, so any TCP options stay at the
-                        // front of the payload. If the segment is 20 bytes or fewer, BytesData
-                        // keeps the raw buffer.
-                        if (e.MessageBuffer.Length > 20)
+                        // Removes the TCP header, options included, using its data offset field.
+                        // If the segment is shorter than its header, BytesData keeps the raw buffer.
+                        int tcpHeaderLength = e.MessageBuffer.Length > 12 ? (e.MessageBuffer[12] >> 4) << 2 : 20;
+                        if (e.MessageBuffer.Length >= tcpHeaderLength)
                         {
-                            session.BytesData = new byte[e.MessageBuffer.Length - 20];
-                            Array.Copy(e.MessageBuffer, 20, session.BytesData, 0, e.MessageBuffer.Length - 20);
+                            session.BytesData = new byte[e.MessageBuffer.Length - tcpHeaderLength];
+                            Array.Copy(e.MessageBuffer, tcpHeaderLength, session.BytesData, 0, e.MessageBuffer.Length - tcpHeaderLength);
                         }
                     }
                     session.IPAddress = e.OriginationAddress;
