@@ -1071,7 +1071,7 @@ namespace DeviceCommon
                         aData[7] = item.Param3;
                         aData[8] = item.Param4;
 
-                        if (!HDLUDP.AddBufToSndList(ref aData, 0x136A, this.SubnetID, this.DeviceID, false,   true, true, this.DeviceIP, this))
+                        if (!HDLUDP.AddBufToSndList(ref aData, 0x136A, this.SubnetID, this.DeviceID, false,   true, CsConst.minAllWirelessDeviceType.Contains(this.DeviceType), this.DeviceIP, this))
                             return false;
                         else
                         {
