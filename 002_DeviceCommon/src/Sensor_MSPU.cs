@@ -120,6 +120,7 @@ namespace DeviceCommon
                 // marks the feature as absent.
                 if (this.isHasLEDWorkState)
                 {
+                    myParameter = null;
                     if (HDLUDP.AddBufToSndList(ref myParameter, 0xDB3E, this.SubnetID, this.DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(this.DeviceType), this.DeviceIP, this))
                     {
                         this.IRSensorIndicatorEnable = myParameter[27];
