@@ -72,7 +72,7 @@ namespace DeviceCommon
             345, 1750,
 
             //DRAVAVEL ////////////////////
-            10310, 10333
+            10310, 10333, 10341, 10342
         };
 
         public static int[] SensorsHasTemperatureCompensationDeviceTypeList =
