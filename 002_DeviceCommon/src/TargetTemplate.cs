@@ -389,9 +389,9 @@ namespace DeviceCommon
 
                             // With MaxTargetCount 20 and 45 targets, table 0 takes entries 20 to
                             // 39 and table 1 takes 40 to 44, then the list runs out.
-                            if (DeviceBasicList.Count > (i + 1) * 20 + j)
+                            if (DeviceBasicList.Count > (i + 1) * ((Logic)temp).MaxTargetCount + j)
                             {
-                                TargetBindInfo TmpTarget = DeviceBasicList[(i + 1) * 20 + j];
+                                TargetBindInfo TmpTarget = DeviceBasicList[(i + 1) * ((Logic)temp).MaxTargetCount + j];
                                 Logic.SetTargetParam((Logic)temp, item, TmpTarget.DeviceBasicTmp, TmpTarget.FunctionBasicTmp, TmpTarget.PanelControEnumTmp, ControlTargets.TargetValueEnum.ON, TmpTarget.isSetParam, TmpTarget.bytParam, TmpTarget.bytParam2, TmpTarget.TargetControlTypeTmp);
                             }
                             else
