@@ -833,9 +833,10 @@ namespace DeviceCommon
                                     currentLength = Convert.ToByte(currentLength / 8 + 1);
                                 else
                                     currentLength = 1;
-                                // PlaySourceChoose is not cleared before adding, unlike the other
-                                // choice lists. Each read appends to whatever is already there.
+                                // PlaySourceChoose is cleared before adding, like the other
+                                // choice lists, so each read rebuilds it from scratch.
                                 // Default mode adds a single 7.
+                                myTmpFun.PlaySourceChoose.Clear();
                                 if (isReadDefaultConfig == true)
                                 {
                                     myTmpFun.PlaySourceChoose.Add(7);
