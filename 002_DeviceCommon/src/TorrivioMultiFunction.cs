@@ -180,8 +180,8 @@ namespace DeviceCommon
         /// <summary>
         /// Reads the enable bitmap for one function type, chosen by bytLarge and bytSamll. It then
         /// rebuilds the matching list and reads the properties of each channel. Any failed bus
-        /// request returns false. An exception is only written to the debug output, and the method
-        /// then returns true.
+        /// request returns false. An exception is written to the debug output, and the method
+        /// then returns false.
         /// </summary>
         public bool ReadChannelEnable(DeviceReadPageDefine PageIndex, byte bytLarge, byte bytSamll)
         {
@@ -723,8 +723,9 @@ namespace DeviceCommon
             }
             catch (Exception exc)
             {
-                // The exception is logged here only, so execution falls through to return true.
+                // The exception is logged, and the read is reported as failed.
                 Debug.WriteLine(exc.ToString());
+                return false;
             }
 
             return true;
