@@ -269,6 +269,7 @@ namespace DeviceCommon
                                     CompanyProjectTmp.myCompanyProjectTypeEnum = CompanyProjectTypeEnum.CloundPersonalTemplate;
 
                                     SetProjectStruct(CompanyProjectTmp, templateTmp);
+                                    CompanyProjectTmp.userId = AccountInfoTmp.userId;
                                     UploadProjectInfoToClound.GetTemplateUrlFunction(CompanyProjectTmp, AccountInfoTmp, true);
                                     // Added to the shared list only after the template URL fetch,
                                     // so the entry is complete when it appears.
