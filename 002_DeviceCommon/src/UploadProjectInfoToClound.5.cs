@@ -92,8 +92,8 @@ namespace DeviceCommon
             st.homeId = HomeID;
             st.appKey = CommonHttpHlper.APP_KEY;
             st.timestamp = CommonFunction.GetTimestampInt();
-            st.sign = CommonFunction.GetLoginSign(st, "");
             st.homeName = strProjectName;
+            st.sign = CommonFunction.GetLoginSign(st, "");
             string strTmp = JsonConvert.SerializeObject(st);
             CloundReceiveDataNew CloundReceiveData = CommonHttpHlper.GetObjectbyPostURLToCloundNew(strUpdateProjectName, strTmp, true, AccountInfoTmp);
             if (CloundReceiveData == null || CloundReceiveData.code != 0)
@@ -531,7 +531,7 @@ namespace DeviceCommon
             st.sign = CommonFunction.GetLoginSign(st, "");
             string strTmp = JsonConvert.SerializeObject(st);
             CloundReceiveDataNew CloundReceiveData = CommonHttpHlper.GetObjectbyPostURLToCloundNew(strGetRoomList, strTmp, true, AccountInfoTmp);
-            if (CloundReceiveData != null && CloundReceiveData.code == 0)
+            if (CloundReceiveData != null && CloundReceiveData.code == 0 && CloundReceiveData.data != null)
             {
                 string a = CloundReceiveData.data.ToString();
                 // "{}" marks an empty payload, and then the empty list created above is kept.
@@ -553,7 +553,7 @@ namespace DeviceCommon
             st.sign = CommonFunction.GetLoginSign(st, "");
             strTmp = JsonConvert.SerializeObject(st);
             CloundReceiveData = CommonHttpHlper.GetObjectbyPostURLToCloundNew(strGetRoomList, strTmp, true, AccountInfoTmp);
-            if (CloundReceiveData != null && CloundReceiveData.code == 0)
+            if (CloundReceiveData != null && CloundReceiveData.code == 0 && CloundReceiveData.data != null)
             {
                 string a = CloundReceiveData.data.ToString();
                 if (a != "{}")
@@ -634,7 +634,6 @@ namespace DeviceCommon
             st.appKey = CommonHttpHlper.APP_KEY;
             st.timestamp = CommonFunction.GetTimestampInt();
             st.sign = CommonFunction.GetLoginSign(st, "");
-            string strTmp = JsonConvert.SerializeObject(st);
 
             if (GateWayCommonTmp.SceneLists != null)
             {
@@ -664,6 +663,7 @@ namespace DeviceCommon
                 }
             }
 
+            string strTmp = JsonConvert.SerializeObject(st);
             CloundReceiveDataNew CloundReceiveData = CommonHttpHlper.GetObjectbyPostURLToCloundNew(strSceneCanDelete, strTmp, true, AccountInfoTmp);
             if (CloundReceiveData != null && CloundReceiveData.code == 0)
             {
