@@ -216,26 +216,39 @@ namespace DeviceCommon.Zigbee
         [Serializable]
         public class ZigbeeBindObject : INotifyPropertyChanged
         {
-			public byte BindType { get; set; }
+            private byte _BindType;
+            public byte BindType { get { return _BindType; } set { _BindType = value; NotifyPropertyChanged("BindType"); } }
 
-            public int BindCluster { get; set; }
+            private int _BindCluster;
+            public int BindCluster { get { return _BindCluster; } set { _BindCluster = value; NotifyPropertyChanged("BindCluster"); } }
 
-            public string BindMacAddr { get; set; }
+            private string _BindMacAddr;
+            public string BindMacAddr { get { return _BindMacAddr; } set { _BindMacAddr = value; NotifyPropertyChanged("BindMacAddr"); } }
 
-            public int BindEpoint { get; set; }
-            public int BindScenesId { get; set; }
+            private int _BindEpoint;
+            public int BindEpoint { get { return _BindEpoint; } set { _BindEpoint = value; NotifyPropertyChanged("BindEpoint"); } }
+            private int _BindScenesId;
+            public int BindScenesId { get { return _BindScenesId; } set { _BindScenesId = value; NotifyPropertyChanged("BindScenesId"); } }
 
 
-            public String BindALinkSceneSid { get; set; }
-            public String BindAlinkFunctionSPKSid { get; set; }
-            public String BindAlinkFunctionSPKSidName { get; set; }
+            private String _BindALinkSceneSid;
+            public String BindALinkSceneSid { get { return _BindALinkSceneSid; } set { _BindALinkSceneSid = value; NotifyPropertyChanged("BindALinkSceneSid"); } }
+            private String _BindAlinkFunctionSPKSid;
+            public String BindAlinkFunctionSPKSid { get { return _BindAlinkFunctionSPKSid; } set { _BindAlinkFunctionSPKSid = value; NotifyPropertyChanged("BindAlinkFunctionSPKSid"); } }
+            private String _BindAlinkFunctionSPKSidName;
+            public String BindAlinkFunctionSPKSidName { get { return _BindAlinkFunctionSPKSidName; } set { _BindAlinkFunctionSPKSidName = value; NotifyPropertyChanged("BindAlinkFunctionSPKSidName"); } }
 
-            public String BindAlinkFunctionAttributeKey{ get; set; }
-            public String BindAlinkFunctionAttributeValue{ get; set; }
+            private String _BindAlinkFunctionAttributeKey;
+            public String BindAlinkFunctionAttributeKey { get { return _BindAlinkFunctionAttributeKey; } set { _BindAlinkFunctionAttributeKey = value; NotifyPropertyChanged("BindAlinkFunctionAttributeKey"); } }
+            private String _BindAlinkFunctionAttributeValue;
+            public String BindAlinkFunctionAttributeValue { get { return _BindAlinkFunctionAttributeValue; } set { _BindAlinkFunctionAttributeValue = value; NotifyPropertyChanged("BindAlinkFunctionAttributeValue"); } }
 
-            public bool isChanged { get; set; }
-            public bool isDelete { get; set; }
-            public bool isNewAdd { get; set; }
+            private bool _isChanged;
+            public bool isChanged { get { return _isChanged; } set { _isChanged = value; NotifyPropertyChanged("isChanged"); } }
+            private bool _isDelete;
+            public bool isDelete { get { return _isDelete; } set { _isDelete = value; NotifyPropertyChanged("isDelete"); } }
+            private bool _isNewAdd;
+            public bool isNewAdd { get { return _isNewAdd; } set { _isNewAdd = value; NotifyPropertyChanged("isNewAdd"); } }
 
 
             public event PropertyChangedEventHandler PropertyChanged;
