@@ -94,7 +94,14 @@ namespace DeviceCommon
                 mqttClient.Disconnected += MqttClient_Disconnected;
                 mqttClient.ApplicationMessageReceived += MqttClient_ApplicationMessageReceived;
 
-                await mqttClient.ConnectAsync(options);
+                try
+                {
+                    await mqttClient.ConnectAsync(options);
+                }
+                catch (Exception ex)
+                {
+                    Debug.WriteLine(ex.ToString());
+                }
             }
 
         }
