@@ -115,6 +115,7 @@ namespace DeviceCommon
 
             if (hjSocket!=null)
             {
+                bool posted = false;
                 try
                 {
                     if (ar.AsyncState is AppSession)
@@ -129,6 +130,7 @@ namespace DeviceCommon
                         // The next receive is posted before this datagram is handled, so packets
                         // arriving while it is parsed are still read.
                         StarAsyncDataReceive();
+                        posted = true;
                         RevBuf(session);
 
                     }
@@ -136,6 +138,17 @@ namespace DeviceCommon
                 catch (Exception ex)
                 {
                     Debug.WriteLine(ex);
+                    if (!posted && ar.AsyncState is AppSession && ((AppSession)ar.AsyncState).WorkSocket == hjSocket)
+                    {
+                        try
+                        {
+                            StarAsyncDataReceive();
+                        }
+                        catch (Exception ex2)
+                        {
+                            Debug.WriteLine(ex2);
+                        }
+                    }
                 }
             }
         }
@@ -295,7 +308,8 @@ namespace DeviceCommon
             if (!row.CreateAndBindSocket(CommonHelper.myLocalIP))
             {
                 EndPoint point = new IPEndPoint(IPAddress.Any, 0);
-                StarAsyncDataReceive();
+                if (hjSocket != null)
+                    StarAsyncDataReceive();
 
             }
             row.OnPacketArrival += row_OnPacketArrival;
