@@ -174,10 +174,11 @@ namespace DeviceCommon
             {
                 if (tmpAttrKeyConfigs == null) return;
 
-                // A new collection is assigned here. Handlers that the owning
-                // SidObjAdditionalConfigs constructor attached to the old collection do not follow
-                // it, so adds below raise no change events from that object.
-                tmpAttrKeyConfigs.configs = new ObservableCollection<SidObjAdditionalLevelConfigs>();
+                // The existing collection is cleared rather than replaced, so handlers that the
+                // owning SidObjAdditionalConfigs constructor attached keep raising change events
+                // for the adds below.
+                if (tmpAttrKeyConfigs.configs == null) tmpAttrKeyConfigs.configs = new ObservableCollection<SidObjAdditionalLevelConfigs>();
+                else tmpAttrKeyConfigs.configs.Clear();
 
                 if (tmpAttrKeyConfigs.key == "pm25")
                 {
@@ -427,8 +428,8 @@ namespace DeviceCommon
 
             public SidObjAdditionalConfigs()
             {
-                // Subscribes to the initial collection only. Reassigning configs, as
-                // getDefaultSensorRange does, detaches this forwarding.
+                // Subscribes to the initial collection only. Reassigning configs detaches this
+                // forwarding.
                 configs.CollectionChanged += new NotifyCollectionChangedEventHandler(Configs_CollectionChanged);
 
             }
