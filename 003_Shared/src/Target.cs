@@ -1,5 +1,6 @@
 using System;
 using System.Net;
+using System.Net.Sockets;
 using System.Windows.Forms.VisualStyles;
 
 namespace Shared
@@ -24,6 +25,28 @@ namespace Shared
 
         public Command Command;
 
+        private string LocalIp()
+        {
+            try
+            {
+                if (IPEndPoint != null && IPEndPoint.AddressFamily == AddressFamily.InterNetwork)
+                {
+                    using (Socket s = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp))
+                    {
+                        s.EnableBroadcast = true;
+                        s.Connect(IPEndPoint);
+                        return ((IPEndPoint)s.LocalEndPoint).Address.ToString();
+                    }
+                }
+                foreach (IPAddress a in Dns.GetHostAddresses(Dns.GetHostName()))
+                    if (a.AddressFamily == AddressFamily.InterNetwork && !IPAddress.IsLoopback(a))
+                        return a.ToString();
+            }
+            catch (SocketException)
+            { }
+            return "192.168.1.20";
+        }
+
         /// <summary>
         /// AddData must be set, because its Length is read first. A payload of up to 68 bytes uses
         /// the short frame, with a one-byte length and a CRC. Anything larger uses the long frame,
@@ -33,7 +56,7 @@ namespace Shared
         {
             get
             {
-                string sendIp = "192.168.1.20";
+                string sendIp = LocalIp();
 
                 // The limit works out to AddData.Length <= 68, since 11 + 68 + 2 = 81.
                 if (11 + (AddData).Length + 2 <= 81)
