@@ -631,9 +631,7 @@ namespace IPAddressControlLib
                 float fe = Value;
                 if (float.TryParse(value, out fe))
                 {
-                    isSetValue = true;
                     this.Value = fe;
-                    isSetValue = false;
                 }
             }
         }
@@ -1077,7 +1075,6 @@ namespace IPAddressControlLib
                 FieldChangedEvent(this, eArgs);
             }
 
-            this.Text = text;
             this.OnTextChanged(EventArgs.Empty);
 
             if (CustomTextChanged != null)
