@@ -329,7 +329,6 @@ namespace Shared
 
 		private void wait()
 		{
-			allDone.Reset();
 			allDone.WaitOne();
 		}
 		/// <summary>
@@ -466,7 +465,7 @@ namespace Shared
 					// terminator than the reply side (44), so the two keys can differ.
 					for (int i = 1; i < target.AddData.Length; i++)
 					{
-						if (target.AddData[i + 1] == 13)
+						if (i + 1 >= target.AddData.Length || target.AddData[i + 1] == 13)
 						{
 							break;
 						}
@@ -524,6 +523,7 @@ namespace Shared
 			// The send loop runs on a background thread, so it does not keep the process alive.
 			Thread thread = new Thread(managerSendCount);
 			thread.IsBackground = true;
+			allDone.Reset();
 			thread.Start(Packet);
 		}
 
