@@ -69,8 +69,10 @@ namespace Shared
         SensorRainfall = 0x0511,
         SensorWeight = 0x0512,
         SensorHeightLength = 0x0513,
+        SensorVelocity = 0x0514,
         SensorVibration = 0x0515,
         SensorVoltage = 0x0516,
+        SensorCurrent = 0x0517,
         SensorPower = 0x0518,
 
         // air conditioning

@@ -471,12 +471,12 @@ namespace Shared
         public bool Enable = true;
 
         /// <summary>
-        /// Type is set to DeviceType.SensorHeightLength here, so a velocity sensor reports the same
-        /// device type as SensorHeightLength.
+        /// Type is set to DeviceType.SensorVelocity here, so a velocity sensor reports its own
+        /// device type.
         /// </summary>
         public SensorVelocity()
         {
-            Type = DeviceType.SensorHeightLength;
+            Type = DeviceType.SensorVelocity;
             DeviceTextID = (int)R.MyInternationalizationString.Sensor;
             SensorTypeTestID = (int)R.MyInternationalizationString.SensorVelocity;
         }
@@ -530,12 +530,12 @@ namespace Shared
 
 
         /// <summary>
-        /// Type is set to DeviceType.SensorVoltage here, so a current sensor reports the same
-        /// device type as SensorVoltage.
+        /// Type is set to DeviceType.SensorCurrent here, so a current sensor reports its own
+        /// device type.
         /// </summary>
         public SensorCurrent()
         {
-            Type = DeviceType.SensorVoltage;
+            Type = DeviceType.SensorCurrent;
             DeviceTextID = (int)R.MyInternationalizationString.Sensor;
             SensorTypeTestID = (int)R.MyInternationalizationString.SensorCurrent;
         }
