@@ -15,11 +15,21 @@ namespace Shared
 		}
 		/// <summary>
 		/// Runs once before the first use of Scene. A missing global scene file reads as empty
-		/// bytes, which deserialize to null, so an empty JSON list is written in its place.
+		/// bytes, which deserialize to null, so an empty JSON list is written in its place. A file
+		/// that does not parse is left as it is.
 		/// </summary>
 		static Scene()
 		{
-			if (JsonConvert.DeserializeObject<List<string>>(Encoding.UTF8.GetString(FileUtils.ReadFile(Scene.GlobalSceneFilePath))) == null)
+			bool isEmpty;
+			try
+			{
+				isEmpty = JsonConvert.DeserializeObject<List<string>>(Encoding.UTF8.GetString(FileUtils.ReadFile(Scene.GlobalSceneFilePath))) == null;
+			}
+			catch
+			{
+				isEmpty = false;
+			}
+			if (isEmpty)
 			{
 				FileUtils.WriteFileByBytes(Scene.GlobalSceneFilePath, Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(new List<string>())));
 			}
