@@ -563,6 +563,8 @@ namespace ZalteRo
                                     for (int c = 0; c < iMaxCycle; c++)
                                     {
                                         par.Targets[c] = new List<UVCMD.ControlTargets>();
+                                        if (c >= paramObject.scene[j].Targets.Length || paramObject.scene[j].Targets[c] == null)
+                                            continue;
                                         for (int i1 = 0; i1 < paramObject.scene[j].Targets[c].Count; i1++)
                                             par.Targets[c].Add((UVCMD.ControlTargets)paramObject.scene[j].Targets[c][i1].Clone());
                                     }
