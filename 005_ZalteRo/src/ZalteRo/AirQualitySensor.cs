@@ -453,21 +453,21 @@ namespace ZalteRo
             {
                 if (bytSmallType == 2)
                 {                    
-                    // The raw reply byte is stored as-is. A sign-and-magnitude negative like 131
-                    // is kept as 131, not turned back into -3.
-                    myTemperature.adjustValue = CsConst.myReceiveTmp.myRevBuf[27];
+                    // The reply byte is sign-and-magnitude, so a negative like 131
+                    // is turned back into -3.
+                    myTemperature.adjustValue = CsConst.myReceiveTmp.myRevBuf[27] < 128 ? CsConst.myReceiveTmp.myRevBuf[27] : 128 - CsConst.myReceiveTmp.myRevBuf[27];
                 }
                 else if (bytSmallType == 3)
                 {                    
-                    myHumidity.adjustValue = CsConst.myReceiveTmp.myRevBuf[27];
+                    myHumidity.adjustValue = CsConst.myReceiveTmp.myRevBuf[27] < 128 ? CsConst.myReceiveTmp.myRevBuf[27] : 128 - CsConst.myReceiveTmp.myRevBuf[27];
                 }
                 else if (bytSmallType == 6)
                 {                    
-                    myPM25.adjustValue = CsConst.myReceiveTmp.myRevBuf[27];
+                    myPM25.adjustValue = CsConst.myReceiveTmp.myRevBuf[27] < 128 ? CsConst.myReceiveTmp.myRevBuf[27] : 128 - CsConst.myReceiveTmp.myRevBuf[27];
                 }
                 else if (bytSmallType == 7)
                 {
-                    myCO2.adjustValue = CsConst.myReceiveTmp.myRevBuf[27];
+                    myCO2.adjustValue = CsConst.myReceiveTmp.myRevBuf[27] < 128 ? CsConst.myReceiveTmp.myRevBuf[27] : 128 - CsConst.myReceiveTmp.myRevBuf[27];
                 }
 
                 HDLUDP.TimeBetwnNext(10);
@@ -612,6 +612,7 @@ namespace ZalteRo
             }
             catch
             {
+                CsConst.IsCheckParam2 = false;
                 return false;
             }
         }
