@@ -40,9 +40,10 @@ namespace ZalteRo
             // The target IP is swapped in only for this send and restored afterwards, so later
             // sends go to the previous target.
             CsConst.myDestIP = strip;
-            if (CsConst.mySends.AddBufToSndList(bBuf, 0xE506, bSubnetId, bDeviceId, false, false, true, false, DevicestrIP))
+            if (CsConst.mySends.AddBufToSndList(bBuf, 0xE506, bSubnetId, bDeviceId, false, false, true, false, DevicestrIP) == false)
             {
-
+                CsConst.myDestIP = MyDestIP;
+                return false;
             }
             CsConst.myDestIP = MyDestIP;
             if (CsConst.calculationWorker != null)
@@ -52,7 +53,7 @@ namespace ZalteRo
                     CsConst.calculationWorker.ReportProgress(100, null);
                 }
             }
-            // Returns true even when the send fails.
+            // Returns true once the send succeeds.
             return true;
         }
 
@@ -81,6 +82,11 @@ namespace ZalteRo
                 bWorkMode = CsConst.myReceiveTmp.myRevBuf[26];
                 Array.Copy(CsConst.myReceiveTmp.myRevBuf, 27, sIpAddresses, 0, 4);
             }
+            else
+            {
+                CsConst.myDestIP = MyDestIP;
+                return false;
+            }
 
 
             CsConst.myDestIP = MyDestIP;
@@ -92,7 +98,7 @@ namespace ZalteRo
                 }
             }
 
-            // This flag is set even if the read failed.
+            // This flag is set only after a successful read.
             MyRead2UpFlags[0] = true;
             return true;
         }
