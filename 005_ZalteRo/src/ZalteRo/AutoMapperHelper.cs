@@ -14,9 +14,8 @@ namespace ZalteRo
         public static T MapTo<T>(this object obj)
         {
             if (obj == null) return default(T);
-            Mapper.Reset();
-            Mapper.Initialize(cfg => cfg.CreateMap(obj.GetType(), typeof(T)));
-            return Mapper.Map<T>(obj);
+            var config = new MapperConfiguration(cfg => cfg.CreateMap(obj.GetType(), typeof(T)));
+            return config.CreateMapper().Map<T>(obj);
         }
 
         /// <summary>
@@ -29,9 +28,8 @@ namespace ZalteRo
         public static List<TDestination> MapToList<TSource, TDestination>(this IEnumerable<TSource> source)
         {
             if (source == null) return null;
-            Mapper.Reset();
-            Mapper.Initialize(cfg => cfg.CreateMap<TSource, TDestination>());
-            return Mapper.Map<List<TDestination>>(source);
+            var config = new MapperConfiguration(cfg => cfg.CreateMap<TSource, TDestination>());
+            return config.CreateMapper().Map<List<TDestination>>(source);
         }
     }
 }
