@@ -165,7 +165,7 @@ namespace ZalteRo
                             byte[] rcvTmp = new byte[16];
                             Array.Copy(CsConst.myReceiveTmp.myRevBuf, 38, rcvTmp, 0, 16);
                             string userName = HDLPF.Byte2String(rcvTmp);
-                            Array.Copy(CsConst.myReceiveTmp.myRevBuf, 55, rcvTmp, 0, 16);
+                            Array.Copy(CsConst.myReceiveTmp.myRevBuf, 54, rcvTmp, 0, 16);
                             string password = HDLPF.Byte2String(rcvTmp);
                             names[0] = i.ToString();
                             names[1] = ipaddress;
@@ -294,6 +294,7 @@ namespace ZalteRo
                         rcvBuf[10] = Convert.ToByte(Convert.ToInt32(cameraLists[i][2].ToString()) % 256);
                         rcvBuf[11] = Convert.ToByte(cameraLists[i][3].ToString());
 
+                        Array.Clear(rcvBuf, 12, 32);
                         byte[] Bytes = HDLUDP.StringToByte(cameraLists[i][4].ToString());
                         if (Bytes.Length != 0)
                         {
@@ -332,7 +333,7 @@ namespace ZalteRo
             }
             if (CsConst.calculationWorker != null && CsConst.calculationWorker.IsBusy)
                 CsConst.calculationWorker.ReportProgress(100);
-            return false;
+            return true;
         }
     }
 
