@@ -581,10 +581,9 @@ namespace ZalteRo
             }
             catch (Exception ex)
             {
-                // The exception is only written to debug output. The method then returns whatever
-                // result held when it was thrown, which is true if no read had failed before that
-                // point.
+                // The exception is written to debug output and the method then returns false.
                 System.Diagnostics.Debug.WriteLine(ex);
+                result = false;
             }
 
             return result;
