@@ -118,6 +118,7 @@ namespace ZalteRo
             catch (Exception ex)
             {
                 System.Diagnostics.Debug.WriteLine(ex.ToString());
+                return false;
             }
             return true;
         }
@@ -142,7 +143,7 @@ namespace ZalteRo
                         temp.ImgType = 0;
                         temp.ArrayImageToByteBuf = new byte[1];
                         byte[] temparr = new byte[] {temp.largeType,temp.smallType,temp.channelNo,temp.AttributeID,temp.ImgType };
-                         readSinglePanelIconsToDevice(DevName, temparr, 1,ref temp.ArrayImageToByteBuf);
+                        if (!readSinglePanelIconsToDevice(DevName, temparr, 1,ref temp.ArrayImageToByteBuf)) continue;
                         var tempP = arayImageToBytelist.Find(P => P.largeType == temp.largeType
                                                                && P.smallType == temp.smallType
                                                                && P.channelNo == temp.channelNo);
@@ -169,7 +170,7 @@ namespace ZalteRo
                         temp.ImgType = 0;
                         temp.ArrayImageToByteBuf = new byte[1];
                         byte[] temparr = new byte[] { temp.largeType, temp.smallType, temp.channelNo, temp.AttributeID, temp.ImgType };
-                        readSinglePanelIconsToDevice(DevName, temparr, 1, ref temp.ArrayImageToByteBuf);
+                        if (!readSinglePanelIconsToDevice(DevName, temparr, 1, ref temp.ArrayImageToByteBuf)) continue;
                         var tempP = arayImageToBytelist.Find(P => P.largeType == temp.largeType
                                                                && P.smallType == temp.smallType
                                                                && P.channelNo == temp.channelNo);
@@ -196,7 +197,7 @@ namespace ZalteRo
                         temp.ImgType = 1;
                         temp.ArrayImageToByteBuf = new byte[1];
                         byte[] temparr = new byte[] { temp.largeType,temp.smallType,temp.channelNo,temp.AttributeID,temp.ImgType };
-                        readSinglePanelIconsToDevice(DevName, temparr, 1, ref temp.ArrayImageToByteBuf);
+                        if (!readSinglePanelIconsToDevice(DevName, temparr, 1, ref temp.ArrayImageToByteBuf)) continue;
                         var tempP = arayImageToBytelist.Find(P =>
                                                                 P.largeType == temp.largeType
                                                               && P.smallType == temp.smallType
@@ -222,15 +223,15 @@ namespace ZalteRo
                     temp.AttributeID = 6;
                     temp.ImgType = 0;
                     byte[] temparr = new byte[] { temp.largeType,temp.smallType,temp.channelNo,temp.AttributeID,temp.ImgType };
-                    readSinglePanelIconsToDevice(DevName, temparr, -1, ref temp.ArrayImageToByteBuf);
+                    bool blnReadOk = readSinglePanelIconsToDevice(DevName, temparr, -1, ref temp.ArrayImageToByteBuf);
                     var tempP = arayImageToBytelist.Find(P => P.largeType == temp.largeType
                                                            && P.smallType == temp.smallType
                                                            && P.channelNo == temp.channelNo);
-                    if (tempP == null)
+                    if (tempP == null && blnReadOk)
                     {
                         arayImageToBytelist.Add(temp);
                     }
-                    else
+                    else if (blnReadOk)
                     {
                         arayImageToBytelist.Find(P => P.largeType == temp.largeType
                                               && P.smallType == temp.smallType
@@ -251,7 +252,7 @@ namespace ZalteRo
                         temp.AttributeID = 14;
                         temp.ImgType = (byte)j;
                         byte[] temparr = new byte[] {temp.largeType,temp.smallType,temp.channelNo,temp.AttributeID,temp.ImgType };
-                        readSinglePanelIconsToDevice(DevName, temparr, -1, ref temp.ArrayImageToByteBuf);
+                        if (!readSinglePanelIconsToDevice(DevName, temparr, -1, ref temp.ArrayImageToByteBuf)) continue;
                         var tempP = arayImageToBytelist.Find(P => P.largeType == temp.largeType
                                                                && P.smallType == temp.smallType
                                                                && P.ImgType == temp.ImgType);
@@ -277,7 +278,7 @@ namespace ZalteRo
                         temp.AttributeID = 17;
                         temp.ImgType = (byte)j;
                         byte[] temparr = new byte[] {temp.largeType,temp.smallType,temp.channelNo,temp.AttributeID,temp.ImgType };
-                        readSinglePanelIconsToDevice(DevName, temparr, -1, ref temp.ArrayImageToByteBuf);
+                        if (!readSinglePanelIconsToDevice(DevName, temparr, -1, ref temp.ArrayImageToByteBuf)) continue;
                         var tempP = arayImageToBytelist.Find(P => P.largeType == temp.largeType
                                                                && P.smallType == temp.smallType
                                                                && P.ImgType == temp.ImgType);
@@ -303,7 +304,7 @@ namespace ZalteRo
                         temp.AttributeID = 11;
                         temp.ImgType = (byte)j;
                         byte[] temparr = new byte[] {temp.largeType,temp.smallType,temp.channelNo,temp.AttributeID,temp.ImgType };
-                        readSinglePanelIconsToDevice(DevName, temparr, -1, ref temp.ArrayImageToByteBuf);
+                        if (!readSinglePanelIconsToDevice(DevName, temparr, -1, ref temp.ArrayImageToByteBuf)) continue;
                         var tempP = arayImageToBytelist.Find(P => P.largeType == temp.largeType
                                                                && P.smallType == temp.smallType
                                                                && P.ImgType == temp.ImgType);
