@@ -47,7 +47,7 @@ namespace ZalteRo
                     // isBackUp makes DownloadInfosToDevice read the main device name first, which
                     // overwrites Devname before it is passed to the buffer store below.
                     CsConst.isBackUp = true;
-                    this.DownloadInfosToDevice(this.Devname, wdDeviceType, 0);//讀取Channel設定值
+                    if (!this.DownloadInfosToDevice(this.Devname, wdDeviceType, 0)) { return; }//讀取Channel設定值
 
                     RENVETOSysPF.AddBackupsBufferToPublicDevices(this, Devname, DIndex, true, false, false, wdDeviceType);//將備份資料儲存到Devices
 
