@@ -210,7 +210,7 @@ namespace ZalteRo
                         }
                     }
                 }
-                if (Rs232DeviceTypeList.RS232DeviceLisRS232tWith250CMD.Contains(MyintDeviceType))
+                else if (Rs232DeviceTypeList.RS232DeviceLisRS232tWith250CMD.Contains(MyintDeviceType))
                 {
                     if (Rs232DeviceTypeList.RS232DeviceListWithReply.Contains(MyintDeviceType))//仅仅该返回回复，多路效果的DeviceType返回232回复。动态命令区域在1-99
                     {
