@@ -65,6 +65,11 @@ namespace ZalteRo
         /// that worker's RunWorkerCompleted.
         /// </summary>
         private bool isStartLoadOtherScene2 = false;
+        /// <summary>
+        /// Set when the device list was asked for while BackgroundWorker4 was busy. It is consumed
+        /// by that worker's RunWorkerCompleted.
+        /// </summary>
+        private bool isStartLoadDeviceList = false;
         private bool isSetMaxCount = false;
         private bool isSetInputMaxCount = false;
         private bool isSetOutputMaxCount = false;
@@ -280,6 +285,16 @@ namespace ZalteRo
         {
             // Rows were added while isLoad was set, so no selection event started a load. Once all
             // rows are in, the first row is selected and loaded here.
+            if (isStartLoadDeviceList)
+            {
+                isStartLoadDeviceList = false;
+                if (tabControl1.SelectedTab == tabPage1)
+                {
+                    dgOnline.Rows.Clear();
+                    BackgroundWorker4.RunWorkerAsync();
+                    return;
+                }
+            }
             isLoad = false;
             if (dgOnline.RowCount > 0)
             {
@@ -1067,7 +1082,7 @@ namespace ZalteRo
             pnlTitle.Visible = (tabControl1.SelectedTab != tabPage2);
             if (tabControl1.SelectedTab == tabPage2)
             {
-                if (!isHaveLoadLogic)
+                if (!isHaveLoadLogic && !BackgroundWorker2.IsBusy)
                 {
                     // isStop is cleared first because a previous selection or bind may have left
                     // it raised, which would end getLogic at once.
@@ -1135,7 +1150,14 @@ namespace ZalteRo
 
                 // Rebuilds the device list. The column layout is restored first because the scene
                 // tab hid cl1–cl3.
-                BackgroundWorker4.RunWorkerAsync();
+                if (BackgroundWorker4.IsBusy)
+                {
+                    isStartLoadDeviceList = true;
+                }
+                else
+                {
+                    BackgroundWorker4.RunWorkerAsync();
+                }
             }
         }
 
