@@ -1693,7 +1693,7 @@ namespace ZalteRo
             this.btnAdjustPowerH2.TabIndex = 25;
             this.btnAdjustPowerH2.Text = "Manually adjust";
             this.btnAdjustPowerH2.UseVisualStyleBackColor = true;
-            this.btnAdjustPowerH2.Click += new EventHandler(this.btnAdjustPowerH2_Click);
+            this.btnAdjustPowerH2.Click += new EventHandler(this.btnAdjustPowerH2_Click_1);
             // numAdjustPowerH3
             this.numAdjustPowerH3.Location = new Point(265, 9);
             this.numAdjustPowerH3.Name = "numAdjustPowerH3";
@@ -3833,13 +3833,13 @@ namespace ZalteRo
                 lastdayofmonth = new[] {0, 31, 29, 31, 30, 31, 30, 31, 31, 30, 31, 30, 31}[this._sysTime.Month];
             else
                 lastdayofmonth = new[] {0, 31, 28, 31, 30, 31, 30, 31, 31, 30, 31, 30, 31}[this._sysTime.Month];
-            if (this._sysTime.Day <= lastdayofmonth)
+            if (this._sysTime.Year >= 1 && this._sysTime.Day >= 1 && this._sysTime.Day <= lastdayofmonth)
             {
                 this.DatePicker.Value = new DateTime(this._sysTime.Year, this._sysTime.Month, this._sysTime.Day);
                 index = 1;
             }
 
-            if (this.DatePicker.Value != new DateTime(this._sysTime.Year, this._sysTime.Month, this._sysTime.Day))
+            if (index != 1)
             {
                 var datetime = DateTime.Now;
                 this.DatePicker.Value = datetime;
@@ -3889,10 +3889,11 @@ namespace ZalteRo
         /// </summary>
         private void chbTime_CheckedChanged(object sender, EventArgs e)
         {
-            if (!((FrmMain) this.MdiParent).dicBroadcastTime.ContainsKey(
-                this._curSubnetAddress.ToString() + "_" + this._curDeviceAddress.ToString()))
-                ((FrmMain) this.MdiParent).dicBroadcastTime.Add(
-                    this._curSubnetAddress.ToString() + "_" + this._curDeviceAddress.ToString(), this.chbTime.Checked);
+            var key = this._curSubnetAddress.ToString() + "_" + this._curDeviceAddress.ToString();
+            if (!this.chbTime.Checked)
+                ((FrmMain) this.MdiParent).dicBroadcastTime.Remove(key);
+            else if (!((FrmMain) this.MdiParent).dicBroadcastTime.ContainsKey(key))
+                ((FrmMain) this.MdiParent).dicBroadcastTime.Add(key, this.chbTime.Checked);
         }
 
         /// <summary>
@@ -4001,6 +4002,11 @@ namespace ZalteRo
                     return;
                 }
             }
+            else
+            {
+                MessageBox.Show("Fail!");
+                return;
+            }
 
             MessageBox.Show(GetLanguageInfo("19889", DictionaryInfoArea.MessageInfo));
             GeneralPage.ReadVoltageSingle(this.pnlNet, (byte) (this.cbAdjustVoltage.SelectedIndex + 1), 0,
@@ -4058,6 +4064,11 @@ namespace ZalteRo
                     return;
                 }
             }
+            else
+            {
+                MessageBox.Show("Fail!");
+                return;
+            }
 
             MessageBox.Show(GetLanguageInfo("19889", DictionaryInfoArea.MessageInfo));
 
@@ -4105,6 +4116,11 @@ namespace ZalteRo
                 }
                 
             }
+            else
+            {
+                MessageBox.Show("Fail!");
+                return;
+            }
 
             MessageBox.Show(GetLanguageInfo("19889", DictionaryInfoArea.MessageInfo));
             this.btnAdjustPowerL2.Enabled = true;
@@ -4128,7 +4144,7 @@ namespace ZalteRo
         {
             GeneralPage.ReadCurrentDeviceData(this.pnlNet, this.lbCurrentVoltage, this.lbCurrentCurrent);
 
-            GeneralPage.AutoUpdatePower(this.pnlNet, (byte) (this.cbAdjustCurrent.SelectedIndex + 1), this.lbCurrentCurrent,
+            GeneralPage.AutoUpdatePower(this.pnlNet, (byte) (this.cbAdjustPower.SelectedIndex + 1), this.lbCurrentCurrent,
                 this.btnAdjustPowerH1);
 
             GeneralPage.ReadPowerCurrent(this.pnlNet, this.lbAdjustPowerResult2);
@@ -4191,7 +4207,7 @@ namespace ZalteRo
 
             GeneralPage.ReadCurrentDeviceData(this.pnlNet, this.lbCurrentVoltage, this.lbCurrentCurrent);
 
-            GeneralPage.AutoUpdatePower(this.pnlNet, (byte) (this.cbAdjustCurrent.SelectedIndex + 1), this.lbCurrentCurrent,
+            GeneralPage.AutoUpdatePower(this.pnlNet, (byte) (this.cbAdjustPower.SelectedIndex + 1), this.lbCurrentCurrent,
                 this.btnAdjustPowerL2);
 
             GeneralPage.ReadPowerCurrent(this.pnlNet, this.lbAdjustPowerResult1);
