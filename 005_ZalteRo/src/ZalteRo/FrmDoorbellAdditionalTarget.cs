@@ -193,8 +193,9 @@ namespace ZalteRo
 
                 BackGroundSaveTargets();
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
 
             Cursor.Current = Cursors.Default;
