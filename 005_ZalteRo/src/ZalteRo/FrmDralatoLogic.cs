@@ -156,6 +156,7 @@ namespace ZalteRo
                     // The write is sent at once. The defaults below only fill lists that are still
                     // empty, so a slot freed by delete keeps its old inputs and targets when it is
                     // reused.
+                    CurrentSelectedAutoIndex = j;
                     tsbDown_Click(1);
                     if (myDralaToSensor.myLogicInfo[j].myInputs.Count == 0)
                     {
