@@ -417,8 +417,8 @@ namespace ZalteRo
                                             oldValue1 = 49;
                                             // If the button has no cached targets and the user
                                             // confirmed, the button's targets are checked in the
-                                            // background. Otherwise the slot search starts at the
-                                            // group base.
+                                            // background. Otherwise the slot search starts just after
+                                            // the group base.
                                             if (KeyTargets == null || KeyTargets.Count == 0)
                                             {
                                                 if (dl == DialogResult.OK)
@@ -429,14 +429,14 @@ namespace ZalteRo
                                                     if (KeyTargets != null)
                                                     {
                                                         bool NotFoundRight = true;
-                                                        // The first empty slot, of type 0 or 255, is reused.
+                                                        // The first empty slot in 50 to 98, of type 0 or 255, is reused.
                                                         // If there is none, the next ID after the highest
                                                         // one in 50 to 98 is used. Max() throws on an empty
                                                         // range, and 98 + 1 gives 99, which stays below the
                                                         // byte limit.
                                                         for (int j = 0; j < KeyTargets.Count; j++)
                                                         {
-                                                            if (KeyTargets[j].Type == 0 || KeyTargets[j].Type == 255)
+                                                            if (KeyTargets[j].ID >= 50 && KeyTargets[j].ID <= 98 && (KeyTargets[j].Type == 0 || KeyTargets[j].Type == 255))
                                                             {
                                                                 maxKeyTMPID = Convert.ToByte(KeyTargets[j].ID);
                                                                 NotFoundRight = false;
@@ -451,10 +451,10 @@ namespace ZalteRo
                                                 }
                                                 else
                                                 {
-                                                    // The search starts at the base, so base minus base
-                                                    // is 0 and the first record still passes the
+                                                    // The search starts one past the base, so slot minus
+                                                    // base is 1 and the first record still passes the
                                                     // SaveMaxCount check.
-                                                    maxKeyTMPID = oldValue1;
+                                                    maxKeyTMPID = (byte)(oldValue1 + 1);
                                                 }
                                             }
                                             else
@@ -466,7 +466,7 @@ namespace ZalteRo
                                                     bool NotFoundRight = true;
                                                     for (int j = 0; j < KeyTargets.Count; j++)
                                                     {
-                                                        if (KeyTargets[j].Type == 0 || KeyTargets[j].Type == 255)
+                                                        if (KeyTargets[j].ID >= 50 && KeyTargets[j].ID <= 98 && (KeyTargets[j].Type == 0 || KeyTargets[j].Type == 255))
                                                         {
                                                             maxKeyTMPID = Convert.ToByte(KeyTargets[j].ID);
                                                             NotFoundRight = false;
@@ -829,14 +829,14 @@ namespace ZalteRo
 
                         // Commands beyond the limit are silently dropped. A record is queued only
                         // while its slot offset from the base, maxKeyTMPID minus oldValue1, is at
-                        // most SaveMaxCount. For example, with base 25, limit 24 and a start at
-                        // slot 30, slots 30 to 49 pass. maxKeyTMPID is a byte, so it wraps after
-                        // 255.
+                        // most SaveMaxCount, or below it where the base is the group's first slot.
+                        // For example, with base 25, limit 24 and a start at slot 30, slots 30 to
+                        // 48 pass. maxKeyTMPID is a byte, so it wraps after 255.
                         if (isNotTmpChoice)
                         {
                             for (int j = 0; j < g.RowCount; j++)
                             {
-                                if (maxKeyTMPID - oldValue1 <= SaveMaxCount)
+                                if (maxKeyTMPID - oldValue1 < SaveMaxCount + ((bytMode == 18 || bytMode == 19) && oldValue1 > 0 ? 0 : 1))
                                 {
                                     // Record layout: byte 0 is the button number, byte 1 is the
                                     // target slot, and bytes 2 to 8 are the seven command bytes.
@@ -877,7 +877,7 @@ namespace ZalteRo
                             // whole drop.
                             foreach (UVCMD.ControlTargets templist in CsConst.myTemplates[indexOfSelectedTmp].GpCMD)
                             {
-                                if (maxKeyTMPID - oldValue1 <= SaveMaxCount)
+                                if (maxKeyTMPID - oldValue1 < SaveMaxCount + ((bytMode == 18 || bytMode == 19) && oldValue1 > 0 ? 0 : 1))
                                 {
                                     byte[] BytBufOfTarget = new byte[9];
                                     BytBufOfTarget[0] = Convert.ToByte(dgvButton[0, rowIndex].Value.ToString());
