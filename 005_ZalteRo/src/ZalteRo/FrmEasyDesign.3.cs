@@ -53,7 +53,7 @@ namespace ZalteRo
                     {
                         // When the pointer is off the rows, the current cell moves up one row. It
                         // stops at row 0.
-                        if (this.dgvButton.CurrentRow.Index > 0)
+                        if (this.dgvButton.CurrentRow != null && this.dgvButton.CurrentRow.Index > 0)
                         {
                             this.dgvButton.CurrentCell = this.dgvButton.Rows[this.dgvButton.CurrentRow.Index - 1].Cells[0];
                         }
