@@ -267,9 +267,10 @@ namespace ZalteRo
                 // The typed text is clamped into 0..100 before it is written to a cell or
                 // converted to a byte. Convert.ToByte below depends on that range.
                 string bstr = HDLPF.IsNumStringMode(DMXtxtLight.UserControlText, 0, 100);
-                // The current row is written even if it is not among the selected rows or holds
-                // "N/A", so the grid always shows the typed value.
-                dgvDMX[8, dgvDMX.CurrentCell.RowIndex].Value = bstr;
+                // The current row is written even if it is not among the selected rows, so the
+                // grid always shows the typed value. A row holding "N/A" keeps its marker.
+                if (Convert.ToString(dgvDMX[8, dgvDMX.CurrentCell.RowIndex].Value) != "N/A")
+                    dgvDMX[8, dgvDMX.CurrentCell.RowIndex].Value = bstr;
                 string str = "";
                 for (int i = 0; i < dgvDMX.SelectedRows.Count; i++)
                 {
@@ -364,7 +365,8 @@ namespace ZalteRo
             {
                 isDimming = true;
                 string bstr = HDLPF.IsNumStringMode(txtLight.UserControlText, 0, 100);
-                dgvLighting[8, dgvLighting.CurrentCell.RowIndex].Value = bstr;
+                if (Convert.ToString(dgvLighting[8, dgvLighting.CurrentCell.RowIndex].Value) != "N/A")
+                    dgvLighting[8, dgvLighting.CurrentCell.RowIndex].Value = bstr;
                 string str = "";
                 for (int i = 0; i < dgvLighting.SelectedRows.Count; i++)
                 {
