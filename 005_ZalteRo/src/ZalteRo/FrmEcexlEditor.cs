@@ -477,6 +477,7 @@ namespace ZalteRo
                 btnCurve.Visible = false;
                 P6.Visible = true;
                 P6.Dock = DockStyle.Bottom;
+                showList();
             }
             catch { }
         }
@@ -484,6 +485,7 @@ namespace ZalteRo
         private void btnHide_Click(object sender, EventArgs e)
         {
             P6.Visible = false;
+            btnCurve.Visible = true;
         }
 
         private void chbMulti_CheckedChanged(object sender, EventArgs e)
