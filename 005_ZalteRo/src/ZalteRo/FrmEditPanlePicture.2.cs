@@ -348,8 +348,8 @@ namespace ZalteRo
                     }
                     else if (cbFreshType.SelectedIndex == 4 || cbFreshType.SelectedIndex == 5)
                     {
-                        // Pages 4 and 5 share ten slots and differ only in image list and base
-                        // address. The name is always read from the 0237x keys.
+                        // Pages 4 and 5 share ten slots and differ in image list, base address
+                        // and INI keys: 0237x for page 4, 0238x for page 5.
                         for (int i = 0; i < 10; i++)
                         {
                             if (cbFreshType.SelectedIndex == 4)
@@ -368,7 +368,7 @@ namespace ZalteRo
                             {
                                 string str1 = CsConst.mstrINIDefault.IniReadValue("public", "0237" + i.ToString(), "");
                                 if (cbFreshType.SelectedIndex == 5)
-                                    CsConst.mstrINIDefault.IniReadValue("public", "0238" + i.ToString(), "");
+                                    str1 = CsConst.mstrINIDefault.IniReadValue("public", "0238" + i.ToString(), "");
                                 string imgName = str1.Split('-')[0].ToString();
                                 string imgCount = str1.Split('-')[1].ToString();
                                 bytecount = Convert.ToInt64(bytecount + (imgListSrc.Images[i].Width * imgListSrc.Images[i].Height / 8) * Convert.ToInt32(imgCount));
