@@ -210,6 +210,7 @@ namespace ZalteRo
             // sender may be cbIcon or cbText, so the check applies to whichever combo called in.
             // Layout still follows cbIcon.SelectedIndex.
             if ((sender as ComboBox).SelectedIndex == -1) return;
+            if (dgvDevice.CurrentRow == null) return;
             int deviceType = Convert.ToInt32(dgvDevice[7, dgvDevice.CurrentRow.Index].Value.ToString());
             if (EnviroDLPPanelDeviceTypeList.RENVETOEnviroDLPPanelDeviceTypeList.Contains(deviceType))
             {
@@ -367,8 +368,7 @@ namespace ZalteRo
                 }
 
                 // The saved files are named "Old" or "New"-ICon|Txt-page-slot.png. This loop
-                // deletes all 12 slots of the current page from disk, not only the slot of the
-                // button pressed.
+                // deletes from disk only the files of the slot of the button pressed.
                 if (EnviroNewDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(deviceType) || EnviroDLPPanelDeviceTypeList.RENVETOEnviroDLPPanelDeviceTypeList.Contains(deviceType))
                 {
                     string plcTypeString = "New";
@@ -376,6 +376,7 @@ namespace ZalteRo
                     
                     for (int i = 0; i < 12; i++)
                     {
+                        if (i != Convert.ToInt32((sender as Button).Tag)) continue;
                         string pathIcon = Application.StartupPath + "\\PictureList\\" + plcTypeString + "-ICon-" + cbIcon.SelectedIndex.ToString() + "-" + i.ToString() + ".png";
                         string pathTxt = Application.StartupPath + "\\PictureList\\" + plcTypeString + "-Txt-" + cbIcon.SelectedIndex.ToString() + "-" + i.ToString() + ".png";
 
