@@ -197,10 +197,10 @@ namespace ZalteRo
                         // For example, i = 3 of 8 gives 0.375, which rounds to 0.38 and shows as
                         // 38. The loop never reaches Count, so 100 is set after it. An empty list
                         // skips the loop, so the division never runs with a zero count.
-                        tsbar.Value = (int) Convert.ToInt16((Math.Round(i/(decimal) myGloableScen.Count, 2))*100);
+                        ReportProgress((int) Convert.ToInt16((Math.Round(i/(decimal) myGloableScen.Count, 2))*100));
                     }
                     isLoadScene = false;
-                    tsbar.Value = 100;
+                    ReportProgress(100);
                     SetControlEnable(true);
                 }
                 catch (Exception ee)
@@ -210,7 +210,7 @@ namespace ZalteRo
                     int lineIndex = ee.StackTrace == null ? -1 : ee.StackTrace.IndexOf("行号");
                     MessageBox.Show((lineIndex >= 0 ? ee.StackTrace.Substring(lineIndex) : "") + ee.Message.ToString());
                     isLoadScene = false;
-                    btnReflash.Enabled = btnSave.Enabled = true;
+                    this.Invoke((Action)(() => btnReflash.Enabled = btnSave.Enabled = true));
                     SetControlEnable(true);
                 }
             }
@@ -348,9 +348,9 @@ namespace ZalteRo
                                 }
                             }
                         }
-                        tsbar.Value = (int) Convert.ToInt16((Math.Round(i/(decimal) myGloableScen.Count, 2))*100);
+                        ReportProgress((int) Convert.ToInt16((Math.Round(i/(decimal) myGloableScen.Count, 2))*100));
                     }
-                    tsbar.Value = 100;
+                    ReportProgress(100);
                     SetControlEnable(true);
                 }
                 catch (Exception)
@@ -551,6 +551,11 @@ namespace ZalteRo
 
         private void ReportProgress(int val)
         {
+            if (this.InvokeRequired)
+            {
+                this.Invoke((Action<int>)ReportProgress, val);
+                return;
+            }
             tsbar.Value = val;
         }
 
@@ -681,6 +686,11 @@ namespace ZalteRo
         {
             try
             {
+                if (this.InvokeRequired)
+                {
+                    this.Invoke((Action<bool>)SetControlEnable, isEnable);
+                    return;
+                }
                 TimeTextTmp.Visible = false;
                 ComboBoxTmp.Visible = false;
                 tsbar.Visible = !isEnable;
