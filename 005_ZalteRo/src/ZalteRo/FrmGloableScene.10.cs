@@ -258,6 +258,7 @@ namespace ZalteRo
                         byte OrZ = 0;
                         string DevicestrIPTmp = "";
                         object o = null;
+                        RenvetoDeviceBackupAndRestoreTmp = null;
 
                         // Only rows whose type equals the localized "TargetType/00005" entry from
                         // the INI file are treated as channel targets. If that entry changes,
