@@ -145,9 +145,9 @@ namespace ZalteRo
                     }
                 }
 
-                // The name sync runs for every control in the panel, including rows that are not
+                // The name sync runs for every channel row in the panel, including rows that are not
                 // in scene view and ones that wrote no levels above.
-                if ((pnlTargetScene.Controls[k] as UserChannel).Myobj != null)
+                if (pnlTargetScene.Controls[k] is UserChannel && (pnlTargetScene.Controls[k] as UserChannel).Myobj != null)
                 {
                     if ((pnlTargetScene.Controls[k] as UserChannel).Myobj is LightBasic)
                     {
