@@ -112,6 +112,7 @@ namespace ZalteRo
 
         private void dgvScenes_CellClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0) return;
             if (e.ColumnIndex == SceneRuntimeIndex)
             {
                 // The run-time cell text is split on ':' before the time editor is placed over the
