@@ -133,10 +133,11 @@ namespace ZalteRo
                     if (temp.isSaveSceneRuntime || temp.isSaveDALITime)
                     {
                         // This can be null when no level entry matches the zone, device and scene.
-                        // The writes below read LevelList from it without a check.
+                        // Such an entry is skipped, since the writes below read LevelList from it.
                         GloableScenSceneLevele _GloableScenSceneLevele = CsConst.myGloableScene[index].myGloableScenSceneLevele.Where(
                             P => P.ZoneID == temp.ZoneID && P.SubnetID == temp.SubnetID && P.DeviceID == temp.DeviceID
                             && P.SceneID == temp.SceneID).FirstOrDefault();
+                        if (_GloableScenSceneLevele == null) continue;
                         //在线设备
                         if (CsConst.myOnlines.Where(P => P.bytSub == temp.SubnetID && P.bytDev == temp.DeviceID).Count() > 0)
                         {
