@@ -331,9 +331,9 @@ namespace ZalteRo
 
                     if (tmp2222.dgvButton.RowCount > 0)
                     {
-                        // This selection call runs on the worker thread after the control has been
+                        // This selection call is run on the UI thread after the control has been
                         // added to the UI.
-                        tmp2222.dgvButton_SelectionChanged(tmp2222.dgvButton, null);
+                        pnlTarget4.Invoke(new MethodInvoker(() => tmp2222.dgvButton_SelectionChanged(tmp2222.dgvButton, null)));
                     }
                 }
                 else if (RenvetoDeviceBackupAndRestoreTmp is EnviroPanel)
@@ -351,7 +351,7 @@ namespace ZalteRo
 
                     if (tmp1111.dgvButton.RowCount > 0)
                     {
-                        tmp1111.dgvButton_SelectionChanged(tmp1111.dgvButton, null);
+                        pnlTarget4.Invoke(new MethodInvoker(() => tmp1111.dgvButton_SelectionChanged(tmp1111.dgvButton, null)));
                     }
                 }
 
@@ -370,7 +370,7 @@ namespace ZalteRo
 
                     if (tmp3.dgvButton.RowCount > 0)
                     {
-                        tmp3.dgvButton_SelectionChanged(tmp3.dgvButton, null);
+                        pnlTarget4.Invoke(new MethodInvoker(() => tmp3.dgvButton_SelectionChanged(tmp3.dgvButton, null)));
                     }
                 }
                 else if (RenvetoDeviceBackupAndRestoreTmp is MHRCU)
@@ -390,7 +390,7 @@ namespace ZalteRo
 
                         if (tmp.dgvButton.RowCount > 0)
                         {
-                            tmp.dgvButton_SelectionChanged(tmp.dgvButton, null);
+                            pnlTarget4.Invoke(new MethodInvoker(() => tmp.dgvButton_SelectionChanged(tmp.dgvButton, null)));
                         }
                     }
                     else if (bytSelectedRcuType == 2)
@@ -403,7 +403,7 @@ namespace ZalteRo
 
                         if (tmp.dgvButton.RowCount > 0)
                         {
-                            tmp.dgvButton_SelectionChanged(tmp.dgvButton, null);
+                            pnlTarget4.Invoke(new MethodInvoker(() => tmp.dgvButton_SelectionChanged(tmp.dgvButton, null)));
                         }
                     }
                 }
@@ -422,7 +422,7 @@ namespace ZalteRo
 
                     if (tmp.dgvButton.RowCount > 0)
                     {
-                        tmp.dgvButton_SelectionChanged(tmp.dgvButton, null);
+                        pnlTarget4.Invoke(new MethodInvoker(() => tmp.dgvButton_SelectionChanged(tmp.dgvButton, null)));
                     }
                 }
             }
