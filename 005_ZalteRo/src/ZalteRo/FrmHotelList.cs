@@ -329,6 +329,7 @@ namespace ZalteRo
             string Remark = dgOnline[3, index].Value.ToString();
             int dIndex = Convert.ToInt32(dgOnline[9, index].Value.ToString());
             string mac = dgOnline[8, index].Value.ToString();
+            tmpHotelHost = null;
 
             foreach (HotelModule item in CsConst.myHostLists)
             {
@@ -634,7 +635,6 @@ namespace ZalteRo
             }
             else if (Convert.ToInt32((sender as Button).Tag) == 1)
             {
-                isStartSearch = true;
                 tmSearch_Click(null, null);
                 btnStop.Text = CsConst.mstrINIDefault.IniReadValue("Public", "99365", "");
                 (sender as Button).Tag = 0;
