@@ -212,12 +212,17 @@ namespace ZalteRo
             }
             if (mySceneList != null)
             {
+                byte bytInputID;
+                if (!byte.TryParse(txtCard.Text, out bytInputID))
+                {
+                    MessageBox.Show(CsConst.mstrINIDefault.IniReadValue("Public", "00024", ""), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    return;
+                }
                 for (int i = 0; i < mySceneList.fileNameList.Count; i++)
                 {
                     // The text is parsed as a byte, so this check assumes zone IDs of 0-255.
-                    // Convert.ToByte throws FormatException on empty text and OverflowException
-                    // above 255.
-                    if (mySceneList.fileNameList[i].myUIDInfo.bytZoneID == Convert.ToByte(txtCard.Text))
+                    // Empty text or a value above 255 is rejected before this loop.
+                    if (mySceneList.fileNameList[i].myUIDInfo.bytZoneID == bytInputID)
                     {
                         MessageBox.Show(CsConst.mstrINIDefault.IniReadValue("Public", "99406", ""), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;
