@@ -248,7 +248,11 @@ namespace ZalteRo
                     }
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+                throw;
+            }
         }
 
         private void btnSave_Click(object sender, EventArgs e)
@@ -257,7 +261,14 @@ namespace ZalteRo
             {
                 // Grid edits go into the scene's target list before the write starts, so the list
                 // holds what the user sees.
-                SaveTargets();
+                try
+                {
+                    SaveTargets();
+                }
+                catch
+                {
+                    return;
+                }
             }
             tsbDown_Click(1);
         }
