@@ -222,7 +222,8 @@ namespace ZalteRo
                 var jsonString = JsonDeviceJson.ConvertorRenvetoDeviceListToAdGateway();
 
                 var dig = new FolderBrowserDialog();
-                dig.ShowDialog();
+                if (dig.ShowDialog() != DialogResult.OK || string.IsNullOrEmpty(dig.SelectedPath))
+                    return;
 
                 var curfileName = dig.SelectedPath;
 
