@@ -1193,7 +1193,7 @@ namespace ZalteRo
                 else if (CurrentPanleStyle == 52)
                 {
                     if (dgvLightKeys.CurrentRow.Index == 0)
-                        Addr = addressS21B1P1T2;
+                        Addr = addressS52B1P1T2;
                     else if (dgvLightKeys.CurrentRow.Index == 1)
                         Addr = addressS52B2P1T2;
                     else if (dgvLightKeys.CurrentRow.Index == 2)

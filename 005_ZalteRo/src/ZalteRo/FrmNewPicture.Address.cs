@@ -440,7 +440,7 @@ namespace ZalteRo
         private long addressS50B4P2T1 = 0, addressS50B4P2T2 = 0, addressS50B5P1T1 = 0, addressS50B5P1T2 = 0;
         private long addressS50B5P2T1 = 0, addressS50B5P2T2 = 0, addressS50B6P2T1 = 0, addressS50B6P2T2 = 0;
         private long addressS50B7P2T1 = 0, addressS50B7P2T2 = 0, addressS51B1P1T1 = 0, addressS51B1P1T2 = 0;
-        private long addressS51B2P1T1 = 0, addressS51B2P1T2 = 0, addressS52B1P1T1 = 0, addressS52B2P1T1 = 0;
+        private long addressS51B2P1T1 = 0, addressS51B2P1T2 = 0, addressS52B1P1T1 = 0, addressS52B1P1T2 = 0, addressS52B2P1T1 = 0;
         private long addressS52B2P1T2 = 0, addressS52B3P1T1 = 0, addressS52B3P1T2 = 0, addressS52B4P1T1 = 0;
         private long addressS52B4P1T2 = 0, addressS53B1P1T1 = 0, addressS53B1P1T2 = 0, addressS53B1P2T1 = 0;
         private long addressS53B1P2T2 = 0, addressS53B2P1T1 = 0, addressS53B2P1T2 = 0, addressS53B2P2T1 = 0;
