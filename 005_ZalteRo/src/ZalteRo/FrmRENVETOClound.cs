@@ -210,23 +210,26 @@ namespace ZalteRo
                                strType == CsConst.mstrINIDefault.IniReadValue("CloundControlType", "00005", "") ||
                                strType == CsConst.mstrINIDefault.IniReadValue("CloundControlType", "00003", ""))
                         {
-                            tmp.DataString = strDataString;
                             // A single value must parse as 0 to 255. Text outside that range or
-                            // non-numeric throws, and the catch below swallows it. By then
-                            // DataString already holds the new text.
-                            tmp.DataBytes[1] = Convert.ToByte(tmp.DataString.ToString());
+                            // non-numeric throws, and the catch below swallows it. DataString
+                            // then keeps its previous text.
+                            byte databyte = Convert.ToByte(strDataString);
+                            tmp.DataString = strDataString;
+                            tmp.DataBytes[1] = databyte;
                         }
                         else if (strType == CsConst.mstrINIDefault.IniReadValue("CloundControlType", "00004", ""))
                         {
-                            tmp.DataString = strDataString;
                             // Expects four comma-separated byte values. Example: "100,1,2,3" sets
                             // DataBytes[1] = 100, [6] = 1, [7] = 2 and [8] = 3. Fewer than four
-                            // parts throws, and the catch below ignores it.
-                            string[] data = tmp.DataString.Split(',');
-                            tmp.DataBytes[1] = Convert.ToByte(data[0]);
-                            tmp.DataBytes[6] = Convert.ToByte(data[1]);
-                            tmp.DataBytes[7] = Convert.ToByte(data[2]);
-                            tmp.DataBytes[8] = Convert.ToByte(data[3]);
+                            // parts, or a part that is no byte, throws, and the catch below ignores
+                            // it. DataString and DataBytes then keep their previous values.
+                            string[] data = strDataString.Split(',');
+                            byte[] databytes = { Convert.ToByte(data[0]), Convert.ToByte(data[1]), Convert.ToByte(data[2]), Convert.ToByte(data[3]) };
+                            tmp.DataString = strDataString;
+                            tmp.DataBytes[1] = databytes[0];
+                            tmp.DataBytes[6] = databytes[1];
+                            tmp.DataBytes[7] = databytes[2];
+                            tmp.DataBytes[8] = databytes[3];
                         }
                         else if (strType == CsConst.mstrINIDefault.IniReadValue("CloundControlType", "00002", ""))
                         {
@@ -1662,11 +1665,11 @@ namespace ZalteRo
         {
             if (e.RowIndex >= 0)
             {
+                //save last 
+                if (!isLoad) checkNeedSaveCurrentSave();
                 CurrentSelectSceneID = e.RowIndex;
                 txtScene.Text = dgvScene[0, e.RowIndex].Value.ToString();
-                //save last 
                 if (isLoad) return;
-                checkNeedSaveCurrentSave();
                 iniAllProcessBool();
                 isGetCurrentSceneInfo = true;
                 startBackground();
@@ -1770,6 +1773,10 @@ namespace ZalteRo
 
                         myCloundInfo.myZoneInfo[myZoneSelectedIndex].mySceneList[CurrentSelectSceneID].myObjectList[i].isDeleteSuccee = false;
 
+                    }
+                    else
+                    {
+                        myCloundInfo.myZoneInfo[myZoneSelectedIndex].mySceneList[CurrentSelectSceneID].myObjectList[i].isNeedDelete = false;
                     }
                 }
 
