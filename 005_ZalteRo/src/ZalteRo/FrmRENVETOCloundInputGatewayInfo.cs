@@ -228,7 +228,11 @@ namespace ZalteRo
         {
             string temp = tbMAC.Text;
             temp = temp.Replace(",", ".");
+            if (temp.Trim() == "")
+                return;
             string[] strtmp = temp.Split(new char[] { '.' });
+            if (strtmp.Length < 8)
+                Array.Resize(ref strtmp, 8);
             for (int i = 0; i < strtmp.Length; i++)
             {
                 if (strtmp[i] == null)
