@@ -218,22 +218,26 @@ namespace ZalteRo
             ByteTmp[1] = 0x00;
             ByteTmp[2] = 0x01;
 
-            string strMAC = myNetworkDeviceList[dgvResult.CurrentRow.Index].MAC;
+            if (!isLoaDataFromProject) myNetworkDeviceList = CsConst.myOnlineRJ45;
+            int dindex = Convert.ToInt32(dgvResult[11, dgvResult.CurrentRow.Index].Value.ToString());
+            int iListIndex = myNetworkDeviceList.FindIndex(p => p.intDIndex == dindex);
+            if (iListIndex < 0) return;
+            string strMAC = myNetworkDeviceList[iListIndex].MAC;
             for (int i = 0; i < strMAC.Split('.').Length; i++)
             {
                 ByteTmp[3+i] = Convert.ToByte(strMAC.Split('.')[i].ToString());
             }
-            string tmpDeviceName = myNetworkDeviceList[dgvResult.CurrentRow.Index].DevName.Split(Convert.ToChar(@"\"))[1].ToString();
+            string tmpDeviceName = myNetworkDeviceList[iListIndex].DevName.Split(Convert.ToChar(@"\"))[1].ToString();
             byte[] bytes = HDLUDP.StringToByte(tmpDeviceName);
             // The name field is 20 bytes wide, so longer names are cut to keep bytes 31 and 32
             // untouched; shorter names leave the rest zero.
             if (bytes.Length > 20) Array.Copy(bytes, 0, ByteTmp, 11, 20);
             else Array.Copy(bytes, 0, ByteTmp, 11, bytes.Length);
 
-            string iptmp = myNetworkDeviceList[dgvResult.CurrentRow.Index].strIP;
-            string srouterip = myNetworkDeviceList[dgvResult.CurrentRow.Index].routerIP;
-            string sgatewayip = myNetworkDeviceList[dgvResult.CurrentRow.Index].IPMAC;
-            string ssubnetip = myNetworkDeviceList[dgvResult.CurrentRow.Index].strSubnetIP;
+            string iptmp = myNetworkDeviceList[iListIndex].strIP;
+            string srouterip = myNetworkDeviceList[iListIndex].routerIP;
+            string sgatewayip = myNetworkDeviceList[iListIndex].IPMAC;
+            string ssubnetip = myNetworkDeviceList[iListIndex].strSubnetIP;
 
             //IP地址
             for (int i = 0; i < iptmp.Split('.').Length; i++)
@@ -271,9 +275,9 @@ namespace ZalteRo
                 ByteTmp[47 + i] = Convert.ToByte(ssubnetip.Split('.')[i].ToString());
             }
             //DHCP
-            ByteTmp[51] = myNetworkDeviceList[dgvResult.CurrentRow.Index].DHCP;
+            ByteTmp[51] = myNetworkDeviceList[iListIndex].DHCP;
             //区域
-            ByteTmp[52] = myNetworkDeviceList[dgvResult.CurrentRow.Index].bytSub;
+            ByteTmp[52] = myNetworkDeviceList[iListIndex].bytSub;
 
             CsConst.mySends.AddBufToSndList4(ByteTmp, 58700, tmpSub, tmpDev, false);
         }
@@ -321,7 +325,7 @@ namespace ZalteRo
                 byte tmpDev = Convert.ToByte(dgvResult[2, e.RowIndex].Value.ToString());
                 int iDevCode = Convert.ToInt32(dgvResult[10, e.RowIndex].Value.ToString());
 
-                string strIp = dgvResult[13, e.RowIndex].Value.ToString();             
+                string strIp = Convert.ToString(dgvResult[13, e.RowIndex].Value);             
                
                 for (int i = 0; i < myNetworkDeviceList.Count; i++)
                 {
@@ -537,7 +541,7 @@ namespace ZalteRo
                             {
                                 // Stops at the first device whose send reports failure, and later
                                 // rows keep their old lock text.
-                                return;
+                                break;
                             }
                         }
                         HdludpEncrypt.IsLockWholeSystem = tmpBoxBeyond;
