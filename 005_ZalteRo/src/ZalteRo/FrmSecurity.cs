@@ -919,12 +919,15 @@ namespace ZalteRo
         /// <param name="e"></param>
         private void dgvVacationSettingType_CellClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0)
+                return;
+
             // The target-only read flag is raised while the row changes, then reset at the end. An
             // exception in between leaves it raised.
             CsConst.IsOnlyReadTargets = true;
             
-            // Places the start and end time editors over columns 2 and 3 of the clicked row. A
-            // header click with RowIndex -1 reaches the indexer below and throws.
+            // Places the start and end time editors over columns 2 and 3 of the clicked row.
+            // Header clicks with RowIndex -1 are ignored above.
             RENVETOSysPF.addcontrols(2, e.RowIndex, timeStartTime, dgvVacationSettingType);
             RENVETOSysPF.addcontrols(3, e.RowIndex, timeEndTime, dgvVacationSettingType);
 
