@@ -152,7 +152,10 @@ namespace ZalteRo
                 }
             }
             catch { }
-            isDealing = false;
+            finally
+            {
+                isDealing = false;
+            }
         }
 
         private void showBasicInfo()
