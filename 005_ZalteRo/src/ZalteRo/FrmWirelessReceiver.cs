@@ -254,8 +254,8 @@ namespace ZalteRo
             isRead = true;
             try
             {
-                if (oWirelessReceiver == null) return;
-                if ((oWirelessReceiver.MyAddress == null) || (oWirelessReceiver.MyAddress.Count == 0)) return;
+                if (oWirelessReceiver == null) { isRead = false; return; }
+                if ((oWirelessReceiver.MyAddress == null) || (oWirelessReceiver.MyAddress.Count == 0)) { isRead = false; return; }
                
                 int intPages = DeviceTypeList.GetMaxValueFromPublicModeGroup(mywdDeviceType);
               
