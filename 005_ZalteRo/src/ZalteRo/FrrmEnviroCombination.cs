@@ -197,7 +197,7 @@ namespace ZalteRo
                     DoParamBuffer[2] = 0x03;
                     DoParamBuffer[3] = 0x03;
                 }
-                else
+                else if (j == 0)
                 {
                     DoParamBuffer[2] = 0x00;
                     DoParamBuffer[3] = 0x00;
