@@ -2665,23 +2665,24 @@ namespace ZalteRo
                             }
                             else
                             {
-                                // Every other style from 100 to 139 reads slot i directly from b2.
-                                // Whenever the two-part read happened, this replaces the statuses
-                                // set by the style-specific remapping above, while the labels set
-                                // there stay.
+                                // Every other style from 100 to 139 reads from b2 the slot that
+                                // the style-specific mapping above gives for row i. Whenever the
+                                // two-part read happened, this replaces the statuses set above,
+                                // while the labels set there stay.
                                 if (b2 != null && b2.Length != 0)
                                 {
+                                    int slot = MapRowToSlot(i);
                                     sOffStatus = cl2.Items[0].ToString();
                                     sOnStatus = cl3.Items[0].ToString();
                                     sPressStatus = cl4.Items[0].ToString();
 
-                                    if (b2[1 + i * 3] == 1) sOffStatus = cl2.Items[1].ToString();
+                                    if (b2[1 + slot * 3] == 1) sOffStatus = cl2.Items[1].ToString();
                                     else sOffStatus = cl2.Items[0].ToString();
 
-                                    if (b2[1 + i * 3 + 1] == 1) sOnStatus = cl3.Items[1].ToString();
+                                    if (b2[1 + slot * 3 + 1] == 1) sOnStatus = cl3.Items[1].ToString();
                                     else sOnStatus = cl3.Items[0].ToString();
 
-                                    if (b2[1 + i * 3 + 2] == 1) sPressStatus = cl4.Items[1].ToString();
+                                    if (b2[1 + slot * 3 + 2] == 1) sPressStatus = cl4.Items[1].ToString();
                                     else sPressStatus = cl4.Items[0].ToString();
                                 }
                             }
@@ -3348,6 +3349,26 @@ namespace ZalteRo
         private void dgvLightKeys_CurrentCellDirtyStateChanged(object sender, EventArgs e)
         {
             dgvLightKeys.CommitEdit(DataGridViewDataErrorContexts.Commit);
+        }
+
+        /// <summary>
+        /// This gives the device slot for row i of the current style and page, matching the
+        /// gapped mappings used by the read and save code.
+        /// </summary>
+        private int MapRowToSlot(int i)
+        {
+            int p = cbPage.SelectedIndex;
+            byte s = CurrentPanleStyle;
+            if ((s == 102 && p == 0) || (s == 106 && p == 2) || (s == 112 && p == 0))
+                return i >= 3 ? i + 4 : i;
+            if (s == 105 && p == 2) return i == 4 ? 7 : i;
+            if (((s == 100 || s == 101 || s == 109 || s == 111) && p == 0) ||
+                ((s == 110 || s == 113) && p == 1) || (s == 114 && p == 2))
+            {
+                if (i >= 3 && i <= 5) return i + 4;
+                if (i >= 6) return i + 8;
+            }
+            return i;
         }
     }
 }
