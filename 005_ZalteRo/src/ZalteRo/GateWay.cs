@@ -2831,6 +2831,12 @@ namespace ZalteRo
                 if (remote != null)
                 {
                     int bytesRead = remote.EndReceive(ar);
+                    if (bytesRead == 0)
+                    {
+                        remote.Close();
+                        if (tcpClient == remote) tcpClient = null;
+                        return;
+                    }
                     Gateway_receiveEvent(m_ReceiverByte, bytesRead);
                 }
                 if (remote != null)
@@ -5080,7 +5086,7 @@ namespace ZalteRo
         {
             Byte subnetId = 0;
             Byte deviceId = 0;
-            if (Devname != "")
+            if (DevName.Contains("\\"))
             {
                 String strTem1 = DevName.Split('\\')[1].Trim();
                 DevName = DevName.Split('\\')[0].Trim();
@@ -5385,7 +5391,7 @@ namespace ZalteRo
                         ReadSceneListWithTopic();
                         HDLUDP.TimeBetwnNext(300);
 
-                        if (SceneLists.objects != null)
+                        if (SceneLists != null && SceneLists.objects != null)
                         {
                             ReadSceneListFunction();
                             HDLUDP.TimeBetwnNext(500);
