@@ -90,9 +90,11 @@ namespace ZalteRo
             {
                 if (responeObjBackAreas != null)
                 {
+                    bool bIsAllSuccess = true;
                     foreach (ZoneInfo s in responeObjBackAreas)
                     {
-                        bIsSuccess = ModifyZoneInformationToGvpServer(s);
+                        if (!ModifyZoneInformationToGvpServer(s)) bIsAllSuccess = false;
+                        bIsSuccess = bIsAllSuccess;
                     }
                 }
                 return bIsSuccess;
@@ -182,8 +184,10 @@ namespace ZalteRo
                             {
                                 deleteGuidModuleList.Clear();
                                 bIsNeedUpdate[5] = false;
+                                bIsSuccess = true;
                             }
                         }
+                        return bIsSuccess;
                     }
                 }
                     return true;
@@ -338,6 +342,7 @@ namespace ZalteRo
                                 return true;
                             }
                         }
+                        return bIsSuccess;
                     }
                     return true;
                 }
@@ -653,11 +658,11 @@ namespace ZalteRo
                     MessageBox.Show("Upload failed");
                     return false;
                 }
-                if (bIsNeedUpdate[4]) bIsSuccess = UploadFunctionsInformationToGvpServer();
-                if (bIsNeedUpdate[5]) bIsSuccess = DeleteModulesToGvpServer();
+                if (bIsNeedUpdate[4]) bIsSuccess &= UploadFunctionsInformationToGvpServer();
+                if (bIsNeedUpdate[5]) bIsSuccess &= DeleteModulesToGvpServer();
                 if (bIsNeedUpdate[6])
                 {
-                    bIsSuccess = UploadModbusFunctionsToGvpServer();
+                    bIsSuccess &= UploadModbusFunctionsToGvpServer();
                 }
                 return bIsSuccess;
             }
