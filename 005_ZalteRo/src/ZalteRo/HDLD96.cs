@@ -201,10 +201,13 @@ namespace ZalteRo
                             #endregion
                         }
 
-                        // Only groups below 120 send brightness frames; groups from 120 up reach
-                        // the device only through the second half of the frame for group
-                        // index-120.
-                        if ((temp.isSaveBrightness || CsConst.isRestore) && temp.index < 120)
+                        // Only the first half of the groups, below 120 or 48, send brightness
+                        // frames; groups of the second half reach the device only through the
+                        // second half of the frame for the group that many below them.
+                        int iGroupNumLenth = 120;
+                        if (DeviceType == 0x0353 || DeviceType == 0x0355)
+                            iGroupNumLenth = 48;
+                        if ((temp.isSaveBrightness || CsConst.isRestore) && temp.index < iGroupNumLenth)
                         {
                             #region 上传调光参数【动态配置页】
                             byte[] myBuf = new byte[101];
@@ -212,13 +215,14 @@ namespace ZalteRo
                             if (temp.Brightness != null)
                                 Array.Copy(temp.Brightness, 0, myBuf, 1, temp.Brightness.Length);
 
-                            // Each group below 120 is written together with the group 120 above
-                            // it: its first 48 bytes go to offsets 49..96 of this frame. Example:
-                            // group 5 also sends the first 48 bytes of Groups[125]. This looks up
-                            // the list by position, not by index, so Groups must hold groups in
-                            // index order from 0 with at least index+121 entries, and
-                            // Groups[index+120].Brightness must be non-null, or this throws.
-                            Array.Copy(Groups[iOriIndex + 120].Brightness, 0, myBuf, 49, 48);
+                            // Each group of the first half is written together with the group
+                            // iGroupNumLenth above it: its first 48 bytes go to offsets 49..96 of
+                            // this frame. Example: with 120, group 5 also sends the first 48 bytes
+                            // of Groups[125]. This looks up the list by position, not by index, so
+                            // Groups must hold groups in index order from 0 with at least
+                            // index+iGroupNumLenth+1 entries, and that entry's Brightness must be
+                            // non-null, or this throws.
+                            Array.Copy(Groups[iOriIndex + iGroupNumLenth].Brightness, 0, myBuf, 49, 48);
 
                             // Fade times are split high byte first, matching how they are read
                             // back. Example: 300 becomes 0x01 and 0x2C. Values above 65535 do not
