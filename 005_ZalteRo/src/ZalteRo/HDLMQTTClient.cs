@@ -108,8 +108,8 @@ namespace ZalteRo
                       .WithTcpServer(ipAddress, portValue)
                       .WithCredentials(clientUserName, clientPassword)
                       .WithCleanSession(true)//保持清除连接
-                      .WithCommunicationTimeout(TimeSpan.FromSeconds(5000))
-                      .WithKeepAlivePeriod(TimeSpan.FromSeconds(1000))
+                      .WithCommunicationTimeout(TimeSpan.FromMilliseconds(5000))
+                      .WithKeepAlivePeriod(TimeSpan.FromSeconds(5))
                       .Build();
 
                     await mqttClient.ConnectAsync(options);
