@@ -104,6 +104,8 @@ namespace ZalteRo
                         Array.Copy(tempUintt32, 0, mPassword, (int)i / 4, 2);
                     }
                 }
+                else if (keyType == 2)
+                    mPassword = randomPassword;
 
 
                 byte[] decryptedBytes = new byte[bytes.Length];
