@@ -918,15 +918,15 @@ namespace ZalteRo
         }
 
         /// <summary>
-        /// Sends only temp.ID with 0x2174, so bytACType and bytControlACNum are not carried in this
-        /// frame. An exception returns false.
+        /// Sends temp.ID, bytACType and bytControlACNum with 0x2174, in the order the read returns
+        /// them. An exception returns false.
         /// </summary>
         public bool saveACType(AC temp)
         {
             bool bRel = true;
             try
             {
-                byte[] strBuff = { temp.ID };
+                byte[] strBuff = { temp.ID, (byte)temp.bytACType, (byte)temp.bytControlACNum };
                 CsConst.IsCheckParam1 = true;
                 CsConst.bytParam1 = temp.ID;
                 if (CsConst.mySends.AddBufToSndList(strBuff, 0x2174, bSubNetId, bDeviceId, false, true, true, false, DevicestrIP, 0))
