@@ -137,9 +137,9 @@ namespace ZalteRo
             //第三步 上传空调,设置独立空调硬件配置
             if (intActivePage == 0 || intActivePage == 3)
             {
-                // Everything in this page is wrapped in a catch that swallows all exceptions. If a
-                // bad value throws, for example an invalid IP octet, the rest of page 3 is skipped
-                // and the method still carries on with later pages.
+                // Everything in this page is wrapped in a catch. If a bad value throws, for
+                // example an invalid IP octet, the rest of page 3 is skipped and the method
+                // returns false.
                 try
                 {
                     // Every hardware object below uses the same 32784 frame. It holds a 24-byte
@@ -929,7 +929,7 @@ namespace ZalteRo
                         }
                     }
                 }
-                catch { }
+                catch { return false; }
             }
             //第六步 门铃常开继电器通知 按键列表
             if (intActivePage == 0 || intActivePage == 4)
@@ -1049,6 +1049,10 @@ namespace ZalteRo
                     }
                     CsConst.IsCheckParam2 = false;
                     #endregion
+                    if (arayUVStaus.Length < (i - 1) * (eachLineKeys * 2) + eachLineKeys * 2)
+                    {
+                        continue;
+                    }
                     #region 备份关按键情况
                     snddat = new byte[2 + eachLineKeys];
                     snddat[0] = i;
