@@ -279,8 +279,9 @@ namespace ZalteRo
                                         temp1.isSelectded = true;
                                     }
                                 }
+                                temp1 = null;
                                 temp1 = (from p in Channels
-                                         where p.ID == temp.FPAC2.HotValveOpenChannelNo
+                                         where p.ID == temp.FPAC2.ColdValveOpenChannelNo
                                          select p).FirstOrDefault();
                                 if (temp1 != null)
                                 {
@@ -707,9 +708,10 @@ namespace ZalteRo
                     temp[1] = SubID;
                     temp[4] = ThridPartInfo.bPort;
                     // Panels whose port is outside 1 and 2 are skipped without a send. SubID is
-                    // not advanced for them, so the next panel that is sent takes this index.
+                    // still advanced for them, so each panel keeps its own index.
                     if (ThridPartInfo.bPort < 1 || ThridPartInfo.bPort > 2)
                     {
+                        SubID += 1;
                         continue;
                     }
                     // The address is split big-endian. For example, 300 gives 1 and 44. Values
