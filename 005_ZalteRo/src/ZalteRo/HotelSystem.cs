@@ -318,8 +318,8 @@ namespace ZalteRo
                         sPassword = sPassword,
                     };
 
-                    // Over SSL the new entry gets the server address and port; it gets the device
-                    // address and port only without SSL.
+                    // Over SSL the new entry gets the device address and the server address and
+                    // port; it gets the device port only without SSL.
                     if (!isSSL)
                     {
                         newRoom.sIp = sIp;
@@ -327,6 +327,7 @@ namespace ZalteRo
                     }
                     else
                     {
+                        newRoom.sIp = sIp;
                         newRoom.iServerPort = Convert.ToInt32(sServerPort);
                         newRoom.strServerIp = strServerIp;
                     }
