@@ -98,8 +98,10 @@ namespace ZalteRo
         public String projectPath { get; set; }
         public string userName
         { get; set; }
+        [NonSerialized]
+        private string _password;
         public string password
-        { get; set; }
+        { get { return _password; } set { _password = value; } }
 
         #region viriables for iot RENVETOMqttg2
         public RenvetoMqttG2.Oids modules
