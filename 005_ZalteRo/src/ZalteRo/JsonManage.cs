@@ -244,6 +244,10 @@ namespace ZalteRo
                             }
 
                         }
+                        else
+                        {
+                            return false;
+                        }
                     }
                 }
                 else
