@@ -141,14 +141,15 @@ namespace ZalteRo
                 {
                     for (int i = 0; i < tmpDataGrid.RowCount; i++)
                     {
+                        if (tmpDataGrid.Rows[i].IsNewRow) continue;
                         Device d = new Device();
                         // Every saved row gets the same fixed manufacturer id, whatever the grid
                         // holds.
                         d.manufactureId="M-0073";
                         // Columns 1 and 2 give the name and type. An empty cell has a null Value,
-                        // so ToString throws and the silent catch stops the save.
-                        d.sName = tmpDataGrid[1, i].Value.ToString();
-                        d.sDeviceType = tmpDataGrid[2, i].Value.ToString();
+                        // which is saved as an empty string.
+                        d.sName = Convert.ToString(tmpDataGrid[1, i].Value);
+                        d.sDeviceType = Convert.ToString(tmpDataGrid[2, i].Value);
                         renvetoKnxDevices.Add(d);
                     }
                 }
@@ -246,15 +247,16 @@ namespace ZalteRo
                     bool addFlag = true;
 
                     // index starts at 0 and addFlag starts as true, so the else branch runs only
-                    // for the first row with a current row selected. addFlag is never cleared, so
-                    // every row is also appended.
+                    // for the first row with a current row selected. That row is written into the
+                    // current row and not appended; every other row is appended.
                     if (DBGrid.Rows != null && DBGrid.CurrentRow != null)
                     {
                         if (index < i)
                             addFlag = true;
                         else
                         {
-                            index = DBGrid.CurrentRow.Cells.IndexOf(DBGrid.CurrentCell);
+                            addFlag = false;
+                            index = DBGrid.CurrentRow.Index;
                             for (int a = 0; a < DBGrid.ColumnCount; a++)
                             {
                                 // obj has only as many items as there are pasted columns. A grid
@@ -1078,10 +1080,10 @@ namespace ZalteRo
                                         }
                                         RoomInformation ro = new RoomInformation();
                                         ro.sRoomName = sArea;
-                                        // Every Space also becomes its own named room, and this
-                                        // happens even when bFirst is false, so importing the file
-                                        // again adds duplicate rooms.
-                                        frmKnxManage.myProjectList[0].RoomsList.Add(ro);
+                                        ro.iRoomId = (frmKnxManage.myProjectList[0].RoomsList.Count + 1);
+                                        // Every Space also becomes its own named room, but only
+                                        // on the first import, like the Buildings room.
+                                        if (bFirst) frmKnxManage.myProjectList[0].RoomsList.Add(ro);
 
                                         RenvetoDevice d = new RenvetoSimpleLights();
                                         if (d != null)
