@@ -1041,8 +1041,6 @@ namespace ZalteRo
 
                         if (CsConst.calculationWorker != null && CsConst.calculationWorker.IsBusy)
                             CsConst.calculationWorker.ReportProgress(39 + delayNumtmp * 10 / MSKeys.Count);
-                        else
-                            return;
                         delayNumtmp++;
                     }
 
@@ -2237,8 +2235,6 @@ namespace ZalteRo
 
                         if (CsConst.calculationWorker != null && CsConst.calculationWorker.IsBusy)
                             CsConst.calculationWorker.ReportProgress(39 + (tmpkey.ID / 3));
-                        else
-                            return;
                     }
                 }
             }
