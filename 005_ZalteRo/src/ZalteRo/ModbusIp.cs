@@ -107,13 +107,14 @@ namespace ZalteRo
             {
                 if (CsConst.isRestore)
                 {
-                    // Restore writes all four blocks. Only the result of the last block is kept in
-                    // ok, and that result is never checked afterwards.
+                    // Restore writes all four blocks. A failed block stops the upload and is
+                    // reported as a failure.
                     for (int i = 1; i <= 4; i++)
                     {
                         if (!ModbusDeviceTypeList.ModbusIPGatewayOnlyHadNetInfo.Contains(DeviceType))
                         {
                             ok = UploadModbusIpList(subID, devID, i);
+                            if (!ok) return false;
                         }
                     }
                 }
@@ -124,6 +125,7 @@ namespace ZalteRo
                         // Outside restore only the block chosen by the caller is written.
                         ok = UploadModbusIpList(subID, devID, iBlockNumber);
                         if (CsConst.calculationWorker != null && CsConst.calculationWorker.IsBusy) CsConst.calculationWorker.ReportProgress(100);
+                        if (!ok) return false;
                     }
                 }
 
@@ -274,8 +276,8 @@ namespace ZalteRo
                     // items, or the indexer throws and the method returns false.
                     ModbusItem item =(ModbusDevice[256 * (iBlockNumber - 1) + j]);
                     // An entry whose function code is 0x00 or 0xFF is treated as empty. It is
-                    // removed and a 0xFF-filled item is inserted 255 places further on, so the
-                    // list length stays the same. Then j is stepped back so the entry that moved
+                    // removed and a 0xFF-filled item is inserted at the last slot of the block, so
+                    // the list length stays the same. Then j is stepped back so the entry that moved
                     // into this slot is read next.
                     if (item.FunctionType == 0x00 || item.FunctionType == 0xFF)
                     {
@@ -285,7 +287,7 @@ namespace ZalteRo
                         MIE.ChannelId = 255;
                         MIE.SubNetId = 255;
                         MIE.DeviceId = 255;
-                        this.ModbusDevice.Insert(256 * (iBlockNumber - 1) + j + 255, MIE);
+                        this.ModbusDevice.Insert(256 * (iBlockNumber - 1) + 255, MIE);
                             j--;
                         intErrorLineCount++;
                         // Stops after ten empty entries so repeated reshuffling cannot loop
@@ -314,9 +316,9 @@ namespace ZalteRo
                 {
                     // The write counts as successful only when the reply byte at offset 28 is
                     // 0xF8.
-                    if (CsConst.myReceiveTmp.myRevBuf[28] == 0xF8) return true;
-                    else return false;
+                    if (CsConst.myReceiveTmp.myRevBuf[28] != 0xF8) return false;
                 }
+                else return false;
 
                 if (CsConst.calculationWorker != null && CsConst.calculationWorker.IsBusy) CsConst.calculationWorker.ReportProgress(iBlockNumber * 10);
                 return true;
