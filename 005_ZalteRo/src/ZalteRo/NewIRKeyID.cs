@@ -20,9 +20,11 @@ namespace ZalteRo
             this.tscbLearner.Items.Clear();
             for (int i = 1; i <= 100; i++)
                 this.tscbLearner.Items.Add(i.ToString());
-            // This runs tscbLearner_SelectedIndexChanged, which overwrites ID with "1". No
-            // subscriber can be attached yet, so no event is raised.
+            // This runs tscbLearner_SelectedIndexChanged, which overwrites ID with "1", so the
+            // given id is set again below. No subscriber can be attached yet, so no event is raised.
             this.tscbLearner.SelectedIndex = 0;
+            ID = id;
+            SetControlValues();
             // Only language 1 reads labels from settings; other ids keep the designer texts.
             if (CsConst.iLanguageId == 1)
             {
