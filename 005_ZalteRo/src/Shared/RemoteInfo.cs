@@ -8,11 +8,18 @@ namespace Shared
 	public class RemoteInfo
 	{
 		/// <summary>
-		/// This loads from disk once. A missing or empty file leaves a new, empty instance.
+		/// This loads from disk once. A missing, empty or unparsable file leaves a new, empty instance.
 		/// </summary>
 		static RemoteInfo()
 		{
-			Current = Newtonsoft.Json.JsonConvert.DeserializeObject<RemoteInfo>(SimpleControl.CommonPage.MyEncodingUTF8.GetString(FileUtils.ReadFile("RemoteInfoMsgList")));
+			try
+			{
+				Current = Newtonsoft.Json.JsonConvert.DeserializeObject<RemoteInfo>(SimpleControl.CommonPage.MyEncodingUTF8.GetString(FileUtils.ReadFile("RemoteInfoMsgList")));
+			}
+			catch (Newtonsoft.Json.JsonException)
+			{
+				Current = null;
+			}
 			if (Current == null)
 				Current = new RemoteInfo();
 		}
