@@ -45,6 +45,20 @@ namespace ZalteRo.Tests.Shared
             Assert.Equal(check, frame);
         }
 
+        [Fact]
+        public void Frame_StartsWithTheAddressThisMachineSendsFrom()
+        {
+            Target target = new Target(new IPEndPoint(IPAddress.Loopback, 6000))
+            {
+                Command = Command.SetSingleLight,
+                SubnetID = 1,
+                DeviceID = 12,
+                AddData = new byte[] { 3, 100, 0, 0 },
+            };
+
+            Assert.Equal(new byte[] { 127, 0, 0, 1 }, target.SendBytes.Take(4).ToArray());
+        }
+
         [Theory]
         [InlineData(68, 95, 79)]
         [InlineData(69, 96, 0xFF)]
