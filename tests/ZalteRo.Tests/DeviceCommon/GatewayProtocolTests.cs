@@ -1,3 +1,4 @@
+using System.Threading;
 using DeviceCommon;
 using Newtonsoft.Json;
 using Xunit;
@@ -18,6 +19,24 @@ namespace ZalteRo.Tests.DeviceCommon
 
             var reply = JsonConvert.DeserializeObject<UploadProjectInfoToClound.TopicObj>("{\"id\":\"7\",\"time_stamp\":\"1\",\"code\":\"200\"}");
             Assert.Equal("200", reply.code);
+        }
+
+        /// <summary>
+        /// A hex frame that a TCP segment cuts short (its length field counts more bytes than have
+        /// come) stays in the receive buffer for its rest, and the receive returns meanwhile.
+        /// </summary>
+        [Fact]
+        public void HexFrameCutShort_WaitsInTheBufferForItsRest()
+        {
+            var gateway = new GateWayCommon();
+            byte[] part = { (byte)'h', (byte)'e', (byte)'x', 0x01, 0x01, 0x01, 0x02, 0x00, 0x00, 0x00, 0x14, 0x00, 0x01, 0x41, 0x42, 0x43 };
+            gateway.byteList.AddRange(part);
+
+            var receive = new Thread(() => GateWayCommon.RunTcpReceiveDel(gateway)) { IsBackground = true };
+            receive.Start();
+
+            Assert.True(receive.Join(5000));
+            Assert.Equal(part, gateway.byteList.ToArray());
         }
     }
 }
