@@ -63,6 +63,17 @@ namespace DeviceCommon
             catch (Exception ex)
             {
                 System.Diagnostics.Debug.WriteLine(ex.ToString());
+                if (!(ex is ObjectDisposedException))
+                {
+                    try
+                    {
+                        StarAsyncGatewayReplyReceive();
+                    }
+                    catch (Exception ex2)
+                    {
+                        System.Diagnostics.Debug.WriteLine(ex2.ToString());
+                    }
+                }
             }
         }
 
