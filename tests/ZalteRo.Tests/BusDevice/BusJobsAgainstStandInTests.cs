@@ -10,7 +10,8 @@ namespace ZalteRo.Tests.BusDevice
     /// the send queue and its wait for the answer, DealWithRevDatas) against the bus device
     /// stand-in on 127.0.0.1, reached through the send address and port settings
     /// (CsConst.myDestIP, CsConst.myDesPort): the search dialog finds each device, a remark written
-    /// by RENVETOSysPF reads back, a lighting module's configuration read returns the stored data.
+    /// by RENVETOSysPF reads back, a lighting module's configuration read returns the stored data,
+    /// an HVAC module's compressor delays are read, an indoor unit's button colour read ends.
     /// </summary>
     public class BusJobsAgainstStandInTests : StandInBus
     {
@@ -73,6 +74,30 @@ namespace ZalteRo.Tests.BusDevice
 
             Assert.True(dimmer.ReadDALIPowerOnLevel());
             Assert.Equal(new byte[] { 90, 70, 40, 10 }, dimmer.myLightDimmerList.Select(c => c.PowerOnLevel).ToArray());
+        }
+
+        [Fact]
+        public void CompressorDelays_OfAnHvacModuleOfType728_AreReadFromTheDevice()
+        {
+            // start 1, stop 1, start 2, stop 2, start 3, stop 3 (0x3547: three start/stop word pairs)
+            server.Add(1, 5, 728, "HVAC 1").Keep(0x3547, new byte[0],
+                new byte[] { 0, 10, 0, 20, 0, 30, 0, 40, 1, 44, 0, 60 });
+            HVAC hvac = new HVAC { SubnetID = 1, DeviceID = 5, DeviceType = 728, DeviceIP = "" };
+
+            Assert.True(hvac.ReadDeviceConfig(DeviceBasic.DeviceReadPageDefine.HVACBasic));
+            Assert.Equal(new[] { 10, 20, 30, 40, 300, 60 }, hvac.myHVACFunction[0].SpecialCompressONOFFDelay.ToArray());
+        }
+
+        [Fact]
+        public void ButtonColours_OfAnIndoorUnit_AreReadToAnEnd()
+        {
+            server.Add(1, 6, 241, "Indoor unit 1");
+            global::DeviceCommon.Doorbell indoor = new global::DeviceCommon.Doorbell { SubnetID = 1, DeviceID = 6, DeviceType = 241, DeviceIP = "" };
+
+            var read = System.Threading.Tasks.Task.Run(() => indoor.ReadPanelButtonColor());
+            Assert.True(read.Wait(TimeSpan.FromSeconds(60)));
+            Assert.True(read.Result);
+            Assert.Equal(255, indoor.ButtonColorInfoList.Count);
         }
     }
 }
