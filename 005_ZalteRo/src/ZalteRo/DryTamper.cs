@@ -162,7 +162,7 @@ namespace ZalteRo
                         bText[6] = item.Param2;
                         bText[7] = item.Param3;
                         bText[8] = item.Param4;
-                        if (!CsConst.mySends.AddBufToSndList(bText, 0x136A, SubNetID, DeviceID, false, true, true, true, strIP)) return;
+                        if (!CsConst.mySends.AddBufToSndList(bText, 0x136A, SubNetID, DeviceID, false, true, true, CsConst.minAllWirelessDeviceType.Contains(DeviceType), strIP)) return;
                         HDLUDP.TimeBetwnNext(50);
                     }
                 }
