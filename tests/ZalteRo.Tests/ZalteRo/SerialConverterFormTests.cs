@@ -12,7 +12,9 @@ namespace ZalteRo.Tests.ZalteRo
     /// on 127.0.0.1: the RS485 port 7 page reads its list through FrmDownloadShow, a bus ID changed in
     /// the grid is written by the save button and a new read of the port gives it back; the targets of
     /// an RS232->bus command are read by FrmRS232BUSTargets through FrmDownloadShow's target read
-    /// (command number in two bytes, then the target number) into the converter's command.
+    /// (command number in two bytes, then the target number) into the converter's command. On 002's
+    /// RS232 base: a curtain module's channel saved with a name keeps its 14 configuration bytes, and
+    /// the RS485->bus list read in mode 1 with an entry left from an earlier read completes.
     /// </summary>
     public class SerialConverterFormTests : StandInBus
     {
@@ -22,7 +24,9 @@ namespace ZalteRo.Tests.ZalteRo
                 "--device", "1,70,4534,Converter", "--data", "1,70,6004 07=05", "--data", "1,70,6008 07=02",
                 "--data", "1,70,600C 07 01=0A 01 02 03 48 61 6C 6C 00 00 00 00 00 00",
                 // command 1: target 1 type 0x59 to 1-2, target 2 to 1-3
-                "--data", "1,70,E414 00 01 01=00 59 01 02 03 04 05 06", "--data", "1,70,E414 00 01 02=00 59 01 03 03 04 05 06" })
+                "--data", "1,70,E414 00 01 01=00 59 01 02 03 04 05 06", "--data", "1,70,E414 00 01 02=00 59 01 03 03 04 05 06",
+                // a third-party curtain module (14 configuration bytes a channel) and an RS232/485 module
+                "--device", "1,71,1114,Curtains", "--device", "1,72,1018,RS485 module" })
         {
             CsConst.MyEditMode = 1;
             CsConst.mstrINIDefault = new global::CommonUserControl.IniFile(System.IO.Path.GetTempFileName());
@@ -76,6 +80,32 @@ namespace ZalteRo.Tests.ZalteRo
             Assert.Equal(3, targets.Count);
             Assert.Equal(new[] { 0x59, 0x59, 0 }, targets.Select(t => (int)t.Type));
             Assert.Equal(new[] { 2, 3, 0 }, targets.Select(t => (int)t.DeviceID));
+        }
+
+        [Fact]
+        public void CurtainChannel_SavedWithAName_KeepsItsFourteenConfigurationBytes()
+        {
+            var module = new RS232 { SubnetID = 1, DeviceID = 71, DeviceType = 1114, DeviceIP = "" };
+            var curtain = new CurtainChannelBasic(module.DeviceGuid, module.ProjectGuid) { LoopID = 1, Name = "Hall" };
+            byte[] config = { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14 };
+            foreach (byte b in config)
+                curtain.ThirdPartConfig.Add(b);
+
+            Assert.True(module.SaveThirdPartFHConfigInfo(DeviceBasic.DeviceReadPageDefine.AllInfo, curtain));
+            byte[] read = { 1 };
+            Assert.True(HDLUDP.AddBufToSndList(ref read, 12548, 1, 71, false, true, false, "", module, true, 1));
+            Assert.Equal(config, read.Skip(26).Take(14).ToArray());
+        }
+
+        [Fact]
+        public void Rs485ToBusList_ReadInMode1_WithAnEntryFromAnEarlierRead()
+        {
+            var module = new RS232 { SubnetID = 1, DeviceID = 72, DeviceType = 1018, DeviceIP = "" };
+            module.ProRS232Mode.Add(1);
+            module.myRS485ToBus.Add(new RS232ToBus(module.DeviceGuid, module.ProjectGuid) { LoopID = 1 });
+
+            Assert.True(module.ReadRS485ToBusCommandList());
+            Assert.Single(module.myRS485ToBus);
         }
     }
 }
