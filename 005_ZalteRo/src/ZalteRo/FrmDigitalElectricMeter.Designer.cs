@@ -4094,6 +4094,11 @@ namespace ZalteRo
                 }
                 
             }
+            else
+            {
+                MessageBox.Show("Fail!");
+                return;
+            }
 
             MessageBox.Show(GetLanguageInfo("19889", DictionaryInfoArea.MessageInfo));
         }
@@ -4175,6 +4180,11 @@ namespace ZalteRo
                     return;
                 }
             }
+            else
+            {
+                MessageBox.Show("Fail!");
+                return;
+            }
 
             MessageBox.Show(GetLanguageInfo("19889", DictionaryInfoArea.MessageInfo));
             GeneralPage.ReadPowerCurrent(this.pnlNet, this.lbAdjustPowerResult2);
@@ -4235,6 +4245,11 @@ namespace ZalteRo
                     return;
                 }
              
+            }
+            else
+            {
+                MessageBox.Show("Fail!");
+                return;
             }
 
             MessageBox.Show(GetLanguageInfo("19889", DictionaryInfoArea.MessageInfo));
