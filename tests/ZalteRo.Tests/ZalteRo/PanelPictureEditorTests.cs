@@ -18,7 +18,8 @@ namespace ZalteRo.Tests.ZalteRo
     /// and is not taken.
     /// Its Read and Upload carry a music panel's (type 2202) icon through the editor's CommonConfig:
     /// read in chunks with 0x2F02 (12034: chunk 0 the size, 48*24, then 56-byte chunks 1..3) and
-    /// written back with 0x2F04 (12036, chunks numbered from 0, as UploadPanelIconsToDevice numbers them).
+    /// written back with 0x2F04 (12036, chunks numbered from 0, as UploadPanelIconsToDevice numbers them);
+    /// a Read the panel does not answer keeps the icon read before.
     /// </summary>
     public class PanelPictureEditorTests : StandInBus
     {
@@ -96,6 +97,22 @@ namespace ZalteRo.Tests.ZalteRo
                 written = written.Concat(CsConst.myReceiveTmp.myRevBuf.Skip(31).Take(chunk < 2 ? 56 : 32)).ToArray();
             }
             Assert.Equal(Icon, written);
+        }
+
+        [Fact]
+        public void PanelIcon_ReadAgainWhileThePanelDoesNotAnswer_KeepsTheIconReadBefore()
+        {
+            using (FrmEditPanlePicture frm = new FrmEditPanlePicture("1-4\\Music panel", 2202, 9121))
+            {
+                frm.Show();
+                Button read = (Button)Field(frm, "btnDownload");
+                read.PerformClick();
+                lock (server.Devices)
+                    server.Devices.RemoveAll(d => d.DeviceID == 4);   // the panel no longer answers
+                read.PerformClick();
+                CommonConfig config = (CommonConfig)Field(frm, "oCommonConfig");
+                Assert.Equal(Icon, config.arayImageToBytelist.Single().ArrayImageToByteBuf);
+            }
         }
     }
 }
