@@ -11,7 +11,7 @@ namespace ZalteRo.Tests.ZalteRo
     /// The hotel list's search through the form's own code against the bus device stand-in on
     /// 127.0.0.1: showing FrmHotelList sends the hotel search (0x2049) and the hotel host that
     /// answers (0x204A: MAC, room, version) is listed, added to the online devices and given its
-    /// HotelModule for the network settings.
+    /// HotelModule for the network settings; stopped and resumed, the search goes on.
     /// </summary>
     public class HotelListSearchTests : IDisposable
     {
@@ -67,6 +67,31 @@ namespace ZalteRo.Tests.ZalteRo
             var host = CsConst.myHostLists.Cast<global::ZalteRo.HotelModule>().Single();
             Assert.Equal(online.intDIndex, host.DIndex);
             Assert.Equal(mac, host.sMachineCode);
+        }
+
+        /// <summary>
+        /// Stop search, then the same button again, resumes the search: a host that answers only
+        /// after the resume is listed.
+        /// </summary>
+        [Fact]
+        public void SearchStoppedAndResumed_ListsAHostThatAnswersAfterTheResume()
+        {
+            var frm = new global::ZalteRo.FrmHotelList();
+            var grid = (DataGridView)frm.Controls.Find("dgOnline", true).Single();
+            var stop = (Button)frm.Controls.Find("btnStop", true).Single();
+            frm.Show();
+            Ui.WaitFor(() => grid.RowCount == 1);
+            stop.PerformClick();
+            System.Threading.Thread.Sleep(300); // the stopped search ends
+            byte[] answer = new byte[50];
+            Encoding.ASCII.GetBytes("Room 102").CopyTo(answer, 8);
+            server.Add(1, 31, 3512, "Room 102").Keep(0x2049, new byte[0], answer);
+            stop.PerformClick();
+            Ui.WaitFor(() => grid.RowCount == 2);
+            string[] rooms = grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[3].Value).OrderBy(x => x).ToArray();
+            frm.Close();
+
+            Assert.Equal(new[] { "Room 101", "Room 102" }, rooms);
         }
     }
 }

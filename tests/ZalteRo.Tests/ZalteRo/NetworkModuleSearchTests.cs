@@ -12,7 +12,8 @@ namespace ZalteRo.Tests.ZalteRo
     /// The network (RJ45) module search window against the bus device stand-in: its search finds only
     /// the IP module and shows the network information the module answers; its lock button, after
     /// the lock dialog, writes the lock flag and password to the module, which reads them back; its
-    /// export writes the list to the chosen file.
+    /// export writes the list to the chosen file. Opened for the project, a double-click on a module
+    /// shows its project address.
     /// The window sends to port 6000 while open, so the stand-in listens on 127.0.0.2:6000.
     /// </summary>
     public class NetworkModuleSearchTests : IDisposable
@@ -53,6 +54,11 @@ namespace ZalteRo.Tests.ZalteRo
         static T Find<T>(Control form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true)[0];
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> Descendants(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
         }
 
         [Fact]
@@ -110,6 +116,42 @@ namespace ZalteRo.Tests.ZalteRo
                     DataGridView grid = Find<DataGridView>(frm, "dgvResult");
                     Assert.Equal(new[] { "Hall IP 10.0.0.5" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[3].Value + " " + r.Cells[4].Value).ToArray());
                     frm.Close();
+                }
+            }
+            finally
+            {
+                CsConst.myOnlines = onlines;
+            }
+        }
+
+        [Fact]
+        public void OpenedForTheProject_ADoubleClickedModuleShowsItsProjectAddress()
+        {
+            var onlines = CsConst.myOnlines;
+            CsConst.myOnlines = new System.Collections.Generic.List<DevOnLine> { new DevOnLine { bytSub = 1, bytDev = 5, DeviceType = 228, DevName = "1-5\\Hall IP", strIP = "10.0.0.5", intDIndex = 1 } };
+            try
+            {
+                using (var frm = new FrmSearchRJ45(true))
+                {
+                    frm.Show();
+                    DataGridView grid = Find<DataGridView>(frm, "dgvResult");
+                    Ui.WaitFor(() => grid.RowCount > 0);
+                    string shown = null;
+                    Timer answer = new Timer { Interval = 100 };
+                    answer.Tick += (s, e) =>
+                    {
+                        Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                        if (dialog == null) return;
+                        answer.Stop();
+                        shown = Descendants(dialog).OfType<NetworkInForm>().Single().strIP;
+                        dialog.Close();
+                    };
+                    answer.Start();
+                    typeof(DataGridView).GetMethod("OnCellMouseDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(grid, new object[] { new DataGridViewCellMouseEventArgs(3, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)) });
+                    answer.Dispose();
+                    frm.Close();
+                    Assert.Equal("10.0.0.5", shown);
                 }
             }
             finally
