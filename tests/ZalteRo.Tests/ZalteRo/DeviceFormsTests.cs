@@ -57,6 +57,26 @@ namespace ZalteRo.Tests.ZalteRo
             Assert.Equal("Bar", again.Channels[0].remark);
         }
 
+        /// <summary>
+        /// The D96's 96 groups read (0xF904 names, 0xF900 brightness and fade times of groups 1-48), group 1's
+        /// rise time changed and the groups saved: group 1's frame (0xF902) carries group 49's first half.
+        /// </summary>
+        [Fact]
+        public void D96_GroupFadeTimeEdited_IsSaved()
+        {
+            // groups 1-48's brightness read: the group number, two bytes, 96 brightness bytes and the fade times
+            for (byte i = 0; i < 48; i++)
+                server.Devices.Single(d => d.DeviceType == 851).Keep(0xF900, new[] { i }, new byte[102]);
+            var d96 = new global::ZalteRo.HDLD96();
+            d96.ReadDefaultInfo();
+            Assert.True(d96.DownloadD96InfosToBuffer("1-60\\", 2, 851, 0, 0, 0));
+            Assert.Equal(96, d96.Groups.Count);
+            d96.Groups[0].iRiseTime = 300;
+            d96.Groups[0].isSaveBrightness = true;
+
+            Assert.True(d96.UploadD96InfosToDevice("1-60\\D96", 2, 851, 0));
+        }
+
         [Fact]
         public void MC01L1_ModeAndKeyRemarkReadAndTheRemarkWrittenBack()
         {

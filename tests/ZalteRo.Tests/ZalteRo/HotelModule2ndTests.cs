@@ -51,6 +51,28 @@ namespace ZalteRo.Tests.ZalteRo
             Assert.Equal(new byte[] { 9, 6, 1, 0 }, again.DoorbellInformation);
         }
 
+        /// <summary>
+        /// The hardware page's third-party panels (0x650A enables, 0x650E address and port per panel) read and
+        /// saved as read (0x650C, 0x6510 per panel with port 1 or 2): panel 1 has no port, panel 2 keeps address
+        /// 300 on port 1, and a new read gives each panel its own address and port back.
+        /// </summary>
+        [Fact]
+        public void ThirdPartyPanelsReadAndSavedAsRead_KeepTheirAddresses()
+        {
+            var room = server.Add(1, 71, 3600, "Room");
+            room.Keep(0x650A, new byte[0], new byte[] { 1, 1 });
+            room.Keep(0x650E, new byte[] { 2, 1 }, new byte[] { 0, 0, 0 });
+            room.Keep(0x650E, new byte[] { 2, 2 }, new byte[] { 0x01, 0x2C, 1 });
+            var module = new global::ZalteRo.HotelModule2nd();
+            Assert.True(module.DownloadRCUInfosFrmDevice("1-71\\", 3600, 3, 0, 0));
+            Assert.True(module.UploadRCUInfosToDevice("1-71\\Room", 3600, 3, 0, 0));
+
+            var again = new global::ZalteRo.HotelModule2nd();
+            Assert.True(again.DownloadRCUInfosFrmDevice("1-71\\", 3600, 3, 0, 0));
+            Assert.Equal(new[] { 0, 300 }, again.thirdPartConfig.myPanel.Select(p => p.address));
+            Assert.Equal(new byte[] { 0, 1 }, again.thirdPartConfig.myPanel.Select(p => p.bPort));
+        }
+
         [Fact]
         public void LogicTablesLinkedAndSavedOnTheCustomLogicPage_ComeBackWhenTheModuleIsOpenedAgain()
         {
