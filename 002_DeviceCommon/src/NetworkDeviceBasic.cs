@@ -1601,10 +1601,9 @@ namespace DeviceCommon
                                         {
                                             gatewayIdTmp = gRetList[i].gatewayId;
                                             homeIdTmp = gRetList[i].homeId;
-                                            // The loop stops at the first entry matching both home
-                                            // and MAC, so gateways listed after it are not added
-                                            // to BindGatewayMac.
-                                            break;
+                                            // The loop carries on past that entry so every MAC is
+                                            // added to BindGatewayMac.
+                                            continue;
                                         }
                                     }
                                 }
