@@ -177,7 +177,7 @@ namespace DeviceCommon
                     // 2000.
                     this.LuxSimulateValue = data[34] * 256 + data[35];
                     this.HumiditySimulateValue = data[36];
-                    this.WaveSimulateValue = data[39];
+                    this.WaveSimulateValue = data[37];
 
                     isSaveSimulate = false;
                     CommonFunction.TimeBetwnNext(10, this);
