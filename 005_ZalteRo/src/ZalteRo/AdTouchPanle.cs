@@ -296,7 +296,10 @@ namespace ZalteRo
                 get
                 {
                     FileStream fs = new FileStream(System.Windows.Forms.Application.StartupPath + "\\Icon\\delete.png", System.IO.FileMode.Open, System.IO.FileAccess.Read);
-                    System.Drawing.Image image = System.Drawing.Image.FromStream(fs);
+                    var memStream = new MemoryStream();
+                    fs.CopyTo(memStream);
+                    memStream.Position = 0;
+                    System.Drawing.Image image = System.Drawing.Image.FromStream(memStream);
                     fs.Close();
                     return image;
                 }
