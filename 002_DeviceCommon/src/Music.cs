@@ -215,11 +215,9 @@ namespace DeviceCommon
                         for (int k = 0; k < 3; k++)
                         {
                             byte tmpCommon = tmpBuf[32 + k * 2];
-                            // Bit 7 is dropped; bits 6 to 3 give the first field and bits 2 to 0
-                            // the second, e.g. 0x1A gives "3/2/x". The third field is the next
-                            // byte whole.
-                            tmpCommon &= 0x7F;
-                            string SubnetTmp = ((tmpCommon & 0x78) >> 3).ToString();
+                            // Bits 7 to 3 give the first field and bits 2 to 0 the second, e.g.
+                            // 0x1A gives "3/2/x". The third field is the next byte whole.
+                            string SubnetTmp = ((tmpCommon & 0xF8) >> 3).ToString();
                             string DeviceTmp = (tmpCommon & 0x07).ToString();
                             string FuncTmp = tmpBuf[33 + k * 2].ToString();
                             // Stored as "a/b/c" text; Groups index is the 0-based table position
@@ -237,8 +235,7 @@ namespace DeviceCommon
                             if (k + (j * 5) - 2 >= tmpInt0)
                                 break;
                             byte tmpCommon = tmpBuf[28 + k * 2];
-                            tmpCommon &= 0x7F;
-                            string SubnetTmp = ((tmpCommon & 0x78) >> 3).ToString();
+                            string SubnetTmp = ((tmpCommon & 0xF8) >> 3).ToString();
                             string DeviceTmp = (tmpCommon & 0x07).ToString();
                             string FuncTmp = tmpBuf[29 + k * 2].ToString();
                             string groupTmp = SubnetTmp + "/" + DeviceTmp + "/" + FuncTmp;
