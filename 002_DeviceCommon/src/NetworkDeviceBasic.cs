@@ -1143,7 +1143,7 @@ namespace DeviceCommon
                     // throws.
                     senddata = new byte[48];
                     for (var i = 0; i < 8; i++)
-                        senddata[i] = Convert.ToByte(MAC.Split('.')[i], 16);
+                        senddata[i] = Convert.ToByte(MAC.Replace(",", ".").Split('.')[i], 16);
                     senddata[8] = SubnetID;
                     senddata[9] = DeviceID;
                     for (var i = 0; i < 4; i++)
@@ -1601,10 +1601,9 @@ namespace DeviceCommon
                                         {
                                             gatewayIdTmp = gRetList[i].gatewayId;
                                             homeIdTmp = gRetList[i].homeId;
-                                            // The loop stops at the first entry matching both home
-                                            // and MAC, so gateways listed after it are not added
-                                            // to BindGatewayMac.
-                                            break;
+                                            // The loop carries on past that entry so every MAC is
+                                            // added to BindGatewayMac.
+                                            continue;
                                         }
                                     }
                                 }

@@ -296,7 +296,10 @@ namespace ZalteRo
                 get
                 {
                     FileStream fs = new FileStream(System.Windows.Forms.Application.StartupPath + "\\Icon\\delete.png", System.IO.FileMode.Open, System.IO.FileAccess.Read);
-                    System.Drawing.Image image = System.Drawing.Image.FromStream(fs);
+                    var memStream = new MemoryStream();
+                    fs.CopyTo(memStream);
+                    memStream.Position = 0;
+                    System.Drawing.Image image = System.Drawing.Image.FromStream(memStream);
                     fs.Close();
                     return image;
                 }
@@ -563,6 +566,8 @@ namespace ZalteRo
                                     for (int c = 0; c < iMaxCycle; c++)
                                     {
                                         par.Targets[c] = new List<UVCMD.ControlTargets>();
+                                        if (c >= paramObject.scene[j].Targets.Length || paramObject.scene[j].Targets[c] == null)
+                                            continue;
                                         for (int i1 = 0; i1 < paramObject.scene[j].Targets[c].Count; i1++)
                                             par.Targets[c].Add((UVCMD.ControlTargets)paramObject.scene[j].Targets[c][i1].Clone());
                                     }
