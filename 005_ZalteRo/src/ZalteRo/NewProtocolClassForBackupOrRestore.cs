@@ -169,8 +169,9 @@ namespace ZalteRo
             }
             catch
             {
+                return false;
             }
-            // Any exception is swallowed, so true is also returned after a parse or send error.
+            // A parse or send error returns false from the catch.
             return true;
         }
         /// <summary>
@@ -259,7 +260,7 @@ namespace ZalteRo
                             // the queued entry.
                             int iRestoreID = bytCurrent[0] * 256 + bytCurrent[1];
                             // A number not in the backup makes Find return null and throws here;
-                            // the catch then ends the restore with true.
+                            // the catch then ends the restore with false.
                             CsConst.mySends.AddBufToSndList6(
                                 BackupDatas.Find(p => p.iPacketIndex == iRestoreID).ArrayCurrent,
                                 0xCCCC, CsConst.CurrentRestoreSubnetID,
@@ -304,9 +305,10 @@ namespace ZalteRo
             }
             catch
             {
+                return false;
             }
 
-            // A user stop and a swallowed exception both reach here and report success.
+            // A user stop reaches here and reports success.
             return true;
         }
         #endregion
