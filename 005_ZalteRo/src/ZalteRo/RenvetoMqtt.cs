@@ -1158,6 +1158,7 @@ namespace ZalteRo
                     if (sReceiveValue.ToUpper().Contains("SUCCESS") || sReceiveValue.ToUpper().Contains("操作成功"))
                     {
                         System.Windows.Forms.MessageBox.Show("添加成功");
+                        bRet = true;
                     }
                 }
                 else if (tmpFeedbackType == FeedbackType.isUnbindHome)
