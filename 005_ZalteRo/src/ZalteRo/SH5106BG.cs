@@ -1706,9 +1706,9 @@ namespace ZalteRo
                                 return false;
                             }
                             CsConst.IsCheckParam2 = false;
-                            // The list index, not the stored command ID, is passed on. The callee
+                            // The stored command ID minus 1 is passed on. The callee
                             // adds 1 to turn it back into a 1-based number.
-                            if (!Modify232ToBusCommandsGroupFrmDeviceToBuf(bytSub, bytDev, intDeviceType, (byte)i, myRS2BUS[i].BUSCMD)) return false;
+                            if (!Modify232ToBusCommandsGroupFrmDeviceToBuf(bytSub, bytDev, intDeviceType, (byte)(myRS2BUS[i].ID - 1), myRS2BUS[i].BUSCMD)) return false;
                             if (CsConst.calculationWorker != null && CsConst.calculationWorker.IsBusy) CsConst.calculationWorker.ReportProgress(60 + 5 * i / myRS2BUS.Count);
                         }
                     }
