@@ -670,9 +670,10 @@ namespace ZalteRo
                 // Tag "1" marks the HVAC address panel and "2" the temperature source panel, as
                 // set in the designer.
                 int tag = Convert.ToInt32((sender as Panel).Tag);
-                if (e.Data.GetDataPresent(typeof(DataGridView)))
+                if (e.Data.GetDataPresent(typeof(DataGridView)) || e.Data.GetDataPresent(typeof(RowMergeView)))
                 {
                     DataGridView grid1 = (DataGridView)e.Data.GetData(typeof(System.Windows.Forms.DataGridView));
+                    if (grid1 == null) grid1 = e.Data.GetData(typeof(RowMergeView)) as DataGridView;
                     if (grid1 != null)
                     {
                         for (int i = 0; i < grid1.RowCount; i++)
