@@ -109,16 +109,12 @@ namespace ZalteRo
                 this.pnlTemperatureAccuracy.Visible = this.CommonBasicInfoTmp.isShowTemperatureAccuracy;
                 this.P5.Visible = pnlScreenTime.Visible || pnlTemperatureAccuracy.Visible;
 
-                // P12 is only assigned further down, so this line reads P12's visibility from
-                // before this call (or from the designer on first load), not the value this call
-                // computes.
-                this.P1.Visible = this.P11.Visible || this.P12.Visible;
-
                 this.P7.Visible = this.pnlDate.Visible || this.P8.Visible;
                 this.pnlVoltage.Visible = this.CommonBasicInfoTmp.isShowAnalogBroadcastInfo;
                 this.pnlSleep.Visible = this.CommonBasicInfoTmp.isShowSleepMode;
-                // P12 gets its new value only here, after P1 has already been derived from it.
+                // P12 gets its new value here, and P1 is derived from it afterwards.
                 this.P12.Visible = pnlUI.Visible || this.pnlLanguage.Visible || this.pnlSleep.Visible;
+                this.P1.Visible = this.P11.Visible || this.P12.Visible;
 
                 // The humidity panel depends only on device type, while the group box inside it
                 // follows isShowHumidity.
@@ -610,6 +606,7 @@ namespace ZalteRo
 
                     txtB.Visible = txtG.Visible = txtR.Visible = false;
                     this.pnlWhiteBalanceRGB.Visible = gbBalance.Visible = true;
+                    dgvBalance.Rows.Clear();
                     // arayButtonBalance[0] is the row count, followed by R,G,B triples: row i
                     // reads [3i+1], [3i+2] and [3i+3].
                     for (int i = 0; i < CommonBasicInfoTmp.arayButtonBalance[0]; i++)
@@ -625,8 +622,7 @@ namespace ZalteRo
                 if (CommonBasicInfoTmp.isShowBacklightRGB)
                 {
                     pnlBackLightRGB.Visible = true;
-                    // The rows are cleared first. The white balance grid above is never cleared,
-                    // so its rows build up across reloads.
+                    // The rows are cleared first, as for the white balance grid above.
                     dgvBacklight.Rows.Clear();
                     for (int i = 0; i < CommonBasicInfoTmp.myBacklightChannelInfo.Count; i++)
                     {
