@@ -196,7 +196,7 @@ namespace ZalteRo
             // the host is still notified.
             if ((sender as TextBox).TextLength > 0)
             {
-                CommonBasicInfoTmp.StandbyTime = Convert.ToByte(HDLPF.IsNumStringMode(txtStandby.Text, 0, 65535));
+                CommonBasicInfoTmp.StandbyTime = Convert.ToInt32(HDLPF.IsNumStringMode(txtStandby.Text, 0, 65535));
             }
             CommonBasicInfoTmp.isSaveStandbyTime = true;
             if (UserControlChannged != null) UserControlChannged(this, CommonBasicInfoTmp);
@@ -207,7 +207,7 @@ namespace ZalteRo
             if (isSetValue) return;
             if ((sender as TextBox).TextLength > 0)
             {
-                CommonBasicInfoTmp.ScreenTime = Convert.ToByte(HDLPF.IsNumStringMode(txtScreen.Text, 0, 65535));
+                CommonBasicInfoTmp.ScreenTime = Convert.ToInt32(HDLPF.IsNumStringMode(txtScreen.Text, 0, 65535));
             }
             CommonBasicInfoTmp.isSaveScreenTime = true;
             if (UserControlChannged != null) UserControlChannged(this, CommonBasicInfoTmp);
