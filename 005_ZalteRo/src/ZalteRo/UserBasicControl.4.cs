@@ -206,7 +206,7 @@ namespace ZalteRo
                 if (isSetValue)
                     return;
 
-                CommonBasicInfoTmp.isEnableSleepLight = chkbPasswordEnable.Checked;
+                CommonBasicInfoTmp.isEnableSleepLight = ((CheckBox)sender).Checked;
                 CommonBasicInfoTmp.isSaveSleeplight = true;
             }
             catch
@@ -347,7 +347,7 @@ namespace ZalteRo
         {
             // A current row and at least one row are required before the selected cell can be
             // read.
-            if (dgvBacklight.CurrentRow.Index < 0)
+            if (dgvBacklight.CurrentRow == null || dgvBacklight.CurrentRow.Index < 0)
                 return;
 
             if (!(dgvBacklight.RowCount > 0))
