@@ -236,7 +236,9 @@ namespace ZalteRo
             byte[] tmpwitstring = RENVETOSysPF.GetReadyCMDDataFromDataGrid(myTagetsView.dgvTarget, e.RowIndex, DeviceType);
             // The row is matched to a target by the number in column 0. If no target has that
             // number, the edit is not stored.
-            ControlTargets myControlTargets = CommonButtonTmp.Targets.Where(P => P.ID == Convert.ToByte(myTagetsView.dgvTarget[0, e.RowIndex].Value.ToString())).FirstOrDefault();
+            byte myTargetID = Convert.ToByte(myTagetsView.dgvTarget[0, e.RowIndex].Value.ToString());
+            if (cbButtonType.SelectedIndex == 2 && rbOff.Checked == true) myTargetID = (byte)(myTargetID + 49);
+            ControlTargets myControlTargets = CommonButtonTmp.Targets.Where(P => P.ID == myTargetID).FirstOrDefault();
             if (myControlTargets != null)
             {
                 myControlTargets.Type =tmpwitstring[2];
