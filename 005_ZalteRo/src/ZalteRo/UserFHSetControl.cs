@@ -389,12 +389,12 @@ namespace ZalteRo
                     else chbHeat3.Checked = false;
                 }
 
-                if (DLPFH.SysEnable[1] == 1) chbHeat6.Checked = true;
-                else chbHeat6.Checked = false;
+                if (DLPFH.SysEnable[1] == 1) chbHeat4.Checked = true;
+                else chbHeat4.Checked = false;
                 if (DLPFH.SysEnable[2] == 1) chbHeat5.Checked = true;
                 else chbHeat5.Checked = false;
-                if (DLPFH.SysEnable[3] == 1) chbHeat4.Checked = true;
-                else chbHeat4.Checked = false;
+                if (DLPFH.SysEnable[3] == 1) chbHeat6.Checked = true;
+                else chbHeat6.Checked = false;
 
                 if (DLPFH.OutputType <= 1) cbOutput.SelectedIndex = DLPFH.OutputType;
                 else cbOutput.SelectedIndex = 0;
