@@ -433,7 +433,7 @@ namespace ZalteRo
                 CommonFreshAirTmp.bitAuto = bitok;
             else if (e.Index == 1)
                 CommonFreshAirTmp.bitManual = bitok;
-            else if (e.Index == 2)
+            else if (e.Index == 2 && !((DeviceType == 2190) || (DeviceType == 2233) || (DeviceType == 2236)))
                 CommonFreshAirTmp.bitTimmer = bitok;
             else if (e.Index == 3)
                 CommonFreshAirTmp.bitIntelligence = bitok;
