@@ -423,6 +423,10 @@ namespace ZalteRo
 		/// </summary>
 		protected override void Dispose(bool disposing)
 		{
+			if (disposing) {
+				FloorHeating.FloorHeatingModeChangeEvent -= new FloorHeating.FloorHeatingModeChangEventHander(FloorHeating_FloorHeatingModeChangeEvent);
+				FloorHeating.TemperatureRangeChangeEvent -= new FloorHeating.TemperatureRange(FloorHeating_TemperatureRangeChangeEvent);
+			}
 			if (disposing && (components != null)) {
 				components.Dispose();
 			}
