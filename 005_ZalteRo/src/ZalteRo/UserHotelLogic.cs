@@ -592,6 +592,7 @@ namespace ZalteRo
                 if (P4.Visible)
                 {
                     if (cbMode.SelectedIndex < 0) cbMode.SelectedIndex = 0;
+                    if (isLoad) return;
                     ValueChange();
                     if (UserControlValueChanged != null) this.UserControlValueChanged(this, new EventArgs());
                 }
@@ -609,6 +610,7 @@ namespace ZalteRo
                 if (P5.Visible)
                 {
                     if (cbVIP.SelectedIndex < 0) cbVIP.SelectedIndex = 0;
+                    if (isLoad) return;
                     ValueChange();
                     if (UserControlValueChanged != null) this.UserControlValueChanged(this, new EventArgs());
                 }
@@ -626,6 +628,7 @@ namespace ZalteRo
                 if (P6.Visible)
                 {
                     if (cbUV.SelectedIndex < 0) cbUV.SelectedIndex = 0;
+                    if (isLoad) return;
                     ValueChange();
                     if (UserControlValueChanged != null) this.UserControlValueChanged(this, new EventArgs());
                 }
@@ -643,6 +646,7 @@ namespace ZalteRo
                 if (P7.Visible)
                 {
                     if (cbRoom.SelectedIndex < 0) cbRoom.SelectedIndex = 0;
+                    if (isLoad) return;
                     ValueChange();
                     if (UserControlValueChanged != null) this.UserControlValueChanged(this, new EventArgs());
                 }
@@ -660,6 +664,7 @@ namespace ZalteRo
                 if (P8.Visible)
                 {
                     if (cbCard.SelectedIndex < 0) cbCard.SelectedIndex = 0;
+                    if (isLoad) return;
                     ValueChange();
                     if (UserControlValueChanged != null) this.UserControlValueChanged(this, new EventArgs());
                 }
@@ -677,6 +682,7 @@ namespace ZalteRo
                 if (P11.Visible)
                 {
                     if (cbScene.SelectedIndex < 0) cbScene.SelectedIndex = 0;
+                    if (isLoad) return;
                     ValueChange();
                     if (UserControlValueChanged != null) this.UserControlValueChanged(this, new EventArgs());
                 }
@@ -694,6 +700,7 @@ namespace ZalteRo
                 if (P12.Visible)
                 {
                     if (cbDry.SelectedIndex < 0) cbDry.SelectedIndex = 0;
+                    if (isLoad) return;
                     ValueChange();
                     if (UserControlValueChanged != null) this.UserControlValueChanged(this, new EventArgs());
                 }
@@ -711,6 +718,7 @@ namespace ZalteRo
                 if (P13.Visible)
                 {
                     if (cbLogic.SelectedIndex < 0) cbLogic.SelectedIndex = 0;
+                    if (isLoad) return;
                     ValueChange();
                     if (UserControlValueChanged != null) this.UserControlValueChanged(this, new EventArgs());
                 }
@@ -729,7 +737,7 @@ namespace ZalteRo
         {
             try
             {
-                if (P2.Visible)
+                if (P2.Visible && !isLoad)
                 {
                     ValueChange();
                     if (UserControlValueChanged != null) this.UserControlValueChanged(this, new EventArgs());
@@ -745,7 +753,7 @@ namespace ZalteRo
            
             try
             {
-                if (P3.Visible)
+                if (P3.Visible && !isLoad)
                 {
                     ValueChange();
                     if (UserControlValueChanged != null) this.UserControlValueChanged(this, new EventArgs());
@@ -761,7 +769,7 @@ namespace ZalteRo
         {
             try
             {
-                if (P9.Visible)
+                if (P9.Visible && !isLoad)
                 {
                     ValueChange();
                     if (UserControlValueChanged != null) this.UserControlValueChanged(this, new EventArgs());
@@ -776,7 +784,7 @@ namespace ZalteRo
         {
             try
             {
-                if (P10.Visible)
+                if (P10.Visible && !isLoad)
                 {
                     ValueChange();
                     if (UserControlValueChanged != null) this.UserControlValueChanged(this, new EventArgs());
