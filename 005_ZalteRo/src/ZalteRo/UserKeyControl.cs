@@ -199,6 +199,7 @@ namespace ZalteRo
             }
             // isLoad is cleared after all SelectedIndex assignments, so loading never writes the
             // mode or reads targets.
+            strCurModeText = cbMode.Text;
             isLoad = false;
             // P4 stays hidden during Load, so its VisibleChanged never fires. The call sets P1
             // from the designer's 60 down to 30.
@@ -229,6 +230,7 @@ namespace ZalteRo
                 // 仅保存HDLButton mode改变
                 if (Myobj is ButtonBasic || Myobj is DryContactKey)
                 {
+                    string strPrevModeText = strCurModeText;
                     strCurModeText = cbMode.Text;
                     // 针对不同mode的单独特殊处理 如针对干节点
                     bool isSet = false;
@@ -255,6 +257,7 @@ namespace ZalteRo
                     {
                         if (!SetKeyMode())//设置开关模式
                         {
+                            strCurModeText = strPrevModeText;
                             cbMode.SelectedIndex = cbMode.Items.IndexOf(strCurModeText);
                             if (Myobj is ButtonBasic)
                                 (Myobj as ButtonBasic).Mode = ButtonMode.ConvertorKeyModesToPublicModeGroup(cbMode.Text);//确保按键模式正确
@@ -1876,6 +1879,7 @@ namespace ZalteRo
                                     arayTmp[2] = arayTmpTmp[1];
                                     if (MS04DeviceTypeList.MS04WithNewTargetTypeButOldCMD.Contains(DeviceType))
                                     {//18 19 23 24 25 26
+                                        arayTmp[3] = arayTmpTmp[2];
                                     }
                                     else
                                     {
@@ -1934,6 +1938,10 @@ namespace ZalteRo
                                     arayTmp[1] = Convert.ToByte(arayTmp[1] + 49);
                                 }
                                 else if (rbCombinationOFF.Visible && rbCombinationOFF.Checked)
+                                {
+                                    arayTmp[1] = Convert.ToByte(arayTmp[1] + 49);
+                                }
+                                else if (rbDryOFF.Visible && rbDryOFF.Checked)
                                 {
                                     arayTmp[1] = Convert.ToByte(arayTmp[1] + 49);
                                 }
