@@ -164,7 +164,7 @@ namespace ZalteRo
         private void txtPassword_TextChanged(object sender, EventArgs e)
         {
             IniFile iniFile = new IniFile(Application.StartupPath + "\\ini\\Default.ini");
-            iniFile.IniWriteValue("UserInformation", "UserPassword", this.txtPassword.Text);
+            iniFile.IniWriteValue("UserInformation", "UserPassword", "");
         }
 
         protected override void Dispose(bool disposing)
