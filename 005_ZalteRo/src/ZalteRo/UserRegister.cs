@@ -357,6 +357,7 @@ namespace ZalteRo
             // is re-enabled on failure, when the countdown ends, or on Back.
             btnCode.Enabled = false;
             isSendSMS = true;
+            isSendSMSSuccee = false;
             startBackground();
         }
 
@@ -392,6 +393,8 @@ namespace ZalteRo
                     CurrentStep = 0;
                     btnBack.Visible = false;
                     P4.Visible = false;
+                    P5.Visible = true;
+                    P6.Visible = false;
                 }
             }
             catch

@@ -113,5 +113,45 @@ namespace ZalteRo.Tests.ZalteRo
                 cloud.Stop();
             }
         }
+
+        /// <summary>
+        /// An e-mail account reaches the password step; Back brings the account step with its
+        /// Next button again.
+        /// </summary>
+        [Fact]
+        public void EmailAccountBackFromPasswordStepShowsNextAgain()
+        {
+            const string server = "http://127.0.0.1:18094";
+            var cloud = new global::CloudServer.CloudService(new Dictionary<string, string>());
+            cloud.Start(server + "/");
+            global::DeviceCommon.CsConst.mstrINIDefault = new global::CommonUserControl.IniFile(System.IO.Path.GetTempFileName());
+            var context = System.Threading.SynchronizationContext.Current;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new ThisThreadContext());
+            try
+            {
+                using (var form = new Form())
+                {
+                    var page = new global::ZalteRo.UserRegister();
+                    Set(page, "strCheckAccount", server + "/FeerView/IsExistingAccount");
+                    form.Controls.Add(page);
+                    form.Show();
+                    System.Func<string, Control> control = name => page.Controls.Find(name, true)[0];
+                    page.txtAccount.Text = "new@site.test";
+                    ((Button)control("btnNext")).PerformClick();
+                    Ui.WaitFor(() => control("P4").Visible);
+
+                    ((Button)control("btnBack")).PerformClick();
+
+                    Assert.False(control("P4").Visible);
+                    Assert.True(control("btnNext").Visible);
+                    Assert.False(control("btnRegedit").Visible);
+                }
+            }
+            finally
+            {
+                System.Threading.SynchronizationContext.SetSynchronizationContext(context);
+                cloud.Stop();
+            }
+        }
     }
 }
