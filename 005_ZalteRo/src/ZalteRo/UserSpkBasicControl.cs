@@ -155,7 +155,7 @@ namespace ZalteRo
                 cbSource5.Items.Clear();
                 cbSource6.Items.Clear();
 
-                if (GatewayTmp.SidLists != null)
+                if (GatewayTmp.SidLists != null && GatewayTmp.SidLists.objects != null)
                 {
                     // Each sensor is listed under its name, or under its type in brackets plus its
                     // sid when the name is null or empty; for example, a CO2 sensor with sid "7"
@@ -240,6 +240,7 @@ namespace ZalteRo
                                 if (GatewayTmp.SidLists.objects.ToList().Find(p => p.sid == GatewayTmp.mySpeakerbasicInfo.objects.co2) != null)
                                 {
                                     string name = GatewayTmp.SidLists.objects.ToList().Find(p => p.sid == GatewayTmp.mySpeakerbasicInfo.objects.co2).name;
+                                    if (string.IsNullOrEmpty(name)) name = "(CO2)" + GatewayTmp.mySpeakerbasicInfo.objects.co2;
                                     if (name != "")
                                     {
                                         if (cbSource5.Items.Contains(name))
