@@ -165,7 +165,7 @@ namespace ZalteRo
                     // An index beyond the list shows the first entry and marks the sources for
                     // saving.
                     cbSourceT.SelectedIndex = 0;
-                    CommonThermostatTmp.arayTemperatureSource[0] = 1;
+                    CommonThermostatTmp.arayTemperatureSource[0] = 0;
                     CommonThermostatTmp.isSaveTemperatureSource = true;
                 }
 
@@ -188,7 +188,7 @@ namespace ZalteRo
                 else
                 {
                     cbSourceH.SelectedIndex = 0;
-                    CommonThermostatTmp.arayHumiditySource[0] = 1;
+                    CommonThermostatTmp.arayHumiditySource[0] = 0;
                     CommonThermostatTmp.isSaveHumiditySource = true;
                 }
 
