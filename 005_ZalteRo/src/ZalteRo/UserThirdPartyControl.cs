@@ -17,8 +17,8 @@ namespace ZalteRo
         public bool isLoadFinished { get; set; }
 
         /// <summary>
-        /// Edits go to whichever record this holds. Until a cell is clicked, it is a fresh record
-        /// that is not taken from myCommonConfig.
+        /// Edits go to whichever record this holds. A value change selects the edited row's record,
+        /// or a fresh record not taken from myCommonConfig when that row has none.
         /// </summary>
         CommonRS232 tempCommonRS232 = new CommonRS232();
 
@@ -157,6 +157,11 @@ namespace ZalteRo
             if (this.isLoadFinished)
             {
                 int rowindex = e.RowIndex;
+                List<CommonRS232> m_CommonRS232List = (from P in myCommonConfig.myCommonRS232
+                                                       where P.bytLargeType == LargeType &&
+                                                             P.byteSmalType == SmallType
+                                                       select P).ToList();
+                this.tempCommonRS232 = (rowindex >= 0 && rowindex < m_CommonRS232List.Count) ? m_CommonRS232List[rowindex] : new CommonRS232();
                 if (e.ColumnIndex == iColumnEnable)
                 {//enable
                     // The enable flag is stored in the address Type, so the address save flag is
@@ -431,7 +436,7 @@ namespace ZalteRo
                                                    where P.bytLargeType == LargeType &&
                                                          P.byteSmalType == SmallType
                                                    select P).ToList();
-            tempCommonRS232 = m_CommonRS232List[l];
+            tempCommonRS232 = (l < m_CommonRS232List.Count) ? m_CommonRS232List[l] : new CommonRS232();
         }
     }
 }
