@@ -330,6 +330,7 @@ namespace ZalteRo
             catch (Exception err)
             {
                 Debug.WriteLine(err.ToString());
+                this.isSet = false;
             }
         }
         private void setDate()
@@ -343,6 +344,7 @@ namespace ZalteRo
                     this.checkTimeList();
                     if (myLogicUID != null)
                     {
+                        if (this.myLogicUID.date == null) this.myLogicUID.date = new mydate();
                         if (this.P3.Visible)
                         {
                             // Index 1 of cbM, cbY and cbD means a range and index 0 a single day.
@@ -436,25 +438,29 @@ namespace ZalteRo
         {
             // For type 4 the two pickers are kept equal. isSet stops the nested ValueChanged on
             // the other picker from saving a half-updated pair.
+            bool wasSet = this.isSet;
             if(this.cbType.SelectedIndex==4)
             {
                 this.isSet = true;
                 this.date2.Value = this.date1.Value;
+                this.isSet = wasSet;
             }
-            // The outer setDate runs after the nested handler has reset isSet, so the pair is
+            // The outer setDate runs after isSet is restored, so the pair is
             // saved once both values match.
             this.setDate();
-            this.isSet = false;
+            this.isSet = wasSet;
         }
         private void date2_ValueChanged(object sender, EventArgs e)
         {
+            bool wasSet = this.isSet;
             if (this.cbType.SelectedIndex == 4)
             {
                 this.isSet = true;
                 this.date1.Value = this.date2.Value;
+                this.isSet = wasSet;
             }
             this.setDate();
-            this.isSet = false;
+            this.isSet = wasSet;
         }
 
         /// <summary>
@@ -488,6 +494,7 @@ namespace ZalteRo
                         // The array is rebuilt at the size of the ticked count and filled in list
                         // order, not weekday order. Ticking Thursday and Monday gives {4, 1}. With
                         // nothing ticked it is empty.
+                        if (this.myLogicUID.date == null) this.myLogicUID.date = new mydate();
                         this.myLogicUID.date.week = new int[count];
                     }
                     byte c = 0;
