@@ -132,17 +132,17 @@ namespace ZalteRo
 
             }
             // The getter reads back from the labels, which sit in reverse of the order they were
-            // set. In image mode every Text is empty.
+            // set, so they are read from the back. In image mode the entry is read from Tag.
             get
             {
                 listTmp = new List<string>();
 
 
-                for (int i = 0; i < pnlView.Controls.Count; i++)
+                for (int i = pnlView.Controls.Count - 1; i >= 0; i--)
                 {
                     if(pnlView.Controls[i] is Label)
                     {
-                        listTmp.Add((pnlView.Controls[i] as Label).Text);
+                        listTmp.Add(isImage ? (string)(pnlView.Controls[i] as Label).Tag : (pnlView.Controls[i] as Label).Text);
                     }
 
                 }
