@@ -257,6 +257,26 @@ namespace ZalteRo
                 }
             }
 
+            // The selection follows the list: the removed zone's floors are cleared and later indexes shift down.
+            if (CurSelectedZoneIndex == oldindex)
+            {
+                pnlFloor.Controls.Clear();
+                CurSelectedZoneIndex = 0;
+            }
+            else if (CurSelectedZoneIndex > oldindex)
+            {
+                CurSelectedZoneIndex = CurSelectedZoneIndex - 1;
+            }
+
+            if (ProjectTmp != null)
+            {
+                ProjectTmp.CurSelectedZoneIndex = CurSelectedZoneIndex;
+            }
+            else if (ProjectDetailTmp != null)
+            {
+                ProjectDetailTmp.CurSelectedZoneIndex = CurSelectedZoneIndex;
+            }
+
             lbCurZone.Text = CsConst.mstrINIDefault.IniReadValue("Public", "99328", "");
 
             
