@@ -222,6 +222,12 @@ namespace ZalteRo
                 }
                 else if (DataGridViewTmp != null)
                 {
+                    if (GloableScenTmp2 != null)
+                    {
+                        GloableSceneList entry = GloableScenTmp2.myGloableSceneList.Where(P => P.SubnetID == SubnetID && P.DeviceID == DeviceID && P.SceneID == ZoneID).FirstOrDefault();
+                        if (entry != null)
+                            entry.SceneRemark = strZoneRemark;
+                    }
                     for (int i = 0; i < DataGridViewTmp.RowCount; i++)
                     {
                         // Grid column 0 holds the zone number as text and column 1 the remark;
