@@ -53,10 +53,13 @@ namespace ZalteRo
                             // user picks the channel that is already assigned, the row is whitened
                             // and then grayed again, so it stays marked as used.
                             dgv.Rows[oHotelModule2nd.Acs[iIndex].FPAC1.HighWindChannelNo - 1].Cells[0].Style.BackColor = System.Drawing.Color.White;
-                            // Only channel numbers below 24 touch Channels. A stored number of 1
-                            // to 23 resets Channels[0..22] to type 0, which frees that channel.
-                            if (oHotelModule2nd.Acs[iIndex].FPAC1.HighWindChannelNo < 24)
+                            // Only channel numbers up to 24 touch Channels. A stored number of 1
+                            // to 24 resets Channels[0..23] to type 0, which frees that channel.
+                            if (oHotelModule2nd.Acs[iIndex].FPAC1.HighWindChannelNo <= 24)
+                            {
                                 oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC1.HighWindChannelNo - 1].ChannelType = 0;
+                                oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC1.HighWindChannelNo - 1].isSaveChannelValue = true;
+                            }
                         }
                         //并选中当前选项
                         dgv.Rows[i].Cells[0].Style.BackColor = System.Drawing.Color.Gray;
@@ -94,7 +97,7 @@ namespace ZalteRo
                     }
                     // This check has no lower bound. A stored 0 gives index -1, which throws, and
                     // the catch then leaves HighWindChannelNo unchanged.
-                    if (oHotelModule2nd.Acs[iIndex].FPAC1.HighWindChannelNo < 24)
+                    if (oHotelModule2nd.Acs[iIndex].FPAC1.HighWindChannelNo <= 24)
                     {
                         oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC1.HighWindChannelNo - 1].ChannelType = 0;
                         oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC1.HighWindChannelNo - 1].isSaveChannelValue = true;
@@ -590,8 +593,8 @@ namespace ZalteRo
                 if (isLoading) return;
                 if (oHotelModule2nd == null)
                     return;
-                // This writes FPAC2.Speeddelay from the value of numSwitchDelay42.
-                oHotelModule2nd.Acs[iIndex].FPAC2.Speeddelay = Convert.ToByte(numSwitchDelay42.Value);
+                // This writes FPAC2.Speeddelay from the value of the fan-start delay control.
+                oHotelModule2nd.Acs[iIndex].FPAC2.Speeddelay = Convert.ToByte(numWindSpeedOnDelay42.Value);
                 oHotelModule2nd.Acs[iIndex].isSaveAcInfo = true;
             }
             catch
