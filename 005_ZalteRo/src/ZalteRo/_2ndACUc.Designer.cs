@@ -220,6 +220,7 @@ namespace ZalteRo
                         }
                         dgv.Rows[i].Cells[0].Style.BackColor = Color.Gray;
                         oHotelModule2nd.Acs[iIndex].TPAC1.OpenAndCloseChannelNo = (byte)(i + 1);
+                        oHotelModule2nd.Acs[iIndex].isSaveAcInfo = true;
                         if (i < 24)
                         {
                             oHotelModule2nd.Channels[i].ChannelType = 3;
@@ -613,7 +614,7 @@ namespace ZalteRo
                 if (oHotelModule2nd == null) return;
 
 
-                oHotelModule2nd.Acs[iIndex].TPAC2.Speeddelay = Convert.ToByte(numSwitchDelay22.Value);
+                oHotelModule2nd.Acs[iIndex].TPAC2.Speeddelay = Convert.ToByte(numWindSpeedOnDelay22.Value);
                 oHotelModule2nd.Acs[iIndex].isSaveAcInfo = true;
 
 
