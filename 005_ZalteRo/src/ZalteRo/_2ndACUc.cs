@@ -657,7 +657,10 @@ namespace ZalteRo
             // Only the first 24 channels have an entry in Channels. Rows beyond that are
             // grid-only, so no channel type is reset for them.
             if(oHotelModule2nd.Acs[iIndex].TPAC1.HighWindChannelNo<24)
+            {
               oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].TPAC1.HighWindChannelNo - 1].ChannelType = 0;
+              oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].TPAC1.HighWindChannelNo - 1].isSaveChannelValue = true;
+            }
           }
 
           // Gray in column 0 is the only marker of a used channel. Load and the other selection
