@@ -56,7 +56,14 @@ namespace ZalteRo
                 if (oHotelModule2nd == null) return;
                 isRead = true;
                 //Load language...
-                LoadControlsText.DisplayTextToFormWhenFirstShow(this);
+                try
+                {
+                    LoadControlsText.DisplayTextToFormWhenFirstShow(this);
+                }
+                catch
+                {
+
+                }
                 // Clear drops the designer items. The add order fixes the index mapping used here
                 // and in cbCardReaderType_SelectedIndexChanged: 0 internal, 1 external, 2 none.
                 cbCardReaderType.Items.Clear();
@@ -79,7 +86,7 @@ namespace ZalteRo
                     txtSub.Text = oHotelModule2nd.CardReader.eCardReader.subnetID.ToString();
                     txtDev.Text = oHotelModule2nd.CardReader.eCardReader.deviceID.ToString();
                     numUV.Value = Convert.ToInt16(oHotelModule2nd.CardReader.eCardReader.uvNo);
-                    numQuery.Value = Convert.ToInt16(oHotelModule2nd.CardReader.eCardReader.QueryInterval);
+                    numQuery.Value = Math.Max(numQuery.Minimum, Convert.ToInt16(oHotelModule2nd.CardReader.eCardReader.QueryInterval));
                     cbCardReaderType.SelectedIndex = 1;
                 }
 
@@ -93,11 +100,14 @@ namespace ZalteRo
                 }
 
 
-                isRead = false;
             }
             catch
             {
 
+            }
+            finally
+            {
+                isRead = false;
             }
         }
 
