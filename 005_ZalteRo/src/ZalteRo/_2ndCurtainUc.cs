@@ -106,6 +106,10 @@ namespace ZalteRo
                 isLoading = false;
             }
             catch { }
+            finally
+            {
+                isLoading = false;
+            }
         }
         #endregion
 
@@ -224,8 +228,11 @@ namespace ZalteRo
                         if (oHotelModule2nd.Curtains[iIndex].iCurtain.bytOpen != 0 && oHotelModule2nd.Curtains[iIndex].iCurtain.bytOpen <= 48)
                         {
                             dgv.Rows[oHotelModule2nd.Curtains[iIndex].iCurtain.bytOpen - 1].Cells[0].Style.BackColor = System.Drawing.Color.White;
-                            if (oHotelModule2nd.Curtains[iIndex].iCurtain.bytOpen < 24)
+                            if (oHotelModule2nd.Curtains[iIndex].iCurtain.bytOpen <= 24)
+                            {
                                 oHotelModule2nd.Channels[oHotelModule2nd.Curtains[iIndex].iCurtain.bytOpen - 1].ChannelType = 0;
+                                oHotelModule2nd.Channels[oHotelModule2nd.Curtains[iIndex].iCurtain.bytOpen - 1].isSaveChannelValue = true;
+                            }
                         }
 
                         // A gray back colour on a grid cell marks that channel as taken. All
@@ -253,7 +260,7 @@ namespace ZalteRo
                 if (cbOpenChannel.Text == CsConst.mstrINIDefault.IniReadValue("APPControlDeviceType", "20000", ""))
                 {
                     dgv.Rows[oHotelModule2nd.Curtains[iIndex].iCurtain.bytOpen - 1].Cells[0].Style.BackColor = System.Drawing.Color.White;
-                    if (oHotelModule2nd.Curtains[iIndex].iCurtain.bytOpen < 24)
+                    if (oHotelModule2nd.Curtains[iIndex].iCurtain.bytOpen <= 24)
                     {
                         oHotelModule2nd.Channels[oHotelModule2nd.Curtains[iIndex].iCurtain.bytOpen - 1].ChannelType = 0;
                         oHotelModule2nd.Channels[oHotelModule2nd.Curtains[iIndex].iCurtain.bytOpen - 1].isSaveChannelValue = true;
@@ -282,8 +289,11 @@ namespace ZalteRo
                         if (oHotelModule2nd.Curtains[iIndex].iCurtain.bytClose != 0 && oHotelModule2nd.Curtains[iIndex].iCurtain.bytClose <= 48)
                         {
                             dgv.Rows[oHotelModule2nd.Curtains[iIndex].iCurtain.bytClose - 1].Cells[0].Style.BackColor = System.Drawing.Color.White;
-                            if (oHotelModule2nd.Curtains[iIndex].iCurtain.bytClose < 24)
+                            if (oHotelModule2nd.Curtains[iIndex].iCurtain.bytClose <= 24)
+                            {
                                 oHotelModule2nd.Channels[oHotelModule2nd.Curtains[iIndex].iCurtain.bytClose - 1].ChannelType = 0;
+                                oHotelModule2nd.Channels[oHotelModule2nd.Curtains[iIndex].iCurtain.bytClose - 1].isSaveChannelValue = true;
+                            }
                         }
                         dgv.Rows[i].Cells[0].Style.BackColor = System.Drawing.Color.Gray;
                         // Same rule as the open channel: row index i is stored as i + 1, and 0
@@ -302,7 +312,7 @@ namespace ZalteRo
                 if (cbCloseChannel.Text == CsConst.mstrINIDefault.IniReadValue("APPControlDeviceType", "20000", ""))
                 {
                     dgv.Rows[oHotelModule2nd.Curtains[iIndex].iCurtain.bytClose - 1].Cells[0].Style.BackColor = System.Drawing.Color.White;
-                    if (oHotelModule2nd.Curtains[iIndex].iCurtain.bytClose < 24)
+                    if (oHotelModule2nd.Curtains[iIndex].iCurtain.bytClose <= 24)
                     {
                         oHotelModule2nd.Channels[oHotelModule2nd.Curtains[iIndex].iCurtain.bytClose - 1].ChannelType = 0;
                         oHotelModule2nd.Channels[oHotelModule2nd.Curtains[iIndex].iCurtain.bytClose - 1].isSaveChannelValue = true;
