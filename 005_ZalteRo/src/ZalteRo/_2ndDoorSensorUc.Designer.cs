@@ -98,8 +98,8 @@ namespace ZalteRo
             this.cbNONC.Font = new System.Drawing.Font("Calibri", 10F);
             this.cbNONC.FormattingEnabled = true;
             this.cbNONC.Items.AddRange(new object[] {
-            "C",
-            "F"});
+            "NO",
+            "NC"});
             this.cbNONC.Location = new System.Drawing.Point(651, 6);
             this.cbNONC.Name = "cbNONC";
             this.cbNONC.Size = new System.Drawing.Size(130, 23);
