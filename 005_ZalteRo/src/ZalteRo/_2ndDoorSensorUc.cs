@@ -124,6 +124,7 @@ namespace ZalteRo
             }
             catch
             {
+                isRead = false;
             }
         }
 
