@@ -310,8 +310,11 @@ namespace ZalteRo
                         if (oHotelModule2nd.Fhs[iIndex].InternalFh.CoolingOrHeatingChannelNo != 0 && oHotelModule2nd.Fhs[iIndex].InternalFh.CoolingOrHeatingChannelNo <= 48)
                         {
                             dgv.Rows[oHotelModule2nd.Fhs[iIndex].InternalFh.CoolingOrHeatingChannelNo - 1].Cells[0].Style.BackColor = Color.White;
-                            if (oHotelModule2nd.Fhs[iIndex].InternalFh.CoolingOrHeatingChannelNo < 24)//时控
+                            if (oHotelModule2nd.Fhs[iIndex].InternalFh.CoolingOrHeatingChannelNo <= 24)//时控
+                            {
                                 oHotelModule2nd.Channels[oHotelModule2nd.Fhs[iIndex].InternalFh.CoolingOrHeatingChannelNo - 1].ChannelType = 0;
+                                oHotelModule2nd.Channels[oHotelModule2nd.Fhs[iIndex].InternalFh.CoolingOrHeatingChannelNo - 1].isSaveChannelValue = true;
+                            }
                         }
                         dgv.Rows[i].Cells[0].Style.BackColor = Color.Gray;
                         oHotelModule2nd.Fhs[iIndex].InternalFh.CoolingOrHeatingChannelNo = Convert.ToByte(i + 1);
@@ -337,7 +340,7 @@ namespace ZalteRo
                     {
                         dgv.Rows[oHotelModule2nd.Fhs[iIndex].InternalFh.CoolingOrHeatingChannelNo - 1].Cells[0].Style.BackColor = Color.White;
                     }
-                    if (oHotelModule2nd.Fhs[iIndex].InternalFh.CoolingOrHeatingChannelNo < 24)
+                    if (oHotelModule2nd.Fhs[iIndex].InternalFh.CoolingOrHeatingChannelNo <= 24)
                     {
                         oHotelModule2nd.Channels[oHotelModule2nd.Fhs[iIndex].InternalFh.CoolingOrHeatingChannelNo - 1].ChannelType = 0;
                         oHotelModule2nd.Channels[oHotelModule2nd.Fhs[iIndex].InternalFh.CoolingOrHeatingChannelNo - 1].isSaveChannelValue = true;
@@ -371,7 +374,7 @@ namespace ZalteRo
                         if (oHotelModule2nd.Fhs[iIndex].InternalFh.SwitchChannelNo != 0 && oHotelModule2nd.Fhs[iIndex].InternalFh.SwitchChannelNo <= 48)
                         {
                             dgv.Rows[oHotelModule2nd.Fhs[iIndex].InternalFh.SwitchChannelNo - 1].Cells[0].Style.BackColor = Color.White;
-                            if (oHotelModule2nd.Fhs[iIndex].InternalFh.SwitchChannelNo < 24)//时控
+                            if (oHotelModule2nd.Fhs[iIndex].InternalFh.SwitchChannelNo <= 24)//时控
                                 oHotelModule2nd.Channels[oHotelModule2nd.Fhs[iIndex].InternalFh.SwitchChannelNo - 1].ChannelType = 0;
                         }
                         dgv.Rows[i].Cells[0].Style.BackColor = Color.Gray;
@@ -423,7 +426,7 @@ namespace ZalteRo
                         if (oHotelModule2nd.Fhs[iIndex].InternalFh.NormalModeChannelNo != 0 && oHotelModule2nd.Fhs[iIndex].InternalFh.NormalModeChannelNo <= 48)
                         {
                             dgv.Rows[oHotelModule2nd.Fhs[iIndex].InternalFh.NormalModeChannelNo - 1].Cells[0].Style.BackColor = Color.White;
-                            if (oHotelModule2nd.Fhs[iIndex].InternalFh.NormalModeChannelNo < 24)//时控
+                            if (oHotelModule2nd.Fhs[iIndex].InternalFh.NormalModeChannelNo <= 24)//时控
                                 oHotelModule2nd.Channels[oHotelModule2nd.Fhs[iIndex].InternalFh.NormalModeChannelNo - 1].ChannelType = 0;
                         }
                         dgv.Rows[i].Cells[0].Style.BackColor = Color.Gray;
@@ -478,7 +481,7 @@ namespace ZalteRo
                         if (oHotelModule2nd.Fhs[iIndex].InternalFh.NightModeChannelNo != 0 && oHotelModule2nd.Fhs[iIndex].InternalFh.NightModeChannelNo <= 48)
                         {
                             dgv.Rows[oHotelModule2nd.Fhs[iIndex].InternalFh.NightModeChannelNo - 1].Cells[0].Style.BackColor = Color.White;
-                            if (oHotelModule2nd.Fhs[iIndex].InternalFh.NightModeChannelNo < 24)//时控
+                            if (oHotelModule2nd.Fhs[iIndex].InternalFh.NightModeChannelNo <= 24)//时控
                                 oHotelModule2nd.Channels[oHotelModule2nd.Fhs[iIndex].InternalFh.NightModeChannelNo - 1].ChannelType = 0;
                         }
                         dgv.Rows[i].Cells[0].Style.BackColor = Color.Gray;
@@ -531,7 +534,7 @@ namespace ZalteRo
                         if (oHotelModule2nd.Fhs[iIndex].InternalFh.OutModeChannelNo != 0 && oHotelModule2nd.Fhs[iIndex].InternalFh.OutModeChannelNo <= 48)
                         {
                             dgv.Rows[oHotelModule2nd.Fhs[iIndex].InternalFh.OutModeChannelNo - 1].Cells[0].Style.BackColor = Color.White;
-                            if (oHotelModule2nd.Fhs[iIndex].InternalFh.OutModeChannelNo < 24)//时控
+                            if (oHotelModule2nd.Fhs[iIndex].InternalFh.OutModeChannelNo <= 24)//时控
                                 oHotelModule2nd.Channels[oHotelModule2nd.Fhs[iIndex].InternalFh.OutModeChannelNo - 1].ChannelType = 0;
                         }
 
@@ -910,7 +913,7 @@ namespace ZalteRo
                         if (oHotelModule2nd.Fhs[iIndex].InternalFh.DayModeChannelNo != 0 && oHotelModule2nd.Fhs[iIndex].InternalFh.DayModeChannelNo <= 48)
                         {
                             dgv.Rows[oHotelModule2nd.Fhs[iIndex].InternalFh.DayModeChannelNo - 1].Cells[0].Style.BackColor = Color.White;
-                            if (oHotelModule2nd.Fhs[iIndex].InternalFh.DayModeChannelNo < 24)//时控
+                            if (oHotelModule2nd.Fhs[iIndex].InternalFh.DayModeChannelNo <= 24)//时控
                                 oHotelModule2nd.Channels[oHotelModule2nd.Fhs[iIndex].InternalFh.DayModeChannelNo - 1].ChannelType = 0;
                         }
                         dgv.Rows[i].Cells[0].Style.BackColor = Color.Gray;
