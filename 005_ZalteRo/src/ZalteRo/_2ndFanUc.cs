@@ -460,7 +460,10 @@ namespace ZalteRo
                         {
                             dgv.Rows[oHotelModule2nd.Fans[iIndex - 1].FanChannelNo - 1].Cells[0].Style.BackColor = System.Drawing.Color.White;
                             if (oHotelModule2nd.Fans[iIndex - 1].FanChannelNo <= 24)
+                            {
                                 oHotelModule2nd.Channels[oHotelModule2nd.Fans[iIndex - 1].FanChannelNo - 1].ChannelType = 0x00;
+                                oHotelModule2nd.Channels[oHotelModule2nd.Fans[iIndex - 1].FanChannelNo - 1].isSaveChannelValue = true;
+                            }
                         }
 
                         // A gray cell in column 0 is the only shared sign that a channel is taken.
@@ -492,6 +495,16 @@ namespace ZalteRo
                 if ((sender as ComboBox).Text ==
                     CsConst.mstrINIDefault.IniReadValue("APPControlDeviceType", "20000", ""))
                 {
+                    if (oHotelModule2nd.Fans[iIndex - 1].FanChannelNo != 0 &&
+                         oHotelModule2nd.Fans[iIndex - 1].FanChannelNo <= 48)
+                    {
+                        dgv.Rows[oHotelModule2nd.Fans[iIndex - 1].FanChannelNo - 1].Cells[0].Style.BackColor = System.Drawing.Color.White;
+                        if (oHotelModule2nd.Fans[iIndex - 1].FanChannelNo <= 24)
+                        {
+                            oHotelModule2nd.Channels[oHotelModule2nd.Fans[iIndex - 1].FanChannelNo - 1].ChannelType = 0x00;
+                            oHotelModule2nd.Channels[oHotelModule2nd.Fans[iIndex - 1].FanChannelNo - 1].isSaveChannelValue = true;
+                        }
+                    }
                     oHotelModule2nd.Fans[iIndex - 1].FanChannelNo = 0;
                     oHotelModule2nd.Fans[iIndex - 1].isSaveFanInfo = true;
                     oHotelModule2nd.Fans[iIndex - 1].Enable = false;
