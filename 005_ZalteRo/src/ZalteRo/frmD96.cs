@@ -468,10 +468,10 @@ namespace ZalteRo
         }
 
         /// <summary>
-        /// Static, so it is shared by every open window of this kind. It holds the position in
+        /// Held per window. It holds the position in
         /// Groups, not the grid row, and stays -1 until an Index cell is clicked.
         /// </summary>
-        static int iSelectedGroup = -1;
+        int iSelectedGroup = -1;
         int iGroupHalf = 120;
 
         private void dgvGroup_CellClick(object sender, DataGridViewCellEventArgs e)
@@ -481,8 +481,8 @@ namespace ZalteRo
                 // isLoad stays set while the editor text is filled in. That text change writes
                 // back into the cell, and the flag keeps that write from marking the group as
                 // changed.
-                isLoad = true;
                 if (e.RowIndex < 0) return;
+                isLoad = true;
 
                 txtSceneLight.Visible = false;
 
@@ -577,6 +577,7 @@ namespace ZalteRo
                 if (dgvGroup.CurrentRow.Index < 0) return;
                 if (myD96.Groups == null) return;
 
+                if (tempGroupBrightness == null) return;
                 // Cloned again on each paste, so groups pasted from one copy never share an array.
                 myD96.Groups[iSelectedGroup].Brightness = tempGroupBrightness == null ? null : (byte[])tempGroupBrightness.Clone();
                 myD96.Groups[iSelectedGroup].isSaveBrightness = true;

@@ -77,6 +77,39 @@ namespace ZalteRo.Tests.ZalteRo
             Assert.True(d96.UploadD96InfosToDevice("1-60\\D96", 2, 851, 0));
         }
 
+        /// <summary>
+        /// On the D96's group page a click on the group grid's column header, then group 1's remark
+        /// typed and the page saved: the remark reads back.
+        /// </summary>
+        [Fact]
+        public void D96_GroupRemarkEditedAfterAHeaderClick_IsSaved()
+        {
+            for (byte i = 0; i < 48; i++)
+                server.Devices.Single(d => d.DeviceType == 851).Keep(0xF900, new[] { i }, new byte[102]);
+            Form frm = global::ZalteRo.RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-60\\D96", 851, 9604);
+            frm.Shown += (s, e) =>
+            {
+                try
+                {
+                    Find<TabControl>(frm, "tabD96").SelectedTab = Find<TabPage>(frm, "tabGroup");
+                    DataGridView dgv = Find<DataGridView>(frm, "dgvGroup");
+                    // a click on a column header: the grid's CellClick with row -1
+                    typeof(global::ZalteRo.frmD96).GetMethod("dgvGroup_CellClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(frm, new object[] { dgv, new DataGridViewCellEventArgs(1, -1) });
+                    dgv.Rows[0].Selected = true;
+                    dgv[1, 0].Value = "Hall";
+                    Find<Button>(frm, "btnSave1").PerformClick();
+                }
+                finally { frm.Close(); }
+            };
+            Application.Run(frm);
+
+            var again = new global::ZalteRo.HDLD96();
+            again.ReadDefaultInfo();
+            Assert.True(again.DownloadD96InfosToBuffer("1-60\\", 2, 851, 0, 0, 0));
+            Assert.Equal("Hall", again.Groups[0].remark);
+        }
+
         [Fact]
         public void MC01L1_ModeAndKeyRemarkReadAndTheRemarkWrittenBack()
         {
