@@ -172,10 +172,10 @@ namespace ZalteRo
                     }
                     else if ((rbR1.Visible && rbL1.Visible && rbR2.Visible && rbL2.Visible && rbR1.Checked))
                     {
-                        if (button.KeyTargets.Where(P => P.ID > 1 && P.ID <= 24).Count()
+                        if (button.KeyTargets.Where(P => P.ID >= 1 && P.ID <= 24).Count()
                             > (int)COMMON.NUMBER_ZERO)
                         {
-                            List<UVCMD.ControlTargets> targets = button.KeyTargets.Where(P => P.ID > 1 && P.ID <= 24)
+                            List<UVCMD.ControlTargets> targets = button.KeyTargets.Where(P => P.ID >= 1 && P.ID <= 24)
                                    .OrderBy(P => P.ID).ToList();
                             RENVETOSysPF.ShowTargetInfo(targets, false, false, 0, dgvTarget, mywdDevicerType);
                         }
@@ -291,7 +291,7 @@ namespace ZalteRo
                         bufSend[8] = 50;
                         bufSend[9] = 98;
                     }
-                    else if (rbOn.Visible && rbOn.Checked)
+                    else if (rbOff.Visible && rbOff.Checked)
                     {
                         bufSend[8] = 50;
                         bufSend[9] = 98;
