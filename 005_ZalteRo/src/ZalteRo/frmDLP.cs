@@ -506,9 +506,9 @@ namespace ZalteRo
                                     if (CC.Contains(":"))
                                     {
 
-                                        // SD values are offset by 0x40, so n in 0..127 becomes
-                                        // 64..191. A bare 00047 match gives 0x40 itself.
-                                        TargetBuf[6] = Convert.ToByte(Convert.ToInt32(HDLPF.IsRightNumStringMode(CC.Split(':')[1].ToString(), 0, 127)) + 0x40);
+                                        // SD values are offset by 0x40, so n in 0..63 becomes
+                                        // 64..127. A bare 00047 match gives 0x40 itself.
+                                        TargetBuf[6] = Convert.ToByte(Convert.ToInt32(HDLPF.IsRightNumStringMode(CC.Split(':')[1].ToString(), 0, 63)) + 0x40);
                                     }
                                 }
                                 else if (CC.Contains("FTP"))
