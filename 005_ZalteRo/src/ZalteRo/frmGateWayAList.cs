@@ -455,24 +455,24 @@ namespace ZalteRo
         {
             try
             {
-                dgvGatewayAList.Rows.Clear();
+                this.Invoke((MethodInvoker)delegate { dgvGatewayAList.Rows.Clear(); });
                 CsConst.isThisComputerSearchAGateway = true;
                 SearchDeviceWithAProtocal();
-                btnSearch.Enabled = false;
+                this.Invoke((MethodInvoker)delegate { btnSearch.Enabled = false; });
                 HDLUDP.TimeBetwnNext(500);
                 // At most three search rounds. Later rounds go out only while the grid is still
                 // empty, so a reply during the first wait ends the search after one round.
-                if (dgvGatewayAList.Rows.Count == 0)
+                if ((int)this.Invoke(new Func<int>(() => dgvGatewayAList.Rows.Count)) == 0)
                 {
                     SearchDeviceWithAProtocal();
                     HDLUDP.TimeBetwnNext(500);
-                    if (dgvGatewayAList.Rows.Count == 0)
+                    if ((int)this.Invoke(new Func<int>(() => dgvGatewayAList.Rows.Count)) == 0)
                     {
                         SearchDeviceWithAProtocal();
                         HDLUDP.TimeBetwnNext(500);
                     }
                 }
-                btnSearch.Enabled = true;
+                this.Invoke((MethodInvoker)delegate { btnSearch.Enabled = true; });
                 // Pushes stored secrets for the rows in the grid after this search.
                 button1_Click(null, null);
             }
@@ -480,7 +480,7 @@ namespace ZalteRo
             {
                 // Search is re-enabled on failure too, so the button does not stay disabled after
                 // an exception.
-                btnSearch.Enabled = true;
+                try { this.Invoke((MethodInvoker)delegate { btnSearch.Enabled = true; }); } catch { }
             }
         }
 
