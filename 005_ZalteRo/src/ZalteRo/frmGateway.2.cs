@@ -84,6 +84,7 @@ namespace ZalteRo
         }
         private void dgvDrivers_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0) return;
             // This overwrites the shared iDriver field, which the uninstall menu item also passes
             // to the gateway.
             iDriver = Convert.ToInt16(dgvDrivers.Rows[e.RowIndex].Cells[iDriverNum].Value);
