@@ -316,8 +316,7 @@ namespace ZalteRo
 
         private void TimerReflashProgressBar_Tick(object sender, System.EventArgs e)
         {
-            // This runs on a System.Timers.Timer thread, not the UI thread, yet sets the progress
-            // bar directly.
+            // The timer's SynchronizingObject (set in Load) raises this on the UI thread.
             HintBar.Value = myGateway.iProgressBarValue;
             tslValue.Text = myGateway.iProgressBarValue + "%";
         }
@@ -326,6 +325,7 @@ namespace ZalteRo
         {
             // The refresh timer fires every 500 ms while the driver page is shown.
             TimerReflashProgressBar.Interval = 500;
+            TimerReflashProgressBar.SynchronizingObject = this;
             TimerReflashProgressBar.Elapsed += new System.Timers.ElapsedEventHandler(this.TimerReflashProgressBar_Tick);
 
             // isLoad stays true while the sunrise list, scene table and logic list are built, so
@@ -388,7 +388,7 @@ namespace ZalteRo
                 // The four comma-separated bytes are packed big-endian into one number, e.g.
                 // "1,2,3,4" gives 16909060. Fewer than four parts or a part outside 0-255 throws
                 // and the edit is dropped by the catch below.
-                newClM3 = ((b1 << 24) + (b2 << 16) + (b3 << 8) + b4).ToString();
+                newClM3 = (((long)b1 << 24) + (b2 << 16) + (b3 << 8) + b4).ToString();
 
                 //获取此项场景的UID
                 string myUID = dgvScenes[3, dgvScenes.CurrentRow.Index].Value.ToString();
