@@ -356,8 +356,9 @@ namespace ZalteRo
                     CsConst.MyUPload2DownLists = new List<byte[]>();
                     string[] strdev = myGateway.Devname.Split('\\');
                     var strParame= strdev[0].ToString();
-                    var bytsubNet = byte.Parse(strParame.Split('-')[0]);
-                    var bytDeviceId = byte.Parse(strParame.Split('-')[1]);
+                    if (strParame == "") DeviceType = 0x11F7;
+                    var bytsubNet = strParame == "" ? (byte)0 : byte.Parse(strParame.Split('-')[0]);
+                    var bytDeviceId = strParame == "" ? (byte)0 : byte.Parse(strParame.Split('-')[1]);
                     var bytReceiveSc=1;
                     int intReceiveAll = 1;
                     int intReceiveCount = 1;
@@ -685,8 +686,9 @@ namespace ZalteRo
                 sw1.Write(test1);
                 sw1.Close();
             }
-            catch
+            catch (Exception ee)
             {
+                System.Windows.Forms.MessageBox.Show(ee.ToString());
             }
         }
 
