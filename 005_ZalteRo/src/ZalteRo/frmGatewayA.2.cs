@@ -76,6 +76,7 @@ namespace ZalteRo
         public frmGatewayA(string sRenvetoOnPlusIp, string sRenvetoOnPlusMac)
         {
             InitializeComponent();
+            myGateway = new GateWay();
             // Turns off cross-thread checks for all controls, so event handlers here may touch
             // controls from worker threads.
             Control.CheckForIllegalCrossThreadCalls = false;
@@ -121,8 +122,7 @@ namespace ZalteRo
                 }
                 else
                 {
-                    // In this mode the constructor does not create myGateway, so it is made here
-                    // before the IP and MAC are set.
+                    // If myGateway is missing it is made here before the IP and MAC are set.
                     if (myGateway == null) myGateway = new GateWay();
                     myGateway.objects.ip_address = strIP;
                     myGateway.objects.device_mac = device_mac;
@@ -828,10 +828,8 @@ namespace ZalteRo
                                 trParent.Text = tmp.name;
                                 this.tvSpace.Nodes.Add(trParent);
 
-                                // Second-level areas include every area whose parent is the home
-                                // id, so they appear under each root area and, having the same
-                                // parentId test as roots, can also show up as roots themselves.
-                                List<GateWay.Spaces> tmpSpaces2 = myGateway.spacesInfo.objects.Where(p => p.parentId != null && p.parentId.Trim() != "" && (p.parentId == tmp.uid || p.parentId == myGateway.objects.homeId)).ToList();
+                                // Second-level areas are those whose parent is this root area.
+                                List<GateWay.Spaces> tmpSpaces2 = myGateway.spacesInfo.objects.Where(p => p.parentId != null && p.parentId.Trim() != "" && p.parentId == tmp.uid).ToList();
                                 if (tmpSpaces2 != null && tmpSpaces2.Count > 0)
                                 {
                                     foreach (GateWay.Spaces tmp2 in tmpSpaces2)
