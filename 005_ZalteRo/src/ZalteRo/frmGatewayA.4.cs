@@ -640,7 +640,7 @@ namespace ZalteRo
             r[8] = 0;//PortID;
             r[9] = 0;   //when it is 0x00,identify to read,0x01 to Enter parameter mode,0x02 to exit parameter mode
             r[10] = 0;
-            myGateway.TcpSendData(r);
+            if (myGateway != null) myGateway.TcpSendData(r);
 
         }
         #endregion
