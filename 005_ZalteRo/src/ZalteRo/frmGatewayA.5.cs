@@ -658,9 +658,9 @@ namespace ZalteRo
                                         p => p.sid == sCurrentSecuritySid && p.type == sType);
 
 
-                                // In that case a zone is created under a new sid. The lookups
-                                // below still use sCurrentSecuritySid and type, so they find
-                                // nothing, and the null .input throws into the outer catch.
+                                // In that case a zone is created under a new sid. That sid becomes
+                                // the current one and is written back to the grid, so the lookups
+                                // below and the next click find the same zone.
                                 if (oSecurityList == null)
                                 {
                                     // Generate Security id, and fill into dgv, and myGateway.SecurityLists
@@ -668,6 +668,8 @@ namespace ZalteRo
 
                                     oSecurityList.sid = FormingNewSecurityid();
                                     oSecurityList.type = sType;
+                                    sCurrentSecuritySid = oSecurityList.sid;
+                                    dgvSecurityList.Rows[dgvSecurityList.CurrentRow.Index].Cells[0].Value = oSecurityList.sid;
                                     myGateway.SecurityLists.objects.Add(oSecurityList);
                                 }
 
