@@ -74,10 +74,9 @@ namespace ZalteRo
                                         }
                                     default:
                                         {
-                                            // If the rule's output list is null, nothing is added
-                                            // and nothing is marked for saving. Here the list is
-                                            // not created on demand the way button3_Click creates
-                                            // it.
+                                            // If the rule's output list is null, it is created on
+                                            // demand the way button3_Click creates it.
+                                            if (myGateway.LogicResponse.objects.Find(p => p.sid == sSidSelectedNow).output == null) myGateway.LogicResponse.objects.Find(p => p.sid == sSidSelectedNow).output = new List<GateWay.LogicOutput>();
                                             if(myGateway.LogicResponse.objects.Find(p=>p.sid==sSidSelectedNow).output != null)
                                             {
                                                 bool isHaveTheSameOutput = false;
@@ -277,11 +276,11 @@ namespace ZalteRo
                             {
                                 // The lookup matches on both sid and type. If the grid row's type
                                 // text has changed since the sid was created, no entry matches,
-                                // and a new object with yet another new sid is added. The Find
-                                // calls below still use sCurrentSecuritySid and the old type, so
-                                // they return null and throw.
+                                // and a new object with yet another new sid is added. That sid
+                                // replaces sCurrentSecuritySid and the grid cell, so the Find
+                                // calls below locate the new object.
                                 GateWay.SecurityListObj securityListObj = myGateway.SecurityLists.objects.Find(p => p.sid == sCurrentSecuritySid && p.type == sType);
-                                if (securityListObj == null) { securityListObj = new GateWay.SecurityListObj(); securityListObj.sid = FormingNewSecurityid(); securityListObj.type = sType; myGateway.SecurityLists.objects.Add(securityListObj); }
+                                if (securityListObj == null) { securityListObj = new GateWay.SecurityListObj(); securityListObj.sid = FormingNewSecurityid(); securityListObj.type = sType; myGateway.SecurityLists.objects.Add(securityListObj); sCurrentSecuritySid = securityListObj.sid; dgvSecurityList.Rows[dgvSecurityList.CurrentRow.Index].Cells[0].Value = securityListObj.sid; }
                                 // Outputs are added only when the start-output subtab is selected.
                                 // On other subtabs the mode may still be created but no output is
                                 // attached.
@@ -591,7 +590,7 @@ namespace ZalteRo
                                 else
                                 {
                                     //如果已经有了select的列，需要修改选择项
-                                    myGateway.LogicResponse.objects.Find(p => p.sid == sSidSelectedNow).input.Find(p => p.sid == lbLogicInputSid.Text).condition.Find(p => p.key == cbLogicInputType.Text).value = cbLogicInputValue.Text;
+                                    myGateway.LogicResponse.objects.Find(p => p.sid == sSidSelectedNow).input.Find(p => p.sid == lbLogicInputSid.Text && p.condition.Exists(q => q.key == cbLogicInputType.Text)).condition.Find(p => p.key == cbLogicInputType.Text).value = cbLogicInputValue.Text;
                                     for (int i = 0; i < dgvLogicInput.Rows.Count; i++)
                                     {
                                         // Matches rows on sid only, so every row of that device
@@ -676,13 +675,19 @@ namespace ZalteRo
                                     logicInput.status.Add(inputCondition);
 
                                     myGateway.LogicResponse.objects.Find(p => p.sid == sSidSelectedNow).output.Add(logicInput);
-                                    object[] add = { lbLogicOutputSid.Text, cbLogicOutputType.Text, cbLogicOutputValue.Text };
+                                    string SsidName = "";
+                                    if (myGateway.SidLists != null && myGateway.SidLists.objects != null)
+                                    {
+                                        GateWay.sidObject j = myGateway.SidLists.objects.ToList().Find(P => P.sid == lbLogicOutputSid.Text);
+                                        if (j != null) SsidName = j.name;
+                                    }
+                                    object[] add = { lbLogicOutputSid.Text, SsidName, cbLogicOutputType.Text, cbLogicOutputValue.Text };
                                     dgvLogicOutput.Rows.Add(add);
                                 }
                                 else
                                 {
                                     //如果已经有了select的列，需要修改目标属性和目标值
-                                    myGateway.LogicResponse.objects.Find(p => p.sid == sSidSelectedNow).output.Find(p => p.sid == lbLogicOutputSid.Text).status.Find(p => p.key == cbLogicOutputType.Text).value = cbLogicOutputValue.Text;
+                                    myGateway.LogicResponse.objects.Find(p => p.sid == sSidSelectedNow).output.Find(p => p.sid == lbLogicOutputSid.Text && p.status.Exists(q => q.key == cbLogicOutputType.Text)).status.Find(p => p.key == cbLogicOutputType.Text).value = cbLogicOutputValue.Text;
                                     for (int i = 0; i < dgvLogicOutput.Rows.Count; i++)
                                     {
                                         // Rows match on sid alone, so every key of this device
