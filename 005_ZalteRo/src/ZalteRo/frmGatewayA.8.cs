@@ -139,7 +139,7 @@ namespace ZalteRo
                                             // branch. Other keys under type 2 are skipped here.
                                             cbSunrise.SelectedIndex = 6;
 
-                                            for (int i = 0; i < myGateway.LogicResponse.objects.Find(x => x.sid == sSidNow).input[iInput].condition.Count; i++)
+                                            for (int i = 0; myGateway.LogicResponse.objects.Find(x => x.sid == sSidNow).input[iInput].condition != null && i < myGateway.LogicResponse.objects.Find(x => x.sid == sSidNow).input[iInput].condition.Count; i++)
                                             {
                                                 if (myGateway.LogicResponse.objects.Find(x => x.sid == sSidNow).input[iInput].condition[i].key == "timesection")
                                                 {
@@ -184,7 +184,7 @@ namespace ZalteRo
                                         }
                                         else
                                         {
-                                            for (int i = 0; i < myGateway.LogicResponse.objects.Find(x => x.sid == sSidNow).input[iInput].condition.Count; i++)
+                                            for (int i = 0; myGateway.LogicResponse.objects.Find(x => x.sid == sSidNow).input[iInput].condition != null && i < myGateway.LogicResponse.objects.Find(x => x.sid == sSidNow).input[iInput].condition.Count; i++)
                                             {
                                                 // The target name is resolved in a fixed order:
                                                 // device list (SidLists), then scene list, then the
@@ -346,9 +346,12 @@ namespace ZalteRo
                                 if (myGateway.LogicResponse.objects.Find(x => x.sid == sSidNow).cycle == null)
                                 {
                                     // When cycle is null, a new empty CycleObj is stored in the
-                                    // cached rule. cbType and dgvCycle are not touched in that
-                                    // case, so they keep what the previous rule showed.
+                                    // cached rule. cbType is reset to index 0 and dgvCycle is
+                                    // cleared.
                                     myGateway.LogicResponse.objects.Find(x => x.sid == sSidNow).cycle = new CycleObj();
+                                    cbType.SelectedIndex = 0;
+                                    isNeedClearCycleValue = false;
+                                    dgvCycle.Rows.Clear();
                                 }
                                 else
                                 {

@@ -274,6 +274,61 @@ namespace ZalteRo.Tests.ZalteRo
             Assert.Equal(new DateTime(2027, 3, 5, 10, 20, 0), timeReadBack);
         }
 
+        /// <summary>
+        /// The logic page: the gateway's rule list (its logic/list/get reply, taken in by the
+        /// gateway's receive) lists a weekly rule and a rule with no cycle; clicking the weekly rule
+        /// and then the other shows no cycle for the second.
+        /// </summary>
+        [Fact]
+        public void ARuleWithNoCycle_ClickedAfterAWeeklyRule_ShowsNoCycle()
+        {
+            var list = new global::ZalteRo.frmGateWayAList();
+            var border = new global::ZalteRo.FrmBorder(list);
+            int[] weekly = null, noCycle = null;
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            int ticks = 0;
+            timer.Tick += (s, e) =>
+            {
+                var grid = (DataGridView)list.Controls.Find("dgvGatewayAList", true).Single();
+                if (grid.Rows.Count == 0 && ++ticks < 50) return;
+                timer.Stop();
+                try
+                {
+                    grid.CurrentCell = grid.Rows[0].Cells[0];
+                    typeof(global::ZalteRo.frmGateWayAList).GetMethod("dgvGatewayAList_CellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(list, new object[] { grid, new DataGridViewCellEventArgs(0, 0) });
+                    var form = Application.OpenForms.Cast<Form>().SelectMany(f => new Control[] { f }.Concat(f.Controls.Find("frmGatewayA", true)))
+                        .OfType<global::ZalteRo.frmGatewayA>().First();
+                    var myGateway = (global::ZalteRo.GateWay)typeof(global::ZalteRo.frmGatewayA).GetField("myGateway", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                    string json = "{\"objects\":[{\"sid\":\"0000000000000000000000010000\",\"name\":\"Weekdays\",\"enable\":\"true\",\"relation\":\"and\",\"cycle\":{\"type\":\"week\",\"value\":[\"1\",\"2\"]}},"
+                        + "{\"sid\":\"0000000000000000000000020000\",\"name\":\"Once\",\"enable\":\"true\",\"relation\":\"and\"}]}";
+                    byte[] reply = System.Text.Encoding.UTF8.GetBytes("Topic:/user/A1B2C3D4E5F6/custom/logic/list/get_reply\r\nLength:" + json.Length + "\r\n\r\n" + json);
+                    myGateway.Gateway_receiveEvent(reply, reply.Length);
+                    var rules = Field<DataGridView>(form, "dgvLogic");
+                    Func<int, int[]> click = row =>
+                    {
+                        rules.CurrentCell = rules.Rows[row].Cells[2];
+                        typeof(global::ZalteRo.frmGatewayA).GetMethod("dgvLogic_CellClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                            .Invoke(form, new object[] { rules, new DataGridViewCellEventArgs(2, row) });
+                        return new[] { Field<ComboBox>(form, "cbType").SelectedIndex, Field<DataGridView>(form, "dgvCycle").Rows.Count };
+                    };
+                    weekly = click(0);
+                    noCycle = click(1);
+                }
+                finally
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().SelectMany(f => f.Controls.Find("frmGatewayA", true)).OfType<global::ZalteRo.frmGatewayA>().ToList())
+                        f.Close();
+                    list.Close();
+                }
+            };
+            border.Shown += (s, e) => timer.Start();
+            Application.Run(border);
+
+            Assert.Equal(new[] { 4, 2 }, weekly);   // week, two days
+            Assert.Equal(new[] { 0, 0 }, noCycle);  // once, no days
+        }
+
         /// <summary>Waits without pumping: the page's reply handlers fill its controls on the socket's thread.</summary>
         static void WaitUnpumped(Func<bool> done)
         {
