@@ -170,6 +170,7 @@ namespace ZalteRo
                 cbdataType1.Visible = false;
                 lbView.Text = CsConst.mstrINIDefault.IniReadValue("GVP", "00002");
                 lbFactor.Text = CsConst.mstrINIDefault.IniReadValue("GVP", "00003");
+                lbFactor.Visible = eibFactor.Visible = true;
                 lbCurrent.Text = CsConst.mstrINIDefault.IniReadValue("GVP", "00004");
                 lbRunTime.Text = CsConst.mstrINIDefault.IniReadValue("GVP", "00005");
 
@@ -234,7 +235,7 @@ namespace ZalteRo
                         // The current curtain subtype is remembered before the items are rebuilt,
                         // because Items.Clear resets SelectedIndex to -1.
                         int iSelectIndex = 0;
-                        if (cbSmallType.SelectedIndex >= 0)
+                        if (cbSmallType.SelectedIndex >= 0 && cbSmallType.SelectedIndex < 3)
                         {
                             iSelectIndex = cbSmallType.SelectedIndex;
                         }
