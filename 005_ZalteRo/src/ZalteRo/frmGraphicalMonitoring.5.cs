@@ -15,9 +15,14 @@ namespace ZalteRo {
 
 		#region Controls
 		private void deleteToolStripMenuItem1_Click(object sender, EventArgs e) {
+			bool bDeleteConfirmed = false;
 			if (tabControl1.SelectedTab == tabDevice) {
+				if (bIsDealingProcess) return;
 				if (dgvBusOtherModule.SelectedRows == null || dgvBusOtherModule.SelectedRows.Count == 0)
 					return;
+				if (System.Windows.Forms.MessageBox.Show(CsConst.mstrINIDefault.IniReadValue("GVP", "00027", ""), "", System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Asterisk) != System.Windows.Forms.DialogResult.OK)
+					return;
+				bDeleteConfirmed = true;
 				int selectCount = dgvBusOtherModule.SelectedRows.Count;
 				// Walk the selection from last to first, because each RemoveAt shrinks
 				// SelectedRows and would shift the positions still to be read.
@@ -92,7 +97,7 @@ namespace ZalteRo {
 				} else if (tabControl1.SelectedTab == tabDevice) {
 					// After confirmation, this branch removes every remaining module row, not just
 					// the selected ones, and then empties the function grid.
-					if (System.Windows.Forms.MessageBox.Show(CsConst.mstrINIDefault.IniReadValue("GVP", "00027", ""), "", System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Asterisk) == System.Windows.Forms.DialogResult.OK) {
+					if (bDeleteConfirmed || System.Windows.Forms.MessageBox.Show(CsConst.mstrINIDefault.IniReadValue("GVP", "00027", ""), "", System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Asterisk) == System.Windows.Forms.DialogResult.OK) {
 						int selectCount = dgvBusOtherModule.Rows.Count;
 						for (int i = selectCount; i >= 1; i--) {
 							string sModuleGuid = dgvBusOtherModule[6, dgvBusOtherModule.Rows[i - 1].Index].Value.ToString();

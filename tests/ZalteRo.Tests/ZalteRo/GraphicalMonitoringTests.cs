@@ -77,5 +77,65 @@ namespace ZalteRo.Tests.ZalteRo
                 server.Stop();
             }
         }
+
+        /// <summary>
+        /// A module added in the window, then Delete all on the device tab with its row selected,
+        /// answered Cancel: the module stays, and Synchronous Data uploads it.
+        /// </summary>
+        [Fact]
+        public void DeleteAllModulesAnsweredCancel_TheModuleStaysAndIsUploaded()
+        {
+            var server = new global::GvpServer.GvpService(global::ZalteRo.UserHelper.AesKey, new Dictionary<string, string>());
+            server.Start("http://127.0.0.1:18098/");
+            var boxes = new Timer { Interval = 50 };
+            boxes.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    box.DialogResult = DialogResult.Cancel;
+            };
+            boxes.Start();
+            try
+            {
+                global::ZalteRo.UserHelper.Http_Url = "127.0.0.1:18098";
+                CsConst.mstrINIDefault = new global::CommonUserControl.IniFile(System.IO.Path.GetTempFileName());
+                CsConst.myOnlines = new List<DevOnLine> { new DevOnLine { intDIndex = 1, bytSub = 1, bytDev = 6, DeviceType = 606, DevName = "Dimmer", MAC = "01-02-03-04-05-06-07-08", strIP = "127.0.0.1" } };
+                ShippedCatalogue.Load();
+                string project;
+                int rowsLeft;
+                using (var form = new global::ZalteRo.frmGraphicalMonitoring())
+                {
+                    form.Show();
+                    Find<TextBox>(form, "textBox1").Text = "Plant";
+                    Find<Button>(form, "btnAddParamName").PerformClick();
+                    project = Find<TreeView>(form, "tvArea").SelectedNode.Name;
+                    Find<Button>(form, "btnAddZone").PerformClick();
+                    TabControl tabs = Find<TabControl>(form, "tabControl3");
+                    tabs.SelectedTab = tabs.TabPages["tabBus"];
+                    TreeView devices = Find<TreeView>(form, "tvDevices");
+                    devices.Nodes[0].Checked = true;
+                    devices.ContextMenuStrip.Items["tsmAdd"].PerformClick();
+
+                    TabControl lists = Find<TabControl>(form, "tabControl1");
+                    lists.SelectedTab = lists.TabPages["tabDevice"];
+                    DataGridView modules = Find<DataGridView>(form, "dgvBusOtherModule");
+                    modules.Rows[0].Selected = true;
+                    modules.ContextMenuStrip.Items["deleteToolStripMenuItem1"].PerformClick();
+                    rowsLeft = modules.Rows.Count;
+
+                    Find<Button>(form, "btnUpload").PerformClick();
+                }
+
+                Assert.Equal(1, rowsLeft);
+                var back = new global::ZalteRo.GvpProjectInformation();
+                back.ReadAllAreaInformation(project);
+                Assert.True(back.ReadAllModuleListFromServer());
+                Assert.Single(back.responeObjBackModules);
+            }
+            finally
+            {
+                boxes.Dispose();
+                server.Stop();
+            }
+        }
     }
 }
