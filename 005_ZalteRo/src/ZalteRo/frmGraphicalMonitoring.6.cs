@@ -39,9 +39,9 @@ namespace ZalteRo
                                 {
                                     myTempSpk.spkWrite = false;
                                     if (dgvModbusA.Rows[i].Cells[clDivision.Index].Value != null)
-                                        myTempSpk.read_value = dgvModbusA.Rows[i].Cells[clDivision.Index].Value.ToString();
+                                        myTempSpk.division = Convert.ToInt32(dgvModbusA.Rows[i].Cells[clDivision.Index].Value.ToString());
                                     else
-                                        myTempSpk.read_value = "1";
+                                        myTempSpk.division = 1;
 
                                 }
                                 else
