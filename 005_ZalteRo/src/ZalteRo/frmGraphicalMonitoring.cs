@@ -207,7 +207,7 @@ namespace ZalteRo
                     // The warning address pair is shown only when the length threshold is met.
                     // Otherwise both warning boxes are unchecked and reset to the (0, 0) address,
                     // so stale values from a previous function are cleared.
-                    if (selectFunction.KNX_GroupAddress.Length >= 20)
+                    if (selectFunction.KNX_FeedbackAddress.Length >= 20)
                     {
                         chbWarningAddress.Checked = true;
                         chbWarningVAddress.Checked = true;
@@ -224,7 +224,7 @@ namespace ZalteRo
                     // This is the same rule for the upper warning pair, which needs at least 24
                     // entries. A length of 20..23 shows the first warning pair but clears this
                     // one.
-                    if (selectFunction.KNX_GroupAddress.Length >= 24)
+                    if (selectFunction.KNX_FeedbackAddress.Length >= 24)
                     {
                         chbWarningAddressUp.Checked = true;
                         chbWarningVAddressUp.Checked = true;
