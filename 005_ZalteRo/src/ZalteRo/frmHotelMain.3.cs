@@ -404,6 +404,7 @@ namespace ZalteRo
             if (this.bIsReading) return;
             if (chbCycle.Checked) this.myHotelModule.myHotelCycleMode[cbCycle.SelectedIndex].Enable = 1;
             else this.myHotelModule.myHotelCycleMode[cbCycle.SelectedIndex].Enable = 0;
+            this.myHotelModule.myHotelCycleMode[cbCycle.SelectedIndex].isSave = true;
         }
 
         /// <summary>
