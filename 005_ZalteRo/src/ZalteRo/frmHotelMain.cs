@@ -1006,8 +1006,8 @@ namespace ZalteRo
                 {
                     if (myHotelModule.myDCHotel.dicOldHotelDevInfo.ContainsKey(myHotelModule.myHlp.strAdr))
                     {
-                        // strNewAdr is assigned only when a new address is stored. Otherwise it
-                        // keeps whatever value it had from an earlier call.
+                        // strNewAdr is cleared first and assigned only when a new address is stored.
+                        myHotelModule.myHlp.strNewAdr = "";
                         if (myHotelModule.myDCHotel.dicOldHotelDevInfo[myHotelModule.myHlp.strAdr].newAdr != "")
                         {
                             myHotelModule.myHlp.strNewAdr = myHotelModule.myDCHotel.dicOldHotelDevInfo[myHotelModule.myHlp.strAdr].newAdr;
