@@ -172,13 +172,16 @@ namespace ZalteRo
 
                             }
                             // Shows the sent name and the valid flag on the row just written.
-                            dgvKey.Rows[k1 + k0].Cells[1].Value = name;
-                            dgvKey.Rows[k1 + k0].Cells[2].Value = CsConst.InvalidAndValid[1];
-                            k0 += 1;
+                            this.Invoke((MethodInvoker)delegate
+                            {
+                                dgvKey.Rows[k1 + k0].Cells[1].Value = name;
+                                dgvKey.Rows[k1 + k0].Cells[2].Value = CsConst.InvalidAndValid[1];
+                                k0 += 1;
 
-                            //强行跳下一行信息
-                            dgvKey.Rows[k1 + k0].Selected = true;
-                            dgvKey.CurrentCell = dgvKey.Rows[k1 + k0].Cells[0];
+                                //强行跳下一行信息
+                                dgvKey.Rows[k1 + k0].Selected = true;
+                                dgvKey.CurrentCell = dgvKey.Rows[k1 + k0].Cells[0];
+                            });
 
 
                             // The stop flag is checked only after a whole key has been sent, so a
@@ -251,6 +254,7 @@ namespace ZalteRo
         /// </summary>
         private void dgvKey_SelectionChanged(object sender, EventArgs e)
         {
+            if (dgvKey.CurrentRow == null) return;
             lbCurSelValue.Text = dgvKey[0, dgvKey.CurrentRow.Index].Value.ToString();
         }
 
