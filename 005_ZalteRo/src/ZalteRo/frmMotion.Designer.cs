@@ -709,7 +709,7 @@ namespace ZalteRo
             // 
             this.txtTime.Font = new System.Drawing.Font("Calibri", 10F);
             this.txtTime.Location = new System.Drawing.Point(52, 69);
-            this.txtTime.MaxLength = 2;
+            this.txtTime.MaxLength = 3;
             this.txtTime.Name = "txtTime";
             this.txtTime.Size = new System.Drawing.Size(57, 24);
             this.txtTime.TabIndex = 14;
