@@ -64,6 +64,8 @@ namespace ZalteRo
                         {
                             myTimeSendTest = DateTime.Now;
                             iInt++;
+                            if (iInt >= 10)
+                                break;
                             goto L0;
                         }
                     }
