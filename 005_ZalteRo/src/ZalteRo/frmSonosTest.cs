@@ -456,14 +456,8 @@ namespace ZalteRo
                 }
                 // The new value is written to the editor's own row.
                 dgvSidandValue[ValueIndex, rowindex].Value = myValue;
-                // The command below is built from the selected row, which may not be the row just
-                // written. With several rows selected the last one wins, and with none it is row
-                // 0.
-                int intSelectedRowIndex = 0;
-                foreach (DataGridViewRow dgr in dgvSidandValue.SelectedRows)
-                {
-                    intSelectedRowIndex = dgr.Index;
-                }
+                // The command below is built from the row just written.
+                int intSelectedRowIndex = rowindex;
                 string strsid = dgvSidandValue.Rows[intSelectedRowIndex].Cells[intSidIndex].Value.ToString();
                 string strtype = dgvSidandValue.Rows[intSelectedRowIndex].Cells[1].Value.ToString();
                 string strmytype = dgvSidandValue.Rows[intSelectedRowIndex].Cells[0].Value.ToString();
@@ -727,8 +721,10 @@ namespace ZalteRo
         private void tsmiTest_Click(object sender, EventArgs e)
         {
             // The last selected row is used, or row 0 when none is selected. An empty SID cell or
-            // a value outside the signed 16-bit range throws here, because this handler has no
-            // catch.
+            // a value outside the signed 16-bit range throws, and the failure only reaches the
+            // debug output.
+            try
+            {
             int intSelectedRowIndex = 0;
             foreach (DataGridViewRow dgr in dgvSidandValue.SelectedRows)
             {
@@ -752,6 +748,11 @@ namespace ZalteRo
                 cmd = oJson.sendWriteJson(strsid, value);
             }
             TcpMessage(cmd);
+            }
+            catch (Exception ex)
+            {
+                System.Diagnostics.Debug.WriteLine(ex.ToString());
+            }
         }
     }
 }
