@@ -25,9 +25,9 @@ namespace ZalteRo
         /// </summary>
         private void uc2_UserControlValueChanged(object sender, UnivasalControl.TextChangeEventArgs e)
         {
-            // A negative index means no row is current. Both guards return before any cell is read
-            // or written.
-            if (dgvListA.CurrentRow.Index < 0) return;
+            // A null current row or a negative index means no row is current. Both guards return
+            // before any cell is read or written.
+            if (dgvListA.CurrentRow == null || dgvListA.CurrentRow.Index < 0) return;
             if (!(dgvListA.RowCount > 0)) return;
             
             int intCurrentSelectCount = this.dgvListA.CurrentRow.Index;
