@@ -432,8 +432,9 @@ namespace ZalteRo
                 ControlTemplates AddScene = new ControlTemplates();
                 // Both the name suffix and the ID are the scene count plus one. With 3 scenes, the
                 // new scene gets ID 4 and the button caption followed by 4.
-                AddScene.Name = btnAddScene.Text.ToString() + (myProjectList[0].ScenesList.Count + 1).ToString();
-                AddScene.ID = myProjectList[0].ScenesList.Count + 1;
+                int iSceneCount = (myProjectList == null || myProjectList.Count == 0 || myProjectList[0].ScenesList == null) ? 0 : myProjectList[0].ScenesList.Count;
+                AddScene.Name = btnAddScene.Text.ToString() + (iSceneCount + 1).ToString();
+                AddScene.ID = iSceneCount + 1;
                 AddScene.isSelected = true;
 
                 if (AddScene != null)
