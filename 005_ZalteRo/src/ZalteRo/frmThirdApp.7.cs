@@ -570,7 +570,7 @@ namespace ZalteRo
                         node.Text = device.remark;
                         node.ImageIndex = 8;
                         node.SelectedImageIndex = 8;
-                        tvAll.Nodes.Add(node);
+                        oNode.Nodes.Add(node);
                     }
                 }
             }
@@ -815,6 +815,7 @@ namespace ZalteRo
             {
                 // Removing first and then reading oMoveToNode.Index puts the dragged node directly
                 // before the target, whichever direction it moved.
+                if (NodeType != (int)EnumNodeType.TopPanelAP71a_Room && NodeType != (int)EnumNodeType.AP71a_Scene && oMoveToNode.Parent == null) return;
                 oMoveFromNode.Remove();
                 // Rooms and scenes are top-level nodes, so they are put back into tvAll.Nodes.
                 // Every other node goes under the target's parent.
