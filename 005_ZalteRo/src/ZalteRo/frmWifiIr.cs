@@ -19,8 +19,8 @@ namespace ZalteRo
     public class frmWifiIr : Form
     {
         /// <summary>
-        /// Every receive thread reads into this one array, and a single Read takes at most 1024
-        /// bytes.
+        /// Each receive thread reads into its own array of this size, and a single Read takes at
+        /// most 1024 bytes.
         /// </summary>
         static byte[] result = new byte[1024];
         /// <summary>
@@ -124,6 +124,7 @@ namespace ZalteRo
         private void ReceiveMessageFromClient(object reciveClient)
         {
             TcpClient client = reciveClient as TcpClient;
+            byte[] result = new byte[1024];
             if (client == null)
             {
                 MessageBox.Show("client error");
@@ -253,9 +254,9 @@ namespace ZalteRo
                 }
                 catch (Exception)
                 {
-                    // Any exception here wipes every stored client, not just this one. isError
+                    // Any exception here forgets only this client. isError
                     // then makes the wait loop in btnTest_Click stop.
-                    CsConst.clients = new List<CsConst.TcpClinetWithIpAddress>();
+                    CsConst.clients.RemoveAll(p => p.client == client);
                     isError = true;
                     return;
                 }
