@@ -377,6 +377,8 @@ namespace ZalteRo
                     string source = Encoding.UTF8.GetString(e.ApplicationMessage.Payload);
                     ZigbeeGWSceneInfo myDeserializedClass = new ZigbeeGWSceneInfo();
                     myDeserializedClass = JsonConvert.DeserializeObject<ZigbeeGWSceneInfo>(source);
+                    this.Invoke(new Action(() =>
+                    {
                     for (int i = 0; i < myDeserializedClass.Data.ScenesList.Count; i++)
                     {
                         uidObjectInfoZigbee = new UIDObjectInfoForUpload();
@@ -398,9 +400,10 @@ namespace ZalteRo
                         //如果没有设备则不添加
                         if (uidObjectInfoZigbee != null)
                             if (uidObjectInfoZigbee.function != null)
-                                if (uidObjectInfoZigbee.function.Count > 0)
+                                if (uidObjectInfoZigbee.function.Count > 0 && uidInfoZigbee != null)
                                     uidInfoZigbee.objects.Add(uidObjectInfoZigbee);
                     }
+                    }));
                 }
                 if (e.ApplicationMessage.Topic.IndexOf("SendFile_Respon") != -1)
                 {
@@ -436,7 +439,7 @@ namespace ZalteRo
         public delegate void MyDelegate1(TreeView tv, ZigbeeDeviceInfo value);
         public void zigbeetvNode(TreeView tvTest, ZigbeeDeviceInfo value )
         {
-            if (!isGateWayRepeat)          
+            if (!isGateWayRepeat && oNodeChild != null)
             if (value.data.Profile == 260)
             {
                 if (value.Device_ID == 0)
@@ -872,6 +875,7 @@ namespace ZalteRo
         public void textboxValue(DataGridView dgv, ZigbeeDeviceInfo value)
         {
             int row = dgv.Rows.Add();
+            iDeviceID = 0;
             dgv.Rows[row].Cells["deviceDeviceNum"].Value = value.data.DeviceNum;
             dgv.Rows[row].Cells["deviceMAC"].Value = value.DeviceAddr;
             dgv.Rows[row].Cells["deviceEP"].Value = value.Epoint;
@@ -1601,6 +1605,11 @@ namespace ZalteRo
                             myfunc.sid = iSidHeadForZigbee.ToString("x8")+sSidMidForZigbeeCurtain0 + iTargetNumForZigbeeCurtain.ToString("x4");
                             uidObjectInfoZigbee.function.Add(myfunc);
                             myfunc = new FunctionInfoForUpload();
+                            myattr = new attrInfoForUploadZigbee();
+                            myattr.DeviceAddr = value.DeviceAddr;
+                            myattr.Device_ID = value.Device_ID;
+                            myattr.Epoint = value.Epoint;
+                            myattr.IsOnline = value.data.IsOnline;
                             myattr.maxValue = 100;
                             myattr.minValue = 0;
                             myfunc.attr = myattr;
@@ -2291,6 +2300,7 @@ namespace ZalteRo
         {
             if (mqttClient != null)
             {
+                mqttClient.DisconnectAsync();
                 mqttClient = null;
             }
         }
