@@ -1042,9 +1042,10 @@ namespace ZalteRo
             // Tag "1" (pnlFH) fills the floor heating module address. Tag "2"
             // (pnlTemperatureSource) fills the temperature source address.
             int tag = Convert.ToInt32((sender as Panel).Tag);
-            if (e.Data.GetDataPresent(typeof(DataGridView)))
+            if (e.Data.GetDataPresent(typeof(DataGridView)) || e.Data.GetDataPresent(typeof(RowMergeView)))
             {
                 DataGridView dataGridView = (DataGridView)e.Data.GetData(typeof(DataGridView));
+                if (dataGridView == null) dataGridView = e.Data.GetData(typeof(RowMergeView)) as DataGridView;
                 if (dataGridView != null)
                 {
                     // Only the first selected row is used. Setting the text boxes runs their

@@ -666,9 +666,10 @@ namespace ZalteRo
             // The panel Tag picks the target: "1" fills the fresh-air address boxes, "2" fills the
             // temperature-source boxes.
             int flag = Convert.ToInt32((sender as Panel).Tag);
-            if (e.Data.GetDataPresent(typeof(DataGridView)))
+            if (e.Data.GetDataPresent(typeof(DataGridView)) || e.Data.GetDataPresent(typeof(RowMergeView)))
             {
                 DataGridView gv = (DataGridView)e.Data.GetData(typeof(DataGridView));
+                if (gv == null) gv = e.Data.GetData(typeof(RowMergeView)) as DataGridView;
                 if (gv != null)
                 {
                     for (int i = 0; i < gv.RowCount; i++)

@@ -459,9 +459,10 @@ namespace ZalteRo
             // Tag "1" is the capillary AC panel and "2" the temperature source panel; drops on any
             // other tag change nothing.
             int indexChanged = Convert.ToInt32((sender as Panel).Tag);
-            if (e.Data.GetDataPresent(typeof(DataGridView)))
+            if (e.Data.GetDataPresent(typeof(DataGridView)) || e.Data.GetDataPresent(typeof(RowMergeView)))
             {
                 DataGridView dataGridView = (DataGridView)e.Data.GetData(typeof(DataGridView));
+                if (dataGridView == null) dataGridView = e.Data.GetData(typeof(RowMergeView)) as DataGridView;
                 if (dataGridView != null)
                 {
                     for (int i = 0; i < dataGridView.RowCount; i++)
