@@ -153,7 +153,7 @@ namespace ZalteRo
         private void txtPassword_TextChanged(object sender, EventArgs e)
         {
             IniFile myIni = new IniFile(Application.StartupPath + @"\ini\Default.ini");
-            myIni.IniWriteValue("UserInformation", "UserPassword", this.txtPassword.Text);
+            myIni.IniWriteValue("UserInformation", "UserPassword", "");
         }
     }
 
