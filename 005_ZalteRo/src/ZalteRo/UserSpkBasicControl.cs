@@ -221,12 +221,13 @@ namespace ZalteRo
                     }
                 }
 
-                // Restores each reading's selection from its stored sid. If the sid is in SidLists
-                // with a non-empty name, that name is selected. If the sid is not in SidLists, the
-                // bracket label is selected when listed. Otherwise, only when the list is empty
-                // and the sid is non-empty, that label is added as the sole entry and selected, so
-                // a configured sensor still shows when none of its type is listed. When SidLists
-                // or its objects is null, only this label path is used.
+                // Restores each reading's selection from its stored sid. If the sid is in SidLists,
+                // its name is selected, or its bracket label when the name is null or empty. If the
+                // sid is not in SidLists, the bracket label is selected when listed. Otherwise,
+                // only when the list is empty and the sid is non-empty, that label is added as the
+                // sole entry and selected, so a configured sensor still shows when none of its
+                // type is listed. When SidLists or its objects is null, only this label path is
+                // used.
                 if (GatewayTmp.mySpeakerbasicInfo != null)
                 {
                     if (GatewayTmp.mySpeakerbasicInfo.objects != null)
@@ -277,6 +278,7 @@ namespace ZalteRo
                                 if (GatewayTmp.SidLists.objects.ToList().Find(p => p.sid == GatewayTmp.mySpeakerbasicInfo.objects.pm25) != null)
                                 {
                                     string name = GatewayTmp.SidLists.objects.ToList().Find(p => p.sid == GatewayTmp.mySpeakerbasicInfo.objects.pm25).name;
+                                    if (string.IsNullOrEmpty(name)) name = "(PM2.5)" + GatewayTmp.mySpeakerbasicInfo.objects.pm25;
                                     if (name != "")
                                     {
                                         if (cbSource6.Items.Contains(name))
@@ -310,6 +312,7 @@ namespace ZalteRo
                                 if (GatewayTmp.SidLists.objects.ToList().Find(p => p.sid == GatewayTmp.mySpeakerbasicInfo.objects.humidity) != null)
                                 {
                                     string name = GatewayTmp.SidLists.objects.ToList().Find(p => p.sid == GatewayTmp.mySpeakerbasicInfo.objects.humidity).name;
+                                    if (string.IsNullOrEmpty(name)) name = "(Humidity)" + GatewayTmp.mySpeakerbasicInfo.objects.humidity;
                                     if (name != "")
                                     {
                                         if (cbSource1.Items.Contains(name))
@@ -343,6 +346,7 @@ namespace ZalteRo
                                 if (GatewayTmp.SidLists.objects.ToList().Find(p => p.sid == GatewayTmp.mySpeakerbasicInfo.objects.tvoc) != null)
                                 {
                                     string name = GatewayTmp.SidLists.objects.ToList().Find(p => p.sid == GatewayTmp.mySpeakerbasicInfo.objects.tvoc).name;
+                                    if (string.IsNullOrEmpty(name)) name = "(TVOC)" + GatewayTmp.mySpeakerbasicInfo.objects.tvoc;
                                     if (name != "")
                                     {
                                         if (cbSource4.Items.Contains(name))
@@ -376,6 +380,7 @@ namespace ZalteRo
                                 if (GatewayTmp.SidLists.objects.ToList().Find(p => p.sid == GatewayTmp.mySpeakerbasicInfo.objects.temp_indoor) != null)
                                 {
                                     string name = GatewayTmp.SidLists.objects.ToList().Find(p => p.sid == GatewayTmp.mySpeakerbasicInfo.objects.temp_indoor).name;
+                                    if (string.IsNullOrEmpty(name)) name = "(Temperature)" + GatewayTmp.mySpeakerbasicInfo.objects.temp_indoor;
                                     if (name != "")
                                     {
                                         if (cbSource2.Items.Contains(name))
@@ -409,6 +414,7 @@ namespace ZalteRo
                                 if (GatewayTmp.SidLists.objects.ToList().Find(p => p.sid == GatewayTmp.mySpeakerbasicInfo.objects.temp_outdoor) != null)
                                 {
                                     string name = GatewayTmp.SidLists.objects.ToList().Find(p => p.sid == GatewayTmp.mySpeakerbasicInfo.objects.temp_outdoor).name;
+                                    if (string.IsNullOrEmpty(name)) name = "(Temperature)" + GatewayTmp.mySpeakerbasicInfo.objects.temp_outdoor;
                                     if (name != "")
                                     {
                                         if (cbSource3.Items.Contains(name))
