@@ -514,6 +514,26 @@ namespace ZalteRo
                             }
                         }
 
+                        // As in temp_UserControlRemove, the selection follows the list.
+                        if (CurSelectedZoneIndex == oldindex)
+                        {
+                            pnlFloor.Controls.Clear();
+                            CurSelectedZoneIndex = 0;
+                        }
+                        else if (CurSelectedZoneIndex > oldindex)
+                        {
+                            CurSelectedZoneIndex = CurSelectedZoneIndex - 1;
+                        }
+
+                        if (ProjectTmp != null)
+                        {
+                            ProjectTmp.CurSelectedZoneIndex = CurSelectedZoneIndex;
+                        }
+                        else if (ProjectDetailTmp != null)
+                        {
+                            ProjectDetailTmp.CurSelectedZoneIndex = CurSelectedZoneIndex;
+                        }
+
                         lbCurZone.Text = CsConst.mstrINIDefault.IniReadValue("Public", "99328", "");
 
 
