@@ -133,8 +133,11 @@ namespace ZalteRo
                         if (oHotelModule2nd.Acs[iIndex].FPAC1.MediumWindChannelNo != 0 && oHotelModule2nd.Acs[iIndex].FPAC1.MediumWindChannelNo <= 48)
                         {
                             dgv.Rows[oHotelModule2nd.Acs[iIndex].FPAC1.MediumWindChannelNo - 1].Cells[0].Style.BackColor = System.Drawing.Color.White;
-                            if (oHotelModule2nd.Acs[iIndex].FPAC1.MediumWindChannelNo < 24)
+                            if (oHotelModule2nd.Acs[iIndex].FPAC1.MediumWindChannelNo <= 24)
+                            {
                                 oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC1.MediumWindChannelNo - 1].ChannelType = 0;
+                                oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC1.MediumWindChannelNo - 1].isSaveChannelValue = true;
+                            }
                         }
                         //并选中当前选项
                         dgv.Rows[i].Cells[0].Style.BackColor = System.Drawing.Color.Gray;
@@ -160,7 +163,7 @@ namespace ZalteRo
                     }
                     // This has no lower bound. A stored 0 throws here, and the catch keeps the old
                     // value.
-                    if (oHotelModule2nd.Acs[iIndex].FPAC1.MediumWindChannelNo < 24)
+                    if (oHotelModule2nd.Acs[iIndex].FPAC1.MediumWindChannelNo <= 24)
                     {
                         oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC1.MediumWindChannelNo - 1].ChannelType = 0;
                         oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC1.MediumWindChannelNo - 1].isSaveChannelValue = true;
@@ -194,8 +197,11 @@ namespace ZalteRo
                         if (oHotelModule2nd.Acs[iIndex].FPAC1.LowWindChannelNo != 0 && oHotelModule2nd.Acs[iIndex].FPAC1.LowWindChannelNo <= 48)
                         {
                             dgv.Rows[oHotelModule2nd.Acs[iIndex].FPAC1.LowWindChannelNo - 1].Cells[0].Style.BackColor = System.Drawing.Color.White;
-                            if (oHotelModule2nd.Acs[iIndex].FPAC1.LowWindChannelNo < 24)
+                            if (oHotelModule2nd.Acs[iIndex].FPAC1.LowWindChannelNo <= 24)
+                            {
                                 oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC1.LowWindChannelNo - 1].ChannelType = 0;
+                                oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC1.LowWindChannelNo - 1].isSaveChannelValue = true;
+                            }
                         }
                         //并选中当前选项
                         dgv.Rows[i].Cells[0].Style.BackColor = System.Drawing.Color.Gray;
@@ -221,7 +227,7 @@ namespace ZalteRo
                     // is reset. A stored 0 gives row index -1, which throws. The catch then ends
                     // the handler with the assignment unchanged.
                     dgv.Rows[oHotelModule2nd.Acs[iIndex].FPAC1.LowWindChannelNo - 1].Cells[0].Style.BackColor = System.Drawing.Color.White;
-                    if (oHotelModule2nd.Acs[iIndex].FPAC1.LowWindChannelNo < 24)
+                    if (oHotelModule2nd.Acs[iIndex].FPAC1.LowWindChannelNo <= 24)
                     {
                         oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC1.LowWindChannelNo - 1].ChannelType = 0;
                         oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC1.LowWindChannelNo - 1].isSaveChannelValue = true;
@@ -255,8 +261,11 @@ namespace ZalteRo
                         if (oHotelModule2nd.Acs[iIndex].FPAC1.ColdValveChannelNo != 0 && oHotelModule2nd.Acs[iIndex].FPAC1.ColdValveChannelNo <= 48)
                         {
                             dgv.Rows[oHotelModule2nd.Acs[iIndex].FPAC1.ColdValveChannelNo - 1].Cells[0].Style.BackColor = System.Drawing.Color.White;
-                            if (oHotelModule2nd.Acs[iIndex].FPAC1.ColdValveChannelNo < 24)
+                            if (oHotelModule2nd.Acs[iIndex].FPAC1.ColdValveChannelNo <= 24)
+                            {
                                 oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC1.ColdValveChannelNo - 1].ChannelType = 0;
+                                oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC1.ColdValveChannelNo - 1].isSaveChannelValue = true;
+                            }
                         }
                         //并选中当前选项
                         dgv.Rows[i].Cells[0].Style.BackColor = System.Drawing.Color.Gray;
@@ -282,7 +291,7 @@ namespace ZalteRo
                     // stored 0 gives row index -1, which throws. The catch then ends the handler
                     // with the assignment unchanged.
                     dgv.Rows[oHotelModule2nd.Acs[iIndex].FPAC1.ColdValveChannelNo - 1].Cells[0].Style.BackColor = System.Drawing.Color.White;
-                    if (oHotelModule2nd.Acs[iIndex].FPAC1.ColdValveChannelNo < 24)
+                    if (oHotelModule2nd.Acs[iIndex].FPAC1.ColdValveChannelNo <= 24)
                     {
                         oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC1.ColdValveChannelNo - 1].ChannelType = 0;
                         oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC1.ColdValveChannelNo - 1].isSaveChannelValue = true;
@@ -316,8 +325,11 @@ namespace ZalteRo
                         if (oHotelModule2nd.Acs[iIndex].FPAC1.HotValveChannelNo != 0 && oHotelModule2nd.Acs[iIndex].FPAC1.HotValveChannelNo <= 48)
                         {
                             dgv.Rows[oHotelModule2nd.Acs[iIndex].FPAC1.HotValveChannelNo - 1].Cells[0].Style.BackColor = System.Drawing.Color.White;
-                            if (oHotelModule2nd.Acs[iIndex].FPAC1.HotValveChannelNo < 24)
+                            if (oHotelModule2nd.Acs[iIndex].FPAC1.HotValveChannelNo <= 24)
+                            {
                                 oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC1.HotValveChannelNo - 1].ChannelType = 0;
+                                oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC1.HotValveChannelNo - 1].isSaveChannelValue = true;
+                            }
                         }
                         //并选中当前选项
                         dgv.Rows[i].Cells[0].Style.BackColor = System.Drawing.Color.Gray;
@@ -341,7 +353,7 @@ namespace ZalteRo
                     }
                     // This has no lower bound. A stored 0 throws here, and the catch keeps
                     // HotValveChannelNo unchanged.
-                    if (oHotelModule2nd.Acs[iIndex].FPAC1.HotValveChannelNo < 24)
+                    if (oHotelModule2nd.Acs[iIndex].FPAC1.HotValveChannelNo <= 24)
                     {
                         oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC1.HotValveChannelNo - 1].ChannelType = 0;
                         oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC1.HotValveChannelNo - 1].isSaveChannelValue = true;
@@ -623,8 +635,11 @@ namespace ZalteRo
                         if (oHotelModule2nd.Acs[iIndex].FPAC2.HighWindChannelNo != 0 && oHotelModule2nd.Acs[iIndex].FPAC2.HighWindChannelNo <= 48)
                         {
                             dgv.Rows[oHotelModule2nd.Acs[iIndex].FPAC2.HighWindChannelNo - 1].Cells[0].Style.BackColor = System.Drawing.Color.White;
-                            if (oHotelModule2nd.Acs[iIndex].FPAC2.HighWindChannelNo < 24)
+                            if (oHotelModule2nd.Acs[iIndex].FPAC2.HighWindChannelNo <= 24)
+                            {
                                 oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC2.HighWindChannelNo - 1].ChannelType = 0;
+                                oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC2.HighWindChannelNo - 1].isSaveChannelValue = true;
+                            }
                         }
                         //并选中当前选项
                         dgv.Rows[i].Cells[0].Style.BackColor = System.Drawing.Color.Gray;
@@ -646,7 +661,7 @@ namespace ZalteRo
                     {
                         dgv.Rows[oHotelModule2nd.Acs[iIndex].FPAC2.HighWindChannelNo - 1].Cells[0].Style.BackColor = System.Drawing.Color.White;
                     }
-                    if (oHotelModule2nd.Acs[iIndex].FPAC2.HighWindChannelNo < 24)
+                    if (oHotelModule2nd.Acs[iIndex].FPAC2.HighWindChannelNo <= 24)
                     {
                         oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC2.HighWindChannelNo - 1].ChannelType = 0;
                         oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC2.HighWindChannelNo - 1].isSaveChannelValue = true;
@@ -680,8 +695,11 @@ namespace ZalteRo
                         if (oHotelModule2nd.Acs[iIndex].FPAC2.ColdValveOpenChannelNo != 0 && oHotelModule2nd.Acs[iIndex].FPAC2.ColdValveOpenChannelNo <= 48)
                         {
                             dgv.Rows[oHotelModule2nd.Acs[iIndex].FPAC2.ColdValveOpenChannelNo - 1].Cells[0].Style.BackColor = System.Drawing.Color.White;
-                            if (oHotelModule2nd.Acs[iIndex].FPAC2.ColdValveOpenChannelNo < 24)
+                            if (oHotelModule2nd.Acs[iIndex].FPAC2.ColdValveOpenChannelNo <= 24)
+                            {
                                 oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC2.ColdValveOpenChannelNo - 1].ChannelType = 0;
+                                oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC2.ColdValveOpenChannelNo - 1].isSaveChannelValue = true;
+                            }
                         }
                         //并选中当前选项
                         dgv.Rows[i].Cells[0].Style.BackColor = System.Drawing.Color.Gray;
@@ -703,7 +721,7 @@ namespace ZalteRo
                     {
                         dgv.Rows[oHotelModule2nd.Acs[iIndex].FPAC2.ColdValveOpenChannelNo - 1].Cells[0].Style.BackColor = System.Drawing.Color.White;
                     }
-                    if (oHotelModule2nd.Acs[iIndex].FPAC2.ColdValveOpenChannelNo < 24)
+                    if (oHotelModule2nd.Acs[iIndex].FPAC2.ColdValveOpenChannelNo <= 24)
                     {
                         oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC2.ColdValveOpenChannelNo - 1].ChannelType = 0;
                         oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC2.ColdValveOpenChannelNo - 1].isSaveChannelValue = true;
@@ -737,8 +755,11 @@ namespace ZalteRo
                         if (oHotelModule2nd.Acs[iIndex].FPAC2.MediumWindChannelNo != 0 && oHotelModule2nd.Acs[iIndex].FPAC2.MediumWindChannelNo <= 48)
                         {
                             dgv.Rows[oHotelModule2nd.Acs[iIndex].FPAC2.MediumWindChannelNo - 1].Cells[0].Style.BackColor = System.Drawing.Color.White;
-                            if (oHotelModule2nd.Acs[iIndex].FPAC2.MediumWindChannelNo < 24)
+                            if (oHotelModule2nd.Acs[iIndex].FPAC2.MediumWindChannelNo <= 24)
+                            {
                                 oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC2.MediumWindChannelNo - 1].ChannelType = 0;
+                                oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC2.MediumWindChannelNo - 1].isSaveChannelValue = true;
+                            }
                         }
                         //并选中当前选项
                         dgv.Rows[i].Cells[0].Style.BackColor = System.Drawing.Color.Gray;
@@ -760,7 +781,7 @@ namespace ZalteRo
                     {
                         dgv.Rows[oHotelModule2nd.Acs[iIndex].FPAC2.MediumWindChannelNo - 1].Cells[0].Style.BackColor = System.Drawing.Color.White;
                     }
-                    if (oHotelModule2nd.Acs[iIndex].FPAC2.MediumWindChannelNo < 24)
+                    if (oHotelModule2nd.Acs[iIndex].FPAC2.MediumWindChannelNo <= 24)
                     {
                         oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC2.MediumWindChannelNo - 1].ChannelType = 0;
                         oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC2.MediumWindChannelNo - 1].isSaveChannelValue = true;
@@ -794,8 +815,11 @@ namespace ZalteRo
                         if (oHotelModule2nd.Acs[iIndex].FPAC2.LowWindChannelNo != 0 && oHotelModule2nd.Acs[iIndex].FPAC2.LowWindChannelNo <= 48)
                         {
                             dgv.Rows[oHotelModule2nd.Acs[iIndex].FPAC2.LowWindChannelNo - 1].Cells[0].Style.BackColor = System.Drawing.Color.White;
-                            if (oHotelModule2nd.Acs[iIndex].FPAC2.LowWindChannelNo < 24)
+                            if (oHotelModule2nd.Acs[iIndex].FPAC2.LowWindChannelNo <= 24)
+                            {
                                 oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC2.LowWindChannelNo - 1].ChannelType = 0;
+                                oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC2.LowWindChannelNo - 1].isSaveChannelValue = true;
+                            }
                         }
                         //并选中当前选项
                         dgv.Rows[i].Cells[0].Style.BackColor = System.Drawing.Color.Gray;
@@ -817,7 +841,7 @@ namespace ZalteRo
                     {
                         dgv.Rows[oHotelModule2nd.Acs[iIndex].FPAC2.LowWindChannelNo - 1].Cells[0].Style.BackColor = System.Drawing.Color.White;
                     }
-                    if (oHotelModule2nd.Acs[iIndex].FPAC2.LowWindChannelNo < 24)
+                    if (oHotelModule2nd.Acs[iIndex].FPAC2.LowWindChannelNo <= 24)
                     {
                         oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC2.LowWindChannelNo - 1].ChannelType = 0;
                         oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC2.LowWindChannelNo - 1].isSaveChannelValue = true;

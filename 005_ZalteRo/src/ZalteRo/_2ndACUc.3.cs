@@ -35,12 +35,14 @@ namespace ZalteRo
                         {
                             dgv.Rows[oHotelModule2nd.Acs[iIndex].FPAC2.ColdValveCloseChannelNo - 1].Cells[0].Style.BackColor = System.Drawing.Color.White;
 
-                            // Only channels with numbers 1 to 23 have their ChannelType changed
-                            // here. Unlike the assignment below (i < 24), channel 24 is not
-                            // covered. This also differs from the new channel, which gets
-                            // isSaveChannelValue set.
-                            if (oHotelModule2nd.Acs[iIndex].FPAC2.ColdValveCloseChannelNo < 24)
+                            // Channels 1 to 24 have their ChannelType reset here, the same range
+                            // as the assignment below (i < 24), and like the new channel the freed
+                            // one gets isSaveChannelValue set.
+                            if (oHotelModule2nd.Acs[iIndex].FPAC2.ColdValveCloseChannelNo <= 24)
+                            {
                                 oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC2.ColdValveCloseChannelNo - 1].ChannelType = 0;
+                                oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC2.ColdValveCloseChannelNo - 1].isSaveChannelValue = true;
+                            }
                         }
 
                         dgv.Rows[i].Cells[0].Style.BackColor = System.Drawing.Color.Gray;
@@ -73,7 +75,7 @@ namespace ZalteRo
                     // Unlike the branch above, this has no check that the old number is non-zero.
                     // With nothing assigned, index 0 - 1 throws, and the empty catch swallows it.
                     // That skips the reset of the number and the isSaveAcInfo flag below.
-                    if (oHotelModule2nd.Acs[iIndex].FPAC2.ColdValveCloseChannelNo < 24)
+                    if (oHotelModule2nd.Acs[iIndex].FPAC2.ColdValveCloseChannelNo <= 24)
                     {
                         oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC2.ColdValveCloseChannelNo - 1].ChannelType = 0;
                         oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC2.ColdValveCloseChannelNo - 1].isSaveChannelValue = true;
@@ -109,8 +111,11 @@ namespace ZalteRo
                         {
                             dgv.Rows[oHotelModule2nd.Acs[iIndex].FPAC2.HotValveOpenChannelNo - 1].Cells[0].Style.BackColor = System.Drawing.Color.White;
 
-                            if (oHotelModule2nd.Acs[iIndex].FPAC2.HotValveOpenChannelNo < 24)
+                            if (oHotelModule2nd.Acs[iIndex].FPAC2.HotValveOpenChannelNo <= 24)
+                            {
                                 oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC2.HotValveOpenChannelNo - 1].ChannelType = 0;
+                                oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC2.HotValveOpenChannelNo - 1].isSaveChannelValue = true;
+                            }
 
                         }
 
@@ -134,7 +139,7 @@ namespace ZalteRo
                         dgv.Rows[oHotelModule2nd.Acs[iIndex].FPAC2.HotValveOpenChannelNo - 1].Cells[0].Style.BackColor = System.Drawing.Color.White;
                     }
 
-                    if (oHotelModule2nd.Acs[iIndex].FPAC2.HotValveOpenChannelNo < 24)
+                    if (oHotelModule2nd.Acs[iIndex].FPAC2.HotValveOpenChannelNo <= 24)
                     {
                         oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC2.HotValveOpenChannelNo - 1].ChannelType = 0;
                         oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC2.HotValveOpenChannelNo - 1].isSaveChannelValue = true;
@@ -167,8 +172,11 @@ namespace ZalteRo
                         {
                             dgv.Rows[oHotelModule2nd.Acs[iIndex].FPAC2.HotValveCloseChannelNo - 1].Cells[0].Style.BackColor = System.Drawing.Color.White;
 
-                            if (oHotelModule2nd.Acs[iIndex].FPAC2.HotValveCloseChannelNo < 24)
+                            if (oHotelModule2nd.Acs[iIndex].FPAC2.HotValveCloseChannelNo <= 24)
+                            {
                                 oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC2.HotValveCloseChannelNo - 1].ChannelType = 0;
+                                oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC2.HotValveCloseChannelNo - 1].isSaveChannelValue = true;
+                            }
 
                         }
 
@@ -192,7 +200,7 @@ namespace ZalteRo
                         dgv.Rows[oHotelModule2nd.Acs[iIndex].FPAC2.HotValveCloseChannelNo - 1].Cells[0].Style.BackColor = System.Drawing.Color.White;
                     }
 
-                    if (oHotelModule2nd.Acs[iIndex].FPAC2.HotValveCloseChannelNo < 24)
+                    if (oHotelModule2nd.Acs[iIndex].FPAC2.HotValveCloseChannelNo <= 24)
                     {
                         oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC2.HotValveCloseChannelNo - 1].ChannelType = 0;
                         oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC2.HotValveCloseChannelNo - 1].isSaveChannelValue = true;

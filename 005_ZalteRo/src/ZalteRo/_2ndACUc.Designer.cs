@@ -21,7 +21,11 @@ namespace ZalteRo
                         if (oHotelModule2nd.Acs[iIndex].TPAC1.MediumWindChannelNo != 0 && oHotelModule2nd.Acs[iIndex].TPAC1.MediumWindChannelNo <= 48)
                         {
                             dgv.Rows[oHotelModule2nd.Acs[iIndex].TPAC1.MediumWindChannelNo - 1].Cells[0].Style.BackColor = Color.White;
-                            if (oHotelModule2nd.Acs[iIndex].TPAC1.MediumWindChannelNo < 24) oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].TPAC1.MediumWindChannelNo - 1].ChannelType = 0;
+                            if (oHotelModule2nd.Acs[iIndex].TPAC1.MediumWindChannelNo <= 24)
+                            {
+                                oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].TPAC1.MediumWindChannelNo - 1].ChannelType = 0;
+                                oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].TPAC1.MediumWindChannelNo - 1].isSaveChannelValue = true;
+                            }
                         }
                         dgv.Rows[i].Cells[0].Style.BackColor = Color.Gray;
                         oHotelModule2nd.Acs[iIndex].TPAC1.MediumWindChannelNo = (byte)(i + 1);
@@ -41,7 +45,7 @@ namespace ZalteRo
                     {
                         dgv.Rows[oHotelModule2nd.Acs[iIndex].TPAC1.MediumWindChannelNo - 1].Cells[0].Style.BackColor = Color.White;
                     }
-                    if (oHotelModule2nd.Acs[iIndex].TPAC1.MediumWindChannelNo < 24)
+                    if (oHotelModule2nd.Acs[iIndex].TPAC1.MediumWindChannelNo <= 24)
                     {
                         oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].TPAC1.MediumWindChannelNo - 1].ChannelType = 0;
                         oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].TPAC1.MediumWindChannelNo - 1].isSaveChannelValue = true;
@@ -160,7 +164,11 @@ namespace ZalteRo
                         {
                             dgv.Rows[oHotelModule2nd.Acs[iIndex].TPAC1.LowWindChannelNo - 1].Cells[0].Style.BackColor = Color.White;
                             
-                            if (oHotelModule2nd.Acs[iIndex].TPAC1.LowWindChannelNo < 24) oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].TPAC1.LowWindChannelNo-1  ].ChannelType = 0;
+                            if (oHotelModule2nd.Acs[iIndex].TPAC1.LowWindChannelNo <= 24)
+                            {
+                                oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].TPAC1.LowWindChannelNo-1  ].ChannelType = 0;
+                                oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].TPAC1.LowWindChannelNo-1  ].isSaveChannelValue = true;
+                            }
                         }
 
                         dgv.Rows[i].Cells[0].Style.BackColor = Color.Gray;
@@ -186,7 +194,7 @@ namespace ZalteRo
                     {
                         dgv.Rows[oHotelModule2nd.Acs[iIndex].TPAC1.LowWindChannelNo - 1].Cells[0].Style.BackColor = Color.White;
                     }
-                    if (oHotelModule2nd.Acs[iIndex].TPAC1.LowWindChannelNo < 24)
+                    if (oHotelModule2nd.Acs[iIndex].TPAC1.LowWindChannelNo <= 24)
                     {
                         oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].TPAC1.LowWindChannelNo - 1].ChannelType = 0;
                         oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].TPAC1.LowWindChannelNo - 1].isSaveChannelValue = true;
@@ -216,7 +224,11 @@ namespace ZalteRo
                         if (oHotelModule2nd.Acs[iIndex].TPAC1.OpenAndCloseChannelNo != 0 && oHotelModule2nd.Acs[iIndex].TPAC1.OpenAndCloseChannelNo <= 48)
                         {
                             dgv.Rows[oHotelModule2nd.Acs[iIndex].TPAC1.OpenAndCloseChannelNo - 1].Cells[0].Style.BackColor = Color.White;
-                            if (oHotelModule2nd.Acs[iIndex].TPAC1.OpenAndCloseChannelNo < 24) oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].TPAC1.OpenAndCloseChannelNo - 1].ChannelType = 0;
+                            if (oHotelModule2nd.Acs[iIndex].TPAC1.OpenAndCloseChannelNo <= 24)
+                            {
+                                oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].TPAC1.OpenAndCloseChannelNo - 1].ChannelType = 0;
+                                oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].TPAC1.OpenAndCloseChannelNo - 1].isSaveChannelValue = true;
+                            }
                         }
                         dgv.Rows[i].Cells[0].Style.BackColor = Color.Gray;
                         oHotelModule2nd.Acs[iIndex].TPAC1.OpenAndCloseChannelNo = (byte)(i + 1);
@@ -239,7 +251,7 @@ namespace ZalteRo
                     {
                         dgv.Rows[oHotelModule2nd.Acs[iIndex].TPAC1.OpenAndCloseChannelNo - 1].Cells[0].Style.BackColor = Color.White;
                     }
-                    if (oHotelModule2nd.Acs[iIndex].TPAC1.OpenAndCloseChannelNo < 24)
+                    if (oHotelModule2nd.Acs[iIndex].TPAC1.OpenAndCloseChannelNo <= 24)
                     {
                         oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].TPAC1.OpenAndCloseChannelNo-1].ChannelType = 0;
                         oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].TPAC1.OpenAndCloseChannelNo - 1].isSaveChannelValue = true;
@@ -333,7 +345,11 @@ namespace ZalteRo
                         if (oHotelModule2nd.Acs[iIndex].TPAC2.HighWindChannelNo != 0 && oHotelModule2nd.Acs[iIndex].TPAC2.HighWindChannelNo <= 48)
                         {
                             dgv.Rows[oHotelModule2nd.Acs[iIndex].TPAC2.HighWindChannelNo - 1].Cells[0].Style.BackColor = Color.White;
-                            if (oHotelModule2nd.Acs[iIndex].TPAC2.HighWindChannelNo < 24) oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].TPAC2.HighWindChannelNo - 1].ChannelType = 0;
+                            if (oHotelModule2nd.Acs[iIndex].TPAC2.HighWindChannelNo <= 24)
+                            {
+                                oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].TPAC2.HighWindChannelNo - 1].ChannelType = 0;
+                                oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].TPAC2.HighWindChannelNo - 1].isSaveChannelValue = true;
+                            }
                         }
                         dgv.Rows[i].Cells[0].Style.BackColor = Color.Gray;
                         oHotelModule2nd.Acs[iIndex].TPAC2.HighWindChannelNo = (byte)(i + 1);
@@ -356,7 +372,7 @@ namespace ZalteRo
                     {
                         dgv.Rows[oHotelModule2nd.Acs[iIndex].TPAC2.HighWindChannelNo - 1].Cells[0].Style.BackColor = Color.White;
                     }
-                    if (oHotelModule2nd.Acs[iIndex].TPAC2.HighWindChannelNo < 24)
+                    if (oHotelModule2nd.Acs[iIndex].TPAC2.HighWindChannelNo <= 24)
                     {
                         oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].TPAC2.HighWindChannelNo - 1].ChannelType = 0;
                         oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].TPAC2.HighWindChannelNo - 1].isSaveChannelValue = true;
@@ -386,7 +402,11 @@ namespace ZalteRo
                         if (oHotelModule2nd.Acs[iIndex].TPAC2.MediumWindChannelNo != 0 && oHotelModule2nd.Acs[iIndex].TPAC2.MediumWindChannelNo <= 48)
                         {
                             dgv.Rows[oHotelModule2nd.Acs[iIndex].TPAC2.MediumWindChannelNo - 1].Cells[0].Style.BackColor = Color.White;
-                            if (oHotelModule2nd.Acs[iIndex].TPAC2.MediumWindChannelNo < 24) oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].TPAC2.MediumWindChannelNo - 1].ChannelType = 0;
+                            if (oHotelModule2nd.Acs[iIndex].TPAC2.MediumWindChannelNo <= 24)
+                            {
+                                oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].TPAC2.MediumWindChannelNo - 1].ChannelType = 0;
+                                oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].TPAC2.MediumWindChannelNo - 1].isSaveChannelValue = true;
+                            }
                         }
                         dgv.Rows[i].Cells[0].Style.BackColor = Color.Gray;
                         oHotelModule2nd.Acs[iIndex].TPAC2.MediumWindChannelNo = (byte)(i + 1);
@@ -410,7 +430,7 @@ namespace ZalteRo
                         dgv.Rows[oHotelModule2nd.Acs[iIndex].TPAC2.MediumWindChannelNo - 1].Cells[0].Style.BackColor = Color.White;
                     }
 
-                    if (oHotelModule2nd.Acs[iIndex].TPAC2.MediumWindChannelNo < 24)
+                    if (oHotelModule2nd.Acs[iIndex].TPAC2.MediumWindChannelNo <= 24)
                     {
                         oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].TPAC2.MediumWindChannelNo - 1].ChannelType = 0;
                         oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].TPAC2.MediumWindChannelNo - 1].isSaveChannelValue = true;
@@ -441,7 +461,11 @@ namespace ZalteRo
                         {
                             dgv.Rows[oHotelModule2nd.Acs[iIndex].TPAC2.LowWindChannelNo - 1].Cells[0].Style.BackColor = Color.White;
                             
-                            if (oHotelModule2nd.Acs[iIndex].TPAC2.LowWindChannelNo < 24) oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].TPAC2.LowWindChannelNo - 1].ChannelType = 0;
+                            if (oHotelModule2nd.Acs[iIndex].TPAC2.LowWindChannelNo <= 24)
+                            {
+                                oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].TPAC2.LowWindChannelNo - 1].ChannelType = 0;
+                                oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].TPAC2.LowWindChannelNo - 1].isSaveChannelValue = true;
+                            }
                         }
 
                         dgv.Rows[i].Cells[0].Style.BackColor = Color.Gray;
@@ -466,7 +490,7 @@ namespace ZalteRo
                         dgv.Rows[oHotelModule2nd.Acs[iIndex].TPAC2.LowWindChannelNo - 1].Cells[0].Style.BackColor = Color.White;
 
                     }
-                    if (oHotelModule2nd.Acs[iIndex].TPAC2.LowWindChannelNo < 24)
+                    if (oHotelModule2nd.Acs[iIndex].TPAC2.LowWindChannelNo <= 24)
                     {
                         oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].TPAC2.LowWindChannelNo - 1].ChannelType = 0;
                         oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].TPAC2.LowWindChannelNo - 1].isSaveChannelValue = true;
@@ -496,7 +520,11 @@ namespace ZalteRo
                         if (oHotelModule2nd.Acs[iIndex].TPAC2.OpenChannelNo != 0 && oHotelModule2nd.Acs[iIndex].TPAC2.OpenChannelNo <= 48)
                         {
                             dgv.Rows[oHotelModule2nd.Acs[iIndex].TPAC2.OpenChannelNo - 1].Cells[0].Style.BackColor = Color.White;
-                            if (oHotelModule2nd.Acs[iIndex].TPAC2.OpenChannelNo < 24) oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].TPAC2.OpenChannelNo - 1].ChannelType = 0;
+                            if (oHotelModule2nd.Acs[iIndex].TPAC2.OpenChannelNo <= 24)
+                            {
+                                oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].TPAC2.OpenChannelNo - 1].ChannelType = 0;
+                                oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].TPAC2.OpenChannelNo - 1].isSaveChannelValue = true;
+                            }
                         }
                         dgv.Rows[i].Cells[0].Style.BackColor = Color.Gray;
                         oHotelModule2nd.Acs[iIndex].TPAC2.OpenChannelNo = (byte)(i + 1);
@@ -522,7 +550,7 @@ namespace ZalteRo
                     {
                         dgv.Rows[oHotelModule2nd.Acs[iIndex].TPAC2.OpenChannelNo - 1].Cells[0].Style.BackColor = Color.White;
                     }
-                    if (oHotelModule2nd.Acs[iIndex].TPAC2.OpenChannelNo < 24)
+                    if (oHotelModule2nd.Acs[iIndex].TPAC2.OpenChannelNo <= 24)
                     {
                         oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].TPAC2.OpenChannelNo - 1].ChannelType = 0;
                         oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].TPAC2.OpenChannelNo - 1].isSaveChannelValue = true;
@@ -552,7 +580,11 @@ namespace ZalteRo
                         if (oHotelModule2nd.Acs[iIndex].TPAC2.CloseChannelNo != 0 && oHotelModule2nd.Acs[iIndex].TPAC2.CloseChannelNo <= 48)
                         {
                             dgv.Rows[oHotelModule2nd.Acs[iIndex].TPAC2.CloseChannelNo - 1].Cells[0].Style.BackColor = Color.White;
-                            if (oHotelModule2nd.Acs[iIndex].TPAC2.CloseChannelNo < 24) oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].TPAC2.CloseChannelNo - 1].ChannelType = 0;
+                            if (oHotelModule2nd.Acs[iIndex].TPAC2.CloseChannelNo <= 24)
+                            {
+                                oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].TPAC2.CloseChannelNo - 1].ChannelType = 0;
+                                oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].TPAC2.CloseChannelNo - 1].isSaveChannelValue = true;
+                            }
                         }
                         dgv.Rows[i].Cells[0].Style.BackColor = Color.Gray;
                         oHotelModule2nd.Acs[iIndex].TPAC2.CloseChannelNo = (byte)(i + 1);
@@ -575,7 +607,7 @@ namespace ZalteRo
                     {
                         dgv.Rows[oHotelModule2nd.Acs[iIndex].TPAC2.CloseChannelNo - 1].Cells[0].Style.BackColor = Color.White;
                     }
-                    if (oHotelModule2nd.Acs[iIndex].TPAC2.CloseChannelNo < 24)
+                    if (oHotelModule2nd.Acs[iIndex].TPAC2.CloseChannelNo <= 24)
                     {
                         oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].TPAC2.CloseChannelNo - 1].ChannelType = 0;
                         oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].TPAC2.CloseChannelNo - 1].isSaveChannelValue = true;

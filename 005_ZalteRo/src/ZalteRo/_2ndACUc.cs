@@ -656,7 +656,7 @@ namespace ZalteRo
             dgv.Rows[oHotelModule2nd.Acs[iIndex].TPAC1.HighWindChannelNo - 1].Cells[0].Style.BackColor = System.Drawing.Color.White;
             // Only the first 24 channels have an entry in Channels. Rows beyond that are
             // grid-only, so no channel type is reset for them.
-            if(oHotelModule2nd.Acs[iIndex].TPAC1.HighWindChannelNo<24)
+            if(oHotelModule2nd.Acs[iIndex].TPAC1.HighWindChannelNo<=24)
             {
               oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].TPAC1.HighWindChannelNo - 1].ChannelType = 0;
               oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].TPAC1.HighWindChannelNo - 1].isSaveChannelValue = true;
@@ -689,7 +689,7 @@ namespace ZalteRo
       // channel is freed and the stored number is set to 0, so a later reload shows "none" again.
       if (cbHS21.Text == CsConst.mstrINIDefault.IniReadValue("APPControlDeviceType", "20000", ""))
       {
-        if (oHotelModule2nd.Acs[iIndex].TPAC1.HighWindChannelNo < 24)
+        if (oHotelModule2nd.Acs[iIndex].TPAC1.HighWindChannelNo <= 24)
         {
           oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].TPAC1.HighWindChannelNo - 1].ChannelType = 0;
           oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].TPAC1.HighWindChannelNo - 1].isSaveChannelValue = true;
