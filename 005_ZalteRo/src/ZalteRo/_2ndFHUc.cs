@@ -375,7 +375,10 @@ namespace ZalteRo
                         {
                             dgv.Rows[oHotelModule2nd.Fhs[iIndex].InternalFh.SwitchChannelNo - 1].Cells[0].Style.BackColor = Color.White;
                             if (oHotelModule2nd.Fhs[iIndex].InternalFh.SwitchChannelNo <= 24)//时控
+                            {
                                 oHotelModule2nd.Channels[oHotelModule2nd.Fhs[iIndex].InternalFh.SwitchChannelNo - 1].ChannelType = 0;
+                                oHotelModule2nd.Channels[oHotelModule2nd.Fhs[iIndex].InternalFh.SwitchChannelNo - 1].isSaveChannelValue = true;
+                            }
                         }
                         dgv.Rows[i].Cells[0].Style.BackColor = Color.Gray;
                         oHotelModule2nd.Fhs[iIndex].InternalFh.SwitchChannelNo = Convert.ToByte(i + 1);
@@ -395,7 +398,7 @@ namespace ZalteRo
                     {
                         dgv.Rows[oHotelModule2nd.Fhs[iIndex].InternalFh.SwitchChannelNo - 1].Cells[0].Style.BackColor = Color.White;
                     }
-                    if (oHotelModule2nd.Fhs[iIndex].InternalFh.SwitchChannelNo < 24)
+                    if (oHotelModule2nd.Fhs[iIndex].InternalFh.SwitchChannelNo <= 24)
                     {
                         oHotelModule2nd.Channels[oHotelModule2nd.Fhs[iIndex].InternalFh.SwitchChannelNo - 1].ChannelType = 0;
                         oHotelModule2nd.Channels[oHotelModule2nd.Fhs[iIndex].InternalFh.SwitchChannelNo - 1].isSaveChannelValue = true;
@@ -427,7 +430,10 @@ namespace ZalteRo
                         {
                             dgv.Rows[oHotelModule2nd.Fhs[iIndex].InternalFh.NormalModeChannelNo - 1].Cells[0].Style.BackColor = Color.White;
                             if (oHotelModule2nd.Fhs[iIndex].InternalFh.NormalModeChannelNo <= 24)//时控
+                            {
                                 oHotelModule2nd.Channels[oHotelModule2nd.Fhs[iIndex].InternalFh.NormalModeChannelNo - 1].ChannelType = 0;
+                                oHotelModule2nd.Channels[oHotelModule2nd.Fhs[iIndex].InternalFh.NormalModeChannelNo - 1].isSaveChannelValue = true;
+                            }
                         }
                         dgv.Rows[i].Cells[0].Style.BackColor = Color.Gray;
                         oHotelModule2nd.Fhs[iIndex].InternalFh.NormalModeChannelNo = Convert.ToByte(i + 1);
@@ -448,7 +454,7 @@ namespace ZalteRo
                     {
                         dgv.Rows[oHotelModule2nd.Fhs[iIndex].InternalFh.NormalModeChannelNo - 1].Cells[0].Style.BackColor = Color.White;
                     }
-                    if (oHotelModule2nd.Fhs[iIndex].InternalFh.NormalModeChannelNo < 24)
+                    if (oHotelModule2nd.Fhs[iIndex].InternalFh.NormalModeChannelNo <= 24)
                     {
                         oHotelModule2nd.Channels[oHotelModule2nd.Fhs[iIndex].InternalFh.NormalModeChannelNo - 1].ChannelType = 0;
                         oHotelModule2nd.Channels[oHotelModule2nd.Fhs[iIndex].InternalFh.NormalModeChannelNo - 1].isSaveChannelValue = true;
@@ -482,7 +488,10 @@ namespace ZalteRo
                         {
                             dgv.Rows[oHotelModule2nd.Fhs[iIndex].InternalFh.NightModeChannelNo - 1].Cells[0].Style.BackColor = Color.White;
                             if (oHotelModule2nd.Fhs[iIndex].InternalFh.NightModeChannelNo <= 24)//时控
+                            {
                                 oHotelModule2nd.Channels[oHotelModule2nd.Fhs[iIndex].InternalFh.NightModeChannelNo - 1].ChannelType = 0;
+                                oHotelModule2nd.Channels[oHotelModule2nd.Fhs[iIndex].InternalFh.NightModeChannelNo - 1].isSaveChannelValue = true;
+                            }
                         }
                         dgv.Rows[i].Cells[0].Style.BackColor = Color.Gray;
                         oHotelModule2nd.Fhs[iIndex].InternalFh.NightModeChannelNo = Convert.ToByte(i + 1);
@@ -503,7 +512,7 @@ namespace ZalteRo
                     {
                         dgv.Rows[oHotelModule2nd.Fhs[iIndex].InternalFh.NightModeChannelNo - 1].Cells[0].Style.BackColor = Color.White;
                     }
-                    if (oHotelModule2nd.Fhs[iIndex].InternalFh.NightModeChannelNo < 24)
+                    if (oHotelModule2nd.Fhs[iIndex].InternalFh.NightModeChannelNo <= 24)
                     {
                         oHotelModule2nd.Channels[oHotelModule2nd.Fhs[iIndex].InternalFh.NightModeChannelNo - 1].ChannelType = 0;
                         oHotelModule2nd.Channels[oHotelModule2nd.Fhs[iIndex].InternalFh.NightModeChannelNo - 1].isSaveChannelValue = true;
@@ -535,7 +544,10 @@ namespace ZalteRo
                         {
                             dgv.Rows[oHotelModule2nd.Fhs[iIndex].InternalFh.OutModeChannelNo - 1].Cells[0].Style.BackColor = Color.White;
                             if (oHotelModule2nd.Fhs[iIndex].InternalFh.OutModeChannelNo <= 24)//时控
+                            {
                                 oHotelModule2nd.Channels[oHotelModule2nd.Fhs[iIndex].InternalFh.OutModeChannelNo - 1].ChannelType = 0;
+                                oHotelModule2nd.Channels[oHotelModule2nd.Fhs[iIndex].InternalFh.OutModeChannelNo - 1].isSaveChannelValue = true;
+                            }
                         }
 
                         dgv.Rows[i].Cells[0].Style.BackColor = Color.Gray;
@@ -557,7 +569,7 @@ namespace ZalteRo
                     {
                         dgv.Rows[oHotelModule2nd.Fhs[iIndex].InternalFh.OutModeChannelNo - 1].Cells[0].Style.BackColor = Color.White;
                     }
-                    if (oHotelModule2nd.Fhs[iIndex].InternalFh.OutModeChannelNo < 24)
+                    if (oHotelModule2nd.Fhs[iIndex].InternalFh.OutModeChannelNo <= 24)
                     {
                         oHotelModule2nd.Channels[oHotelModule2nd.Fhs[iIndex].InternalFh.OutModeChannelNo - 1].ChannelType = 0;
                         oHotelModule2nd.Channels[oHotelModule2nd.Fhs[iIndex].InternalFh.OutModeChannelNo - 1].isSaveChannelValue = true;
@@ -914,7 +926,10 @@ namespace ZalteRo
                         {
                             dgv.Rows[oHotelModule2nd.Fhs[iIndex].InternalFh.DayModeChannelNo - 1].Cells[0].Style.BackColor = Color.White;
                             if (oHotelModule2nd.Fhs[iIndex].InternalFh.DayModeChannelNo <= 24)//时控
+                            {
                                 oHotelModule2nd.Channels[oHotelModule2nd.Fhs[iIndex].InternalFh.DayModeChannelNo - 1].ChannelType = 0;
+                                oHotelModule2nd.Channels[oHotelModule2nd.Fhs[iIndex].InternalFh.DayModeChannelNo - 1].isSaveChannelValue = true;
+                            }
                         }
                         dgv.Rows[i].Cells[0].Style.BackColor = Color.Gray;
                         oHotelModule2nd.Fhs[iIndex].InternalFh.DayModeChannelNo = Convert.ToByte(i + 1);
@@ -935,7 +950,7 @@ namespace ZalteRo
                     {
                         dgv.Rows[oHotelModule2nd.Fhs[iIndex].InternalFh.DayModeChannelNo - 1].Cells[0].Style.BackColor = Color.White;
                     }
-                    if (oHotelModule2nd.Fhs[iIndex].InternalFh.DayModeChannelNo < 24)
+                    if (oHotelModule2nd.Fhs[iIndex].InternalFh.DayModeChannelNo <= 24)
                     {
                         oHotelModule2nd.Channels[oHotelModule2nd.Fhs[iIndex].InternalFh.DayModeChannelNo - 1].ChannelType = 0;
                         oHotelModule2nd.Channels[oHotelModule2nd.Fhs[iIndex].InternalFh.DayModeChannelNo - 1].isSaveChannelValue = true;
