@@ -912,7 +912,10 @@ namespace ZalteRo
                                 {
                                     dgv.Rows[(oHotelModule2nd.DimmersAndRelays[e.RowIndex].iRelay.channelNo) - 1].Cells[0].Style.BackColor = Color.White;///把设置过的通道变白色
                                     if (oHotelModule2nd.DimmersAndRelays[e.RowIndex].iRelay.channelNo <= oHotelModule2nd.Channels.Count)
+                                    {
                                         oHotelModule2nd.Channels[(oHotelModule2nd.DimmersAndRelays[e.RowIndex].iRelay.channelNo) - 1].ChannelType = 0;
+                                        oHotelModule2nd.Channels[(oHotelModule2nd.DimmersAndRelays[e.RowIndex].iRelay.channelNo) - 1].isSaveChannelValue = true;
+                                    }
                                 }
                                 dgv.Rows[i].Cells[0].Style.BackColor = Color.Gray;
                                 oHotelModule2nd.DimmersAndRelays[e.RowIndex].iRelay.channelNo = (byte)(i + 1);
@@ -962,7 +965,10 @@ namespace ZalteRo
                                 {
                                     dgv.Rows[(oHotelModule2nd.DimmersAndRelays[e.RowIndex].iDimmer.channelNo) - 1].Cells[0].Style.BackColor = Color.White;///把设置过的通道变白色
                                     if (oHotelModule2nd.DimmersAndRelays[e.RowIndex].iDimmer.channelNo <= oHotelModule2nd.Channels.Count)
+                                    {
                                         oHotelModule2nd.Channels[(oHotelModule2nd.DimmersAndRelays[e.RowIndex].iDimmer.channelNo) - 1].ChannelType = 0;
+                                        oHotelModule2nd.Channels[(oHotelModule2nd.DimmersAndRelays[e.RowIndex].iDimmer.channelNo) - 1].isSaveChannelValue = true;
+                                    }
                                 }
                                 dgv.Rows[i].Cells[0].Style.BackColor = Color.Gray;
                                 oHotelModule2nd.DimmersAndRelays[e.RowIndex].iDimmer.channelNo = (byte)(i + 1);
