@@ -88,7 +88,7 @@ namespace ZalteRo
                 #endregion
 
                 // isRead keeps the change handlers from writing to the model while the rows are
-                // filled; it is cleared at the end of the try.
+                // filled; it is cleared at the end of the try, or in the catch if filling fails.
                 setAllVisible(false);
                 isRead = true;
                 DgChns.Rows.Clear();
@@ -227,7 +227,7 @@ namespace ZalteRo
             }
             catch
             {
-
+                isRead = false;
             }
         }
         /// <summary>
