@@ -68,7 +68,7 @@ namespace ZalteRo
         /// </summary>
         private void uc1_UserControlValueChanged(object sender, UnivasalControl.TextChangeEventArgs e)
         {
-            if (dgvListA.CurrentRow.Index < 0) return;
+            if (dgvListA.CurrentRow == null || dgvListA.CurrentRow.Index < 0) return;
             if (!(dgvListA.RowCount > 0)) return;
            
             int intCurrentSelectCount = this.dgvListA.CurrentRow.Index;
@@ -105,7 +105,7 @@ namespace ZalteRo
         /// </summary>
         private void txtbox3_TextChanged(object sender, EventArgs e)
         {
-            if (dgvListA.CurrentRow.Index < 0) return;
+            if (dgvListA.CurrentRow == null || dgvListA.CurrentRow.Index < 0) return;
             if (!(dgvListA.RowCount > 0)) return;
            
             int intCurrentSelectCount = this.dgvListA.CurrentRow.Index;
@@ -239,7 +239,7 @@ namespace ZalteRo
         /// </summary>
         private void txtSeries_TextChanged(object sender, EventArgs e)
         {
-            if (dgvListA.CurrentRow.Index < 0) return;
+            if (dgvListA.CurrentRow == null || dgvListA.CurrentRow.Index < 0) return;
             if (!(dgvListA.RowCount > 0)) return;
             
             int intCurrentSelectCount = this.dgvListA.CurrentRow.Index;
@@ -277,7 +277,7 @@ namespace ZalteRo
         /// </summary>
         private void txtbox2_TextChanged(object sender, EventArgs e)
         {
-            if (dgvListA.CurrentRow.Index < 0) return;
+            if (dgvListA.CurrentRow == null || dgvListA.CurrentRow.Index < 0) return;
             if (!(dgvListA.RowCount > 0)) return;
             
             int intCurrentSelectCount = this.dgvListA.CurrentRow.Index;
@@ -400,7 +400,7 @@ namespace ZalteRo
         /// </summary>
         private void txtbox1_TextChanged(object sender, EventArgs e)
         {
-            if (dgvListA.CurrentRow.Index < 0) return;
+            if (dgvListA.CurrentRow == null || dgvListA.CurrentRow.Index < 0) return;
             if (!(dgvListA.RowCount > 0)) return;
 
             //获取目前正在设置文本框的内容;
@@ -495,7 +495,7 @@ namespace ZalteRo
         /// </summary>
         private void txtDev_TextChanged(object sender, EventArgs e)
         {
-            if (dgvListA.CurrentRow.Index < 0) return;
+            if (dgvListA.CurrentRow == null || dgvListA.CurrentRow.Index < 0) return;
             if (!(dgvListA.RowCount > 0)) return;
 
             //获取目前正在设置文本框的内容;
@@ -519,7 +519,7 @@ namespace ZalteRo
         /// </summary>
         private void txtSub_TextChanged(object sender, EventArgs e)
         {
-            if (dgvListA.CurrentRow.Index < 0) return;
+            if (dgvListA.CurrentRow == null || dgvListA.CurrentRow.Index < 0) return;
             if (!(dgvListA.RowCount > 0)) return;
 
             //获取目前正在设置文本框的内容;
@@ -542,7 +542,7 @@ namespace ZalteRo
         /// </summary>
         private void cbbox4_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (dgvListA.CurrentRow.Index < 0) return;
+            if (dgvListA.CurrentRow == null || dgvListA.CurrentRow.Index < 0) return;
             if (!(dgvListA.RowCount > 0)) return;
             
             int intCurrentSelectCount = this.dgvListA.CurrentRow.Index;
@@ -582,7 +582,7 @@ namespace ZalteRo
         /// </summary>
         private void cbbox3_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (dgvListA.CurrentRow.Index < 0) return;
+            if (dgvListA.CurrentRow == null || dgvListA.CurrentRow.Index < 0) return;
             if (!(dgvListA.RowCount > 0)) return;
             
             int intCurrentSelectCount = this.dgvListA.CurrentRow.Index;

@@ -7,7 +7,7 @@ namespace ZalteRo
     {
         private void cbbox2_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (dgvListA.CurrentRow.Index < 0)
+            if (dgvListA.CurrentRow == null || dgvListA.CurrentRow.Index < 0)
             {
                 return;
             }
@@ -239,7 +239,7 @@ namespace ZalteRo
             cbbox2.Visible = false;
             txtbox3.Visible = false;
             txtbox4.Visible = false;
-            if (dgvListA.CurrentRow.Index < 0)
+            if (dgvListA.CurrentRow == null || dgvListA.CurrentRow.Index < 0)
             {
                 return;
             }
