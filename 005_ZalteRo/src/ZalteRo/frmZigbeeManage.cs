@@ -2292,7 +2292,7 @@ namespace ZalteRo
 
             if (uidObjectInfoZigbee != null)
                 if (uidObjectInfoZigbee.function != null)
-                    if (uidObjectInfoZigbee.function.Count > 0)
+                    if (uidObjectInfoZigbee.function.Count > 0 && uidInfoZigbee != null)
                         uidInfoZigbee.objects.Add(uidObjectInfoZigbee);
         }
         #endregion
