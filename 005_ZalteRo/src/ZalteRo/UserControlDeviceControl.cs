@@ -1496,8 +1496,7 @@ namespace ZalteRo
                                             // Other dry contacts: [0] key, [1] page flag, [2]
                                             // target number, [3] type, [4..9] subnet, device and
                                             // parameters. Types on MS04WithNewTargetTypeButOldCMD
-                                            // keep their raw type byte, because it is left at 0
-                                            // here rather than converted.
+                                            // keep their raw type byte rather than a converted one.
                                             arayTmp = new Byte[10];
                                             arayTmp[0] = arayTmpRight50[0];
                                             if (rbDryON.Visible && rbDryOFF.Visible)
@@ -1527,7 +1526,7 @@ namespace ZalteRo
                                             arayTmp[2] = arayTmpRight50[1];
 
                                             if (MS04DeviceTypeList.MS04WithNewTargetTypeButOldCMD.Contains(DeviceType))
-                                            { }
+                                            { arayTmp[3] = arayTmpRight50[2]; }
                                             else
                                                 arayTmp[3] = RENVETOSysPF.GetValueAfterChangeType(arayTmpRight50[2]);
 
@@ -1599,6 +1598,10 @@ namespace ZalteRo
                                     arayTmp[1] = Convert.ToByte(arayTmp[1] + 49);
                                 }
                                 else if (rbCombinationOFF.Visible && rbCombinationOFF.Checked)
+                                {
+                                    arayTmp[1] = Convert.ToByte(arayTmp[1] + 49);
+                                }
+                                else if (rbDryOFF.Visible && rbDryOFF.Checked)
                                 {
                                     arayTmp[1] = Convert.ToByte(arayTmp[1] + 49);
                                 }
