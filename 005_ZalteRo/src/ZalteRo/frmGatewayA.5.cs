@@ -379,8 +379,8 @@ namespace ZalteRo
                                         GateWay.LogicInput oInput = myGateway.LogicResponse.objects.Find(p => p.sid == sSidSelectedNow).input.Find(p => p.sid == lbLogicInputSid.Text);
 
                                         // An entry found with an empty or null condition list is
-                                        // not reused. A second entry for the same sid is added,
-                                        // and later Find calls by sid still return the first one.
+                                        // not reused. A second entry for the same sid is added;
+                                        // a value update finds the entry by sid and key.
                                         if (oInput == null || oInput.condition == null || oInput.condition.Count == 0)
                                         {
                                             oInput = new GateWay.LogicInput();
@@ -523,14 +523,14 @@ namespace ZalteRo
                                         // types, its comparator are overwritten. Nothing new is
                                         // added to the model or to the grid.
                                         myGateway.LogicResponse.objects.Find(p => p.sid == sSidSelectedNow).input.Find(
-                                            p => p.sid == lbLogicInputSid.Text).condition.Find(p => p.key == cbLogicInputType.Text).value = cbLogicInputValue.Text;
+                                            p => p.sid == lbLogicInputSid.Text && p.condition.Exists(q => q.key == cbLogicInputType.Text)).condition.Find(p => p.key == cbLogicInputType.Text).value = cbLogicInputValue.Text;
 
                                         bool bIfComparator = false;
                                         if (cbComparisonOperator.Text != null)
                                         {
-                                            if (myGateway.LogicResponse.objects.Find(p => p.sid == sSidSelectedNow).input.Find(p => p.sid == lbLogicInputSid.Text).condition.Find(p => p.key == cbLogicInputType.Text).data_type == "integer" || myGateway.LogicResponse.objects.Find(p => p.sid == sSidSelectedNow).input.Find(p => p.sid == lbLogicInputSid.Text).condition.Find(p => p.key == cbLogicInputType.Text).data_type == "number" || myGateway.LogicResponse.objects.Find(p => p.sid == sSidSelectedNow).input.Find(p => p.sid == lbLogicInputSid.Text).condition.Find(p => p.key == cbLogicInputType.Text).data_type == "float")
+                                            if (myGateway.LogicResponse.objects.Find(p => p.sid == sSidSelectedNow).input.Find(p => p.sid == lbLogicInputSid.Text && p.condition.Exists(q => q.key == cbLogicInputType.Text)).condition.Find(p => p.key == cbLogicInputType.Text).data_type == "integer" || myGateway.LogicResponse.objects.Find(p => p.sid == sSidSelectedNow).input.Find(p => p.sid == lbLogicInputSid.Text && p.condition.Exists(q => q.key == cbLogicInputType.Text)).condition.Find(p => p.key == cbLogicInputType.Text).data_type == "number" || myGateway.LogicResponse.objects.Find(p => p.sid == sSidSelectedNow).input.Find(p => p.sid == lbLogicInputSid.Text && p.condition.Exists(q => q.key == cbLogicInputType.Text)).condition.Find(p => p.key == cbLogicInputType.Text).data_type == "float")
                                             {
-                                                myGateway.LogicResponse.objects.Find(p => p.sid == sSidSelectedNow).input.Find(p => p.sid == lbLogicInputSid.Text).condition.Find(p => p.key == cbLogicInputType.Text).comparator = cbComparisonOperator.Text;
+                                                myGateway.LogicResponse.objects.Find(p => p.sid == sSidSelectedNow).input.Find(p => p.sid == lbLogicInputSid.Text && p.condition.Exists(q => q.key == cbLogicInputType.Text)).condition.Find(p => p.key == cbLogicInputType.Text).comparator = cbComparisonOperator.Text;
                                                 bIfComparator = true;
                                             }
 

@@ -185,7 +185,7 @@ namespace ZalteRo
                                                 else
                                                 {
                                                     //如果已经有了select的列，需要修改目标属性和目标值
-                                                    myGateway.LogicResponse.objects.Find(p => p.sid == sSidSelectedNow).output.Find(p => p.sid == lbLogicInputSid.Text).status.Find(p => p.key == cbLogicInputType.Text).value = cbLogicInputValue.Text;
+                                                    myGateway.LogicResponse.objects.Find(p => p.sid == sSidSelectedNow).output.Find(p => p.sid == lbLogicInputSid.Text && p.status.Exists(q => q.key == cbLogicInputType.Text)).status.Find(p => p.key == cbLogicInputType.Text).value = cbLogicInputValue.Text;
                                                     for (int i = 0; i < dgvLogicOutput.Rows.Count; i++)
                                                     {
                                                         // A row matches on both sid (column 0) and key
