@@ -580,11 +580,15 @@ namespace ZalteRo
                                     logicInput.condition.Add(inputCondition);
 
                                     myGateway.LogicResponse.objects.Find(p => p.sid == sSidSelectedNow).input.Add(logicInput);
-                                    // The input grid receives three cells. The update branch below
-                                    // writes to Cells[3], which is outside those three cells
-                                    // unless the grid defines a fourth column, in which case the
-                                    // value lands in that fourth column.
-                                    object[] add = { lbLogicInputSid.Text, cbLogicInputType.Text, cbLogicInputValue.Text };
+                                    // The input grid columns are sid, name, key and value; the
+                                    // update branch below writes the value to Cells[3].
+                                    string SsidName = "";
+                                    if (myGateway.SidLists != null && myGateway.SidLists.objects != null)
+                                    {
+                                        GateWay.sidObject j = myGateway.SidLists.objects.ToList().Find(P => P.sid == lbLogicInputSid.Text);
+                                        if (j != null) SsidName = j.name;
+                                    }
+                                    object[] add = { lbLogicInputSid.Text, SsidName, cbLogicInputType.Text, cbLogicInputValue.Text };
                                     dgvLogicInput.Rows.Add(add);
                                 }
                                 else
