@@ -353,7 +353,7 @@ namespace ZalteRo
                                             // has a condition on the chosen key. The break leaves
                                             // only the inner loop, which is enough because the
                                             // flag is never cleared.
-                                            if (oInput.condition.Count > 0)
+                                            if (oInput.condition != null && oInput.condition.Count > 0)
                                             {
                                                 for (int i = 0; i < oInput.condition.Count; i++)
                                                 {

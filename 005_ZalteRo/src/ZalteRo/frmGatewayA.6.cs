@@ -554,7 +554,7 @@ namespace ZalteRo
                                 bool isHaveTheSameInput = false;
                                 foreach (var ss in myGateway.LogicResponse.objects.Find(p => p.sid == sSidSelectedNow).input)
                                 {
-                                    if (ss.condition.Count > 0)
+                                    if (ss.condition != null && ss.condition.Count > 0)
                                     {
                                         for (int i = 0; i < ss.condition.Count; i++)
                                         {
