@@ -1166,14 +1166,14 @@ namespace ZalteRo
                             if (strParam1 == CsConst.mstrINIDefault.IniReadValue("public", "00097", "")) arayTmp[5] = 7;
                             if (strParam1 == CsConst.mstrINIDefault.IniReadValue("public", "00098", "")) arayTmp[5] = 8;
                             // The 00047 text alone gives 64. "SD:n" stores n + 64 and "FTP:n"
-                            // stores n + 128 (SD:3 gives 67, FTP:3 gives 131). The range check
-                            // allows up to 65535, but a sum above 255 throws.
+                            // stores n + 128 (SD:3 gives 67, FTP:3 gives 131). SD takes 0 to 63;
+                            // the FTP check allows up to 65535, but a sum above 255 throws.
                             if (strParam2 == CsConst.mstrINIDefault.IniReadValue("public", "00047", "")) arayTmp[6] = 64;
                             else if (strParam2.Contains("SD"))
                             {
                                 if (strParam2.Contains(":"))
                                 {
-                                    if (HDLPF.IsRightNumStringMode(strParam2.Split(':')[1].ToString(), 0, 65535))
+                                    if (HDLPF.IsRightNumStringMode(strParam2.Split(':')[1].ToString(), 0, 63))
                                         arayTmp[6] = Convert.ToByte(Convert.ToInt32(strParam2.Split(':')[1].ToString()) + 64);
                                 }
                             }

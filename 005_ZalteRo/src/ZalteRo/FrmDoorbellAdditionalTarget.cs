@@ -639,7 +639,7 @@ namespace ZalteRo
                     {
                         if (param2.Contains(":"))
                         {
-                            if (HDLPF.IsRightNumStringMode(param2.Split(':')[1].ToString(), 0, 0xffff))
+                            if (HDLPF.IsRightNumStringMode(param2.Split(':')[1].ToString(), 0, 63))
                                 data[6] = Convert.ToByte(Convert.ToInt32(param2.Split(':')[1].ToString()) + 0x40);
                         }
                     }

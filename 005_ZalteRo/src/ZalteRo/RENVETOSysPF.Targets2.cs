@@ -482,7 +482,7 @@ namespace ZalteRo
                 if (param2 == PublicText("00047")) data[1] = 0x40;
                 else if (param2.Contains("SD") || param2.Contains("FTP"))
                 {
-                    if (param2.Contains(":") && HDLPF.IsRightNumStringMode(param2.Split(':')[1], 0, 0xffff))
+                    if (param2.Contains(":") && HDLPF.IsRightNumStringMode(param2.Split(':')[1], 0, param2.Contains("SD") ? 63 : 0xffff))
                         data[1] = Convert.ToByte(Convert.ToInt32(param2.Split(':')[1]) + (param2.Contains("SD") ? 0x40 : 0x80));
                 }
                 if (HDLPF.IsRightNumStringMode(param3, 0, 65535))
