@@ -834,7 +834,7 @@ namespace ZalteRo
                             // byte highest. For example "1,2,3,10" gives 16777216 + 131072 + 768 +
                             // 10 = 16909066. This is the inverse of the split made when the row
                             // was built.
-                            strValue = ((b1 << 24) + (b2 << 16) + (b3 << 8) + b4).ToString();
+                            strValue = (((long)b1 << 24) + (b2 << 16) + (b3 << 8) + b4).ToString();
                         }
                         else
                         {
@@ -906,7 +906,7 @@ namespace ZalteRo
                                 b3 = Convert.ToByte(value[2]);
                                 b4 = Convert.ToByte(value[3]);
 
-                                strValue = ((b1 << 24) + (b2 << 16) + (b3 << 8) + b4).ToString();
+                                strValue = (((long)b1 << 24) + (b2 << 16) + (b3 << 8) + b4).ToString();
                             }
                             else
                             {
@@ -966,7 +966,7 @@ namespace ZalteRo
                                     b3 = Convert.ToByte(value[2]);
                                     b4 = Convert.ToByte(value[3]);
 
-                                    strValue = ((b1 << 24) + (b2 << 16) + (b3 << 8) + b4).ToString();
+                                    strValue = (((long)b1 << 24) + (b2 << 16) + (b3 << 8) + b4).ToString();
                                 }
                                 else
                                 {
