@@ -165,7 +165,7 @@ namespace ZalteRo
                     // An index beyond the list shows the first entry and marks the sources for
                     // saving.
                     cbSourceT.SelectedIndex = 0;
-                    CommonThermostatTmp.arayTemperatureSource[0] = 1;
+                    CommonThermostatTmp.arayTemperatureSource[0] = 0;
                     CommonThermostatTmp.isSaveTemperatureSource = true;
                 }
 
@@ -188,7 +188,7 @@ namespace ZalteRo
                 else
                 {
                     cbSourceH.SelectedIndex = 0;
-                    CommonThermostatTmp.arayHumiditySource[0] = 1;
+                    CommonThermostatTmp.arayHumiditySource[0] = 0;
                     CommonThermostatTmp.isSaveHumiditySource = true;
                 }
 
@@ -459,9 +459,10 @@ namespace ZalteRo
             // Tag "1" is the capillary AC panel and "2" the temperature source panel; drops on any
             // other tag change nothing.
             int indexChanged = Convert.ToInt32((sender as Panel).Tag);
-            if (e.Data.GetDataPresent(typeof(DataGridView)))
+            if (e.Data.GetDataPresent(typeof(DataGridView)) || e.Data.GetDataPresent(typeof(RowMergeView)))
             {
                 DataGridView dataGridView = (DataGridView)e.Data.GetData(typeof(DataGridView));
+                if (dataGridView == null) dataGridView = e.Data.GetData(typeof(RowMergeView)) as DataGridView;
                 if (dataGridView != null)
                 {
                     for (int i = 0; i < dataGridView.RowCount; i++)

@@ -257,6 +257,26 @@ namespace ZalteRo
                 }
             }
 
+            // The selection follows the list: the removed zone's floors are cleared and later indexes shift down.
+            if (CurSelectedZoneIndex == oldindex)
+            {
+                pnlFloor.Controls.Clear();
+                CurSelectedZoneIndex = 0;
+            }
+            else if (CurSelectedZoneIndex > oldindex)
+            {
+                CurSelectedZoneIndex = CurSelectedZoneIndex - 1;
+            }
+
+            if (ProjectTmp != null)
+            {
+                ProjectTmp.CurSelectedZoneIndex = CurSelectedZoneIndex;
+            }
+            else if (ProjectDetailTmp != null)
+            {
+                ProjectDetailTmp.CurSelectedZoneIndex = CurSelectedZoneIndex;
+            }
+
             lbCurZone.Text = CsConst.mstrINIDefault.IniReadValue("Public", "99328", "");
 
             
@@ -492,6 +512,26 @@ namespace ZalteRo
                             {
                                 (P3.Controls[j] as UserZoneItem).ItemIndex = (P3.Controls[j] as UserZoneItem).ItemIndex - 1;
                             }
+                        }
+
+                        // As in temp_UserControlRemove, the selection follows the list.
+                        if (CurSelectedZoneIndex == oldindex)
+                        {
+                            pnlFloor.Controls.Clear();
+                            CurSelectedZoneIndex = 0;
+                        }
+                        else if (CurSelectedZoneIndex > oldindex)
+                        {
+                            CurSelectedZoneIndex = CurSelectedZoneIndex - 1;
+                        }
+
+                        if (ProjectTmp != null)
+                        {
+                            ProjectTmp.CurSelectedZoneIndex = CurSelectedZoneIndex;
+                        }
+                        else if (ProjectDetailTmp != null)
+                        {
+                            ProjectDetailTmp.CurSelectedZoneIndex = CurSelectedZoneIndex;
                         }
 
                         lbCurZone.Text = CsConst.mstrINIDefault.IniReadValue("Public", "99328", "");

@@ -53,10 +53,13 @@ namespace ZalteRo
                             // user picks the channel that is already assigned, the row is whitened
                             // and then grayed again, so it stays marked as used.
                             dgv.Rows[oHotelModule2nd.Acs[iIndex].FPAC1.HighWindChannelNo - 1].Cells[0].Style.BackColor = System.Drawing.Color.White;
-                            // Only channel numbers below 24 touch Channels. A stored number of 1
-                            // to 23 resets Channels[0..22] to type 0, which frees that channel.
-                            if (oHotelModule2nd.Acs[iIndex].FPAC1.HighWindChannelNo < 24)
+                            // Only channel numbers up to 24 touch Channels. A stored number of 1
+                            // to 24 resets Channels[0..23] to type 0, which frees that channel.
+                            if (oHotelModule2nd.Acs[iIndex].FPAC1.HighWindChannelNo <= 24)
+                            {
                                 oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC1.HighWindChannelNo - 1].ChannelType = 0;
+                                oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC1.HighWindChannelNo - 1].isSaveChannelValue = true;
+                            }
                         }
                         //并选中当前选项
                         dgv.Rows[i].Cells[0].Style.BackColor = System.Drawing.Color.Gray;
@@ -94,7 +97,7 @@ namespace ZalteRo
                     }
                     // This check has no lower bound. A stored 0 gives index -1, which throws, and
                     // the catch then leaves HighWindChannelNo unchanged.
-                    if (oHotelModule2nd.Acs[iIndex].FPAC1.HighWindChannelNo < 24)
+                    if (oHotelModule2nd.Acs[iIndex].FPAC1.HighWindChannelNo <= 24)
                     {
                         oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC1.HighWindChannelNo - 1].ChannelType = 0;
                         oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC1.HighWindChannelNo - 1].isSaveChannelValue = true;
@@ -130,8 +133,11 @@ namespace ZalteRo
                         if (oHotelModule2nd.Acs[iIndex].FPAC1.MediumWindChannelNo != 0 && oHotelModule2nd.Acs[iIndex].FPAC1.MediumWindChannelNo <= 48)
                         {
                             dgv.Rows[oHotelModule2nd.Acs[iIndex].FPAC1.MediumWindChannelNo - 1].Cells[0].Style.BackColor = System.Drawing.Color.White;
-                            if (oHotelModule2nd.Acs[iIndex].FPAC1.MediumWindChannelNo < 24)
+                            if (oHotelModule2nd.Acs[iIndex].FPAC1.MediumWindChannelNo <= 24)
+                            {
                                 oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC1.MediumWindChannelNo - 1].ChannelType = 0;
+                                oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC1.MediumWindChannelNo - 1].isSaveChannelValue = true;
+                            }
                         }
                         //并选中当前选项
                         dgv.Rows[i].Cells[0].Style.BackColor = System.Drawing.Color.Gray;
@@ -157,7 +163,7 @@ namespace ZalteRo
                     }
                     // This has no lower bound. A stored 0 throws here, and the catch keeps the old
                     // value.
-                    if (oHotelModule2nd.Acs[iIndex].FPAC1.MediumWindChannelNo < 24)
+                    if (oHotelModule2nd.Acs[iIndex].FPAC1.MediumWindChannelNo <= 24)
                     {
                         oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC1.MediumWindChannelNo - 1].ChannelType = 0;
                         oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC1.MediumWindChannelNo - 1].isSaveChannelValue = true;
@@ -191,8 +197,11 @@ namespace ZalteRo
                         if (oHotelModule2nd.Acs[iIndex].FPAC1.LowWindChannelNo != 0 && oHotelModule2nd.Acs[iIndex].FPAC1.LowWindChannelNo <= 48)
                         {
                             dgv.Rows[oHotelModule2nd.Acs[iIndex].FPAC1.LowWindChannelNo - 1].Cells[0].Style.BackColor = System.Drawing.Color.White;
-                            if (oHotelModule2nd.Acs[iIndex].FPAC1.LowWindChannelNo < 24)
+                            if (oHotelModule2nd.Acs[iIndex].FPAC1.LowWindChannelNo <= 24)
+                            {
                                 oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC1.LowWindChannelNo - 1].ChannelType = 0;
+                                oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC1.LowWindChannelNo - 1].isSaveChannelValue = true;
+                            }
                         }
                         //并选中当前选项
                         dgv.Rows[i].Cells[0].Style.BackColor = System.Drawing.Color.Gray;
@@ -218,7 +227,7 @@ namespace ZalteRo
                     // is reset. A stored 0 gives row index -1, which throws. The catch then ends
                     // the handler with the assignment unchanged.
                     dgv.Rows[oHotelModule2nd.Acs[iIndex].FPAC1.LowWindChannelNo - 1].Cells[0].Style.BackColor = System.Drawing.Color.White;
-                    if (oHotelModule2nd.Acs[iIndex].FPAC1.LowWindChannelNo < 24)
+                    if (oHotelModule2nd.Acs[iIndex].FPAC1.LowWindChannelNo <= 24)
                     {
                         oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC1.LowWindChannelNo - 1].ChannelType = 0;
                         oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC1.LowWindChannelNo - 1].isSaveChannelValue = true;
@@ -252,8 +261,11 @@ namespace ZalteRo
                         if (oHotelModule2nd.Acs[iIndex].FPAC1.ColdValveChannelNo != 0 && oHotelModule2nd.Acs[iIndex].FPAC1.ColdValveChannelNo <= 48)
                         {
                             dgv.Rows[oHotelModule2nd.Acs[iIndex].FPAC1.ColdValveChannelNo - 1].Cells[0].Style.BackColor = System.Drawing.Color.White;
-                            if (oHotelModule2nd.Acs[iIndex].FPAC1.ColdValveChannelNo < 24)
+                            if (oHotelModule2nd.Acs[iIndex].FPAC1.ColdValveChannelNo <= 24)
+                            {
                                 oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC1.ColdValveChannelNo - 1].ChannelType = 0;
+                                oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC1.ColdValveChannelNo - 1].isSaveChannelValue = true;
+                            }
                         }
                         //并选中当前选项
                         dgv.Rows[i].Cells[0].Style.BackColor = System.Drawing.Color.Gray;
@@ -279,7 +291,7 @@ namespace ZalteRo
                     // stored 0 gives row index -1, which throws. The catch then ends the handler
                     // with the assignment unchanged.
                     dgv.Rows[oHotelModule2nd.Acs[iIndex].FPAC1.ColdValveChannelNo - 1].Cells[0].Style.BackColor = System.Drawing.Color.White;
-                    if (oHotelModule2nd.Acs[iIndex].FPAC1.ColdValveChannelNo < 24)
+                    if (oHotelModule2nd.Acs[iIndex].FPAC1.ColdValveChannelNo <= 24)
                     {
                         oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC1.ColdValveChannelNo - 1].ChannelType = 0;
                         oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC1.ColdValveChannelNo - 1].isSaveChannelValue = true;
@@ -313,8 +325,11 @@ namespace ZalteRo
                         if (oHotelModule2nd.Acs[iIndex].FPAC1.HotValveChannelNo != 0 && oHotelModule2nd.Acs[iIndex].FPAC1.HotValveChannelNo <= 48)
                         {
                             dgv.Rows[oHotelModule2nd.Acs[iIndex].FPAC1.HotValveChannelNo - 1].Cells[0].Style.BackColor = System.Drawing.Color.White;
-                            if (oHotelModule2nd.Acs[iIndex].FPAC1.HotValveChannelNo < 24)
+                            if (oHotelModule2nd.Acs[iIndex].FPAC1.HotValveChannelNo <= 24)
+                            {
                                 oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC1.HotValveChannelNo - 1].ChannelType = 0;
+                                oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC1.HotValveChannelNo - 1].isSaveChannelValue = true;
+                            }
                         }
                         //并选中当前选项
                         dgv.Rows[i].Cells[0].Style.BackColor = System.Drawing.Color.Gray;
@@ -338,7 +353,7 @@ namespace ZalteRo
                     }
                     // This has no lower bound. A stored 0 throws here, and the catch keeps
                     // HotValveChannelNo unchanged.
-                    if (oHotelModule2nd.Acs[iIndex].FPAC1.HotValveChannelNo < 24)
+                    if (oHotelModule2nd.Acs[iIndex].FPAC1.HotValveChannelNo <= 24)
                     {
                         oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC1.HotValveChannelNo - 1].ChannelType = 0;
                         oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC1.HotValveChannelNo - 1].isSaveChannelValue = true;
@@ -590,8 +605,8 @@ namespace ZalteRo
                 if (isLoading) return;
                 if (oHotelModule2nd == null)
                     return;
-                // This writes FPAC2.Speeddelay from the value of numSwitchDelay42.
-                oHotelModule2nd.Acs[iIndex].FPAC2.Speeddelay = Convert.ToByte(numSwitchDelay42.Value);
+                // This writes FPAC2.Speeddelay from the value of the fan-start delay control.
+                oHotelModule2nd.Acs[iIndex].FPAC2.Speeddelay = Convert.ToByte(numWindSpeedOnDelay42.Value);
                 oHotelModule2nd.Acs[iIndex].isSaveAcInfo = true;
             }
             catch
@@ -620,8 +635,11 @@ namespace ZalteRo
                         if (oHotelModule2nd.Acs[iIndex].FPAC2.HighWindChannelNo != 0 && oHotelModule2nd.Acs[iIndex].FPAC2.HighWindChannelNo <= 48)
                         {
                             dgv.Rows[oHotelModule2nd.Acs[iIndex].FPAC2.HighWindChannelNo - 1].Cells[0].Style.BackColor = System.Drawing.Color.White;
-                            if (oHotelModule2nd.Acs[iIndex].FPAC2.HighWindChannelNo < 24)
+                            if (oHotelModule2nd.Acs[iIndex].FPAC2.HighWindChannelNo <= 24)
+                            {
                                 oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC2.HighWindChannelNo - 1].ChannelType = 0;
+                                oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC2.HighWindChannelNo - 1].isSaveChannelValue = true;
+                            }
                         }
                         //并选中当前选项
                         dgv.Rows[i].Cells[0].Style.BackColor = System.Drawing.Color.Gray;
@@ -643,7 +661,7 @@ namespace ZalteRo
                     {
                         dgv.Rows[oHotelModule2nd.Acs[iIndex].FPAC2.HighWindChannelNo - 1].Cells[0].Style.BackColor = System.Drawing.Color.White;
                     }
-                    if (oHotelModule2nd.Acs[iIndex].FPAC2.HighWindChannelNo < 24)
+                    if (oHotelModule2nd.Acs[iIndex].FPAC2.HighWindChannelNo <= 24)
                     {
                         oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC2.HighWindChannelNo - 1].ChannelType = 0;
                         oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC2.HighWindChannelNo - 1].isSaveChannelValue = true;
@@ -677,8 +695,11 @@ namespace ZalteRo
                         if (oHotelModule2nd.Acs[iIndex].FPAC2.ColdValveOpenChannelNo != 0 && oHotelModule2nd.Acs[iIndex].FPAC2.ColdValveOpenChannelNo <= 48)
                         {
                             dgv.Rows[oHotelModule2nd.Acs[iIndex].FPAC2.ColdValveOpenChannelNo - 1].Cells[0].Style.BackColor = System.Drawing.Color.White;
-                            if (oHotelModule2nd.Acs[iIndex].FPAC2.ColdValveOpenChannelNo < 24)
+                            if (oHotelModule2nd.Acs[iIndex].FPAC2.ColdValveOpenChannelNo <= 24)
+                            {
                                 oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC2.ColdValveOpenChannelNo - 1].ChannelType = 0;
+                                oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC2.ColdValveOpenChannelNo - 1].isSaveChannelValue = true;
+                            }
                         }
                         //并选中当前选项
                         dgv.Rows[i].Cells[0].Style.BackColor = System.Drawing.Color.Gray;
@@ -700,7 +721,7 @@ namespace ZalteRo
                     {
                         dgv.Rows[oHotelModule2nd.Acs[iIndex].FPAC2.ColdValveOpenChannelNo - 1].Cells[0].Style.BackColor = System.Drawing.Color.White;
                     }
-                    if (oHotelModule2nd.Acs[iIndex].FPAC2.ColdValveOpenChannelNo < 24)
+                    if (oHotelModule2nd.Acs[iIndex].FPAC2.ColdValveOpenChannelNo <= 24)
                     {
                         oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC2.ColdValveOpenChannelNo - 1].ChannelType = 0;
                         oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC2.ColdValveOpenChannelNo - 1].isSaveChannelValue = true;
@@ -734,8 +755,11 @@ namespace ZalteRo
                         if (oHotelModule2nd.Acs[iIndex].FPAC2.MediumWindChannelNo != 0 && oHotelModule2nd.Acs[iIndex].FPAC2.MediumWindChannelNo <= 48)
                         {
                             dgv.Rows[oHotelModule2nd.Acs[iIndex].FPAC2.MediumWindChannelNo - 1].Cells[0].Style.BackColor = System.Drawing.Color.White;
-                            if (oHotelModule2nd.Acs[iIndex].FPAC2.MediumWindChannelNo < 24)
+                            if (oHotelModule2nd.Acs[iIndex].FPAC2.MediumWindChannelNo <= 24)
+                            {
                                 oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC2.MediumWindChannelNo - 1].ChannelType = 0;
+                                oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC2.MediumWindChannelNo - 1].isSaveChannelValue = true;
+                            }
                         }
                         //并选中当前选项
                         dgv.Rows[i].Cells[0].Style.BackColor = System.Drawing.Color.Gray;
@@ -757,7 +781,7 @@ namespace ZalteRo
                     {
                         dgv.Rows[oHotelModule2nd.Acs[iIndex].FPAC2.MediumWindChannelNo - 1].Cells[0].Style.BackColor = System.Drawing.Color.White;
                     }
-                    if (oHotelModule2nd.Acs[iIndex].FPAC2.MediumWindChannelNo < 24)
+                    if (oHotelModule2nd.Acs[iIndex].FPAC2.MediumWindChannelNo <= 24)
                     {
                         oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC2.MediumWindChannelNo - 1].ChannelType = 0;
                         oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC2.MediumWindChannelNo - 1].isSaveChannelValue = true;
@@ -791,8 +815,11 @@ namespace ZalteRo
                         if (oHotelModule2nd.Acs[iIndex].FPAC2.LowWindChannelNo != 0 && oHotelModule2nd.Acs[iIndex].FPAC2.LowWindChannelNo <= 48)
                         {
                             dgv.Rows[oHotelModule2nd.Acs[iIndex].FPAC2.LowWindChannelNo - 1].Cells[0].Style.BackColor = System.Drawing.Color.White;
-                            if (oHotelModule2nd.Acs[iIndex].FPAC2.LowWindChannelNo < 24)
+                            if (oHotelModule2nd.Acs[iIndex].FPAC2.LowWindChannelNo <= 24)
+                            {
                                 oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC2.LowWindChannelNo - 1].ChannelType = 0;
+                                oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC2.LowWindChannelNo - 1].isSaveChannelValue = true;
+                            }
                         }
                         //并选中当前选项
                         dgv.Rows[i].Cells[0].Style.BackColor = System.Drawing.Color.Gray;
@@ -814,7 +841,7 @@ namespace ZalteRo
                     {
                         dgv.Rows[oHotelModule2nd.Acs[iIndex].FPAC2.LowWindChannelNo - 1].Cells[0].Style.BackColor = System.Drawing.Color.White;
                     }
-                    if (oHotelModule2nd.Acs[iIndex].FPAC2.LowWindChannelNo < 24)
+                    if (oHotelModule2nd.Acs[iIndex].FPAC2.LowWindChannelNo <= 24)
                     {
                         oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC2.LowWindChannelNo - 1].ChannelType = 0;
                         oHotelModule2nd.Channels[oHotelModule2nd.Acs[iIndex].FPAC2.LowWindChannelNo - 1].isSaveChannelValue = true;

@@ -88,7 +88,7 @@ namespace ZalteRo
                 #endregion
 
                 // isRead keeps the change handlers from writing to the model while the rows are
-                // filled; it is cleared at the end of the try.
+                // filled; it is cleared at the end of the try, or in the catch if filling fails.
                 setAllVisible(false);
                 isRead = true;
                 DgChns.Rows.Clear();
@@ -227,7 +227,7 @@ namespace ZalteRo
             }
             catch
             {
-
+                isRead = false;
             }
         }
         /// <summary>
@@ -912,7 +912,10 @@ namespace ZalteRo
                                 {
                                     dgv.Rows[(oHotelModule2nd.DimmersAndRelays[e.RowIndex].iRelay.channelNo) - 1].Cells[0].Style.BackColor = Color.White;///把设置过的通道变白色
                                     if (oHotelModule2nd.DimmersAndRelays[e.RowIndex].iRelay.channelNo <= oHotelModule2nd.Channels.Count)
+                                    {
                                         oHotelModule2nd.Channels[(oHotelModule2nd.DimmersAndRelays[e.RowIndex].iRelay.channelNo) - 1].ChannelType = 0;
+                                        oHotelModule2nd.Channels[(oHotelModule2nd.DimmersAndRelays[e.RowIndex].iRelay.channelNo) - 1].isSaveChannelValue = true;
+                                    }
                                 }
                                 dgv.Rows[i].Cells[0].Style.BackColor = Color.Gray;
                                 oHotelModule2nd.DimmersAndRelays[e.RowIndex].iRelay.channelNo = (byte)(i + 1);
@@ -962,7 +965,10 @@ namespace ZalteRo
                                 {
                                     dgv.Rows[(oHotelModule2nd.DimmersAndRelays[e.RowIndex].iDimmer.channelNo) - 1].Cells[0].Style.BackColor = Color.White;///把设置过的通道变白色
                                     if (oHotelModule2nd.DimmersAndRelays[e.RowIndex].iDimmer.channelNo <= oHotelModule2nd.Channels.Count)
+                                    {
                                         oHotelModule2nd.Channels[(oHotelModule2nd.DimmersAndRelays[e.RowIndex].iDimmer.channelNo) - 1].ChannelType = 0;
+                                        oHotelModule2nd.Channels[(oHotelModule2nd.DimmersAndRelays[e.RowIndex].iDimmer.channelNo) - 1].isSaveChannelValue = true;
+                                    }
                                 }
                                 dgv.Rows[i].Cells[0].Style.BackColor = Color.Gray;
                                 oHotelModule2nd.DimmersAndRelays[e.RowIndex].iDimmer.channelNo = (byte)(i + 1);

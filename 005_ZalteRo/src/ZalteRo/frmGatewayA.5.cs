@@ -353,7 +353,7 @@ namespace ZalteRo
                                             // has a condition on the chosen key. The break leaves
                                             // only the inner loop, which is enough because the
                                             // flag is never cleared.
-                                            if (oInput.condition.Count > 0)
+                                            if (oInput.condition != null && oInput.condition.Count > 0)
                                             {
                                                 for (int i = 0; i < oInput.condition.Count; i++)
                                                 {
@@ -379,8 +379,8 @@ namespace ZalteRo
                                         GateWay.LogicInput oInput = myGateway.LogicResponse.objects.Find(p => p.sid == sSidSelectedNow).input.Find(p => p.sid == lbLogicInputSid.Text);
 
                                         // An entry found with an empty or null condition list is
-                                        // not reused. A second entry for the same sid is added,
-                                        // and later Find calls by sid still return the first one.
+                                        // not reused. A second entry for the same sid is added;
+                                        // a value update finds the entry by sid and key.
                                         if (oInput == null || oInput.condition == null || oInput.condition.Count == 0)
                                         {
                                             oInput = new GateWay.LogicInput();
@@ -523,14 +523,14 @@ namespace ZalteRo
                                         // types, its comparator are overwritten. Nothing new is
                                         // added to the model or to the grid.
                                         myGateway.LogicResponse.objects.Find(p => p.sid == sSidSelectedNow).input.Find(
-                                            p => p.sid == lbLogicInputSid.Text).condition.Find(p => p.key == cbLogicInputType.Text).value = cbLogicInputValue.Text;
+                                            p => p.sid == lbLogicInputSid.Text && p.condition.Exists(q => q.key == cbLogicInputType.Text)).condition.Find(p => p.key == cbLogicInputType.Text).value = cbLogicInputValue.Text;
 
                                         bool bIfComparator = false;
                                         if (cbComparisonOperator.Text != null)
                                         {
-                                            if (myGateway.LogicResponse.objects.Find(p => p.sid == sSidSelectedNow).input.Find(p => p.sid == lbLogicInputSid.Text).condition.Find(p => p.key == cbLogicInputType.Text).data_type == "integer" || myGateway.LogicResponse.objects.Find(p => p.sid == sSidSelectedNow).input.Find(p => p.sid == lbLogicInputSid.Text).condition.Find(p => p.key == cbLogicInputType.Text).data_type == "number" || myGateway.LogicResponse.objects.Find(p => p.sid == sSidSelectedNow).input.Find(p => p.sid == lbLogicInputSid.Text).condition.Find(p => p.key == cbLogicInputType.Text).data_type == "float")
+                                            if (myGateway.LogicResponse.objects.Find(p => p.sid == sSidSelectedNow).input.Find(p => p.sid == lbLogicInputSid.Text && p.condition.Exists(q => q.key == cbLogicInputType.Text)).condition.Find(p => p.key == cbLogicInputType.Text).data_type == "integer" || myGateway.LogicResponse.objects.Find(p => p.sid == sSidSelectedNow).input.Find(p => p.sid == lbLogicInputSid.Text && p.condition.Exists(q => q.key == cbLogicInputType.Text)).condition.Find(p => p.key == cbLogicInputType.Text).data_type == "number" || myGateway.LogicResponse.objects.Find(p => p.sid == sSidSelectedNow).input.Find(p => p.sid == lbLogicInputSid.Text && p.condition.Exists(q => q.key == cbLogicInputType.Text)).condition.Find(p => p.key == cbLogicInputType.Text).data_type == "float")
                                             {
-                                                myGateway.LogicResponse.objects.Find(p => p.sid == sSidSelectedNow).input.Find(p => p.sid == lbLogicInputSid.Text).condition.Find(p => p.key == cbLogicInputType.Text).comparator = cbComparisonOperator.Text;
+                                                myGateway.LogicResponse.objects.Find(p => p.sid == sSidSelectedNow).input.Find(p => p.sid == lbLogicInputSid.Text && p.condition.Exists(q => q.key == cbLogicInputType.Text)).condition.Find(p => p.key == cbLogicInputType.Text).comparator = cbComparisonOperator.Text;
                                                 bIfComparator = true;
                                             }
 
@@ -658,9 +658,9 @@ namespace ZalteRo
                                         p => p.sid == sCurrentSecuritySid && p.type == sType);
 
 
-                                // In that case a zone is created under a new sid. The lookups
-                                // below still use sCurrentSecuritySid and type, so they find
-                                // nothing, and the null .input throws into the outer catch.
+                                // In that case a zone is created under a new sid. That sid becomes
+                                // the current one and is written back to the grid, so the lookups
+                                // below and the next click find the same zone.
                                 if (oSecurityList == null)
                                 {
                                     // Generate Security id, and fill into dgv, and myGateway.SecurityLists
@@ -668,6 +668,8 @@ namespace ZalteRo
 
                                     oSecurityList.sid = FormingNewSecurityid();
                                     oSecurityList.type = sType;
+                                    sCurrentSecuritySid = oSecurityList.sid;
+                                    dgvSecurityList.Rows[dgvSecurityList.CurrentRow.Index].Cells[0].Value = oSecurityList.sid;
                                     myGateway.SecurityLists.objects.Add(oSecurityList);
                                 }
 
