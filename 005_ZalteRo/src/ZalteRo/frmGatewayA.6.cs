@@ -582,13 +582,7 @@ namespace ZalteRo
                                     myGateway.LogicResponse.objects.Find(p => p.sid == sSidSelectedNow).input.Add(logicInput);
                                     // The input grid columns are sid, name, key and value; the
                                     // update branch below writes the value to Cells[3].
-                                    string SsidName = "";
-                                    if (myGateway.SidLists != null && myGateway.SidLists.objects != null)
-                                    {
-                                        GateWay.sidObject j = myGateway.SidLists.objects.ToList().Find(P => P.sid == lbLogicInputSid.Text);
-                                        if (j != null) SsidName = j.name;
-                                    }
-                                    object[] add = { lbLogicInputSid.Text, SsidName, cbLogicInputType.Text, cbLogicInputValue.Text };
+                                    object[] add = { lbLogicInputSid.Text, SidName(lbLogicInputSid.Text), cbLogicInputType.Text, cbLogicInputValue.Text };
                                     dgvLogicInput.Rows.Add(add);
                                 }
                                 else
@@ -679,13 +673,7 @@ namespace ZalteRo
                                     logicInput.status.Add(inputCondition);
 
                                     myGateway.LogicResponse.objects.Find(p => p.sid == sSidSelectedNow).output.Add(logicInput);
-                                    string SsidName = "";
-                                    if (myGateway.SidLists != null && myGateway.SidLists.objects != null)
-                                    {
-                                        GateWay.sidObject j = myGateway.SidLists.objects.ToList().Find(P => P.sid == lbLogicOutputSid.Text);
-                                        if (j != null) SsidName = j.name;
-                                    }
-                                    object[] add = { lbLogicOutputSid.Text, SsidName, cbLogicOutputType.Text, cbLogicOutputValue.Text };
+                                    object[] add = { lbLogicOutputSid.Text, SidName(lbLogicOutputSid.Text), cbLogicOutputType.Text, cbLogicOutputValue.Text };
                                     dgvLogicOutput.Rows.Add(add);
                                 }
                                 else
