@@ -238,6 +238,32 @@ namespace ZalteRo
             }
         }
 
+        /// <summary>
+        /// The selection follows the list after the zone at oldindex is removed: the removed zone's
+        /// floors are cleared and later indexes shift down, here and on the host.
+        /// </summary>
+        private void FollowRemovedZone(int oldindex)
+        {
+            if (CurSelectedZoneIndex == oldindex)
+            {
+                pnlFloor.Controls.Clear();
+                CurSelectedZoneIndex = 0;
+            }
+            else if (CurSelectedZoneIndex > oldindex)
+            {
+                CurSelectedZoneIndex = CurSelectedZoneIndex - 1;
+            }
+
+            if (ProjectTmp != null)
+            {
+                ProjectTmp.CurSelectedZoneIndex = CurSelectedZoneIndex;
+            }
+            else if (ProjectDetailTmp != null)
+            {
+                ProjectDetailTmp.CurSelectedZoneIndex = CurSelectedZoneIndex;
+            }
+        }
+
         void temp_UserControlRemove(object sender, EventArgs e)
         {
             int oldindex = (sender as UserZoneItem).ItemIndex;
@@ -257,25 +283,7 @@ namespace ZalteRo
                 }
             }
 
-            // The selection follows the list: the removed zone's floors are cleared and later indexes shift down.
-            if (CurSelectedZoneIndex == oldindex)
-            {
-                pnlFloor.Controls.Clear();
-                CurSelectedZoneIndex = 0;
-            }
-            else if (CurSelectedZoneIndex > oldindex)
-            {
-                CurSelectedZoneIndex = CurSelectedZoneIndex - 1;
-            }
-
-            if (ProjectTmp != null)
-            {
-                ProjectTmp.CurSelectedZoneIndex = CurSelectedZoneIndex;
-            }
-            else if (ProjectDetailTmp != null)
-            {
-                ProjectDetailTmp.CurSelectedZoneIndex = CurSelectedZoneIndex;
-            }
+            FollowRemovedZone(oldindex);
 
             lbCurZone.Text = CsConst.mstrINIDefault.IniReadValue("Public", "99328", "");
 
@@ -514,25 +522,7 @@ namespace ZalteRo
                             }
                         }
 
-                        // As in temp_UserControlRemove, the selection follows the list.
-                        if (CurSelectedZoneIndex == oldindex)
-                        {
-                            pnlFloor.Controls.Clear();
-                            CurSelectedZoneIndex = 0;
-                        }
-                        else if (CurSelectedZoneIndex > oldindex)
-                        {
-                            CurSelectedZoneIndex = CurSelectedZoneIndex - 1;
-                        }
-
-                        if (ProjectTmp != null)
-                        {
-                            ProjectTmp.CurSelectedZoneIndex = CurSelectedZoneIndex;
-                        }
-                        else if (ProjectDetailTmp != null)
-                        {
-                            ProjectDetailTmp.CurSelectedZoneIndex = CurSelectedZoneIndex;
-                        }
+                        FollowRemovedZone(oldindex);
 
                         lbCurZone.Text = CsConst.mstrINIDefault.IniReadValue("Public", "99328", "");
 
