@@ -5,7 +5,7 @@ namespace DeviceCommon
 {
     /// <summary>
     /// 多功能面板的按键/图标数量、面板级设置及其保存标志、功能列表；
-    /// 读写见 TorrivioMultiFunction(.2-.7)的按属性号读取(ReadInfo)和保存(SaveInfo)
+    /// 读写见 TorrivioMultiFunction(.ChannelRead/.ChannelSave/.PropertyRead/.PropertySave/.ReadConfig/.SaveConfig)的按属性号读取(ReadInfo)和保存(SaveInfo)
     /// </summary>
     public partial class TorrivioMultiFunction : PanelBasic
     {
@@ -270,7 +270,7 @@ namespace DeviceCommon
         }
 
         /// <summary>
-        /// 面板读回的功能能力(TorrivioMultiFunction.6 读取时设置)
+        /// 面板读回的功能能力(TorrivioMultiFunction.ReadConfig 读取时设置)
         /// </summary>
         public bool isHaveDecorativeLight { get; set; }
         public bool isHaveFreshAirQueryEnable { get; set; }
