@@ -63,8 +63,8 @@ namespace ZalteRo.Tests.DeviceCommon
             Assert.Equal(0, DeviceTypeList.GetMaxValueFromPublicModeGroup(65535));
         }
 
-        // The code reads rows of "select *" by position (CommonFunction.2/4/5), so each column
-        // must stand where those reads look for it.
+        // The code reads rows of "select *" by position (CommonFunction.ProjectTable.cs,
+        // .HouseLoading.cs and .ProjectFiles.cs), so each column must stand where those reads look for it.
         [Theory]
         [InlineData("projectTable", "OtherInfoJson", 23)]
         [InlineData("projectTable", "GVPJson", 24)]
