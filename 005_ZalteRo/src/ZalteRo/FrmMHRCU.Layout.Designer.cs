@@ -2,7 +2,7 @@ namespace ZalteRo
 {
     /// <summary>
     /// 混合酒店中控窗体的布局入口：控件的声明和建立(第 1 部分)，没有布局的几页的简单布局(第 2 部分)；
-    /// 其余的属性在 InitializeComponentPart3..5(FrmMHRCU.cs、FrmMHRCU.2.cs、FrmMHRCU.Designer.cs)。
+    /// 其余的属性在 InitializeComponentPart3..5(FrmMHRCU.cs、FrmMHRCU.DevicePagesLayout.cs、FrmMHRCU.Designer.cs)。
     /// </summary>
     partial class FrmMHRCU
     {
