@@ -23,7 +23,6 @@ using MQTTnet.Client.Options;
 using LogService;
 
 using DeviceCommon;
-using CommonUserControl;
 
 namespace DeviceCommon
 {

@@ -6,10 +6,8 @@ using ZalteRo.Properties;
 using System.IO.Ports;
 using System.Management;
 using System.Runtime;
-using System.Linq;
 
 using System.Drawing.Drawing2D;
-using System.Management;
 using System.Net.Sockets;
 using System.Media;
 using System.Runtime.Serialization.Formatters.Binary;
@@ -18,7 +16,6 @@ using Newtonsoft.Json.Linq;
 
 
 using ValdaRix;
-using System.IO.Ports;
 using System.Security.Cryptography;
 
 namespace ZalteRo

@@ -13,7 +13,6 @@ using System.Runtime.Serialization.Json;
 using System.Management;
 using System.Linq.Expressions;
 using System.Web.Script.Serialization;
-using System.Text.RegularExpressions;
 
 namespace ZalteRo
 {
