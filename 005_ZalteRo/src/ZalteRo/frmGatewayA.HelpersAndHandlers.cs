@@ -23,7 +23,7 @@ namespace ZalteRo
 
     /// <summary>
     /// The rest of frmGatewayA: the helpers its pieces call and the handlers its designer parts
-    /// wire, written from their names, the controls they serve and the pieces around them.
+    /// wire.
     /// </summary>
     public partial class frmGatewayA : Form
     {
