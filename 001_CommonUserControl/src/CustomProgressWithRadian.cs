@@ -76,7 +76,7 @@ namespace CommonUserControl
         }
         [Browsable(true)]
         [Category("Sample Studio Control Library")]
-        [DefaultValue((int)100)]
+        [DefaultValue(100)]
         [Description("获取或设置进度条的最大值，默认为100")]
         public int MaxValue
         {
@@ -91,7 +91,7 @@ namespace CommonUserControl
         }
         [Browsable(true)]
         [Category("Sample Studio Control Library")]
-        [DefaultValue((int)50)]
+        [DefaultValue(50)]
         [Description("获取或设置当前进度条的值")]
         public int Value
         {
@@ -135,7 +135,7 @@ namespace CommonUserControl
         /// </summary>
         [Browsable(true)]
         [Category("ValueChangeSpeed")]
-        [DefaultValue((int)1)]
+        [DefaultValue(1)]
         [Description("获取或设置进度条的变化进度")]
         public int ValueChangeSpeed
         {
@@ -151,7 +151,7 @@ namespace CommonUserControl
         }
         [Browsable(true)]
         [Category("Sample Studio Control Library")]
-        [DefaultValue((bool)false)]
+        [DefaultValue(false)]
         [Description("获取或设置进度条变化的时候是否采用动画效果")]
         public bool UseAnimation
         {
@@ -160,7 +160,7 @@ namespace CommonUserControl
         }
         [Browsable(true)]
         [Category("Sample Studio Control Library")]
-        [DefaultValue((bool)true)]
+        [DefaultValue(true)]
         [Description("获取或设置是否显示进度文本")]
         public bool isShowProcessValue
         {

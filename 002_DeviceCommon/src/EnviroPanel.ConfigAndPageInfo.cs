@@ -387,7 +387,7 @@ namespace DeviceCommon
                         }
                         // AC progress starts at 35, floor heating at 45 and music at 53, each plus
                         // the entry index.
-                        OnProcess((int)35 + i);
+                        OnProcess(35 + i);
                     }
                 }
                 if (!EnviroPanelDeviceTypeList.EnviroNewPanelWithNewModeDeviceTypeList.Contains(DeviceType) &&
@@ -405,7 +405,7 @@ namespace DeviceCommon
                         //保存图标的状态
                         if (PageIndex == DeviceBasic.DeviceReadPageDefine.AllInfo || panelFH.isSaveFHStatus)
                             if (!panelFH.SaveCurrentStatus(this.TemperatureUnit, this)) return false;
-                        OnProcess((int)45 + i);
+                        OnProcess(45 + i);
                     }
                 }
                 if (!EnviroPanelDeviceTypeList.EnviroNewPanelWithNewModeDeviceTypeList.Contains(DeviceType) &&   //面板版本
@@ -420,7 +420,7 @@ namespace DeviceCommon
                         //保存音乐区域设置
                         if (!panelMusic.SaveMusicZoneInfo(this, PageIndex)) return false;
                         if (!panelMusic.SaveMusicTarget(this, PageIndex)) return false;
-                        OnProcess((int)53 + i);
+                        OnProcess(53 + i);
                     }
                 }
                 // On a partial save, the panel style goes last, after the icon settings.

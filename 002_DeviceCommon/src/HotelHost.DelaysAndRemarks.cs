@@ -426,7 +426,7 @@ namespace DeviceCommon
                     // the AC type.
                     myAC.HotelHostACType = bytSendBuf[26];
                     byte[] bytTemp = new Byte[20];
-                    for (int k = (int)0; k < 20; k++)
+                    for (int k = 0; k < 20; k++)
                     {
                         bytTemp[k] = bytSendBuf[j + k];
                     }
@@ -658,7 +658,7 @@ namespace DeviceCommon
                 {
                     byte[] bytTemp = new Byte[20];
                     temp.bytChannelType = bytSendBuf[26];
-                    for (int j = (int)0; j < 20; j++)
+                    for (int j = 0; j < 20; j++)
                     {
                         bytTemp[j] = bytSendBuf[Index + j];
                     }

@@ -386,16 +386,16 @@ namespace ZalteRo
                     this.mySensorInformation.Add(tSensorInformation);
                 }
             }
-            if (intActivePage == (int)0 || intActivePage == (int)2 || intActivePage == (int)3 || intActivePage == (int)5)
+            if (intActivePage == 0 || intActivePage == 2 || intActivePage == 3 || intActivePage == 5)
             {
                 #region 读取传感器输入状态 操作码13620
                 #region 8个状态读完据
                 for (byte i = 0; i < this.mySensorInformation.Count; i++)
                 {
-                    if (intActivePage == (int)0 ||
-                        (intActivePage == (int)2 && this.mySensorInformation[i].ID == num1) ||
-                        (intActivePage == (int)5 && this.mySensorInformation[i].ID == num1) ||
-                        intActivePage == (int)3)
+                    if (intActivePage == 0 ||
+                        (intActivePage == 2 && this.mySensorInformation[i].ID == num1) ||
+                        (intActivePage == 5 && this.mySensorInformation[i].ID == num1) ||
+                        intActivePage == 3)
                     {
                         for (byte j = 0; j < 8; j++)  //每组8个状态
                         {
@@ -454,7 +454,7 @@ namespace ZalteRo
                                 #endregion
 
                                 #region 读取F2备注
-                                if (intActivePage == (int)0 || (intActivePage == (int)2 && this.mySensorInformation[i].ID == num1) || CsConst.isBackUp)
+                                if (intActivePage == 0 || (intActivePage == 2 && this.mySensorInformation[i].ID == num1) || CsConst.isBackUp)
                                 {
                                     if (this.mySensorInformation[i].ID == 3 && (j == 0 || j == 1))
                                     {
@@ -502,8 +502,8 @@ namespace ZalteRo
                                                 tSensorLevelInfo.strRemark = tRemark;
                                                 tSensorLevelInfo.isSaveRemark = false;
                                             }
-                                            if ((intActivePage == (int)0 ||
-                                                (intActivePage == (int)2 && this.mySensorInformation[i].ID == num1)) || CsConst.isBackUp)
+                                            if ((intActivePage == 0 ||
+                                                (intActivePage == 2 && this.mySensorInformation[i].ID == num1)) || CsConst.isBackUp)
                                             {
                                                 tSensorLevelInfo.Range1 = tR1;
                                                 tSensorLevelInfo.Range2 = tR2;
@@ -521,7 +521,7 @@ namespace ZalteRo
                 }
                 #endregion
                 #region 读取推送参数
-                if (intActivePage == (int)0 || intActivePage == (int)2)//  // 2:HAIKE传感器
+                if (intActivePage == 0 || intActivePage == 2)//  // 2:HAIKE传感器
                 {
                     for (byte i = 0; i < this.mySensorInformation.Count; i++)
                     {
@@ -563,7 +563,7 @@ namespace ZalteRo
             if (CsConst.calculationWorker != null) { if (CsConst.calculationWorker.IsBusy) { CsConst.calculationWorker.ReportProgress(30); } }
 
             #region 回路动作(已读取每个回路置顶的有效目标数)
-            if (intActivePage == (int)0 || intActivePage == (int)3) //  3:回路动作
+            if (intActivePage == 0 || intActivePage == 3) //  3:回路动作
             {
                 #region 读取每一回路执行开启状态
                 arayLogicEnable = new byte[40];
@@ -672,7 +672,7 @@ namespace ZalteRo
             if (CsConst.calculationWorker != null) { if (CsConst.calculationWorker.IsBusy) { CsConst.calculationWorker.ReportProgress(40); } }
 
             #region 传感器情景
-            if (intActivePage == (int)0 || intActivePage == (int)4) //  4:传感器情景
+            if (intActivePage == 0 || intActivePage == 4) //  4:传感器情景
             {
                 if (DralatoSensorDeviceTypeList.DralatoSensorDeviceTypeWirless.Contains(intDeviceType))
                 {
@@ -745,7 +745,7 @@ namespace ZalteRo
             }
             #endregion
             #region 读取传感器开关量状态
-            if (intActivePage == (int)0 || intActivePage == (int)5)
+            if (intActivePage == 0 || intActivePage == 5)
             {
                 #region 读取传感器开关量参数
                 for (byte i = 0; i < this.mySensorInformation.Count; i++)
@@ -851,7 +851,7 @@ namespace ZalteRo
             #endregion
 
             #region F5 写入设备时间相关  操作码0xDA00
-            if (intActivePage == (int)0 || intActivePage == (int)1)   //  1:回路编辑
+            if (intActivePage == 0 || intActivePage == 1)   //  1:回路编辑
             {
                 if (intDeviceType != 0xe2bd)
                 {
@@ -1124,14 +1124,14 @@ namespace ZalteRo
             if (CsConst.calculationWorker != null) { if (CsConst.calculationWorker.IsBusy) { CsConst.calculationWorker.ReportProgress(40); } }
             
             #region 传感器情景
-            if (intActivePage == (int)0 || intActivePage == (int)4) //  4:传感器情景
+            if (intActivePage == 0 || intActivePage == 4) //  4:传感器情景
             {
 
             }
             #endregion
 
             #region 写入传感器输入状态开关量状态
-            if (intActivePage == (int)0 || intActivePage == (int)5)
+            if (intActivePage == 0 || intActivePage == 5)
             {
                 for (byte i = 0; i < this.mySensorInformation.Count; i++)
                 {

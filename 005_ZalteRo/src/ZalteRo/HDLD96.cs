@@ -100,7 +100,7 @@ namespace ZalteRo
                     return false;//恢复出厂,设备名
 
                 if (CsConst.calculationWorker != null && CsConst.calculationWorker.IsBusy)
-                    CsConst.calculationWorker.ReportProgress((int)1);
+                    CsConst.calculationWorker.ReportProgress(1);
             }
 
             if (intActivePage == 0 || intActivePage == 1)
@@ -154,7 +154,7 @@ namespace ZalteRo
                 #endregion
             }
             if (CsConst.calculationWorker != null && CsConst.calculationWorker.IsBusy)
-                CsConst.calculationWorker.ReportProgress((int)8);
+                CsConst.calculationWorker.ReportProgress(8);
 
             if (intActivePage == 0 || intActivePage == 2)
             {
@@ -299,7 +299,7 @@ namespace ZalteRo
             }
 
             if (CsConst.calculationWorker != null && CsConst.calculationWorker.IsBusy)
-                CsConst.calculationWorker.ReportProgress((int)1, null);
+                CsConst.calculationWorker.ReportProgress(1, null);
 
             #region 读写器件备注
             if (intActivePage == 0 || intActivePage == 1)
@@ -367,7 +367,7 @@ namespace ZalteRo
                         CsConst.calculationWorker.ReportProgress((int)(index / 2), null);
                 }
                 if (CsConst.calculationWorker != null && CsConst.calculationWorker.IsBusy)
-                    CsConst.calculationWorker.ReportProgress((int)50, null);
+                    CsConst.calculationWorker.ReportProgress(50, null);
                 #endregion
 
                 MyRead2UpFlags[0] = true;

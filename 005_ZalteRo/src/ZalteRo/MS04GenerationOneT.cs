@@ -113,7 +113,7 @@ namespace ZalteRo
             {
                 // Only keys in mode 10 get a probe entry, and each probe takes its channelID from
                 // that key's ID, so probe order follows key order.
-                if (this.MSKeys[(int)index5].Mode == (int)10)
+                if (this.MSKeys[(int)index5].Mode == 10)
                 {
                     TemperatureSource tempSource = new TemperatureSource();
                     tempSource.channelID = this.MSKeys[(int)index5].ID;

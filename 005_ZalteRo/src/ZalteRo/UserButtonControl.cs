@@ -181,7 +181,7 @@ namespace ZalteRo
             {
                 // Delete sets Mode 0 and marks it for saving. The owner handles the rest through
                 // UserControlRemove.
-                CommonButtonTmp.Mode = (int)0;
+                CommonButtonTmp.Mode = 0;
                 CommonButtonTmp.isSaveMode = true;
                 if (UserControlRemove != null) UserControlRemove(this, CommonButtonTmp);
             }

@@ -706,12 +706,12 @@ namespace ZalteRo
                             string strAsk = dgvBulkUpgrade[6, intRowIndex].Value.ToString();
                                 if (!strAsk.Contains("%"))
                                 {
-                                dgvBulkUpgrade[6, intRowIndex].Value = ((int)0).ToString() + "%";
+                                dgvBulkUpgrade[6, intRowIndex].Value = 0.ToString() + "%";
                                 }
                         }
                         else
                         {
-                            dgvBulkUpgrade[6, intRowIndex].Value = ((int)0).ToString() + "%";
+                            dgvBulkUpgrade[6, intRowIndex].Value = 0.ToString() + "%";
                         }
                     L14:
                         for (int i = 0; i < 6; i++) // 6 cmd in 1 loop
