@@ -23,7 +23,7 @@ namespace DeviceCommon
                 send[2 + i * 4] = List[i].Enable;
                 send[3 + i * 4] = List[i].SubnetID;
                 send[4 + i * 4] = List[i].DeviceID;
-                send[5 + i * 4] = (byte)List[i].ChannelID;
+                send[5 + i * 4] = List[i].ChannelID;
             }
             return send;
         }

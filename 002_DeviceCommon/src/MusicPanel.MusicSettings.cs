@@ -147,13 +147,13 @@ namespace DeviceCommon
             {
                 ControlTargets target = this.myMusicTarget[i];
                 int p = 2 + i * 7;
-                para[p] = (byte)target.Type;
+                para[p] = target.Type;
                 para[p + 1] = target.SubnetID;
                 para[p + 2] = target.DeviceID;
-                para[p + 3] = (byte)target.Param1;
-                para[p + 4] = (byte)target.Param2;
-                para[p + 5] = (byte)target.Param3;
-                para[p + 6] = (byte)target.Param4;
+                para[p + 3] = target.Param1;
+                para[p + 4] = target.Param2;
+                para[p + 5] = target.Param3;
+                para[p + 6] = target.Param4;
             }
             if (HDLUDP.AddBufToSndList(ref para, 0xF84A, device.SubnetID, device.DeviceID, false, true,
                 CsConst.minAllWirelessDeviceType.Contains(device.DeviceType), device.DeviceIP, device))

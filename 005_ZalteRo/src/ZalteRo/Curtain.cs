@@ -28,7 +28,7 @@ namespace ZalteRo
                 if (CurtainDeviceType.WeiShiDaCurtainDeviceType.Contains(intDeviceType))
                 {
                     bytInvert = oMotor.MotorRotation;
-                    arayChuangMingMotelParam[0] = oMotor.DragMode == 1 ? (byte)RENVETOSysPF.SetBit(arayChuangMingMotelParam[0], 0) : (byte)RENVETOSysPF.ClearBit(arayChuangMingMotelParam[0], 0);
+                    arayChuangMingMotelParam[0] = oMotor.DragMode == 1 ? RENVETOSysPF.SetBit(arayChuangMingMotelParam[0], 0) : RENVETOSysPF.ClearBit(arayChuangMingMotelParam[0], 0);
                 }
                 else
                     arayChuangMingMotelParam[0] = oMotor.ChuangMingMotorInfo;

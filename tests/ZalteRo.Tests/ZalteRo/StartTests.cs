@@ -137,7 +137,7 @@ namespace ZalteRo.Tests.ZalteRo
                         .GetField("backgroundWorker1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(shortCut);
                     Ui.WaitFor(() => !building.IsBusy);
                     var grid = (DataGridView)frm.Controls.Find("dgOnline", true).Single();
-                    var menu = (ContextMenuStrip)grid.ContextMenuStrip;
+                    var menu = grid.ContextMenuStrip;
                     menu.Items.Find("tsmAutoVersion", true).Single().PerformClick();
                     var until = DateTime.Now.AddSeconds(20);
                     // the shortcut window sorts the list by remark (the unnamed one first): devices found by address
