@@ -30,8 +30,7 @@ namespace CommonUserControl
             get { return this.Text; }
             set
             {
-                int index = value == null ? -1 : this.Items.IndexOf(value.ToString());
-                this.SelectedIndex = index;
+                this.SelectedIndex = value == null ? -1 : this.Items.IndexOf(value.ToString());
             }
         }
 
