@@ -6,7 +6,7 @@ namespace ZalteRo
 {
     /// <summary>
     /// 快捷窗口(FrmMainShortCut)关掉时显示的小窗(它的 picClose_Click 把本窗显示出来并把 isHide 设为 false)；
-    /// 点它再显示快捷窗口(本窗的 Owner)。第一版没有这个窗体，按调用处写出。
+    /// 点它再显示快捷窗口(本窗的 Owner)。(defined nowhere，按调用写)
     /// </summary>
     public class FrmMainShortCutWhenHide : Form
     {

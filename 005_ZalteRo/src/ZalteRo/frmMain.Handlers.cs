@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace ZalteRo
 {
     /// <summary>
-    /// 菜单与在线列表的处理：设计器挂接、但第一版中没有写出的处理
+    /// 菜单与在线列表的处理：设计器挂接、别处没有写出的处理
     /// </summary>
     internal partial class frmMain : Form
     {

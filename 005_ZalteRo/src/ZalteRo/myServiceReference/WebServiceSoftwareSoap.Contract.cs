@@ -1,5 +1,5 @@
 // The part of the software web service reference that WebServiceSoftwareSoap.cs (its generated
-// client) uses and the first commit lacks: the service contract, written from the client's calls
+// client) uses and nothing else defines: the service contract, written from the client's calls
 // (operations in the client's namespace http://tempuri.org/), and the download's result and
 // program type, which the code reads nothing of. Nothing in the program creates the client.
 namespace ZalteRo.myServiceReference
