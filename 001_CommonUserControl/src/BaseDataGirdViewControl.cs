@@ -12,7 +12,7 @@ namespace CommonUserControl
     /// </summary>
     public class BaseDataGirdViewControl : DataGridView
     {
-        private const int Margin1 = 4;
+        private const int CellMargin = 4;
         private const int FieldWidth = 26;
         private const int SplitWidth = 8;
         private const int ArrowSize = 16;
@@ -26,7 +26,7 @@ namespace CommonUserControl
 
         private int BoxHeight
         {
-            get { return RowTemplate.Height - 2 * Margin1; }
+            get { return RowTemplate.Height - 2 * CellMargin; }
         }
 
         /// <summary>
@@ -35,7 +35,7 @@ namespace CommonUserControl
         [Browsable(false)]
         public Rectangle TimeMediumRect
         {
-            get { return new Rectangle(Margin1, Margin1, 2 * FieldWidth + SplitWidth, BoxHeight); }
+            get { return new Rectangle(CellMargin, CellMargin, 2 * FieldWidth + SplitWidth, BoxHeight); }
         }
 
         /// <summary>
@@ -44,7 +44,7 @@ namespace CommonUserControl
         [Browsable(false)]
         public Rectangle TimeMediumRect1
         {
-            get { return new Rectangle(Margin1, Margin1, FieldWidth, BoxHeight); }
+            get { return new Rectangle(CellMargin, CellMargin, FieldWidth, BoxHeight); }
         }
 
         /// <summary>
@@ -53,7 +53,7 @@ namespace CommonUserControl
         [Browsable(false)]
         public Rectangle TimeMediumRect2
         {
-            get { return new Rectangle(Margin1 + FieldWidth + SplitWidth, Margin1, FieldWidth, BoxHeight); }
+            get { return new Rectangle(CellMargin + FieldWidth + SplitWidth, CellMargin, FieldWidth, BoxHeight); }
         }
 
         /// <summary>
@@ -62,7 +62,7 @@ namespace CommonUserControl
         [Browsable(false)]
         public Rectangle TimeMediumRect3
         {
-            get { return new Rectangle(TimeMediumRect.Right + SplitWidth, Margin1, FieldWidth + SplitWidth, BoxHeight); }
+            get { return new Rectangle(TimeMediumRect.Right + SplitWidth, CellMargin, FieldWidth + SplitWidth, BoxHeight); }
         }
 
         /// <summary>
@@ -71,7 +71,7 @@ namespace CommonUserControl
         [Browsable(false)]
         public Rectangle MSTimeMediumRect
         {
-            get { return new Rectangle(Margin1, Margin1, TimeMediumRect3.Right - Margin1, BoxHeight); }
+            get { return new Rectangle(CellMargin, CellMargin, TimeMediumRect3.Right - CellMargin, BoxHeight); }
         }
 
         /// <summary>
@@ -80,7 +80,7 @@ namespace CommonUserControl
         [Browsable(false)]
         public Rectangle CountLeftRect
         {
-            get { return new Rectangle(Margin1, (RowTemplate.Height - ArrowSize) / 2, ArrowSize, ArrowSize); }
+            get { return new Rectangle(CellMargin, (RowTemplate.Height - ArrowSize) / 2, ArrowSize, ArrowSize); }
         }
 
         /// <summary>
@@ -89,7 +89,7 @@ namespace CommonUserControl
         [Browsable(false)]
         public Rectangle CountMediumRect
         {
-            get { return new Rectangle(CountLeftRect.Right + Margin1, Margin1, CountWidth, BoxHeight); }
+            get { return new Rectangle(CountLeftRect.Right + CellMargin, CellMargin, CountWidth, BoxHeight); }
         }
 
         /// <summary>
@@ -98,7 +98,7 @@ namespace CommonUserControl
         [Browsable(false)]
         public Rectangle CountRightRect
         {
-            get { return new Rectangle(CountMediumRect.Right + Margin1, (RowTemplate.Height - ArrowSize) / 2, ArrowSize, ArrowSize); }
+            get { return new Rectangle(CountMediumRect.Right + CellMargin, (RowTemplate.Height - ArrowSize) / 2, ArrowSize, ArrowSize); }
         }
 
         /// <summary>
@@ -107,7 +107,7 @@ namespace CommonUserControl
         [Browsable(false)]
         public Rectangle TextInputRect
         {
-            get { return new Rectangle(Margin1, Margin1, TextWidth, BoxHeight); }
+            get { return new Rectangle(CellMargin, CellMargin, TextWidth, BoxHeight); }
         }
     }
 }
