@@ -475,8 +475,7 @@ namespace DeviceCommon
                 CsConst.myMusicKNXInfo = new List<KNXInfo>();
                 try
                 {
-                    string strSql = string.Format("select * from defMusicKNXInfo order by ID");
-                    DataSet ds = DataModule.SearchResultsSQLDB(strSql);
+                    DataSet ds = DataModule.SearchResultsSQLDB("select * from defMusicKNXInfo order by ID");
                     CsConst.myMusicKNXInfo = ds.Tables[0].ToDataList<KNXInfo>();
                 }
                 catch (Exception ex)
