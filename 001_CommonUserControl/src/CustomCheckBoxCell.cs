@@ -192,7 +192,7 @@ namespace CommonUserControl
                             using (Brush foreColor = new SolidBrush(cellStyle.ForeColor))
                             {
                                 // Caption starts 25 px right of the box, top-aligned with it.
-                                graphics.DrawString(ValueText, cellStyle.Font, foreColor, (float)radio.X + 25, (float)radio.Y);
+                                graphics.DrawString(ValueText, cellStyle.Font, foreColor, (float)radio.X + 25, radio.Y);
 
                             }
                         }

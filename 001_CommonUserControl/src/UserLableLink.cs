@@ -145,7 +145,7 @@ namespace CommonUserControl
                 }
                 else
                 {
-                    xPosition = (float)Margin.Left;
+                    xPosition = Margin.Left;
                 }
                 yPosition = (float)(this.Bounds.Height - stringSize.Height) / 2;
 

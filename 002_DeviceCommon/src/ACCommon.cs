@@ -233,7 +233,7 @@ namespace DeviceCommon
             }
             set
             {
-                this._FhLowLimit = (byte)value;
+                this._FhLowLimit = value;
                 // Changing either limit is reported as a change to TeamperatureRange, because both
                 // limits are saved with the range.
                 NotifyPropertyChanged(this._FhLowLimit, "TeamperatureRange");
@@ -251,7 +251,7 @@ namespace DeviceCommon
             }
             set
             {
-                this._FhHighLimit = (byte)value;
+                this._FhHighLimit = value;
                 NotifyPropertyChanged(this._FhHighLimit, "TeamperatureRange");
             }
         }
@@ -269,7 +269,7 @@ namespace DeviceCommon
             }
             set
             {
-                this._CoolTemperature = (byte)value;
+                this._CoolTemperature = value;
                 NotifyPropertyChanged(this._CoolTemperature, "ACStatus");
             }
         }
@@ -286,7 +286,7 @@ namespace DeviceCommon
             }
             set
             {
-                this._HeatTemperature = (byte)value;
+                this._HeatTemperature = value;
                 NotifyPropertyChanged(this._HeatTemperature, "ACStatus");
             }
         }
@@ -303,7 +303,7 @@ namespace DeviceCommon
             }
             set
             {
-                this._AutoTemperature = (byte)value;
+                this._AutoTemperature = value;
                 NotifyPropertyChanged(this._AutoTemperature, "ACStatus");
             }
         }
@@ -320,7 +320,7 @@ namespace DeviceCommon
             }
             set
             {
-                this._ChuShiTemperature = (byte)value;
+                this._ChuShiTemperature = value;
                 NotifyPropertyChanged(this._ChuShiTemperature, "ACStatus");
             }
         }
@@ -338,7 +338,7 @@ namespace DeviceCommon
             }
             set
             {
-                this._DecimalCoolTemperature = (byte)value;
+                this._DecimalCoolTemperature = value;
                 NotifyPropertyChanged(this._DecimalCoolTemperature, "ACStatus");
             }
         }
@@ -355,7 +355,7 @@ namespace DeviceCommon
             }
             set
             {
-                this._DecimalHeatTemperature = (byte)value;
+                this._DecimalHeatTemperature = value;
                 NotifyPropertyChanged(this._DecimalHeatTemperature, "ACStatus");
             }
         }
@@ -372,7 +372,7 @@ namespace DeviceCommon
             }
             set
             {
-                this._DecimalAutoTemperature = (byte)value;
+                this._DecimalAutoTemperature = value;
                 NotifyPropertyChanged(this._DecimalAutoTemperature, "ACStatus");
             }
         }
@@ -389,7 +389,7 @@ namespace DeviceCommon
             }
             set
             {
-                this._DecimalChuShiTemperature = (byte)value;
+                this._DecimalChuShiTemperature = value;
                 NotifyPropertyChanged(this._DecimalChuShiTemperature, "ACStatus");
             }
         }
@@ -407,7 +407,7 @@ namespace DeviceCommon
             }
             set
             {
-                this._Power = (byte)value;
+                this._Power = value;
                 NotifyPropertyChanged(this._Power, "ACStatus");
             }
         }
@@ -424,7 +424,7 @@ namespace DeviceCommon
             }
             set
             {
-                this._ModeAndSpeed = (byte)value;
+                this._ModeAndSpeed = value;
                 NotifyPropertyChanged(this._ModeAndSpeed, "ACStatus");
             }
         }
@@ -441,7 +441,7 @@ namespace DeviceCommon
             }
             set
             {
-                this._ACLock = (byte)value;
+                this._ACLock = value;
                 NotifyPropertyChanged(this._ACLock, "ACStatus");
             }
         }
@@ -458,7 +458,7 @@ namespace DeviceCommon
             }
             set
             {
-                this._ShaoFanMode = (byte)value;
+                this._ShaoFanMode = value;
                 NotifyPropertyChanged(this._ShaoFanMode, "ACStatus");
             }
         }
@@ -478,7 +478,7 @@ namespace DeviceCommon
             }
             set
             {
-                this._TemperatureType = (byte)value;
+                this._TemperatureType = value;
                 NotifyPropertyChanged(this._TemperatureType, "TemperatureType");
             }
         }
@@ -495,7 +495,7 @@ namespace DeviceCommon
             }
             set
             {
-                this._PowerSaveEnable = (byte)value;
+                this._PowerSaveEnable = value;
                 NotifyPropertyChanged(this._PowerSaveEnable, "SavePowerAndSwing");
                 NotifyPropertyChanged(this._PowerSaveEnable, "EnviroACSeting");
             }
@@ -513,7 +513,7 @@ namespace DeviceCommon
             }
             set
             {
-                this._CentralACEnable = (byte)value;
+                this._CentralACEnable = value;
                 NotifyPropertyChanged(this._CentralACEnable, "SavePowerAndSwing");
             }
         }
@@ -530,7 +530,7 @@ namespace DeviceCommon
             }
             set
             {
-                this._SwingEnable = (byte)value;
+                this._SwingEnable = value;
                 NotifyPropertyChanged(this._SwingEnable, "SavePowerAndSwing"); NotifyPropertyChanged(this._SwingEnable, "EnviroACSeting");
             }
         }
@@ -547,7 +547,7 @@ namespace DeviceCommon
             }
             set
             {
-                this._EnviroACMode = (byte)value;
+                this._EnviroACMode = value;
                 NotifyPropertyChanged(this._EnviroACMode, "ACStatus");
             }
         }
@@ -564,7 +564,7 @@ namespace DeviceCommon
             }
             set
             {
-                this._EnviroACFanSpeed = (byte)value;
+                this._EnviroACFanSpeed = value;
                 NotifyPropertyChanged(this._EnviroACFanSpeed, "ACStatus");
             }
         }
@@ -603,7 +603,7 @@ namespace DeviceCommon
             }
             set
             {
-                this._isSaveSpeedAndModeChoose = (bool)value;
+                this._isSaveSpeedAndModeChoose = value;
             }
         }
 
@@ -618,7 +618,7 @@ namespace DeviceCommon
             }
             set
             {
-                this._isSavePowerAndSwing = (bool)value;
+                this._isSavePowerAndSwing = value;
             }
         }
 
@@ -633,7 +633,7 @@ namespace DeviceCommon
             }
             set
             {
-                this._isSaveTemperatureRange = (bool)value;
+                this._isSaveTemperatureRange = value;
             }
         }
 
@@ -648,7 +648,7 @@ namespace DeviceCommon
             }
             set
             {
-                this._isSaveTemperatureType = (bool)value;
+                this._isSaveTemperatureType = value;
             }
         }
 
@@ -663,7 +663,7 @@ namespace DeviceCommon
             }
             set
             {
-                this._isSaveACStatus = (bool)value;
+                this._isSaveACStatus = value;
             }
 
         }

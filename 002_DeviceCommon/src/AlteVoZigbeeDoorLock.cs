@@ -365,7 +365,7 @@ namespace DeviceCommon
                 if (bytAlarmTargetType == 0)
                     bytAlarmTargetType = 1;
                 // Alarm targets leave byte 3 (the key ID) as 0, and lookups ignore KeyID.
-                for (byte bytAcirID = 1; bytAcirID <= (byte)(4 + 2); bytAcirID++)
+                for (byte bytAcirID = 1; bytAcirID <= 4 + 2; bytAcirID++)
                 {
                     if (PageIndex != DeviceBasic.DeviceReadPageDefine.AllInfo && bytAcirID != bytAlarmTargetType)
                         continue;
@@ -511,7 +511,7 @@ namespace DeviceCommon
                     if (month > 12 || month < 1)
                         month = 1;
                     byte day = bufsend[31];
-                    if (day > DateTime.DaysInMonth((int)bufsend[29] + 2000, month) || day < 1)
+                    if (day > DateTime.DaysInMonth(bufsend[29] + 2000, month) || day < 1)
                         day = 1;
                     byte hour = bufsend[32];
                     if (hour > 23)
@@ -524,7 +524,7 @@ namespace DeviceCommon
                         second = 0;
 
                     // The year is stored as an offset from 2000. For example, 24 becomes 2024.
-                    temp.HistoryTime = new DateTime((int)bufsend[29] + 2000, month, day, hour, minute, second);
+                    temp.HistoryTime = new DateTime(bufsend[29] + 2000, month, day, hour, minute, second);
                     myHistoryInfo.Add(temp);
 
                     CommonFunction.TimeBetwnNext(10, device);

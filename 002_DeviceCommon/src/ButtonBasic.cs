@@ -944,7 +944,7 @@ namespace DeviceCommon
                 // The delay is big-endian across reply bytes 25–26. For example, 0x01 0x2C gives
                 // 300. Values of 25000 or more are clamped, and the item is marked dirty so the
                 // clamped value gets written back.
-                OFFDelay = (int)btemp[25] * 256 + (int)btemp[26];
+                OFFDelay = btemp[25] * 256 + btemp[26];
                 if (OFFDelay >= 25000)
                 {
                     OFFDelay = 25000;
@@ -1312,7 +1312,7 @@ namespace DeviceCommon
                    CsConst.minAllWirelessDeviceType.Contains(temp.DeviceType), temp.DeviceIP, temp, true, btemp[0], i))
                 {
                     ControlTargets ct = new ControlTargets(temp.ProjectGuid,FunctionGuid);
-                    ct.ID = (int)i;
+                    ct.ID = i;
                     //type值对应"目标调节"下的型号
                     ct.Type = btemp[27];
                     ct.SetSubnetIDAndDeviceID(btemp[28], btemp[29]);
@@ -1412,7 +1412,7 @@ namespace DeviceCommon
                         // When the first target slot is numbered from zero, slot i maps straight
                         // to bit i of the enable bitmap; a cleared bit means the slot holds no
                         // target, so it is skipped without a bus round trip.
-                        if (!temp.isUnHaveTargetEnable && arayEnable != null && arayEnable.Length > i / 8 && CommonFunction.GetBit(arayEnable[i / 8], (int)i % 8) == 0)
+                        if (!temp.isUnHaveTargetEnable && arayEnable != null && arayEnable.Length > i / 8 && CommonFunction.GetBit(arayEnable[i / 8], i % 8) == 0)
                             continue;
                     }
                     else

@@ -22,14 +22,14 @@ namespace DeviceCommon
                 strReturn = CsConst.TargetControlTypeList.Where(p => p.KeyFunType == (int)CommonEnum.TargetControlType.KeyTypeSpecialFunction).FirstOrDefault().strCurrent;
             // Every detail is appended as a comma-separated segment after the base text. A Param1
             // not matched below returns just the base text.
-            if ((Param1 == (int)PanelControlType.CloseLight) || (Param1 == (int)PanelControlType.CloseLightWaitTime1) || (Param1 == (int)PanelControlType.OpenCurtain)
-                || (Param1 == (int)PanelControlType.NoOperateCloseSendCurtainUp) || (Param1 == (int)PanelControlType.NoOperateCloseSendCurtainDown) || (Param1 == (int)PanelControlType.ReverseValve))//关灯//开窗帘//窗帘断电关闭时发送窗帘上升//窗帘断电关闭时发送窗帘下降
+            if ((Param1 == PanelControlType.CloseLight) || (Param1 == PanelControlType.CloseLightWaitTime1) || (Param1 == PanelControlType.OpenCurtain)
+                || (Param1 == PanelControlType.NoOperateCloseSendCurtainUp) || (Param1 == PanelControlType.NoOperateCloseSendCurtainDown) || (Param1 == PanelControlType.ReverseValve))//关灯//开窗帘//窗帘断电关闭时发送窗帘上升//窗帘断电关闭时发送窗帘下降
             {
                 if (Param2 == 1)//保持上次状态
                     strReturn = strReturn + "," + ControlCommonCscont.myLanguageList[114].CurrentDisplay;
                 else
                     strReturn = strReturn + "," + ControlCommonCscont.myLanguageList[115].CurrentDisplay; //不保持上次状态
-                if ((int)PanelControlType.ReverseValve == Param1)
+                if (PanelControlType.ReverseValve == Param1)
                 {
                     // Param3 1 to 8 is shown with its number appended, 0xFF has its own text, and
                     // any other value gets the fallback entry 235.
@@ -48,7 +48,7 @@ namespace DeviceCommon
                 }
                     
             }
-            else if (Param1 == (int)PanelControlType.HVACModelSync)//HVAC模式同步
+            else if (Param1 == PanelControlType.HVACModelSync)//HVAC模式同步
             {
                 if (Param2 == 1)//同步
                     strReturn = strReturn + "," + ControlCommonCscont.myLanguageList[1496].CurrentDisplay;
@@ -56,14 +56,14 @@ namespace DeviceCommon
                     strReturn = strReturn + "," + ControlCommonCscont.myLanguageList[1497].CurrentDisplay; //不同步
 
             }
-            else if (Param1 == (int)PanelControlType.HVACSync || Param1 == (int)PanelControlType.ControlReferenceLightFloorHeatingGuide)//HVAC同步 和 宾馆控制台参照灯地供引导
+            else if (Param1 == PanelControlType.HVACSync || Param1 == PanelControlType.ControlReferenceLightFloorHeatingGuide)//HVAC同步 和 宾馆控制台参照灯地供引导
             {
                 strReturn = strReturn + "," + Param2.ToString();
             }
-            else if (Param1 == (int)PanelControlType.ControlReferenceLightTimeLightGuideWithDesAddressAndLightLevel || Param1 == (int)PanelControlType.ControlReferenceLightMaster
-                || Param1 == (int)PanelControlType.ControlReferenceLightMasterTime || Param1 == (int)PanelControlType.ControlReferenceLightNonMaster)
+            else if (Param1 == PanelControlType.ControlReferenceLightTimeLightGuideWithDesAddressAndLightLevel || Param1 == PanelControlType.ControlReferenceLightMaster
+                || Param1 == PanelControlType.ControlReferenceLightMasterTime || Param1 == PanelControlType.ControlReferenceLightNonMaster)
             {
-                if (Param1 == (int)PanelControlType.ControlReferenceLightTimeLightGuideWithDesAddressAndLightLevel)
+                if (Param1 == PanelControlType.ControlReferenceLightTimeLightGuideWithDesAddressAndLightLevel)
                 {
                     if (Param2 == 0xFF)
                     {
@@ -74,7 +74,7 @@ namespace DeviceCommon
                         strReturn = strReturn + "," + ControlCommonCscont.myLanguageList[309].CurrentDisplay + "-" + Param2.ToString();
                     }
                 }
-                else if (Param1 == (int)PanelControlType.ControlReferenceLightMaster || Param1 == (int)PanelControlType.ControlReferenceLightNonMaster)
+                else if (Param1 == PanelControlType.ControlReferenceLightMaster || Param1 == PanelControlType.ControlReferenceLightNonMaster)
                 {
                     if (Param2 == 0xFF)
                     {
@@ -85,7 +85,7 @@ namespace DeviceCommon
                         strReturn = strReturn + "," + ControlCommonCscont.myLanguageList[219].CurrentDisplay + "-" + Param2.ToString();
                     }
                 }
-                else if (Param1 == (int)PanelControlType.ControlReferenceLightMasterTime)
+                else if (Param1 == PanelControlType.ControlReferenceLightMasterTime)
                 {
                     if (Param2 == 0xFF)
                     {
@@ -100,7 +100,7 @@ namespace DeviceCommon
                         strReturn = strReturn + "," + ControlCommonCscont.myLanguageList[235].CurrentDisplay;
                     }
                 }
-                if (Param1 == (int)PanelControlType.ControlReferenceLightNonMaster || Param1 == (int)PanelControlType.ControlReferenceLightMasterTime)
+                if (Param1 == PanelControlType.ControlReferenceLightNonMaster || Param1 == PanelControlType.ControlReferenceLightMasterTime)
                 {
                     if (Param3 == 1)
                         strReturn = strReturn + "," + ControlCommonCscont.myLanguageList[114].CurrentDisplay;
@@ -115,7 +115,7 @@ namespace DeviceCommon
                         strReturn = strReturn + "," + ControlCommonCscont.myLanguageList[582].CurrentDisplay;
                 }
             }
-            else if (Param1 == (int)PanelControlType.LightType)//开灯类型
+            else if (Param1 == PanelControlType.LightType)//开灯类型
             {
                 if (Param2 <= 4)
                 {
@@ -127,7 +127,7 @@ namespace DeviceCommon
                     strReturn = strReturn + "," + ControlCommonCscont.myLanguageList[235].CurrentDisplay;
                 }
             }
-            else if (Param1 == (int)PanelControlType.UTCPreset)//UTC预设
+            else if (Param1 == PanelControlType.UTCPreset)//UTC预设
             {
                 if (Param2 <= 3)
                 {
@@ -140,11 +140,11 @@ namespace DeviceCommon
                 }
             }
 
-            else if (Param1 == (int)PanelControlType.OpenLightProgress || Param1 == (int)PanelControlType.CloseLightTime)
+            else if (Param1 == PanelControlType.OpenLightProgress || Param1 == PanelControlType.CloseLightTime)
             {
                 strReturn = strReturn + "," + Param2.ToString();
             }
-            else if (Param1 == (int)PanelControlType.HumidityScene || Param1 == (int)PanelControlType.TemperatureScene)
+            else if (Param1 == PanelControlType.HumidityScene || Param1 == PanelControlType.TemperatureScene)
             {
                 strReturn = strReturn + "," + Param2.ToString();
                 if (Param3 == 0xFF)
@@ -160,8 +160,8 @@ namespace DeviceCommon
                     strReturn = strReturn + "," + ControlCommonCscont.myLanguageList[235].CurrentDisplay;
                 }
             }
-            else if (Param1 == (int)PanelControlType.CloseLightTime1
-                 || Param1 == (int)PanelControlType.NightLightTime || Param1 == (int)PanelControlType.NightLightLevel || Param1 == (int)PanelControlType.CurtainTime)
+            else if (Param1 == PanelControlType.CloseLightTime1
+                 || Param1 == PanelControlType.NightLightTime || Param1 == PanelControlType.NightLightLevel || Param1 == PanelControlType.CurtainTime)
             {
                 // A decimal digit is shown only when the extra data length is 15 and Param4 is 1
                 // to 9. For example Param2 22 and Param4 5 give "22.5", while Param4 0 gives "22".
@@ -175,7 +175,7 @@ namespace DeviceCommon
                     strReturn = strReturn + "," + Param2.ToString();
                 }
             }
-            else if (Param1 == (int)PanelControlType.SetScene)
+            else if (Param1 == PanelControlType.SetScene)
             {
                 // Param2 1 to 4 maps to entries 284 to 287, 5 has its own entry, and anything else
                 // gets the fallback text.
@@ -202,7 +202,7 @@ namespace DeviceCommon
                     strReturn = strReturn + "," + ControlCommonCscont.myLanguageList[235].CurrentDisplay;
                 }
             }
-            else if (Param1 == (int)PanelControlType.FloorHeating)
+            else if (Param1 == PanelControlType.FloorHeating)
             {
                 if (Param2 == 1)
                     strReturn = strReturn + "," + ControlCommonCscont.strFloor_cooling;
@@ -223,8 +223,8 @@ namespace DeviceCommon
                     strReturn = strReturn + "," + ControlCommonCscont.myLanguageList[235].CurrentDisplay;
                 }
             }
-            else if (Param1 == (int)PanelControlType.SetTemp || Param1 == (int)PanelControlType.SetLimitTemp
-                || Param1 == (int)PanelControlType.SetLimitHumidity || Param1 == (int)PanelControlType.SetHumidified)
+            else if (Param1 == PanelControlType.SetTemp || Param1 == PanelControlType.SetLimitTemp
+                || Param1 == PanelControlType.SetLimitHumidity || Param1 == PanelControlType.SetHumidified)
             {
                 if (bExtraDataLength == 15 && Param4 >= 1 && Param4 <= 9)
                 {
@@ -248,11 +248,11 @@ namespace DeviceCommon
                     strReturn = strReturn + "," + ControlCommonCscont.myLanguageList[235].CurrentDisplay;
                 }
             }
-            else if (Param1 == (int)PanelControlType.SenseLightValue)
+            else if (Param1 == PanelControlType.SenseLightValue)
             {
                 strReturn = strReturn + "," + ControlCommonCscont.myLanguageList[309].CurrentDisplay + "-" + Param2.ToString();
             }
-            else if (Param1 == (int)PanelControlType.HDLBUSManagementOperationOfRoomStatusRegister)
+            else if (Param1 == PanelControlType.HDLBUSManagementOperationOfRoomStatusRegister)
             {
                 if (Param2 >= 1 && Param2 <= 32)
                 {
@@ -380,7 +380,7 @@ namespace DeviceCommon
                 }
             }
 
-            Image t_Image = bitImage as Image;
+            Image t_Image = bitImage;
             return t_Image;
         }
 
@@ -538,7 +538,7 @@ namespace DeviceCommon
                             byte byteLed = 0;
                             // Any pixel whose red channel is not exactly 255 is lit, so off-white
                             // pixels show as set.
-                            if (pic.GetPixel(x, y * 8 + i).R != (byte)0xFF)
+                            if (pic.GetPixel(x, y * 8 + i).R != 0xFF)
                             {
                                 byteLed = 1;
                             }

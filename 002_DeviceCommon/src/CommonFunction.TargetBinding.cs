@@ -120,7 +120,7 @@ namespace DeviceCommon
             FunctionBasic FunctionTmp2 = FunctionTmp;
             bool ISbytConuter = false;
             // i is 1-based. Every array and bit index below uses i - 1.
-            for (byte i = 1; (int)i <= num; i++)
+            for (byte i = 1; i <= num; i++)
             {
                 // Per-pass state is reset here so a skipped or unresolved pass does not carry
                 // values into the next binding.
@@ -495,7 +495,7 @@ namespace DeviceCommon
                         tmpOne.bytParam = bytParam;
                         // 254 is the marker for temperature value-change actions. It overrides any
                         // stored Param2.
-                        if (ISbytConuter) tmpOne.bytParam2 = (byte)254;
+                        if (ISbytConuter) tmpOne.bytParam2 = 254;
                         else
                        tmpOne.bytParam2 = bytParam2;
                         tmpOne.isSetParam = isSetparam;

@@ -55,7 +55,7 @@ namespace DeviceCommon
 
                     // The device is added to the project's virtual list and also passed to
                     // InsertDeviceList, so both must see it before any circuit is attached.
-                    InsertDeviceList(CompanyProjectTmp, ProjectStructTmp, vDb as DeviceBasic, true);
+                    InsertDeviceList(CompanyProjectTmp, ProjectStructTmp, vDb, true);
                 }
                 // Set only when a new circuit object is created. It decides whether fb is appended
                 // to the device at the end, so a reused circuit is never added twice.

@@ -152,16 +152,16 @@ namespace DeviceCommon
                     switch (iLoop)
                     {
                         case 1:
-                            arayPointer[10] = (byte)arrayTmp[0];
-                            arayPointer[9] = (byte)arrayTmp[1];
+                            arayPointer[10] = arrayTmp[0];
+                            arayPointer[9] = arrayTmp[1];
                             break;
                         case 2:
-                            arayPointer[8] = (byte)arrayTmp[0];
-                            arayPointer[13] = (byte)arrayTmp[1];
+                            arayPointer[8] = arrayTmp[0];
+                            arayPointer[13] = arrayTmp[1];
                             break;
                         case 3:
-                            arayPointer[12] = (byte)arrayTmp[0];
-                            arayPointer[11] = (byte)arrayTmp[1];
+                            arayPointer[12] = arrayTmp[0];
+                            arayPointer[11] = arrayTmp[1];
                             break;
                     }
                 }

@@ -630,7 +630,7 @@ namespace DeviceCommon
                                                 // The channel byte from the table becomes the UV
                                                 // number, so two rows that name the same channel
                                                 // produce the same UV number.
-                                                var SensorBasic = AddSensorBasicSensorEnableUV(temp, tempFunName, (byte)(RcuDevcieChannel));
+                                                var SensorBasic = AddSensorBasicSensorEnableUV(temp, tempFunName, RcuDevcieChannel);
                                                 if (SensorBasic != null)
                                                     AddFunctionToStruct(ref myFunctionListTemp, SensorBasic, temp, CommonEnum.InvalidFunctionAndTargetAddDefine.Invalid);
                                             }
@@ -2557,7 +2557,7 @@ namespace DeviceCommon
                                     LightSceneClass function = new LightSceneClass(temp.DeviceGuid, ProjectStructTmp.ProjectGuid);
                                     function.BindFunctionSubnetID = tmp.SubnetID;
                                     function.BindFunctionDeviceID = tmp.DeviceID;
-                                    function.ZoneID = (byte)tmp.Param1;
+                                    function.ZoneID = tmp.Param1;
                                     function.LoopID = i;
                                     if (!((temp as EIBConverter).ConvertedFunctions.Where(p => p is LightSceneClass && p.BindFunctionSubnetID == function.BindFunctionSubnetID
                                     && p.BindFunctionDeviceID == function.BindFunctionDeviceID && (p as LightSceneClass).ZoneID == function.ZoneID && p.LoopID == function.LoopID).Count() > 0))
@@ -2569,7 +2569,7 @@ namespace DeviceCommon
                                 LightSceneClass function = new LightSceneClass(temp.DeviceGuid, ProjectStructTmp.ProjectGuid);
                                 function.BindFunctionSubnetID = tmp.SubnetID;
                                 function.BindFunctionDeviceID = tmp.DeviceID;
-                                function.ZoneID = (byte)tmp.Param1;
+                                function.ZoneID = tmp.Param1;
                                 function.LoopID = tmp.Param2;
                                 if (!((temp as EIBConverter).ConvertedFunctions.Where(p => p is LightSceneClass && p.BindFunctionSubnetID == function.BindFunctionSubnetID
                                 && p.BindFunctionDeviceID == function.BindFunctionDeviceID && (p as LightSceneClass).ZoneID == function.ZoneID && p.LoopID == function.LoopID).Count() > 0))
@@ -2582,7 +2582,7 @@ namespace DeviceCommon
                                     LightSequenceClass function = new LightSequenceClass(temp.DeviceGuid, ProjectStructTmp.ProjectGuid);
                                     function.BindFunctionSubnetID = tmp.SubnetID;
                                     function.BindFunctionDeviceID = tmp.DeviceID;
-                                    function.ZoneID = (byte)tmp.Param1;
+                                    function.ZoneID = tmp.Param1;
                                     function.LoopID = i;
                                     if (!((temp as EIBConverter).ConvertedFunctions.Where(p => p is LightSequenceClass && p.BindFunctionSubnetID == function.BindFunctionSubnetID
                                    && p.BindFunctionDeviceID == function.BindFunctionDeviceID && (p as LightSequenceClass).ZoneID == function.ZoneID && p.LoopID == function.LoopID).Count() > 0))

@@ -231,7 +231,7 @@ namespace DeviceCommon
                             {
                                 return (Param1 - 64).ToString() + "-" + myFunctionBasic.Name;
                             }
-                            else if (BindDevice is Logic && Type == (byte)CommonEnum.PanelTargetType.SwitchTarget)
+                            else if (BindDevice is Logic && Type == CommonEnum.PanelTargetType.SwitchTarget)
                             {
                                 bool isFindLogicName = false;
                                 bool isTableNameNotSet = false;
@@ -276,7 +276,7 @@ namespace DeviceCommon
                                 }
                                 if (!isFindLogicName) return myFunctionBasic.Name;
                             }
-                            else if (Type == (byte)CommonEnum.PanelTargetType.ScreenBatchTarget)
+                            else if (Type == CommonEnum.PanelTargetType.ScreenBatchTarget)
                             {
                                 return Param1.ToString() + "-" + myFunctionBasic.Name;
                             }
@@ -293,7 +293,7 @@ namespace DeviceCommon
                         // branch always runs when no device is bound.
                         if (strName == "")
                         {
-                            if (Type == (byte)CommonEnum.PanelTargetType.ScreenBatchTarget)
+                            if (Type == CommonEnum.PanelTargetType.ScreenBatchTarget)
                             {
                                 strName = ControlCommonCscont.myLanguageList[112].CurrentDisplay + "-" + Param1.ToString();
                             }
@@ -400,7 +400,7 @@ namespace DeviceCommon
         public FunctionBasic GetFunctionByTargetInfo(DeviceBasic temp)
         {
             FunctionBasic myFunctionBasic = null;
-            if (Type == (byte)CommonEnum.PanelTargetType.ChannelTarget)
+            if (Type == CommonEnum.PanelTargetType.ChannelTarget)
             {
                 if (temp is LightDeviceBasic || Rs232DeviceTypeList.RS232WithOtherRelaySettingDeviceTypeList.Contains(temp.DeviceType))
                 {
@@ -440,14 +440,14 @@ namespace DeviceCommon
                     myFunctionBasic = temp.GetFunctionBasicByLoopID(Param1, 0);
                 }
             }
-            else if (Type == (byte)CommonEnum.PanelTargetType.CurtainTarget)
+            else if (Type == CommonEnum.PanelTargetType.CurtainTarget)
             {
                 // Curtain Param1 values 17 to 32 carry a +16 offset added when the target was
                 // built (see the curtain branch of SetDefautConrtolTargets), so 17 maps back to
                 // curtain 1; other values are passed through unchanged.
                 myFunctionBasic = temp.GetCurtainFunction(Param1 >= 17 && Param1 <= 32 ? Param1 - 16 : Param1);
             }
-            else if (Type == (byte)CommonEnum.PanelTargetType.SceneTarget || Type == 117)
+            else if (Type == CommonEnum.PanelTargetType.SceneTarget || Type == 117)
             {
                 if (temp is GateWayCommon)
                 {
@@ -460,7 +460,7 @@ namespace DeviceCommon
                         myFunctionBasic = ((LightDeviceBasic)temp).myLightSceneClass.Where(p => p.ZoneID == Param1 && p.LoopID == Param2).FirstOrDefault();
                 }
             }
-            else if (Type == (byte)CommonEnum.PanelTargetType.LightSequenceTarget)
+            else if (Type == CommonEnum.PanelTargetType.LightSequenceTarget)
             {
                 if (temp is LightDeviceBasic)
                 {
@@ -476,11 +476,11 @@ namespace DeviceCommon
 
                 }
             }
-            else if (Type == (byte)CommonEnum.PanelTargetType.SwitchTarget)
+            else if (Type == CommonEnum.PanelTargetType.SwitchTarget)
             {
                 myFunctionBasic = temp.GetUnversalSwitchFunction(Param1, Param2);
             }
-            else if (Type == (byte)CommonEnum.PanelTargetType.ACPageTarget)
+            else if (Type == CommonEnum.PanelTargetType.ACPageTarget)
             {
                 // For AC page targets Param1 selects the sub-command and Param3 carries the
                 // channel; AC codes look up an HVAC function, floor-heating codes an FH function,
@@ -489,7 +489,7 @@ namespace DeviceCommon
                 else if (CsConst.ArayFHPanelControlTargetType.Contains(Param1)) myFunctionBasic = temp.GetFHFunction(Param3);
                 else if (temp is PanelBasic) myFunctionBasic = temp.GetFunctionBasicByLoopID(Param1, 0);
             }
-            else if (Type == (byte)CommonEnum.PanelTargetType.SourceTarget)
+            else if (Type == CommonEnum.PanelTargetType.SourceTarget)
             {
                 if (temp is VirtualDeviceBasic)
                 {
@@ -498,7 +498,7 @@ namespace DeviceCommon
                 }
                 else myFunctionBasic = temp.GetFunctionBasicByLoopID(1, 0);
             }
-            else if (Type == (byte)CommonEnum.PanelTargetType.ScreenBatchTarget)
+            else if (Type == CommonEnum.PanelTargetType.ScreenBatchTarget)
             {
                 if (temp is DMX)
                 {
@@ -506,7 +506,7 @@ namespace DeviceCommon
                         myFunctionBasic = ((DMX)temp).myLogicLight.Where(p => p.LoopID == Param1).FirstOrDefault();
                 }
             }
-            else if (Type == (byte)CommonEnum.PanelTargetType.RGBTarget)
+            else if (Type == CommonEnum.PanelTargetType.RGBTarget)
             {
                 // Only RGB targets with Param1 = 3 resolve a function, using Param2 as the
                 // channel; other RGB modes return null.

@@ -177,7 +177,7 @@ namespace DeviceCommon
                         return false;
                     }
                     // Example: with intMaxValue 64, channel 32 gives 32*80/64+1 = 41.
-                    OnProcess((int)((l * 80) / intMaxValue) + 1);
+                    OnProcess((l * 80) / intMaxValue + 1);
                 }
             }
             else
@@ -249,7 +249,7 @@ namespace DeviceCommon
                     {
                         return false;
                     }
-                    OnProcess((int)((i * 80) / intMaxValue) + 1);
+                    OnProcess((i * 80) / intMaxValue + 1);
                 }
             }
             // The base device read runs last, after all channel data has been read.
@@ -328,7 +328,7 @@ namespace DeviceCommon
                             return false;
                         }
                     }
-                    OnProcess((int)((i * 80) / intMaxValue) + 1);
+                    OnProcess((i * 80) / intMaxValue + 1);
                 }
             }
             else
@@ -424,7 +424,7 @@ namespace DeviceCommon
                             }
                         }
                     }
-                    OnProcess((int)((i * 80) / intMaxValue) + 1);
+                    OnProcess((i * 80) / intMaxValue + 1);
                 }
             }
 

@@ -219,7 +219,7 @@ namespace DeviceCommon
         /// </summary>
         public bool ReadLeaveModeStatus(DeviceBasic device)
         {
-            byte[] buf = new byte[] { (byte)((int)CommonEnum.FunctionList.CurtainModule >> 8), 0, (byte)LoopID };
+            byte[] buf = new byte[] { (int)CommonEnum.FunctionList.CurtainModule >> 8, 0, (byte)LoopID };
             if (HDLUDP.AddBufToSndList(ref buf, 0x2F0C, device.SubnetID, device.DeviceID, false, true,
                 CsConst.minAllWirelessDeviceType.Contains(device.DeviceType), device.DeviceIP, device, true, buf[0], buf[1], buf[2]))
             {
@@ -238,7 +238,7 @@ namespace DeviceCommon
         {
             if (PageIndex == DeviceBasic.DeviceReadPageDefine.AllInfo || isSaveLeaveModeStatus)
             {
-                byte[] buf = new byte[] { (byte)((int)CommonEnum.FunctionList.CurtainModule >> 8), 0, (byte)LoopID, LeaveModeStatus };
+                byte[] buf = new byte[] { (int)CommonEnum.FunctionList.CurtainModule >> 8, 0, (byte)LoopID, LeaveModeStatus };
                 if (!HDLUDP.AddBufToSndList(ref buf, 0x2F0E, device.SubnetID, device.DeviceID, false, true,
                     CsConst.minAllWirelessDeviceType.Contains(device.DeviceType), device.DeviceIP, device))
                     return false;

@@ -1147,7 +1147,7 @@ namespace DeviceCommon
                 }
                 foreach (var tmpKey in myDimmingCurveSetting)
                 {
-                    DimmingCurveSetting tmpDimmingCurveSetting = tmpKey as DimmingCurveSetting;
+                    DimmingCurveSetting tmpDimmingCurveSetting = tmpKey;
                     if (PageIndex == DeviceReadPageDefine.AllInfo || tmpDimmingCurveSetting.isSaveCurve)
                     {
                         TcpBuf = new byte[52];
@@ -2353,8 +2353,8 @@ namespace DeviceCommon
                                 0x02, //开始设置
                                 0x01, //未知
                                 0x04,//未知
-                                (byte)(item as LightDimmer).DimmingProfile, //S_Value曲线
-                                (byte)(item as LightDimmer).OutPutTypeFor0To10V //对0~10V输出类型设置
+                                (item as LightDimmer).DimmingProfile, //S_Value曲线
+                                (item as LightDimmer).OutPutTypeFor0To10V //对0~10V输出类型设置
                             };
                                 // Uses the same second-byte override as the read of the 0-10 V
                                 // mode.

@@ -291,7 +291,7 @@ namespace DeviceCommon
             // Any collection change raises a whole-object notification with an empty property
             // name. Only items added here get per-item forwarding, and removed items are not
             // unsubscribed.
-            NotifyPropertyChanged((object)this, "");
+            NotifyPropertyChanged(this, "");
         }
 
         private void DryContactCurtain_PropertyChanged(object obj, object propervalue, string propertyname)
@@ -311,7 +311,7 @@ namespace DeviceCommon
         {
             NotifyPropertyChanged(objDev, objFunction, objProperty, "myAdditionalNormalPanle_" + propertyname);
             // A whole-object notification with a null source follows every panel change.
-            NotifyPropertyChanged((object)null, "");
+            NotifyPropertyChanged(null, "");
         }
 
         private void myLightRelayList_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
@@ -326,7 +326,7 @@ namespace DeviceCommon
                     }
                 }
             }
-            NotifyPropertyChanged((object)this, "");
+            NotifyPropertyChanged(this, "");
         }
 
         private void myLightRelayList_PropertyChanged(object sender, object property, string propertyname)
@@ -346,7 +346,7 @@ namespace DeviceCommon
                     }
                 }
             }
-            NotifyPropertyChanged((object)this, "");
+            NotifyPropertyChanged(this, "");
         }
 
         private void myInputRange_PropertyChanged(object sender, PropertyChangedEventArgs e)
@@ -359,7 +359,7 @@ namespace DeviceCommon
             // Only element replacement notifies. Filling the list with Add does not.
             if (e.Action == NotifyCollectionChangedAction.Replace)
             {
-                NotifyPropertyChanged((object)IOModuleRestoreStatus, "IOModuleRestoreStatus");
+                NotifyPropertyChanged(IOModuleRestoreStatus, "IOModuleRestoreStatus");
             }
         }
 
@@ -367,7 +367,7 @@ namespace DeviceCommon
         {
             if (e.Action == NotifyCollectionChangedAction.Replace)
             {
-                NotifyPropertyChanged((object)IOModuleOutputType, "IOModuleOutputType");
+                NotifyPropertyChanged(IOModuleOutputType, "IOModuleOutputType");
             }
         }
 
@@ -383,7 +383,7 @@ namespace DeviceCommon
                     }
                 }
             }
-            NotifyPropertyChanged((object)this, "");
+            NotifyPropertyChanged(this, "");
         }
 
         private void myTemperatureSensor_PropertyChanged(object sender, PropertyChangedEventArgs e)
@@ -403,7 +403,7 @@ namespace DeviceCommon
                     }
                 }
             }
-            NotifyPropertyChanged((object)this, "");
+            NotifyPropertyChanged(this, "");
         }
 
         private void mySensorSecuritySetting_PropertyChanged(object sender, PropertyChangedEventArgs e)
@@ -423,7 +423,7 @@ namespace DeviceCommon
                     }
                 }
             }
-            NotifyPropertyChanged((object)this, "");
+            NotifyPropertyChanged(this, "");
         }
 
         private void myDryContactKey_PropertyChanged(object sender, object property, string propetyname)
@@ -443,7 +443,7 @@ namespace DeviceCommon
                     }
                 }
             }
-            NotifyPropertyChanged((object)this, "");
+            NotifyPropertyChanged(this, "");
         }
 
         /// <summary>
@@ -471,14 +471,14 @@ namespace DeviceCommon
                 DryContactKey dck = null;
                 // An existing key with this LoopID is reused, so repeated reads update the same
                 // objects instead of duplicating them.
-                if ((myDryContactKey.Count > 0) && (myDryContactKey.Where(p => p.LoopID == (byte)(byt)).Count() > 0))
+                if ((myDryContactKey.Count > 0) && (myDryContactKey.Where(p => p.LoopID == byt).Count() > 0))
                 {
-                    dck = myDryContactKey.Where(p => p.LoopID == (byte)(byt)).FirstOrDefault();
+                    dck = myDryContactKey.Where(p => p.LoopID == byt).FirstOrDefault();
                 }
                 else
                 {
                     dck = new DryContactKey(DeviceGuid, ProjectGuid);
-                    dck.LoopID = (byte)(byt);
+                    dck.LoopID = byt;
                     myDryContactKey.Add(dck);
                 }
                 // Keys for disabled third-party panels are still created and added above, so the
@@ -866,7 +866,7 @@ namespace DeviceCommon
                 byttmp = new byte[1];
                 // The second-half request is tagged with 241 as its only byte, and the reply fills
                 // keys 60 and up.
-                byttmp[0] = (byte)(241);
+                byttmp[0] = 241;
                 if (HDLUDP.AddBufToSndList(ref byttmp, (int)OperationCode.ReadDryContactOutputInputType, SubnetID, DeviceID, false, true,
                                 CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this))
                 {
@@ -903,7 +903,7 @@ namespace DeviceCommon
                 else return false;
 
                 byttmp = new byte[61];
-                byttmp[0] = (byte)(241);
+                byttmp[0] = 241;
                 for (byte byt = 60; byt < 120; byt++)
                 {
                     byttmp[byt - 60 + 1] = myDryContactKey[byt].InputOutputType;
@@ -994,7 +994,7 @@ namespace DeviceCommon
                 else return false;
 
                 byttmp = new byte[61];
-                byttmp[0] = (byte)(241);
+                byttmp[0] = 241;
                 for (byte byt = 60; byt < 120; byt++)
                 {
                     byttmp[byt - 60 + 1] = myDryContactKey[byt].MaxOutputInputLevel;
@@ -1078,7 +1078,7 @@ namespace DeviceCommon
                 else return false;
 
                 byttmp = new byte[61];
-                byttmp[0] = (byte)(241);
+                byttmp[0] = 241;
                 for (byte byt = 60; byt < 120; byt++)
                 {
                     // Only this min-level save guards against fewer than 120 keys. Missing slots
@@ -1518,7 +1518,7 @@ namespace DeviceCommon
                     // For each block, the remote enable frame and then the key enable frame are
                     // sent. After the loop, both dirty flags are cleared.
                     byttmp = new byte[1 + endIndex];
-                    byttmp[0] = (byte)(bytIndex);
+                    byttmp[0] = bytIndex;
                     for (byte bytI = 0; bytI < endIndex; bytI++)
                     {
                         if (myDryContactKey.Count > (bytIndex - 162) * 60 + bytI)
@@ -1532,7 +1532,7 @@ namespace DeviceCommon
                     else return false;
 
                     byttmp = new byte[1 + endIndex];
-                    byttmp[0] = (byte)(bytIndex);
+                    byttmp[0] = bytIndex;
                     for (byte bytI = 0; bytI < endIndex; bytI++)
                     {
                         if (myDryContactKey.Count > (bytIndex - 162) * 60 + bytI)
@@ -1788,7 +1788,7 @@ namespace DeviceCommon
                     byttmp[0] = (byte)(myDryContactKey.Count);
                     for (int i = 0; i < myDryContactKey.Count; i++)
                     {
-                        byttmp[i + 1] = (byte)(myDryContactKey[i].AlarmReverse);
+                        byttmp[i + 1] = myDryContactKey[i].AlarmReverse;
                     }
                     if (HDLUDP.AddBufToSndList(ref byttmp, (int)OperationCode.WriteDryContactAlarmReverseEnable, SubnetID, DeviceID, false, true,
                         CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this))
@@ -2013,7 +2013,7 @@ namespace DeviceCommon
                                 CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this, true, bytes[0], bytes[1]))
                         {
                             ControlTargets ct = new ControlTargets(ProjectGuid, myAntiDemolition[dryIndex].AntiDemolitionGuid);
-                            ct.ID = (byte)(bytI);
+                            ct.ID = bytI;
                             // The target layout starts at reply offset 27: type, subnet, device,
                             // then four parameters.
                             ct.Type = bytes[27];
@@ -2124,14 +2124,14 @@ namespace DeviceCommon
                     for (byte byt = 0x01; byt <= 0x01; byt++)
                     {
                         CurtainChannel ccbyt = null;
-                        if (myCurtainChannel.Count > 0 && myCurtainChannel.Where(p => p.LoopID == (byte)(byt)).Count() > 0)
+                        if (myCurtainChannel.Count > 0 && myCurtainChannel.Where(p => p.LoopID == byt).Count() > 0)
                         {
-                            ccbyt = myCurtainChannel.Where(p => p.LoopID == (byte)(byt)).FirstOrDefault();
+                            ccbyt = myCurtainChannel.Where(p => p.LoopID == byt).FirstOrDefault();
                         }
                         else
                         {
                             ccbyt = new CurtainChannel(DeviceGuid, ProjectGuid);
-                            ccbyt.LoopID = (byte)(byt);
+                            ccbyt.LoopID = byt;
                             myCurtainChannel.Add(ccbyt);
                         }
                         OnProcess(35);
@@ -2176,7 +2176,7 @@ namespace DeviceCommon
 
                         // Read ONLY FORWARD Off Delay
                         byttmp = new byte[1];
-                        byttmp[0] = (byte)(byt);
+                        byttmp[0] = byt;
                         if (HDLUDP.AddBufToSndList(ref byttmp, (int)OperationCode.ReadCurtainFwdOffDelay, SubnetID, DeviceID, false,
                             true, CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this))
                         {
@@ -2196,14 +2196,14 @@ namespace DeviceCommon
                     for (byte bytI = 0x01; bytI <= 0x02; bytI++)
                     {
                         CurtainChannel ccTmp = null;
-                        if (myCurtainChannel.Count > 0 && myCurtainChannel.Where(p => p.LoopID == (byte)(bytI)).Count() > 0)
+                        if (myCurtainChannel.Count > 0 && myCurtainChannel.Where(p => p.LoopID == bytI).Count() > 0)
                         {
-                            ccTmp = myCurtainChannel.Where(p => p.LoopID == (byte)(bytI)).FirstOrDefault();
+                            ccTmp = myCurtainChannel.Where(p => p.LoopID == bytI).FirstOrDefault();
                         }
                         else
                         {
                             ccTmp = new CurtainChannel(DeviceGuid, ProjectGuid);
-                            ccTmp.LoopID = (byte)(bytI);
+                            ccTmp.LoopID = bytI;
                             myCurtainChannel.Add(ccTmp);
                         }
                         // Read Running Time
@@ -2234,7 +2234,7 @@ namespace DeviceCommon
                             //判断是否读取到502设备command的名称，如果都是0xFF表示读取的名称无效
                             for (int i = 0; i < bytSubBuf.Length; i++)
                             {
-                                if (bytSubBuf[i] != (byte)(255))
+                                if (bytSubBuf[i] != 255)
                                 {
                                     bytEmpty = false;
                                     break;
@@ -2260,12 +2260,12 @@ namespace DeviceCommon
                     if (HDLUDP.AddBufToSndList(ref byttmp, (int)OperationCode.ReadCurtainEnable, SubnetID, DeviceID, false,
                         true, false, DeviceIP, this))
                     {
-                        CurtainChannel cct = myCurtainChannel.Where(p => p.LoopID == (byte)(1)).FirstOrDefault();
+                        CurtainChannel cct = myCurtainChannel.Where(p => p.LoopID == 1).FirstOrDefault();
                         if (cct != null)
                         {
                             cct.FunctionEnable = byttmp[25];
                         }
-                        CurtainChannel cmd = myCurtainChannel.Where(p => p.LoopID == (byte)(2)).FirstOrDefault();
+                        CurtainChannel cmd = myCurtainChannel.Where(p => p.LoopID == 2).FirstOrDefault();
                         if (cmd != null)
                         {
                             cmd.FunctionEnable = byttmp[26];
@@ -2561,8 +2561,8 @@ namespace DeviceCommon
                     {
                         // Write Running Name
                         byttmp = new byte[23];
-                        byttmp[0] = (byte)(2);
-                        byttmp[1] = (byte)(2);
+                        byttmp[0] = 2;
+                        byttmp[1] = 2;
                         // Names are UTF-8 and truncated to 20 bytes, so a multibyte character may
                         // be cut in half.
                         byttmp[2] = (byte)(ccbyt.LoopID);//讀取機名稱只會讀取通道2，501系列讀取通道1的話會讀取主機名稱。

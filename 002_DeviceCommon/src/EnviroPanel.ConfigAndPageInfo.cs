@@ -280,7 +280,7 @@ namespace DeviceCommon
                             if (!ReadTargetPageList.Contains(CurrentSeletedPageIndex))
                                 ReadTargetPageList.Add(CurrentSeletedPageIndex);
                         // Progress is 50 plus the page number, so page 3 reports 53.
-                        OnProcess((int)(i + 50));
+                        OnProcess(i + 50);
                     }
                 }
 

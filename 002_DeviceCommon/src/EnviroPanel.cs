@@ -689,7 +689,7 @@ namespace DeviceCommon
                     tmp = new byte[everyLength + 3];
                     // The address carries only 24 bits, and the masks drop anything above
                     // 0xFFFFFF.
-                    int thisOffset = (int)(intStartAddress + (i) * 64);//上传是大端模式 所以主机要转大端
+                    int thisOffset = intStartAddress + (i) * 64;//上传是大端模式 所以主机要转大端
                     tmp[0] = Convert.ToByte((thisOffset & 0xFF0000) >> 16);
                     tmp[1] = Convert.ToByte((thisOffset & 0xFF00) >> 8);
                     tmp[2] = Convert.ToByte(thisOffset % 256);
@@ -707,7 +707,7 @@ namespace DeviceCommon
                     {
                         tmp = new byte[3 + everyLength];
                     }
-                    int thisOffset = (int)(intStartAddress + (i) * 64);//上传是大端模式 所以主机要转大端
+                    int thisOffset = intStartAddress + (i) * 64;//上传是大端模式 所以主机要转大端
                     tmp[0] = Convert.ToByte((thisOffset & 0xFF0000) >> 16);
                     tmp[1] = Convert.ToByte((thisOffset & 0xFF00) >> 8);
                     tmp[2] = Convert.ToByte(thisOffset % 256);
@@ -1034,7 +1034,7 @@ namespace DeviceCommon
                     Buffer = new byte[1] { (byte)(19 + i) };
 
 
-                    if (EnviroPanelDeviceTypeList.EnviroPanelHas60Buttons.Contains((int)DeviceType) || EnviroPanelDeviceTypeList.EnviroNewPanleOBLEZAVersionDeviceTypeList.Contains((int)DeviceType))
+                    if (EnviroPanelDeviceTypeList.EnviroPanelHas60Buttons.Contains(DeviceType) || EnviroPanelDeviceTypeList.EnviroNewPanleOBLEZAVersionDeviceTypeList.Contains(DeviceType))
                     {
                         Buffer = new byte[1] { (byte)(49 + i) };
                     }
@@ -1063,12 +1063,12 @@ namespace DeviceCommon
                         // 开启  1号是主页，2、3、4、11号有控制功能，其余关闭
                         if (DeviceAddType == CommonEnum.DeviceAddType.OffLineAdd && i == 1)
                         {
-                            tmpPage.IConList[0] = (byte)3;
-                            tmpPage.IConList[1] = (byte)4;
-                            tmpPage.IConList[2] = (byte)5;
-                            tmpPage.IConList[3] = (byte)6;
-                            tmpPage.IConList[10] = (byte)1;
-                            tmpPage.IConList[11] = (byte)2;
+                            tmpPage.IConList[0] = 3;
+                            tmpPage.IConList[1] = 4;
+                            tmpPage.IConList[2] = 5;
+                            tmpPage.IConList[3] = 6;
+                            tmpPage.IConList[10] = 1;
+                            tmpPage.IConList[11] = 2;
                         }
 
                         tmpPage.isSavePageInfo = false;
@@ -1083,7 +1083,7 @@ namespace DeviceCommon
 
                     // A failure in any per-page sub-read aborts the whole read and leaves only the
                     // pages added so far.
-                    if (EnviroPanelDeviceTypeList.EnviroNewPanelWithNewModeDeviceTypeList.Contains(DeviceType) && !EnviroPanelDeviceTypeList.EnviroPanelHKTestVersion.Contains((int)DeviceType) && !EnviroPanelDeviceTypeList.EnviroNewPanelHKNewVersionDeviceTypeList191.Contains(DeviceType))
+                    if (EnviroPanelDeviceTypeList.EnviroNewPanelWithNewModeDeviceTypeList.Contains(DeviceType) && !EnviroPanelDeviceTypeList.EnviroPanelHKTestVersion.Contains(DeviceType) && !EnviroPanelDeviceTypeList.EnviroNewPanelHKNewVersionDeviceTypeList191.Contains(DeviceType))
                     {
                         //彩屏按键的显示和可用性
                         if (!tmpPage.ReadHKVersionPanelButtonDispalyAndEnable(this))
@@ -1207,7 +1207,7 @@ namespace DeviceCommon
                     }
                 }
 
-                if (EnviroPanelDeviceTypeList.EnviroNewPanelWithNewModeDeviceTypeList.Contains(DeviceType) && !EnviroPanelDeviceTypeList.EnviroPanelHKTestVersion.Contains((int)DeviceType) && !EnviroPanelDeviceTypeList.EnviroNewPanelHKNewVersionDeviceTypeList191.Contains(DeviceType) && !EnviroPanelDeviceTypeList.EnviroPanelWithoutWhiteAndBlackSetting.Contains((int)DeviceType))
+                if (EnviroPanelDeviceTypeList.EnviroNewPanelWithNewModeDeviceTypeList.Contains(DeviceType) && !EnviroPanelDeviceTypeList.EnviroPanelHKTestVersion.Contains(DeviceType) && !EnviroPanelDeviceTypeList.EnviroNewPanelHKNewVersionDeviceTypeList191.Contains(DeviceType) && !EnviroPanelDeviceTypeList.EnviroPanelWithoutWhiteAndBlackSetting.Contains(DeviceType))
                 {
 
                     //遍历颜色模式是白天、晚上、夜晚、自定义的索引 2019-08-20 因为读背光和按键Index不同 对应关系见GetPanelStypeButtonInfo（）方法

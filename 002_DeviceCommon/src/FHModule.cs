@@ -1244,7 +1244,7 @@ namespace DeviceCommon
                         // On a full save, targets whose Type is 0 or 0xFF are not sent. Their save
                         // flag is still cleared, so they do not stay pending for a later partial
                         // save.
-                        if ((PageIndex == DeviceReadPageDefine.AllInfo) && ((tmp.Type == 0) || (tmp.Type == (byte)0x0FF)))
+                        if ((PageIndex == DeviceReadPageDefine.AllInfo) && ((tmp.Type == 0) || (tmp.Type == 0x0FF)))
                         {
                             tmp.isSaveTargets = false;
                             continue;
@@ -1279,7 +1279,7 @@ namespace DeviceCommon
                     ControlTargets tmp = temp.myTargets2[j];
                     if ((PageIndex == DeviceReadPageDefine.AllInfo) || tmp.isSaveTargets)
                     {
-                        if ((PageIndex == DeviceReadPageDefine.AllInfo) && ((tmp.Type == 0) || (tmp.Type == (byte)0x0FF)))
+                        if ((PageIndex == DeviceReadPageDefine.AllInfo) && ((tmp.Type == 0) || (tmp.Type == 0x0FF)))
                         {
                             tmp.isSaveTargets = false;
                             continue;
@@ -1433,7 +1433,7 @@ namespace DeviceCommon
                             // This uses the same rule as the channel targets: on a full save, a
                             // pump target with Type 0 or 0xFF is only marked as saved and is never
                             // sent.
-                            if ((PageIndex == DeviceReadPageDefine.AllInfo) && ((tmp.TrueTargets[j].Type == 0) || (tmp.TrueTargets[j].Type == (byte)0x0FF)))
+                            if ((PageIndex == DeviceReadPageDefine.AllInfo) && ((tmp.TrueTargets[j].Type == 0) || (tmp.TrueTargets[j].Type == 0x0FF)))
                             {
                                 tmp.TrueTargets[j].isSaveTargets = false;
                                 continue;
@@ -1463,7 +1463,7 @@ namespace DeviceCommon
                     {
                         if ((PageIndex == DeviceReadPageDefine.AllInfo) || tmp.FalseTargets[j].isSaveTargets)
                         {
-                            if ((PageIndex == DeviceReadPageDefine.AllInfo) && ((tmp.FalseTargets[j].Type == 0) || (tmp.FalseTargets[j].Type == (byte)0x0FF)))
+                            if ((PageIndex == DeviceReadPageDefine.AllInfo) && ((tmp.FalseTargets[j].Type == 0) || (tmp.FalseTargets[j].Type == 0x0FF)))
                             {
                                 tmp.FalseTargets[j].isSaveTargets = false;
                                 continue;

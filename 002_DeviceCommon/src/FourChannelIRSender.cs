@@ -1048,7 +1048,7 @@ namespace DeviceCommon
                     cmd[0] = 11;
                 else cmd[0] = 29;
                 cmd[1] = 0;
-                cmd[2] = (byte)MaxIRLearnCount;
+                cmd[2] = MaxIRLearnCount;
                 if (HDLUDP.AddBufToSndList(ref cmd, 56198, SubnetID, DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this))
                 {
                     // The reply's bytes from 28 are a bitmap of which learner slots hold a code,

@@ -142,7 +142,7 @@ namespace DeviceCommon
                                             // The name flag is the only true flag here. The room
                                             // setter passes the room flag instead, and both calls
                                             // share the same helper.
-                                            CommonFunction.SysGatewaySidAndFunctionName(pr, g, d, this as FunctionBasic, true, false, false, false, null);
+                                            CommonFunction.SysGatewaySidAndFunctionName(pr, g, d, this, true, false, false, false, null);
                                         }
                                     }
 
@@ -644,7 +644,7 @@ namespace DeviceCommon
                                         {
                                             GateWayCommon g = CommonFunction.GetProjectMasterGateway(pr, "");
                                             if (g != null)
-                                                CommonFunction.SysGatewaySidAndFunctionName(pr, g, d, this as FunctionBasic, false, true, false, false, null);
+                                                CommonFunction.SysGatewaySidAndFunctionName(pr, g, d, this, false, true, false, false, null);
                                         }
                                     }
                                 }

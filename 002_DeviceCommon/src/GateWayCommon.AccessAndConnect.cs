@@ -168,7 +168,7 @@ namespace DeviceCommon
                             // entries.
                             if (ZigbeeDeviceBasicTmp.myAttributeDataObjList.Where(p => p.AttributeId == AttriBute.AttributeId).Count() > 0)
                             {
-                                AttributeDataObj AttributeDataObjTmp = ZigbeeDeviceBasicTmp.myAttributeDataObjList.Where(p => p.AttributeId == AttriBute.AttributeId).FirstOrDefault() as AttributeDataObj;
+                                AttributeDataObj AttributeDataObjTmp = ZigbeeDeviceBasicTmp.myAttributeDataObjList.Where(p => p.AttributeId == AttriBute.AttributeId).FirstOrDefault();
                                 AttributeDataObjTmp.AttriButeData = AttriBute.AttriButeData;
                                 AttributeDataObjTmp.AttriButeDataHex = AttriBute.AttriButeDataHex;
                                 AttributeDataObjTmp.AttriButeDataLength = AttriBute.AttriButeDataLength;

@@ -114,7 +114,7 @@ namespace DeviceCommon
                                             {
                                                 if (gateway.byteList.Count > 11 && gateway.byteList[0] == 'h' && gateway.byteList[1] == 'e' && gateway.byteList[2] == 'x')
                                                 {
-                                                    long jiekouLength = (long)gateway.byteList[7] * 256 * 256 * 256 + (long)gateway.byteList[8] * 256 * 256 + (long)gateway.byteList[9] * 256 + (long)gateway.byteList[BackupMaxSendByteOnce];
+                                                    long jiekouLength = (long)gateway.byteList[7] * 256 * 256 * 256 + (long)gateway.byteList[8] * 256 * 256 + (long)gateway.byteList[9] * 256 + gateway.byteList[BackupMaxSendByteOnce];
                                                     if (jiekouLength >= 524288000)
                                                         goto tets;
                                                     byte[] aray = new byte[11 + jiekouLength];
@@ -180,7 +180,7 @@ namespace DeviceCommon
                                     if (gateway.byteList[n] == 'h' && gateway.byteList[n + 1] == 'e' && gateway.byteList[n + 2] == 'x')
                                     {
                                         // byte 数据
-                                        ulong jiekoudata = Convert.ToUInt64((long)gateway.byteList[n + 7] * 256 * 256 * 256 + (long)gateway.byteList[n + 8] * 256 * 256 + (long)gateway.byteList[n + 9] * 256 + (long)gateway.byteList[n + BackupMaxSendByteOnce]);
+                                        ulong jiekoudata = Convert.ToUInt64((long)gateway.byteList[n + 7] * 256 * 256 * 256 + (long)gateway.byteList[n + 8] * 256 * 256 + (long)gateway.byteList[n + 9] * 256 + gateway.byteList[n + BackupMaxSendByteOnce]);
                                         if (jiekoudata < 524288000)
                                         {
                                             int len3 = Convert.ToInt32(11 + jiekoudata);

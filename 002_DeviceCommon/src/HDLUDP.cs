@@ -1577,13 +1577,13 @@ namespace DeviceCommon
                     IPAddress Remoteipa = null;
                     IPAddress.TryParse(strKnxLocalIp, out Remoteipa);
                     IPEndPoint Remoteipe = new IPEndPoint(Remoteipa, nDestinationPort); //创建终结点实例
-                    EndPoint Remoteep = (EndPoint)Remoteipe;
+                    EndPoint Remoteep = Remoteipe;
 
                     if (bytesTmp[2] == 0x02 && bytesTmp[3] == 0x02)
                     {
                         IPAddress.TryParse(CommonHelper.myLocalIP, out Remoteipa);
                         Remoteipe = new IPEndPoint(Remoteipa, nDestinationPort); //创建终结点实例
-                        Remoteep = (EndPoint)Remoteipe;
+                        Remoteep = Remoteipe;
 
                         bytesTmp[8] = Convert.ToByte(strKnxLocalIp.Split('.')[0]);
                         bytesTmp[9] = Convert.ToByte(strKnxLocalIp.Split('.')[1]);

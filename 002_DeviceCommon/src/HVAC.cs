@@ -1578,9 +1578,9 @@ namespace DeviceCommon
             {
                 //协议查看 6635_模块资料_1.6
                 if (bufInfo[27] == 0 && bufInfo[28] == 1 && bufInfo[29] == 0)
-                    TemperatureDisplayUnitType = (byte)0;
+                    TemperatureDisplayUnitType = 0;
                 else if (bufInfo[27] == 1 && bufInfo[28] == 0 && bufInfo[29] == 5)
-                    TemperatureDisplayUnitType = (byte)1;
+                    TemperatureDisplayUnitType = 1;
                 isSaveTemperatureDisplayUnitType = false;
                 CommonFunction.TimeBetwnNext(10, this);
             }

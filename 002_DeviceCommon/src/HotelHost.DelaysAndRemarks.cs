@@ -360,7 +360,7 @@ namespace DeviceCommon
                     if (!ReadChannelRemark(myLightDimmer)) return false;
 
 
-                OnProcess((int)i * 5 / MaxChannelCount);
+                OnProcess(i * 5 / MaxChannelCount);
             }
             return true;
         }
@@ -377,7 +377,7 @@ namespace DeviceCommon
                 {
                     if (!SaveChannelReamrk(myLightDimmer)) return false;
                 }
-                OnProcess((int)i * 5 / MaxChannelCount);
+                OnProcess(i * 5 / MaxChannelCount);
             }
             return true;
         }
@@ -481,12 +481,12 @@ namespace DeviceCommon
                         else if (myAC.HotelHostACType == 7)
                         {
                             // For type 7, the address is big-endian: high 1 and low 2 give 258.
-                            myAC.ThirdPartACAddress =(int)bytSendBuf[49]*256+ bytSendBuf[50];
+                            myAC.ThirdPartACAddress = bytSendBuf[49] * 256+ bytSendBuf[50];
                             myAC.ThirdPartACPort = bytSendBuf[51];
                         }
                         else if (myAC.HotelHostACType == 8)
                         {
-                            myAC.ThirdPartACAddress = (int)bytSendBuf[49];
+                            myAC.ThirdPartACAddress = bytSendBuf[49];
                         }
                     }
                     myAC.isSaveName = false;
@@ -527,14 +527,14 @@ namespace DeviceCommon
                             // bytes or past the array end.
                             myAC.HotelHostACChannelConfig.CopyTo(bytSendBuf, 24);
                             bytSendBuf[28] = (byte)myAC.CompressorOnDelay;
-                            bytSendBuf[29] = (byte)myAC.FanONDelay;
+                            bytSendBuf[29] = myAC.FanONDelay;
                         }
                         else if (myAC.HotelHostACType == 2)
                         {
                             bytSendBuf = new byte[31];
                             myAC.HotelHostACChannelConfig.CopyTo(bytSendBuf, 24);
                             bytSendBuf[29] = (byte)myAC.CompressorOnDelay;
-                            bytSendBuf[30] = (byte)myAC.FanONDelay;
+                            bytSendBuf[30] = myAC.FanONDelay;
                         }
 
                         else if (myAC.HotelHostACType == 3)
@@ -542,14 +542,14 @@ namespace DeviceCommon
                             bytSendBuf = new byte[31];
                             myAC.HotelHostACChannelConfig.CopyTo(bytSendBuf, 24);
                             bytSendBuf[29] = (byte)myAC.CompressorOnDelay;
-                            bytSendBuf[30] = (byte)myAC.FanONDelay;
+                            bytSendBuf[30] = myAC.FanONDelay;
                         }
                         else if (myAC.HotelHostACType == 4)
                         {
                             bytSendBuf = new byte[33];
                             myAC.HotelHostACChannelConfig.CopyTo(bytSendBuf, 24);
                             bytSendBuf[31] = (byte)myAC.CompressorOnDelay;
-                            bytSendBuf[32] = (byte)myAC.FanONDelay;
+                            bytSendBuf[32] = myAC.FanONDelay;
                         }
                         else if (myAC.HotelHostACType == 5)
                         {
@@ -597,7 +597,7 @@ namespace DeviceCommon
                             bytSendBuf = new byte[30];
                             myAC.HotelHostACChannelConfig.CopyTo(bytSendBuf, 24);
                             bytSendBuf[28] = (byte)myAC.CompressorOnDelay;
-                            bytSendBuf[29] = (byte)myAC.FanONDelay;
+                            bytSendBuf[29] = myAC.FanONDelay;
                         }
 
                         // The header is written after the buffer is replaced. Otherwise the header

@@ -169,18 +169,18 @@ namespace DeviceCommon
                     {
                         data = new byte[13];
                         data[0] = (byte) channel.LoopID;
-                        data[1] = (byte)Convert.ToByte((int)(channel.ForwardOnDelay / 0x100));
-                        data[2] = (byte)Convert.ToByte((int)(channel.ForwardOnDelay % 0x100));
-                        data[3] = (byte)Convert.ToByte((int)(channel.ForwardProtectDelay / 0x100));
-                        data[4] = (byte)Convert.ToByte((int)(channel.ForwardProtectDelay % 0x100));
-                        data[5] = (byte)Convert.ToByte((int)(channel.ForwardRunTime / 0x100));
-                        data[6] = (byte)Convert.ToByte((int)(channel.ForwardRunTime % 0x100));
-                        data[7] = (byte)Convert.ToByte((int)(channel.BackwardONDelay / 0x100));
-                        data[8] = (byte)Convert.ToByte((int)(channel.BackwardONDelay % 0x100));
-                        data[9] = (byte)Convert.ToByte((int)(channel.BackwardProtectDelay / 0x100));
-                        data[10] = (byte)Convert.ToByte((int)(channel.BackwardProtectDelay % 0x100));
-                        data[11] = (byte)Convert.ToByte((int)(channel.BackwardRunTime / 0x100));
-                        data[12] = (byte)Convert.ToByte((int)(channel.BackwardRunTime % 0x100));
+                        data[1] = Convert.ToByte(channel.ForwardOnDelay / 0x100);
+                        data[2] = Convert.ToByte(channel.ForwardOnDelay % 0x100);
+                        data[3] = Convert.ToByte(channel.ForwardProtectDelay / 0x100);
+                        data[4] = Convert.ToByte(channel.ForwardProtectDelay % 0x100);
+                        data[5] = Convert.ToByte(channel.ForwardRunTime / 0x100);
+                        data[6] = Convert.ToByte(channel.ForwardRunTime % 0x100);
+                        data[7] = Convert.ToByte(channel.BackwardONDelay / 0x100);
+                        data[8] = Convert.ToByte(channel.BackwardONDelay % 0x100);
+                        data[9] = Convert.ToByte(channel.BackwardProtectDelay / 0x100);
+                        data[10] = Convert.ToByte(channel.BackwardProtectDelay % 0x100);
+                        data[11] = Convert.ToByte(channel.BackwardRunTime / 0x100);
+                        data[12] = Convert.ToByte(channel.BackwardRunTime % 0x100);
                         if (!HDLUDP.AddBufToSndList(ref data, 0x208a, base.SubnetID, base.DeviceID, false, true, false, base.DeviceIP, this, true, data[0]))
                         {
                             return false;
@@ -451,7 +451,7 @@ namespace DeviceCommon
                     {
                         // The frame holds the 16-bit status ID high byte first, then a literal 1,
                         // then Enable, BindScene and Delay.
-                        data = new byte[] { (byte) Convert.ToByte((int) ((int) status.ID / ((ushort) 0x100))), (byte) Convert.ToByte((int) ((int) status.ID % ((ushort) 0x100))), 1, status.Enable, status.BindScene, status.Delay };
+                        data = new byte[] { Convert.ToByte((int)status.ID / 0x100), Convert.ToByte((int)status.ID % 0x100), 1, status.Enable, status.BindScene, status.Delay };
                         if (!HDLUDP.AddBufToSndList(ref data, 0x801c, base.SubnetID, base.DeviceID, false, true, false, base.DeviceIP, this, true, data[0], data[1]))
                         {
                             return false;
@@ -472,7 +472,7 @@ namespace DeviceCommon
                 {
                     // The 16-bit leave delay is sent high byte first; for example 600 becomes
                     // 0x02, 0x58.
-                    data = new byte[] { (byte) Convert.ToByte((int) (this.RoomOccupiedLeaveDelay / 0x100)), (byte) Convert.ToByte((int) (this.RoomOccupiedLeaveDelay % 0x100)) };
+                    data = new byte[] { Convert.ToByte(this.RoomOccupiedLeaveDelay / 0x100), Convert.ToByte(this.RoomOccupiedLeaveDelay % 0x100) };
                     if (!HDLUDP.AddBufToSndList(ref data, 0x209e, base.SubnetID, base.DeviceID, false, true, false, base.DeviceIP, this))
                     {
                         return false;

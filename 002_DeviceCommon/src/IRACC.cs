@@ -244,7 +244,7 @@ namespace DeviceCommon
                     array = new byte[] { 7, 0, (byte) function2.LoopID };
                     // The name is taken from offset 28 of the reply and is 20 bytes long, matching
                     // the 20-byte limit in SaveThirdPartRemark.
-                    if (HDLUDP.AddBufToSndList(ref array, 0xe44a, base.SubnetID, base.DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(base.DeviceType), base.DeviceIP, this, true, array[0], (byte) array[1], (byte) array[2]))
+                    if (HDLUDP.AddBufToSndList(ref array, 0xe44a, base.SubnetID, base.DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(base.DeviceType), base.DeviceIP, this, true, array[0], array[1], array[2]))
                     {
                         byte[] dt = new byte[20];
                         Array.Copy(array, 0x1c, dt, 0, 20);

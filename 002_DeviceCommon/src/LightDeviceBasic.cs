@@ -19,7 +19,7 @@ namespace DeviceCommon
 
         private byte _BroadcastChannelSeconds;
 
-        private byte _VoltageType = (byte)0;
+        private byte _VoltageType = 0;
         private bool _isSaveBroadcastChannel = false;
         private bool _isSaveLoadType = false;
         private bool _isSaveMinimum = false;
@@ -940,7 +940,7 @@ namespace DeviceCommon
                 {
                     byte[] bufp = new byte[22];
                     byte[] bufp1 = CommonFunction.StringToByte(LightBasicTmp.Name);
-                    bufp[0] = (byte)2;
+                    bufp[0] = 2;
                     bufp[1] = (byte)LightBasicTmp.LoopID;
                     if (bufp1.Length > 20)
                     {
@@ -3015,7 +3015,7 @@ namespace DeviceCommon
                                     bufp[3 + i * 2] = Convert.ToByte(tmp.SceneColorTemperatureList[i] / 256);
                                     bufp[4 + i * 2] = Convert.ToByte(tmp.SceneColorTemperatureList[i] % 256);
                                 }
-                                if (HDLUDP.AddBufToSndList(ref bufp, (int)RENVETO_CMD_SINGLE.SET_SCENE_CT_DATA, SubnetID, DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this, true, (byte)tmp.ZoneID, (byte)tmp.LoopID, (byte)0))
+                                if (HDLUDP.AddBufToSndList(ref bufp, (int)RENVETO_CMD_SINGLE.SET_SCENE_CT_DATA, SubnetID, DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this, true, tmp.ZoneID, (byte)tmp.LoopID, 0))
                                 {
                                     CommonFunction.TimeBetwnNext(20, this);
                                 }
@@ -3031,7 +3031,7 @@ namespace DeviceCommon
                                     bufp[3 + i * 2] = Convert.ToByte(tmp.SceneColorTemperatureList[32 + i] / 256);
                                     bufp[4 + i * 2] = Convert.ToByte(tmp.SceneColorTemperatureList[32 + i] % 256);
                                 }
-                                if (HDLUDP.AddBufToSndList(ref bufp, (int)RENVETO_CMD_SINGLE.SET_SCENE_CT_DATA, SubnetID, DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this, true, (byte)tmp.ZoneID, (byte)tmp.LoopID, (byte)1))
+                                if (HDLUDP.AddBufToSndList(ref bufp, (int)RENVETO_CMD_SINGLE.SET_SCENE_CT_DATA, SubnetID, DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this, true, tmp.ZoneID, (byte)tmp.LoopID, 1))
                                 {
                                     tmp.isSaveSceneColorTemperature = false;
                                     CommonFunction.TimeBetwnNext(50, this);

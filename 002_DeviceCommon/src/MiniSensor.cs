@@ -276,7 +276,7 @@ namespace DeviceCommon
                         TemperatureSimulateValue = bufrecv[33];
                         // Lux is a big-endian 16-bit value. For example, bytes 0x07 and 0xD0 give
                         // 7 × 256 + 208 = 2000.
-                        LuxSimulateValue = (int)(bufrecv[34] * 256 + bufrecv[35]);
+                        LuxSimulateValue = bufrecv[34] * 256 + bufrecv[35];
 
                         if (bufrecv.Length > 39)
                         {

@@ -206,7 +206,7 @@ namespace DeviceCommon
                 tmpBuf[0] = Convert.ToByte((j * 10) / 256);
                 tmpBuf[1] = Convert.ToByte((j * 10) % 256);
                 tmpBuf[2] = 10;
-                if (HDLUDP.AddBufToSndList(ref tmpBuf, 0x4002, SubnetID, DeviceID, false, true, false, DeviceIP, this, true, (byte)tmpBuf[0], (byte)tmpBuf[1]))
+                if (HDLUDP.AddBufToSndList(ref tmpBuf, 0x4002, SubnetID, DeviceID, false, true, false, DeviceIP, this, true, tmpBuf[0], tmpBuf[1]))
                 {
                     // The first frame begins with the 2-byte length and 2-byte physical address,
                     // so it holds only 3 group addresses, from reply byte 32.
@@ -275,7 +275,7 @@ namespace DeviceCommon
                     tmpBuf[2] = 8;
                 }
 
-                if (HDLUDP.AddBufToSndList(ref tmpBuf, 0x4002, SubnetID, DeviceID, false, true, false, DeviceIP, this, true, (byte)tmpBuf[0], (byte)tmpBuf[1]))
+                if (HDLUDP.AddBufToSndList(ref tmpBuf, 0x4002, SubnetID, DeviceID, false, true, false, DeviceIP, this, true, tmpBuf[0], tmpBuf[1]))
                 {
                     if (j == 0)
                     {
@@ -685,7 +685,7 @@ namespace DeviceCommon
                     }
                 }
 
-                if (HDLUDP.AddBufToSndList(ref tmpBuf, 0x4000, SubnetID, DeviceID, false, true, false, DeviceIP, this, true, (byte)tmpBuf[0], (byte)tmpBuf[1]))
+                if (HDLUDP.AddBufToSndList(ref tmpBuf, 0x4000, SubnetID, DeviceID, false, true, false, DeviceIP, this, true, tmpBuf[0], tmpBuf[1]))
                 {
                     CommonFunction.TimeBetwnNext(20, this);
                 }

@@ -402,7 +402,7 @@ namespace DeviceCommon
                     // Used space divided by total space: used is in reply bytes 27 and 28, total
                     // in bytes 25 and 26, both big-endian. For example, 0x0100 / 0x0400 gives
                     // 0.25.
-                    CurrentUseSpace = (Double)(bTemp[27] * 256 + bTemp[28]) / (Double)(bTemp[25] * 256 + bTemp[26]);   
+                    CurrentUseSpace = (bTemp[27] * 256 + bTemp[28]) / (Double)(bTemp[25] * 256 + bTemp[26]);   
                     CommonFunction.TimeBetwnNext(10, this);
                 }
                 else

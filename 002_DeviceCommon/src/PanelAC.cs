@@ -588,7 +588,7 @@ namespace DeviceCommon
                 pData[0] = (byte)LoopID;
             }
             ACSynchronousList.Clear();
-            if (HDLUDP.AddBufToSndList(ref pData, (ushort)0x1960, device.SubnetID, device.DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(device.DeviceType), device.DeviceIP, device))
+            if (HDLUDP.AddBufToSndList(ref pData, 0x1960, device.SubnetID, device.DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(device.DeviceType), device.DeviceIP, device))
             {
                 // Reply byte 25 is the enable flag. Then come 8 subnet/device pairs at 26..41,
                 // e.g. slot 3 uses bytes 30 and 31.
@@ -631,7 +631,7 @@ namespace DeviceCommon
                 pData[1 + 2 * i] = ACSynchronousList[i].SubnetID;
                 pData[2 + 2 * i] = ACSynchronousList[i].DeviceID;
             }
-            if (HDLUDP.AddBufToSndList(ref pData, (ushort)0x1962, device.SubnetID, device.DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(device.DeviceType), device.DeviceIP, device))
+            if (HDLUDP.AddBufToSndList(ref pData, 0x1962, device.SubnetID, device.DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(device.DeviceType), device.DeviceIP, device))
             {
                 CommonFunction.TimeBetwnNext(50, device);
             }
@@ -652,7 +652,7 @@ namespace DeviceCommon
                 pData = new byte[1] { i };
                 // The last two arguments pass the slot number along with the request, so each
                 // reply is taken for its own slot.
-                if (HDLUDP.AddBufToSndList(ref pData, (ushort)0xE0E8, device.SubnetID, device.DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(device.DeviceType), device.DeviceIP, device, true, pData[0]))
+                if (HDLUDP.AddBufToSndList(ref pData, 0xE0E8, device.SubnetID, device.DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(device.DeviceType), device.DeviceIP, device, true, pData[0]))
                 {
                     ACSlaveInfo item = new ACSlaveInfo(device.ProjectGuid);
                     item.ID = i;
@@ -683,7 +683,7 @@ namespace DeviceCommon
                 pData[1] = item.Enable;
                 pData[2] = item.SubnetID;
                 pData[3] = item.DeviceID;
-                if (HDLUDP.AddBufToSndList(ref pData, (ushort)0xE0EA, device.SubnetID, device.DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(device.DeviceType), device.DeviceIP, device))
+                if (HDLUDP.AddBufToSndList(ref pData, 0xE0EA, device.SubnetID, device.DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(device.DeviceType), device.DeviceIP, device))
                 {
                     CommonFunction.TimeBetwnNext(50, device);
                 }
@@ -700,7 +700,7 @@ namespace DeviceCommon
         public bool ReadDLPACPageSettings(DeviceBasic device)
         {
             byte[] pData = new byte[1] { (byte)LoopID };
-            if (HDLUDP.AddBufToSndList(ref pData, (ushort)0x19AA, device.SubnetID, device.DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(device.DeviceType), device.DeviceIP, device))
+            if (HDLUDP.AddBufToSndList(ref pData, 0x19AA, device.SubnetID, device.DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(device.DeviceType), device.DeviceIP, device))
             {
                 Enable = pData[26];
                 HVACSubnetID = pData[27];
@@ -877,7 +877,7 @@ namespace DeviceCommon
 
             // Written after the sensor loop, so this byte always carries the unit passed in.
             pData[41] = TemperatureUinit;
-            if (HDLUDP.AddBufToSndList(ref pData, (ushort)0x19AC, device.SubnetID, device.DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(device.DeviceType), device.DeviceIP, device))
+            if (HDLUDP.AddBufToSndList(ref pData, 0x19AC, device.SubnetID, device.DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(device.DeviceType), device.DeviceIP, device))
             {
                 CommonFunction.TimeBetwnNext(50, device);
             }
@@ -899,7 +899,7 @@ namespace DeviceCommon
                 && !EnviroPanelDeviceTypeList.EnviroNewPanelHKNewVersionDeviceTypeList191.Contains(device.DeviceType))
             {
                 pData = new byte[] { (byte)LoopID };
-                if (HDLUDP.AddBufToSndList(ref pData, (ushort)0x19C2, device.SubnetID, device.DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(device.DeviceType), device.DeviceIP, device))
+                if (HDLUDP.AddBufToSndList(ref pData, 0x19C2, device.SubnetID, device.DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(device.DeviceType), device.DeviceIP, device))
                 {
                     ACDefaultSetting.Clear();
                     // Six default bytes are read from reply bytes 27..32.
@@ -931,7 +931,7 @@ namespace DeviceCommon
                 // out as zero.
                 if (ACDefaultSetting.Count == 6)
                     ACDefaultSetting.CopyTo(pData, 2);
-                if (HDLUDP.AddBufToSndList(ref pData, (ushort)0x19C4, device.SubnetID, device.DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(device.DeviceType), device.DeviceIP, device))
+                if (HDLUDP.AddBufToSndList(ref pData, 0x19C4, device.SubnetID, device.DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(device.DeviceType), device.DeviceIP, device))
                 {
                     isSaveACDefaultSetting = false;
                     CommonFunction.TimeBetwnNext(10, device);
@@ -949,7 +949,7 @@ namespace DeviceCommon
         public bool ReadHVACInfo(DeviceBasic device)
         {
             byte[] pData = null;
-            if (HDLUDP.AddBufToSndList(ref pData, (ushort)0xE0E4, device.SubnetID, device.DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(device.DeviceType), device.DeviceIP, device))
+            if (HDLUDP.AddBufToSndList(ref pData, 0xE0E4, device.SubnetID, device.DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(device.DeviceType), device.DeviceIP, device))
             {
                 Enable = pData[26];
                 // The subnet is written to the field directly, so no HVACInfo/EnviroACSeting
@@ -987,7 +987,7 @@ namespace DeviceCommon
             pData[0] = Enable; pData[1] = _HVACSubnetID; pData[2] = _HVACDevID;
             pData[3] = TemperatureCompensation; pData[4] = ACNum; pData[5] = ControlWays;
             pData[6] = SendIRWhenPowerOn; pData[7] = PowerONStatus;
-            if (HDLUDP.AddBufToSndList(ref pData, (ushort)0xE0E6, device.SubnetID, device.DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(device.DeviceType), device.DeviceIP, device))
+            if (HDLUDP.AddBufToSndList(ref pData, 0xE0E6, device.SubnetID, device.DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(device.DeviceType), device.DeviceIP, device))
             {
                 CommonFunction.TimeBetwnNext(50, device);
             }
@@ -1002,7 +1002,7 @@ namespace DeviceCommon
         public bool ReadIRACEnable(DeviceBasic device)
         {
             byte[] pData = null;
-            if (HDLUDP.AddBufToSndList(ref pData, (ushort)0xE0F0, device.SubnetID, device.DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(device.DeviceType), device.DeviceIP, device))
+            if (HDLUDP.AddBufToSndList(ref pData, 0xE0F0, device.SubnetID, device.DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(device.DeviceType), device.DeviceIP, device))
             {
                 IRACEnable = pData[25];
                 if (device.isReadDefaultConfig) IRACEnable = 1;
@@ -1018,7 +1018,7 @@ namespace DeviceCommon
         public bool SaveIRACEnable(DeviceBasic device)
         {
             byte[] pData = new byte[1] { IRACEnable };
-            if (HDLUDP.AddBufToSndList(ref pData, (ushort)0xE0F2, device.SubnetID, device.DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(device.DeviceType), device.DeviceIP, device))
+            if (HDLUDP.AddBufToSndList(ref pData, 0xE0F2, device.SubnetID, device.DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(device.DeviceType), device.DeviceIP, device))
             {
                 CommonFunction.TimeBetwnNext(50, device);
             }
@@ -1033,7 +1033,7 @@ namespace DeviceCommon
         public bool ReadIRAutomaticControl(DeviceBasic device)
         {
             byte[] pData = null;
-            if (HDLUDP.AddBufToSndList(ref pData, (ushort)0x1906, device.SubnetID, device.DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(device.DeviceType), device.DeviceIP, device))
+            if (HDLUDP.AddBufToSndList(ref pData, 0x1906, device.SubnetID, device.DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(device.DeviceType), device.DeviceIP, device))
             {
                 ControlACRunning = Convert.ToByte((pData[25] >> 4) & 0x0F);
                 IRAutoControl = Convert.ToByte(pData[25] & 0x0F);
@@ -1055,7 +1055,7 @@ namespace DeviceCommon
         {
             byte[] pData = new byte[1];
             pData[0] = Convert.ToByte((ControlACRunning << 4) + IRAutoControl);
-            if (HDLUDP.AddBufToSndList(ref pData, (ushort)0x1908, device.SubnetID, device.DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(device.DeviceType), device.DeviceIP, device))
+            if (HDLUDP.AddBufToSndList(ref pData, 0x1908, device.SubnetID, device.DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(device.DeviceType), device.DeviceIP, device))
             {
                 CommonFunction.TimeBetwnNext(50, device);
             }
@@ -1072,7 +1072,7 @@ namespace DeviceCommon
         public bool ReadACSensorInfo(DeviceBasic device)
         {
             byte[] pData = null;
-            if (HDLUDP.AddBufToSndList(ref pData, (ushort)0x1913, device.SubnetID, device.DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(device.DeviceType), device.DeviceIP, device))
+            if (HDLUDP.AddBufToSndList(ref pData, 0x1913, device.SubnetID, device.DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(device.DeviceType), device.DeviceIP, device))
             {
                 SensorType = pData[25];
                 mySensorInfo.Clear();
@@ -1111,7 +1111,7 @@ namespace DeviceCommon
                 pData[i * 4 + 3] = item.DeviceID;
                 pData[i * 4 + 4] = item.ChannelID;
             }
-            if (HDLUDP.AddBufToSndList(ref pData, (ushort)0x1915, device.SubnetID, device.DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(device.DeviceType), device.DeviceIP, device))
+            if (HDLUDP.AddBufToSndList(ref pData, 0x1915, device.SubnetID, device.DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(device.DeviceType), device.DeviceIP, device))
             {
                 CommonFunction.TimeBetwnNext(50, device);
             }

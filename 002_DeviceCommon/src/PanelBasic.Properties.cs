@@ -446,7 +446,7 @@ namespace DeviceCommon
         {
             get
             {
-                return (NormalPanelDeviceTypeList.NormalTouchButtonPanelDeviceType.Contains((int)DeviceType));
+                return (NormalPanelDeviceTypeList.NormalTouchButtonPanelDeviceType.Contains(DeviceType));
             }
         }
 
@@ -455,7 +455,7 @@ namespace DeviceCommon
         {
             get
             {
-                return (NormalPanelDeviceTypeList.NormalRoundButtonPanelDeviceType.Contains((int)DeviceType));
+                return (NormalPanelDeviceTypeList.NormalRoundButtonPanelDeviceType.Contains(DeviceType));
             }
         }
         public byte MaxKey
@@ -724,10 +724,10 @@ namespace DeviceCommon
                     byte bytCount = 4;
                     // The group count is 1 to 4 depending on the model, and defaults to 4 for
                     // models not in any list. The reply must hold 25 + count bytes.
-                    if (NormalPanelDeviceTypeList.minWithButtonGroupPanelDeviceTypeWith1.Contains((int)DeviceType)) bytCount = 1;
-                    else if (NormalPanelDeviceTypeList.minWithButtonGroupPanelDeviceTypeWith2.Contains((int)DeviceType)) bytCount = 2;
-                    else if (NormalPanelDeviceTypeList.minWithButtonGroupPanelDeviceTypeWith3.Contains((int)DeviceType)) bytCount = 3;
-                    else if (NormalPanelDeviceTypeList.minWithButtonGroupPanelDeviceTypeWith4.Contains((int)DeviceType)) bytCount = 4;
+                    if (NormalPanelDeviceTypeList.minWithButtonGroupPanelDeviceTypeWith1.Contains(DeviceType)) bytCount = 1;
+                    else if (NormalPanelDeviceTypeList.minWithButtonGroupPanelDeviceTypeWith2.Contains(DeviceType)) bytCount = 2;
+                    else if (NormalPanelDeviceTypeList.minWithButtonGroupPanelDeviceTypeWith3.Contains(DeviceType)) bytCount = 3;
+                    else if (NormalPanelDeviceTypeList.minWithButtonGroupPanelDeviceTypeWith4.Contains(DeviceType)) bytCount = 4;
                     // The list is cleared only after a successful reply. If the read fails, the
                     // previous groups are kept.
                     ButtonCombination.Clear();

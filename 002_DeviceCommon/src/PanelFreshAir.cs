@@ -345,9 +345,9 @@ namespace DeviceCommon
                               device, true, buf[0]))
                 {
                     temp.ID = i;
-                    byte SubnetID = (byte)buf[27];
-                    byte DeviceID = (byte)buf[28];
-                    temp.ChannelID = (byte)buf[26];
+                    byte SubnetID = buf[27];
+                    byte DeviceID = buf[28];
+                    temp.ChannelID = buf[26];
                     temp.SetSubnetIDAndDeviceIDManual(SubnetID, DeviceID);
                     // The save flags are cleared because the values now match the device. Until a
                     // user edit sets them again, a partial save skips this channel.
@@ -379,8 +379,8 @@ namespace DeviceCommon
                         // reply: the ID is at byte 25 and the subnet ID is at byte 26. The switch
                         // and the per-speed and per-mode flags follow in bytes 28 to 36.
                         myUVInfo.ID = buf[25];
-                        Byte myUVSubnetID = (byte)buf[26];
-                        Byte myUVDeviceID = (byte)buf[27];
+                        Byte myUVSubnetID = buf[26];
+                        Byte myUVDeviceID = buf[27];
                         myUVInfo.SetSubnetIDAndDeviceIDManual(myUVSubnetID, myUVDeviceID);
                         myUVInfo.SwitchUV = buf[28];
                         myUVInfo.StopSpeedUV = buf[29];

@@ -455,7 +455,7 @@ namespace DeviceCommon
 
                     for (byte i = 0; i < myButtonList.Count; i++)
                     {
-                        var myGroup = myButtonList[i] as ButtonBasic;
+                        var myGroup = myButtonList[i];
                         // For a single-page read, targets are read only for buttons in a valid
                         // slave mode. An AllInfo read covers every button.
                         if (PageIndex == DeviceReadPageDefine.AllInfo || PanelBasic.WirelessRemoteValidMode.Contains(myGroup.Mode))  //是有效的从机模式时
@@ -610,7 +610,7 @@ namespace DeviceCommon
                     OnProcess(40);
                     for (byte i = 0; i < myButtonList.Count; i++)
                     {
-                        var myGroup = myButtonList[i] as ButtonBasic;
+                        var myGroup = myButtonList[i];
                         // The name is saved only when changed or on AllInfo. SaveTargets below
                         // runs for every button and is passed PageIndex.
                         if (PageIndex == DeviceReadPageDefine.AllInfo || myButtonList[i].isSaveName)
@@ -718,13 +718,13 @@ namespace DeviceCommon
                     {
                         // WirelessStatus selects the command: 0x01 stops sending, 0x02 resumes,
                         // and any other value starts client sending.
-                        int commandLabel = (int)RENVETOPortLib.Enum_CommandType.Cmd_WirelessIpModuleStatusSet_AC14;  //Client start sending, 0xAC14
+                        int commandLabel = RENVETOPortLib.Enum_CommandType.Cmd_WirelessIpModuleStatusSet_AC14;  //Client start sending, 0xAC14
                         // The status commands carry no payload.
                         ackBuf = null;   
                         if (WirelessStatus == 0x01) //Stop sending, 0xAC16
-                            commandLabel = (int)RENVETOPortLib.Enum_CommandType.Cmd_WirelessIpModuleStatusSet;
+                            commandLabel = RENVETOPortLib.Enum_CommandType.Cmd_WirelessIpModuleStatusSet;
                         else if (WirelessStatus == 0x02) //Resume, 0xAC3A
-                            commandLabel = (int)RENVETOPortLib.Enum_CommandType.Cmd_WirelessIpModuleStatusSet_StopOrResumeIpModule;
+                            commandLabel = RENVETOPortLib.Enum_CommandType.Cmd_WirelessIpModuleStatusSet_StopOrResumeIpModule;
 
                         if (HDLUDP.AddBufToSndList(ref ackBuf, commandLabel,
                             SubnetID, DeviceID, false, true, false, DeviceIP, this))

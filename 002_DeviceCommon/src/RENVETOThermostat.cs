@@ -967,10 +967,10 @@ namespace DeviceCommon
                         // place of ThirdPartyID2.
                         if (i >= 32)
                             SendBuf[25] = 0x07;
-                        SendBuf[26] = (byte)0xFF;
-                        SendBuf[27] = (byte)0xFF;
-                        SendBuf[28] = (byte)0xFF;
-                        SendBuf[29] = (byte)0xFF;
+                        SendBuf[26] = 0xFF;
+                        SendBuf[27] = 0xFF;
+                        SendBuf[28] = 0xFF;
+                        SendBuf[29] = 0xFF;
                         if (!SaveInfo(SendBuf))
                             return false;
                         LanratorPanels[i].isSaveInfo = false;
@@ -1001,10 +1001,10 @@ namespace DeviceCommon
                         Array.Copy(ByName, 0, SendBuf, 4, ByName.Length);
                         SendBuf[24] = LanratorPanels[i].ThirdPartyID1;
                         SendBuf[25] = LanratorPanels[i].ThirdPartyID2;
-                        SendBuf[26] = (byte)0xFF;
-                        SendBuf[27] = (byte)0xFF;
-                        SendBuf[28] = (byte)0xFF;
-                        SendBuf[29] = (byte)0xFF;
+                        SendBuf[26] = 0xFF;
+                        SendBuf[27] = 0xFF;
+                        SendBuf[28] = 0xFF;
+                        SendBuf[29] = 0xFF;
                         if (!SaveInfo(SendBuf))
                             return false;
                         LanratorPanels[i].isSaveInfo = false;

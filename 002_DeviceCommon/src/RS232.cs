@@ -3566,7 +3566,7 @@ namespace DeviceCommon
                         {
                             if (FHModuleChannelTmp.LoopID <= ThirdPardConfigCount)
                             {
-                                sndbuf = new byte[] { (byte)FHModuleChannelTmp.BigClass, (byte)FHModuleChannelTmp.MinClass, (byte)FHModuleChannelTmp.LoopID };
+                                sndbuf = new byte[] { FHModuleChannelTmp.BigClass, FHModuleChannelTmp.MinClass, (byte)FHModuleChannelTmp.LoopID };
                                 if (HDLUDP.AddBufToSndList(ref sndbuf, 58442, SubnetID, DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this, true, sndbuf[0], sndbuf[1], sndbuf[2]))
                                 {
                                     // Names longer than 20 bytes are taken only from replies
@@ -3777,8 +3777,8 @@ namespace DeviceCommon
                         {
                             #region 写备注
                             sndbuf = new byte[23];
-                            sndbuf[0] = (byte)FHModuleChannelTmp.BigClass;
-                            sndbuf[1] = (byte)FHModuleChannelTmp.MinClass;
+                            sndbuf[0] = FHModuleChannelTmp.BigClass;
+                            sndbuf[1] = FHModuleChannelTmp.MinClass;
                             sndbuf[2] = (byte)FHModuleChannelTmp.LoopID;
 
                             

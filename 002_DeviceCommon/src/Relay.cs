@@ -481,7 +481,7 @@ namespace DeviceCommon
                                     DeviceIP, this))
                             {
                                 //保存,只有一个参数.
-                                temp.ForwardRunTime = (int)(bytSend[26] * 256 + bytSend[27]);
+                                temp.ForwardRunTime = bytSend[26] * 256 + bytSend[27];
                                 temp.isSaveForwardRunTime = false;
                                 CommonFunction.TimeBetwnNext(10, this);
                             }

@@ -239,8 +239,8 @@ namespace DeviceCommon
                     HeaderLength = (uint)((header->ip_verlen & 0xF0) >> 4); // IP版本
                     e.IPVersion = HeaderLength.ToString();
                     // get the source and destination address
-                    SourceAddress = (UInt32)header->ip_srcaddr; // 源地址 
-                    DestinationAddress = (UInt32)header->ip_destaddr; // 目的地地址
+                    SourceAddress = header->ip_srcaddr; // 源地址 
+                    DestinationAddress = header->ip_destaddr; // 目的地地址
 
                     // The address is passed exactly as read from the buffer, in its wire byte
                     // order.

@@ -336,7 +336,7 @@ namespace DeviceCommon
                                 // units don't collide with port 4's, which use LoopIDs 1 to 10 in
                                 // the same myFreshAirList. ReadThirdPartFunctionConfig maps them
                                 // back to 1 to 10 on the wire.
-                                for (int i = (byte)11; i <= maxCountTmp; i++)
+                                for (int i = 11; i <= maxCountTmp; i++)
                                 {
                                     FunctionBasic temp = null;
                                     FreshAirBasic temp2 = null;

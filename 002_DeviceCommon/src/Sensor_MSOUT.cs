@@ -444,9 +444,9 @@ namespace DeviceCommon
                 for (byte intI = 1; intI <= 3; intI++)
                 {
                     data = null;
-                    data = new byte[1] { (byte)intI };
+                    data = new byte[1] { intI };
                     PanelAC.SensorInfo si = new PanelAC.SensorInfo(this.ProjectGuid);
-                    si.ID = (byte)intI;
+                    si.ID = intI;
 
                     if (HDLUDP.AddBufToSndList(ref data, 0x1600 + 0x24, this.SubnetID, this.DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(this.DeviceType), this.DeviceIP, this, true, data[0]))
                     {
@@ -460,7 +460,7 @@ namespace DeviceCommon
                         return false;
 
                     data = null;
-                    data = new byte[1] {(byte) intI };
+                    data = new byte[1] { intI };
                     if (HDLUDP.AddBufToSndList(ref data, 0x1600 + 0x28, this.SubnetID, this.DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(this.DeviceType), this.DeviceIP, this, true, data[0]))
                     {
                         si.Enable = data[27];
@@ -742,7 +742,7 @@ namespace DeviceCommon
                         data[26] = sl.myLogicUVInfo2.Condition;
                     }
 
-                    data[27] = (byte)sl.LogicConditionNumber;
+                    data[27] = sl.LogicConditionNumber;
 
                     data[28] = sl.LogicConditionStatus;
 

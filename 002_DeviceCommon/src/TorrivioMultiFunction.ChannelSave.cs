@@ -55,7 +55,7 @@ namespace DeviceCommon
                         else
                             Array.Copy(CmdName, 0, Send, 4, CmdName.Length);
 
-                        if (!SaveInfo(temp, Send, LargeType, SmallType, (byte)0,false)) return false;
+                        if (!SaveInfo(temp, Send, LargeType, SmallType, 0, false)) return false;
                     }
 
                     // 灯光的回路数目
@@ -89,7 +89,7 @@ namespace DeviceCommon
                             Send[10] = Convert.ToByte(mytemp.StairLightAutoCloseDelay / 256);
                             Send[11] = Convert.ToByte(mytemp.StairLightAutoCloseDelay % 256);
                         }
-                        if (!SaveInfo(temp, Send, LargeType, SmallType, (byte)8,false)) return false;
+                        if (!SaveInfo(temp, Send, LargeType, SmallType, 8, false)) return false;
                     }
                     // 金属面板保存背光按钮的式样
                     if (TorrivioMultiFunctionDeviceTypeList.TorrivioMultiFunctionDeviceType2192.Contains(DeviceType) || isHaveLightIcon)
@@ -105,7 +105,7 @@ namespace DeviceCommon
                             Send[4] = mytemp.IconType;
                             // The result of this write is ignored, so a failed icon save does not
                             // stop the remaining saves.
-                            SaveInfo(temp, Send, LargeType, SmallType, (byte)10, false);
+                            SaveInfo(temp, Send, LargeType, SmallType, 10, false);
                         }
                     }
                 }
@@ -188,7 +188,7 @@ namespace DeviceCommon
                         Send[0] = LargeType;
                         Send[1] = SmallType;
                         Send[2] = (byte)temp.LoopID;
-                        Send[3] = (byte)1;
+                        Send[3] = 1;
                         Send[4] = mytemp.FunctionEnable;
                         if (TorrivioMultiFunctionDeviceTypeList.TorrivioMutiFunctionDeviceWithSceneMode.Contains(DeviceType))
                         {
@@ -221,7 +221,7 @@ namespace DeviceCommon
                             Send[0] = LargeType;
                             Send[1] = SmallType;
                             Send[2] = (byte)temp.LoopID;
-                            Send[3] = (byte)8;
+                            Send[3] = 8;
                             Send[4] = mytemp.IconType;
                             if (!SaveInfo(temp, Send, LargeType, SmallType, 8,false)) return false;
                         }
@@ -236,7 +236,7 @@ namespace DeviceCommon
                             Send[0] = LargeType;
                             Send[1] = SmallType;
                             Send[2] = (byte)temp.LoopID;
-                            Send[3] = (byte)14;
+                            Send[3] = 14;
                             // Byte 5 holds the button's target type, but loops 1–8 overwrite it
                             // with 0 below. Only loops 33–48 and 97–100 send the configured value.
                             Send[5] = (byte)mytemp.bytTargetType;
@@ -273,7 +273,7 @@ namespace DeviceCommon
                             Send[0] = LargeType;
                             Send[1] = SmallType;
                             Send[2] = (byte)temp.LoopID;
-                            Send[3] = (byte)15;
+                            Send[3] = 15;
                             Send[4] = mytemp.bytChannelType;
                             // Byte 6 of this 7-byte frame is never set and is always sent as 0.
                             Send[5] = (byte)mytemp.bytCycleCount;
@@ -309,8 +309,8 @@ namespace DeviceCommon
                         Send[0] = LargeType;
                         Send[1] = SmallType;
                         Send[2] = (byte)temp.LoopID;
-                        Send[3] = (byte)1;
-                        Send[4] = (byte)5;
+                        Send[3] = 1;
+                        Send[4] = 5;
                         // Only the first entry of ModeChoose is sent. With an empty list the mode
                         // byte is 0.
                         if (mytemp.ModeChoose.Count > 0)
@@ -344,7 +344,7 @@ namespace DeviceCommon
                         Send[0] = LargeType;
                         Send[1] = SmallType;
                         Send[2] = (byte)temp.LoopID;
-                        Send[3] = (byte)3;
+                        Send[3] = 3;
                         // The range goes out only when at least two values exist, taken from the
                         // first two entries. Otherwise both bytes are 0.
                         if (mytemp.TeamperatureRange.Count >= 2)
@@ -369,8 +369,8 @@ namespace DeviceCommon
                                     Send[0] = LargeType;
                                     Send[1] = SmallType;
                                     Send[2] = (byte)temp.LoopID;
-                                    Send[3] = (byte)4;
-                                    Send[4] = (byte)8;
+                                    Send[3] = 4;
+                                    Send[4] = 8;
                                     Send[5] = mytemp.SensorType;
                                     for (int i = 0; i < mytemp.mySensorInfo.Count; i++)
                                     {
@@ -395,7 +395,7 @@ namespace DeviceCommon
                                         Send[0] = LargeType;
                                         Send[1] = SmallType;
                                         Send[2] = (byte)temp.LoopID;
-                                        Send[3] = (byte)4;
+                                        Send[3] = 4;
                                         Send[4] = 1;
                                         Send[5] = mytemp.mySensorInfo[i].Enable;
                                         Send[6] = mytemp.mySensorInfo[i].SubnetID;
@@ -414,8 +414,8 @@ namespace DeviceCommon
                         Send[0] = LargeType;
                         Send[1] = SmallType;
                         Send[2] = (byte)temp.LoopID;
-                        Send[3] = (byte)6;
-                        Send[4] = (byte)0x04;
+                        Send[3] = 6;
+                        Send[4] = 0x04;
                         if (mytemp.FanSpeedChoose.Count > 0)
                             Array.Copy(mytemp.FanSpeedChoose.ToArray(), 0, Send, 5, 1);
                         if (!SaveInfo(temp, Send, LargeType, SmallType, 6,false)) return false;
@@ -430,7 +430,7 @@ namespace DeviceCommon
                             Send[0] = LargeType;
                             Send[1] = SmallType;
                             Send[2] = (byte)temp.LoopID;
-                            Send[3] = (byte)7;
+                            Send[3] = 7;
                             Send[4] = mytemp.SwingEnable;
                             if (!SaveInfo(temp, Send, LargeType, SmallType, 7,false)) return false;
                         }
@@ -442,7 +442,7 @@ namespace DeviceCommon
                         Send[0] = LargeType;
                         Send[1] = SmallType;
                         Send[2] = (byte)temp.LoopID;
-                        Send[3] = (byte)8;
+                        Send[3] = 8;
                         Send[4] = mytemp.OperationType;
                         // The result of the operation-type write is ignored, so the method carries
                         // on even if it fails.
@@ -459,7 +459,7 @@ namespace DeviceCommon
                             Send[0] = LargeType;
                             Send[1] = SmallType;
                             Send[2] = (byte)temp.LoopID;
-                            Send[3] = (byte)9;
+                            Send[3] = 9;
                             Send[4] = mytemp.PowerSaveEnable;
                             if (TorrivioMultiFunctionDeviceTypeList.TorrivioMultiFunctionDeviceTypeListWithACMoreChoose.Contains(DeviceType))
                                 Send[5] = mytemp.CentralACEnable;
@@ -475,8 +475,8 @@ namespace DeviceCommon
                         Send[0] = LargeType;
                         Send[1] = SmallType;
                         Send[2] = (byte)temp.LoopID;
-                        Send[3] = (byte)10;
-                        Send[4] = (byte)mytemp.Enable;
+                        Send[3] = 10;
+                        Send[4] = mytemp.Enable;
                         Send[5] = mytemp.HVACSubnetID;
                         Send[6] = mytemp.HVACDevID;
                         // Bytes 7–8 are a fixed 7, 0, except that thermostat models replace byte 8
@@ -506,7 +506,7 @@ namespace DeviceCommon
                             Send[0] = LargeType;
                             Send[1] = SmallType;
                             Send[2] = (byte)temp.LoopID;
-                            Send[3] = (byte)11;
+                            Send[3] = 11;
                             Send[4] = mytemp.ShowTemperatrueEnable;
                             if (!SaveInfo(temp, Send, LargeType, SmallType, 11,false)) return false;
                         }
@@ -528,7 +528,7 @@ namespace DeviceCommon
                             Send[0] = LargeType;
                             Send[1] = SmallType;
                             Send[2] = (byte)temp.LoopID;
-                            Send[3] = (byte)18;
+                            Send[3] = 18;
                             Send[4] = mytemp.PowerONStatus;
                             if (!SaveInfo(temp, Send, LargeType, SmallType, 18, false)) return false;
                         }
@@ -543,10 +543,10 @@ namespace DeviceCommon
                             Send[0] = LargeType;
                             Send[1] = SmallType;
                             Send[2] = (byte)temp.LoopID;
-                            Send[3] = (byte)16;
+                            Send[3] = 16;
                             Send[4] = mytemp.IconID;
                             // This write and the two below ignore their results.
-                            SaveInfo(temp, Send, LargeType, SmallType, (byte)16, false);
+                            SaveInfo(temp, Send, LargeType, SmallType, 16, false);
                         }
                         if (PageIndex == 0 || mytemp.isSaveTemperatureCompensation)
                         {
@@ -554,11 +554,11 @@ namespace DeviceCommon
                             Send[0] = LargeType;
                             Send[1] = SmallType;
                             Send[2] = (byte)temp.LoopID;
-                            Send[3] = (byte)15;
+                            Send[3] = 15;
                             Send[4] = 0;
                             Send[5] = mytemp.TemperatureCompensation;
                             Send[6] = mytemp.TemperatureCompensationDecimal;
-                            SaveInfo(temp, Send, LargeType, SmallType, (byte)15, false);
+                            SaveInfo(temp, Send, LargeType, SmallType, 15, false);
                         }
                         //保存空调默认模式设置
                         if (PageIndex == 0 || mytemp.isSaveACDefaultSetting)
@@ -569,9 +569,9 @@ namespace DeviceCommon
                             Send[0] = LargeType;
                             Send[1] = SmallType;
                             Send[2] = (byte)temp.LoopID;
-                            Send[3] = (byte)19;
+                            Send[3] = 19;
                             Array.Copy(mytemp.ACDefaultSetting.ToArray(), 0, Send, 4, mytemp.ACDefaultSetting.Count);
-                            SaveInfo(temp, Send, LargeType, SmallType, (byte)19, false);
+                            SaveInfo(temp, Send, LargeType, SmallType, 19, false);
                         }
                     }
                     //硅由的面板,多添加了一个温控精度的显示样式的设置,单位
@@ -583,9 +583,9 @@ namespace DeviceCommon
                             Send[0] = LargeType;
                             Send[1] = SmallType;
                             Send[2] = (byte)temp.LoopID;
-                            Send[3] = (byte)20;
+                            Send[3] = 20;
                             Send[4] = mytemp.TemperatureDisplayUnitType;
-                            SaveInfo(temp, Send, LargeType, SmallType, (byte)20, false);
+                            SaveInfo(temp, Send, LargeType, SmallType, 20, false);
                         }
                     }
                 }
@@ -602,7 +602,7 @@ namespace DeviceCommon
                         Send[0] = LargeType;
                         Send[1] = SmallType;
                         Send[2] = (byte)temp.LoopID;
-                        Send[3] = (byte)0;
+                        Send[3] = 0;
                         byte[] CmdName = Encoding.UTF8.GetBytes(mytemp.Name);
                         if (CmdName.Length > 20) Array.Copy(CmdName, 0, Send, 4, 20);
                         else Array.Copy(CmdName, 0, Send, 4, CmdName.Length);
@@ -615,8 +615,8 @@ namespace DeviceCommon
                         Send[0] = LargeType;
                         Send[1] = SmallType;
                         Send[2] = (byte)temp.LoopID;
-                        Send[3] = (byte)1;
-                        Send[4] = (byte)5;
+                        Send[3] = 1;
+                        Send[4] = 5;
                         // Only the low five bits of ModeChoose are sent. For example, 0x3F goes
                         // out as 0x1F.
                         Send[5] = Convert.ToByte(0x1f & mytemp.ModeChoose);
@@ -629,7 +629,7 @@ namespace DeviceCommon
                         Send[0] = LargeType;
                         Send[1] = SmallType;
                         Send[2] = (byte)temp.LoopID;
-                        Send[3] = (byte)3;
+                        Send[3] = 3;
                         Send[4] = mytemp.FhLowLimit;
                         Send[5] = mytemp.FhHighLimit;
                         if (!SaveInfo(temp, Send, LargeType, SmallType, 3,false)) return false;
@@ -650,9 +650,9 @@ namespace DeviceCommon
                                 Send[0] = LargeType;
                                 Send[1] = SmallType;
                                 Send[2] = (byte)temp.LoopID;
-                                Send[3] = (byte)4;
-                                Send[4] = (byte)8;
-                                Send[5] = (byte)mytemp.TemperatureSourceType;
+                                Send[3] = 4;
+                                Send[4] = 8;
+                                Send[5] = mytemp.TemperatureSourceType;
                                 for (int i = 0; i < mytemp.mySensorInfo.Count; i++)
                                 {
                                     Send[6 + i * 4] = mytemp.mySensorInfo[i].Enable;
@@ -670,8 +670,8 @@ namespace DeviceCommon
                                 Send[0] = LargeType;
                                 Send[1] = SmallType;
                                 Send[2] = (byte)temp.LoopID;
-                                Send[3] = (byte)4;
-                                Send[4] = (byte)1;
+                                Send[3] = 4;
+                                Send[4] = 1;
                                 if (mytemp.mySensorInfo.Count > 0)
                                 {
                                     Send[5] = mytemp.mySensorInfo[0].Enable;
@@ -690,7 +690,7 @@ namespace DeviceCommon
                         Send[0] = LargeType;
                         Send[1] = SmallType;
                         Send[2] = (byte)temp.LoopID;
-                        Send[3] = (byte)6;
+                        Send[3] = 6;
                         Send[4] = mytemp.WorkingMode;
                         if (!SaveInfo(temp, Send, LargeType, SmallType, 6,false)) return false;
                     }
@@ -701,7 +701,7 @@ namespace DeviceCommon
                         Send[0] = LargeType;
                         Send[1] = SmallType;
                         Send[2] = (byte)temp.LoopID;
-                        Send[3] = (byte)7;
+                        Send[3] = 7;
                         Send[4] = mytemp.WorkCycle;
                         if (!SaveInfo(temp, Send, LargeType, SmallType, 7,false)) return false;
                     }
@@ -712,7 +712,7 @@ namespace DeviceCommon
                         Send[0] = LargeType;
                         Send[1] = SmallType;
                         Send[2] = (byte)temp.LoopID;
-                        Send[3] = (byte)8;
+                        Send[3] = 8;
                         Send[4] = mytemp.MinPWM;
                         Send[5] = mytemp.MaxPWM;
                         if (!SaveInfo(temp, Send, LargeType, SmallType, 8,false)) return false;
@@ -725,7 +725,7 @@ namespace DeviceCommon
                         Send[0] = LargeType;
                         Send[1] = SmallType;
                         Send[2] = (byte)temp.LoopID;
-                        Send[3] = (byte)9;
+                        Send[3] = 9;
                         Send[4] = mytemp.WorkSpeed;
                         if (!SaveInfo(temp, Send, LargeType, SmallType, 9,false)) return false;
                     }
@@ -737,7 +737,7 @@ namespace DeviceCommon
                         Send[0] = LargeType;
                         Send[1] = SmallType;
                         Send[2] = (byte)temp.LoopID;
-                        Send[3] = (byte)11;
+                        Send[3] = 11;
                         Send[4] = mytemp.HeatingType;
                         if (!SaveInfo(temp, Send, LargeType, SmallType, 11,false)) return false;
                     }
@@ -753,8 +753,8 @@ namespace DeviceCommon
                             Send[0] = LargeType;
                             Send[1] = SmallType;
                             Send[2] = (byte)temp.LoopID;
-                            Send[3] = (byte)12;
-                            Send[4] = (byte)2;
+                            Send[3] = 12;
+                            Send[4] = 2;
                             Send[5] = mytemp.StartTimeH;
                             Send[6] = mytemp.StartTimeM;
                             Send[7] = mytemp.EndTimeH;
@@ -775,7 +775,7 @@ namespace DeviceCommon
                             Send[0] = LargeType;
                             Send[1] = SmallType;
                             Send[2] = (byte)temp.LoopID;
-                            Send[3] = (byte)14;
+                            Send[3] = 14;
                             Send[4] = mytemp.ShowTemperatrueEnable;
                             if (!SaveInfo(temp, Send, LargeType, SmallType, 14,false)) return false;
                         }
@@ -791,7 +791,7 @@ namespace DeviceCommon
                         Send[0] = LargeType;
                         Send[1] = SmallType;
                         Send[2] = (byte)temp.LoopID;
-                        Send[3] = (byte)13;
+                        Send[3] = 13;
                         Send[4] = (byte)mytemp.myRelayChoose.Count;
                         for (int i = 0; i < mytemp.myRelayChoose.Count; i++)
                         {
@@ -818,7 +818,7 @@ namespace DeviceCommon
                             Send[0] = LargeType;
                             Send[1] = SmallType;
                             Send[2] = (byte)temp.LoopID;
-                            Send[3] = (byte)15;
+                            Send[3] = 15;
                             Send[4] = mytemp.FHStatusMode;
                             Send[5] = mytemp.FHStatusNormalTemperature;
                             Send[6] = mytemp.FHStatusDayTemperature;
@@ -837,7 +837,7 @@ namespace DeviceCommon
                             Send[0] = LargeType;
                             Send[1] = SmallType;
                             Send[2] = (byte)temp.LoopID;
-                            Send[3] = (byte)16;
+                            Send[3] = 16;
                             Send[4] = mytemp.UVEnable;
                             if (!SaveInfo(temp, Send, LargeType, SmallType, 16, false)) return false;
                         }
@@ -853,13 +853,13 @@ namespace DeviceCommon
                         Send[0] = LargeType;
                         Send[1] = SmallType;
                         Send[2] = (byte)temp.LoopID;
-                        Send[3] = (byte)10;
+                        Send[3] = 10;
                         Send[4] = myInfo.Enable;
                         Send[5] = myInfo.SubnetID;
                         Send[6] = myInfo.DeviceID;
                         // Bytes 7–8 are a fixed 8, 0 between the device ID and the channel ID.
-                        Send[7] = (byte)8;
-                        Send[8] = (byte)0;
+                        Send[7] = 8;
+                        Send[8] = 0;
                         Send[9] = myInfo.ChannelID;
                         if (!SaveInfo(temp, Send, LargeType, SmallType, 10,false)) return false;
                     }
@@ -873,7 +873,7 @@ namespace DeviceCommon
                             Send[0] = LargeType;
                             Send[1] = SmallType;
                             Send[2] = (byte)temp.LoopID;
-                            Send[3] = (byte)19;
+                            Send[3] = 19;
                             Send[4] = mytemp.IconID;
                             SaveInfo(temp, Send, LargeType, SmallType, 19, false);
                         }
@@ -884,8 +884,8 @@ namespace DeviceCommon
                             Send[0] = LargeType;
                             Send[1] = SmallType;
                             Send[2] = (byte)temp.LoopID;
-                            Send[3] = (byte)18;
-                            Send[4] = (byte)0;
+                            Send[3] = 18;
+                            Send[4] = 0;
                             Send[5] = mytemp.Compensation;
                             Send[6] = mytemp.TemperatureCompensationDecimal;
                             SaveInfo(temp, Send, LargeType, SmallType, 18, false);
@@ -900,7 +900,7 @@ namespace DeviceCommon
                             Send[0] = LargeType;
                             Send[1] = SmallType;
                             Send[2] = (byte)temp.LoopID;
-                            Send[3] = (byte)22;
+                            Send[3] = 22;
                             Send[4] = mytemp.TemperatureDisplayUnitType;
                             SaveInfo(temp, Send, LargeType, SmallType, 22, false);
                         }
@@ -954,7 +954,7 @@ namespace DeviceCommon
                         Send[0] = LargeType;
                         Send[1] = SmallType;
                         Send[2] = (byte)temp.LoopID;
-                        Send[3] = (byte)0;
+                        Send[3] = 0;
                         byte[] CmdName = Encoding.UTF8.GetBytes(mytemp.Name);
                         if (CmdName.Length > 20) Array.Copy(CmdName, 0, Send, 4, 20);
                         else Array.Copy(CmdName, 0, Send, 4, CmdName.Length);
@@ -967,10 +967,10 @@ namespace DeviceCommon
                         Send[0] = LargeType;
                         Send[1] = SmallType;
                         Send[2] = (byte)temp.LoopID;
-                        Send[3] = (byte)2;
-                        Send[4] = (byte)2;
+                        Send[3] = 2;
+                        Send[4] = 2;
                         if (mytemp.PlaySourceChoose.Count > 0)
-                            Send[5] = (byte)mytemp.PlaySourceChoose[0];
+                            Send[5] = mytemp.PlaySourceChoose[0];
                         if (!SaveInfo(temp, Send, LargeType, SmallType, 2, false)) return false;
                     }
 
@@ -983,7 +983,7 @@ namespace DeviceCommon
                             Send[0] = LargeType;
                             Send[1] = SmallType;
                             Send[2] = (byte)temp.LoopID;
-                            Send[3] = (byte)3;
+                            Send[3] = 3;
                             Send[4] = mytemp.myMusicZoneInfo[0].Enable;
                             Send[5] = mytemp.myMusicZoneInfo[0].SubnetID;
                             Send[6] = mytemp.myMusicZoneInfo[0].DeviceID;
@@ -1007,7 +1007,7 @@ namespace DeviceCommon
                             Send[0] = LargeType;
                             Send[1] = SmallType;
                             Send[2] = (byte)temp.LoopID;
-                            Send[3] = (byte)4;
+                            Send[3] = 4;
                             Send[4] = mytemp.PlayPauseStop;
                             if (!SaveInfo(temp, Send, LargeType, SmallType, 4,false)) return false;
                         }
@@ -1020,12 +1020,12 @@ namespace DeviceCommon
                                 Send[0] = LargeType;
                                 Send[1] = SmallType;
                                 Send[2] = (byte)temp.LoopID;
-                                Send[3] = (byte)5;
+                                Send[3] = 5;
                                 // The player choice picks a fixed list. Choice 0 sends count 3
                                 // with 1, 2, 3. Choice 1 sends count 4 with 1, 2, 3, 0. Choice 2
                                 // sends count 2 with 1, 2. Any other choice leaves bytes 5–10
                                 // zero.
-                                Send[4] = (byte)mytemp.ChoosePlayer;
+                                Send[4] = mytemp.ChoosePlayer;
                                 if (Send[4] == 0)
                                 {
                                     Send[5] = 3;
@@ -1064,7 +1064,7 @@ namespace DeviceCommon
                         Send[0] = LargeType;
                         Send[1] = SmallType;
                         Send[2] = (byte)temp.LoopID;
-                        Send[3] = (byte)0;
+                        Send[3] = 0;
                         byte[] CmdName = Encoding.UTF8.GetBytes(mytemp.Name);
                         if (CmdName.Length > 20) Array.Copy(CmdName, 0, Send, 4, 20);
                         else Array.Copy(CmdName, 0, Send, 4, CmdName.Length);
@@ -1080,12 +1080,12 @@ namespace DeviceCommon
                             Send[0] = LargeType;
                             Send[1] = SmallType;
                             Send[2] = (byte)temp.LoopID;
-                            Send[3] = (byte)1;
-                            Send[4] = (byte)4;
+                            Send[3] = 1;
+                            Send[4] = 4;
                             // Only the first mode and the first fan speed are sent; an empty list
                             // sends 0.
                             if (mytemp.MetalPanelModeList.Count > 0)
-                                Send[5] = (byte)mytemp.MetalPanelModeList[0];
+                                Send[5] = mytemp.MetalPanelModeList[0];
                             if (!SaveInfo(temp, Send, LargeType, SmallType, 1,false)) return false;
                         }
                         // 保存风速的选择
@@ -1095,10 +1095,10 @@ namespace DeviceCommon
                             Send[0] = LargeType;
                             Send[1] = SmallType;
                             Send[2] = (byte)temp.LoopID;
-                            Send[3] = (byte)2;
-                            Send[4] = (byte)0x04;
+                            Send[3] = 2;
+                            Send[4] = 0x04;
                             if (mytemp.FanSpeedChoose.Count > 0)
-                                Send[5] = (byte)mytemp.FanSpeedChoose[0];
+                                Send[5] = mytemp.FanSpeedChoose[0];
                             if (!SaveInfo(temp, Send, LargeType, SmallType, 2,false)) return false;
                         }
                     }
@@ -1109,7 +1109,7 @@ namespace DeviceCommon
                         Send[0] = LargeType;
                         Send[1] = SmallType;
                         Send[2] = (byte)temp.LoopID;
-                        Send[3] = (byte)7;
+                        Send[3] = 7;
                         // With no fresh-air channel, bytes 4–9 stay zero, which also sends
                         // FunctionEnable as 0.
                         if (mytemp.myFreshAirChannel.Count > 0)
@@ -1141,7 +1141,7 @@ namespace DeviceCommon
                                 Send[0] = LargeType;
                                 Send[1] = SmallType;
                                 Send[2] = (byte)temp.LoopID;
-                                Send[3] = (byte)9;
+                                Send[3] = 9;
                                 if (mytemp.myAirSensor.Count > 0)
                                 {
                                     Send[4] = (byte)mytemp.myAirSensor[0].Inversion;
@@ -1185,7 +1185,7 @@ namespace DeviceCommon
                                 Send[0] = LargeType;
                                 Send[1] = SmallType;
                                 Send[2] = (byte)temp.LoopID;
-                                Send[3] = (byte)9;
+                                Send[3] = 9;
                                 if (mytemp.myAirSensor.Count > 0)
                                 {
                                     Send[4] = mytemp.myAirSensor[0].FreshAirCO2;
@@ -1212,7 +1212,7 @@ namespace DeviceCommon
                                 Send[0] = LargeType;
                                 Send[1] = SmallType;
                                 Send[2] = (byte)temp.LoopID;
-                                Send[3] = (byte)10;
+                                Send[3] = 10;
                                 Send[4] = mytemp.QueryEnable;
                                 if (!SaveInfo(temp, Send, LargeType, SmallType, 10,false)) return false;
                             }
@@ -1227,7 +1227,7 @@ namespace DeviceCommon
                             Send[0] = LargeType;
                             Send[1] = SmallType;
                             Send[2] = (byte)temp.LoopID;
-                            Send[3] = (byte)11;
+                            Send[3] = 11;
                             Send[4] = mytemp.UVEnable;
                             if (!SaveInfo(temp, Send, LargeType, SmallType, 11, false)) return false;
                         }
@@ -1247,9 +1247,9 @@ namespace DeviceCommon
                             Send[0] = LargeType;
                             Send[1] = SmallType;
                             Send[2] = (byte)temp.LoopID;
-                            Send[3] = (byte)4;
-                            Send[4] = (byte)mytemp.TemperatrueLowLimit;
-                            Send[5] = (byte)mytemp.TemperatrueHighLimit;
+                            Send[3] = 4;
+                            Send[4] = mytemp.TemperatrueLowLimit;
+                            Send[5] = mytemp.TemperatrueHighLimit;
                             if (!SaveInfo(temp, Send, LargeType, SmallType, 4,false)) return false;
                         }
                         // 保存限制显示
@@ -1259,9 +1259,9 @@ namespace DeviceCommon
                             Send[0] = LargeType;
                             Send[1] = SmallType;
                             Send[2] = (byte)temp.LoopID;
-                            Send[3] = (byte)8;
-                            Send[4] = (byte)mytemp.DisplayTypeCount;
-                            Send[5] = (byte)mytemp.DisplayType;
+                            Send[3] = 8;
+                            Send[4] = mytemp.DisplayTypeCount;
+                            Send[5] = mytemp.DisplayType;
                             if (!SaveInfo(temp, Send, LargeType, SmallType, 8,false)) return false;
                         }
                     }
@@ -1278,8 +1278,8 @@ namespace DeviceCommon
                             Send[1] = 0x00;
                             Send[2] = (byte)temp.LoopID;
                             Send[3] = 0x2C;
-                            Send[4] = (byte)mytemp.OxygenConcentration;
-                            Send[5] = (byte)mytemp.SimulateAltitude;
+                            Send[4] = mytemp.OxygenConcentration;
+                            Send[5] = mytemp.SimulateAltitude;
                             if (!SaveInfo(temp, Send,0x00,0x00, 44, false)) return false;
                         }
                     }
@@ -1296,7 +1296,7 @@ namespace DeviceCommon
                             Send[3] = 0x2F;
                             // These frames send panel-level fields such as WakeUpEffectType and
                             // the knob settings, but under this fresh-air channel's loop ID.
-                            Send[4] = (byte)WakeUpEffectType;
+                            Send[4] = WakeUpEffectType;
                             if (!SaveInfo(temp, Send, 0x00, 0x00, 47,false)) return false;
                         }
                         if (!TorrivioMultiFunctionDeviceTypeList.TorrivioMutiFunctionDevcieTypeListFY21.Contains(DeviceType))
@@ -1309,9 +1309,9 @@ namespace DeviceCommon
                                 Send[1] = 0x00;
                                 Send[2] = (byte)temp.LoopID;
                                 Send[3] = 0x30;
-                                Send[4] = (byte)KnobBuzzerEnable;
-                                Send[5] = (byte)KnobLightRingEnable;
-                                Send[6] = (byte)KnobLightRingBrightness;
+                                Send[4] = KnobBuzzerEnable;
+                                Send[5] = KnobLightRingEnable;
+                                Send[6] = KnobLightRingBrightness;
                                 if (!SaveInfo(temp, Send, 0x00, 0x00, 48, false)) return false;
                             }
                         }
@@ -1327,7 +1327,7 @@ namespace DeviceCommon
                             Send[1] = 0x00;
                             Send[2] = (byte)temp.LoopID;
                             Send[3] = 0x36;
-                            Send[4] = (byte)KnobLightRingBrightness;
+                            Send[4] = KnobLightRingBrightness;
                             if (!SaveInfo(temp, Send, 0x00, 0x00, 54, false)) return false;
                         }
                         //屏幕横竖屏设置
@@ -1338,7 +1338,7 @@ namespace DeviceCommon
                             Send[1] = 0x00;
                             Send[2] = (byte)temp.LoopID;
                             Send[3] = 0x37;
-                            Send[4] = (byte)ScreenHorizontalAndVertical;
+                            Send[4] = ScreenHorizontalAndVertical;
                             if (!SaveInfo(temp, Send, 0x00, 0x00, 55, false)) return false;
                         }
                     }
@@ -1355,7 +1355,7 @@ namespace DeviceCommon
                         Send[0] = LargeType;
                         Send[1] = SmallType;
                         Send[2] = (byte)temp.LoopID;
-                        Send[3] = (byte)0;
+                        Send[3] = 0;
                         byte[] CmdName = Encoding.UTF8.GetBytes(mytemp.Name);
                         if (CmdName.Length > 20) Array.Copy(CmdName, 0, Send, 4, 20);
                         else Array.Copy(CmdName, 0, Send, 4, CmdName.Length);
@@ -1368,7 +1368,7 @@ namespace DeviceCommon
                         Send[0] = LargeType;
                         Send[1] = SmallType;
                         Send[2] = (byte)temp.LoopID;
-                        Send[3] = (byte)8;
+                        Send[3] = 8;
                         Send[4] = mytemp.FunctionEnable;
                         Send[5] = mytemp.TargetType;
                         Send[6] = mytemp.BindFunctionSubnetID;
@@ -1387,7 +1387,7 @@ namespace DeviceCommon
                         Send[0] = LargeType;
                         Send[1] = SmallType;
                         Send[2] = (byte)temp.LoopID;
-                        Send[3] = (byte)10;
+                        Send[3] = 10;
                         Send[4] = mytemp.IconType;
                         SaveInfo(temp, Send, LargeType, SmallType, 10,false);
                     }
@@ -1410,13 +1410,13 @@ namespace DeviceCommon
                         Send[1] = SmallType;
                         // Panel-wide frames always use loop ID 1.
                         Send[2] = 0x01; // 回路ID默认都是0x01
-                        Send[3] = (byte)5;
-                        Send[4] = (byte)BackBrightness;
+                        Send[3] = 5;
+                        Send[4] = BackBrightness;
                         if (TorrivioMultiFunctionDeviceTypeList.TorrivioMutiFunctionBingChuanFlagShipDeviceTypeList.Contains(DeviceType))
                         {
                             // BingChuan flagship models send their own brightness value in place
                             // of BackBrightness.
-                            Send[4] = (byte)BingChuanBackBrightness;
+                            Send[4] = BingChuanBackBrightness;
                         }
                         if (!SaveInfo(temp, Send, LargeType, SmallType, 5,false)) return false;
                     }
@@ -1433,8 +1433,8 @@ namespace DeviceCommon
                             Send[0] = LargeType;
                             Send[1] = SmallType;
                             Send[2] = 0x01; // 回路ID默认都是0x01
-                            Send[3] = (byte)5;
-                            Send[4] = (byte)BackBrightness;
+                            Send[3] = 5;
+                            Send[4] = BackBrightness;
                             if (!SaveInfo(temp, Send, LargeType, SmallType, 5, false)) return false;
                         }
                     }
@@ -1447,8 +1447,8 @@ namespace DeviceCommon
                             Send[0] = LargeType;
                             Send[1] = SmallType;
                             Send[2] = 0x01; // 回路ID默认都是0x01
-                            Send[3] = (byte)6;
-                            Send[4] = (byte)TemperatureUnit;
+                            Send[3] = 6;
+                            Send[4] = TemperatureUnit;
                             if (!SaveInfo(temp, Send, LargeType, SmallType, 6,false)) return false;
                         }
                     }
@@ -1464,13 +1464,13 @@ namespace DeviceCommon
                             Send[0] = LargeType;
                             Send[1] = SmallType;
                             Send[2] = 0x01; // 回路ID默认都是0x01
-                            Send[4] = (byte)BroadcastEnable;
-                            Send[5] = (byte)BroadcastSubnetID;
-                            Send[6] = (byte)BroadcastDeviceID;
-                            Send[7] = (byte)BroadcastCompensation;
+                            Send[4] = BroadcastEnable;
+                            Send[5] = BroadcastSubnetID;
+                            Send[6] = BroadcastDeviceID;
+                            Send[7] = BroadcastCompensation;
                             // Byte 3 is set after the data bytes, which makes no difference to the
                             // frame.
-                            Send[3] = (byte)7;
+                            Send[3] = 7;
                             if (!SaveInfo(temp, Send, LargeType, SmallType, 7,false)) return false;
                         }
                     }
@@ -1483,10 +1483,10 @@ namespace DeviceCommon
                             Send[0] = LargeType;
                             Send[1] = SmallType;
                             Send[2] = 0x01; // 回路ID默认都是0x01
-                            Send[4] = (byte)BroadcastEnable;
-                            Send[5] = (byte)BroadcastSubnetID;
-                            Send[6] = (byte)BroadcastDeviceID;
-                            Send[7] = (byte)BroadcastCompensation;
+                            Send[4] = BroadcastEnable;
+                            Send[5] = BroadcastSubnetID;
+                            Send[6] = BroadcastDeviceID;
+                            Send[7] = BroadcastCompensation;
                             Send[3] = 28;
                             if (!SaveInfo(temp, Send, LargeType, SmallType, 28, false)) return false;
                         }
@@ -1514,13 +1514,13 @@ namespace DeviceCommon
                             if (isHaveOtherBrightnessSetting)
                             {
                                 Send = new byte[8];
-                                Send[6] = (byte)StandbyDecorativeLightBrightness;
-                                Send[7] = (byte)StandbyScreenBrightness;
+                                Send[6] = StandbyDecorativeLightBrightness;
+                                Send[7] = StandbyScreenBrightness;
                             }
                             Send[0] = LargeType;
                             Send[1] = SmallType;
                             Send[2] = 0x01; // 回路ID默认都是0x01
-                            Send[3] = (byte)29;
+                            Send[3] = 29;
                             // The standby backlight is split high/low, so 300 becomes 0x01, 0x2C.
                             // Values over 65535 make Convert.ToByte throw.
                             Send[4] = Convert.ToByte(StandbyBackLightBrightness / 256);
@@ -1612,7 +1612,7 @@ namespace DeviceCommon
                                 }
                                 else
                                 {
-                                    Send[4] = (byte)ShortcutSceneEnable;
+                                    Send[4] = ShortcutSceneEnable;
                                 }
                                 Array.Copy(ShortcutScene.ToArray(), 0, Send, 5, ShortcutScene.Count);
                                 if (!SaveInfo(temp, Send, LargeType, SmallType, 14, false)) return false;
@@ -1926,8 +1926,8 @@ namespace DeviceCommon
                                 // same code is passed to SaveInfo.
                                 if (mytemp.PassworType == 2)
                                     Send[3] = 0x22;
-                                Send[4] = (byte)mytemp.PasswordEnable;
-                                Send[5] = (byte)mytemp.UniversalPasswordEnable;
+                                Send[4] = mytemp.PasswordEnable;
+                                Send[5] = mytemp.UniversalPasswordEnable;
                                 // DigitalPassword is copied from byte 6, so it must have at most 4
                                 // bytes or CopyTo throws.
                                 mytemp.DigitalPassword.CopyTo(Send, 6);

@@ -92,7 +92,7 @@ namespace DeviceCommon
 							this.isShowUIStyle = false;
 							// Unknown feature codes are ignored. A count of zero leaves the listed
 							// flags false.
-							while (featureIndex <= (int)featureCount)
+							while (featureIndex <= featureCount)
 							{
 								if (array[28 + featureIndex] == 27)
 								{
@@ -632,7 +632,7 @@ namespace DeviceCommon
 								{
 									MoodLight.MoodLightStepTable.Clear();
 									int stepIndex = 1;
-									while (stepIndex <= (int)MoodLight.bytStepCount)
+									while (stepIndex <= MoodLight.bytStepCount)
 									{
 										// The fifth byte selects the step, from 1 to bytStepCount,
 										// and the true argument marks this as an indexed read.
@@ -898,7 +898,7 @@ namespace DeviceCommon
 							// Light buttons use LoopIDs from 33 upward. Key buttons use 1 to
 							// ButtonCount, and curtain buttons use 97 upward, so the three groups
 							// can share one list.
-							for (int i = 1; i <= (int)this.LightButtonCount; i++)
+							for (int i = 1; i <= LightButtonCount; i++)
 							{
 								ButtonBasic buttonBasic = new ButtonBasic(this.DeviceGuid, this.ProjectGuid);
 								buttonBasic.LoopID = (byte)(32 + i);
@@ -934,20 +934,20 @@ namespace DeviceCommon
 								// The multiplication is done before the integer division. For i =
 								// 3 of 6 lights, that gives 30 + 30/6 = 35, so each group moves
 								// progress from 30 to 40.
-								this.OnProcess(30 + 10 * i / (int)this.LightButtonCount);
+								this.OnProcess(30 + 10 * i / LightButtonCount);
 							}
 							int buttonNo = 1;
-							while (buttonNo <= (int)this.ButtonCount)
+							while (buttonNo <= ButtonCount)
 							{
 								ButtonBasic keyButton = new ButtonBasic(this.DeviceGuid, this.ProjectGuid);
 								keyButton.LoopID = (byte)buttonNo;
-								if (this.myButtonList.Where((ButtonBasic p) => (int)p.LoopID == buttonNo).FirstOrDefault<ButtonBasic>() == null)
+								if (this.myButtonList.Where((ButtonBasic p) => p.LoopID == buttonNo).FirstOrDefault<ButtonBasic>() == null)
 								{
 									this.myButtonList.Add(keyButton);
 								}
 								else
 								{
-									keyButton = this.myButtonList.Where((ButtonBasic p) => (int)p.LoopID == buttonNo).First<ButtonBasic>();
+									keyButton = this.myButtonList.Where((ButtonBasic p) => p.LoopID == buttonNo).First<ButtonBasic>();
 								}
 								// Key-button enable bits start at mask byte 0. Button 10 is byte
 								// 1, bit 1.
@@ -960,21 +960,21 @@ namespace DeviceCommon
                                         return false;
                                     }
 								}
-								this.OnProcess(30 + 10 * buttonNo / (int)this.ButtonCount);
+								this.OnProcess(30 + 10 * buttonNo / ButtonCount);
 								buttonNo++;
 							}
 							int curtainNo = 1;
-							while (curtainNo <= (int)this.CurtainButtonCount)
+							while (curtainNo <= CurtainButtonCount)
 							{
 								ButtonBasic curtainButton = new ButtonBasic(this.DeviceGuid, this.ProjectGuid);
 								curtainButton.LoopID = (byte)(96 + curtainNo);
-								if (this.myButtonList.Where((ButtonBasic p) => (int)p.LoopID == 96 + curtainNo).FirstOrDefault<ButtonBasic>() == null)
+								if (this.myButtonList.Where((ButtonBasic p) => p.LoopID == 96 + curtainNo).FirstOrDefault<ButtonBasic>() == null)
 								{
 									this.myButtonList.Add(curtainButton);
 								}
 								else
 								{
-									curtainButton = this.myButtonList.Where((ButtonBasic p) => (int)p.LoopID == 96 + curtainNo).First<ButtonBasic>();
+									curtainButton = this.myButtonList.Where((ButtonBasic p) => p.LoopID == 96 + curtainNo).First<ButtonBasic>();
 								}
 								// Curtain enable bits start at mask byte 3. Curtain 1 is byte 3,
 								// bit 0.
@@ -987,7 +987,7 @@ namespace DeviceCommon
                                         return false;
                                     }
 								}
-								this.OnProcess(30 + 10 * curtainNo / (int)this.CurtainButtonCount);
+								this.OnProcess(30 + 10 * curtainNo / CurtainButtonCount);
 								curtainNo++;
 							}
 						}
@@ -1070,7 +1070,7 @@ namespace DeviceCommon
 									byte lightFeatureCount = array[28];
 									this.isHaveLightIcon = false;
 									int lightFeatureIndex = 1;
-									while (lightFeatureIndex <= (int)lightFeatureCount)
+									while (lightFeatureIndex <= lightFeatureCount)
 									{
 										if (array[28 + lightFeatureIndex] == 10)
 										{
@@ -1165,7 +1165,7 @@ namespace DeviceCommon
 									byte freshAirFeatureCount = array[28];
 									this.isHaveFreshAirQueryEnable = false;
 									int freshAirFeatureIndex = 1;
-									while (freshAirFeatureIndex <= (int)freshAirFeatureCount)
+									while (freshAirFeatureIndex <= freshAirFeatureCount)
 									{
 										if (array[28 + freshAirFeatureIndex] == 10)
 										{

@@ -17,7 +17,7 @@ namespace DeviceCommon
             byte[] gAryBuf = new byte[2] { Convert.ToByte(new Random().Next(255)), Convert.ToByte(new Random().Next(255)) };
             // On success the reply overwrites gAryBuf. This happens even in default-config mode,
             // so a panel still has to answer.
-            if (HDLUDP.AddBufToSndList(ref gAryBuf, 58696, SubnetID, DeviceID, false, true, false, DeviceIP, (DeviceBasic)this))
+            if (HDLUDP.AddBufToSndList(ref gAryBuf, 58696, SubnetID, DeviceID, false, true, false, DeviceIP, this))
             {
                 // Default-config mode ignores the reply and fills fixed counts. It starts from
                 // general values, and the device-type groups below then override them.
@@ -123,7 +123,7 @@ namespace DeviceCommon
                             FreshAirSysCount = RcvBuf[i * 3 + 2];
                     }
                     // Gives the bus a 10 ms gap before the next request.
-                    CommonFunction.TimeBetwnNext(10, (DeviceBasic)this);
+                    CommonFunction.TimeBetwnNext(10, this);
                 }
             }
             else
@@ -148,7 +148,7 @@ namespace DeviceCommon
         private bool ReadButtonEnable()
         {
             byte[] gAryBuf = new byte[2] { 0x04, 0x01 };
-            if (HDLUDP.AddBufToSndList(ref gAryBuf, 0x2F06, SubnetID, DeviceID, false, true, false, DeviceIP, (DeviceBasic)this))
+            if (HDLUDP.AddBufToSndList(ref gAryBuf, 0x2F06, SubnetID, DeviceID, false, true, false, DeviceIP, this))
             {
                 // The enable bitmap holds one bit per channel, so the array is the count in byte
                 // 27 divided by 8, plus 1. For example, 20 channels gives 3 bytes.
@@ -188,7 +188,7 @@ namespace DeviceCommon
             try
             {
                 byte[] gAryBuf = new byte[2] { bytLarge, bytSamll };
-                if (HDLUDP.AddBufToSndList(ref gAryBuf, 0x2F06, SubnetID, DeviceID, false, true, false, DeviceIP, (DeviceBasic)this))
+                if (HDLUDP.AddBufToSndList(ref gAryBuf, 0x2F06, SubnetID, DeviceID, false, true, false, DeviceIP, this))
                 {
                     byte[] bResult = new byte[gAryBuf[27] / 8 + 1];//按钮个数/8+1之后所得到的结果就是可以放按钮是否启用的配置数据
 
@@ -362,7 +362,7 @@ namespace DeviceCommon
                                             // 0x04/0x01.
                                             gAryBuf = new byte[4] { 0x04, 0x01, (byte)gLightButton.LoopID, 0x07 };
                                             byte[] btTargetsBuf = null;
-                                            if (HDLUDP.AddBufToSndList(ref gAryBuf, 0x2F02, SubnetID, DeviceID, false, true, false, DeviceIP, (DeviceBasic)this, true, gAryBuf[0], gAryBuf[1], gAryBuf[2], gAryBuf[3]))
+                                            if (HDLUDP.AddBufToSndList(ref gAryBuf, 0x2F02, SubnetID, DeviceID, false, true, false, DeviceIP, this, true, gAryBuf[0], gAryBuf[1], gAryBuf[2], gAryBuf[3]))
                                             {
                                                 // Reply byte 29 is the number of target slots for
                                                 // this key. A bitmap of the slots in use follows
@@ -378,7 +378,7 @@ namespace DeviceCommon
                                                 Array.Copy(gAryBuf, 30, btTargetsBuf, 0, btTargetsBuf.Length);
                                                 // Waits 50 ms before sending the per-target
                                                 // requests.
-                                                CommonFunction.TimeBetwnNext(50, (DeviceBasic)this);//为了做个延迟
+                                                CommonFunction.TimeBetwnNext(50, this);//为了做个延迟
                                             }
                                             else
                                                 return false;
@@ -393,7 +393,7 @@ namespace DeviceCommon
                                                     gAryBuf = new byte[2] { (byte)gLightButton.LoopID, i };
                                                     // Wireless device types are sent with the wireless
                                                     // flag set.
-                                                    if (HDLUDP.AddBufToSndList(ref gAryBuf, 0xE000, SubnetID, DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, (DeviceBasic)this, true, gAryBuf[0], gAryBuf[1]))
+                                                    if (HDLUDP.AddBufToSndList(ref gAryBuf, 0xE000, SubnetID, DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this, true, gAryBuf[0], gAryBuf[1]))
                                                     {
                                                         ControlTargets targets = new ControlTargets(ProjectGuid, gLightButton.FunctionGuid);
                                                         targets.ID = i;
@@ -422,7 +422,7 @@ namespace DeviceCommon
                                     for (byte j = 1; j <= ButtonCount; j++)//开关复合设备高位存储是情景灯光值
                                     {
                                         ButtonBasic gButton = new ButtonBasic(DeviceGuid, ProjectGuid);
-                                        gButton.LoopID = (byte)(j);
+                                        gButton.LoopID = j;
                                         // Knob button keys keep loop IDs 1 to ButtonCount. An
                                         // existing entry is reused.
                                         if (myButtonList.Where(p => p.LoopID == j).FirstOrDefault() == null)//这个判断是修改漏掉按键的情况
@@ -453,7 +453,7 @@ namespace DeviceCommon
                                             // bytSamll, which in this branch are 0x04/0x01.
                                             gAryBuf = new byte[4] { bytLarge, bytSamll, (byte)gButton.LoopID, 0x07 };
                                             byte[] btTargetsBuf = null;
-                                            if (HDLUDP.AddBufToSndList(ref gAryBuf, 0x2F02, SubnetID, DeviceID, false, true, false, DeviceIP, (DeviceBasic)this, true, bytLarge, bytSamll, gAryBuf[2], gAryBuf[3]))
+                                            if (HDLUDP.AddBufToSndList(ref gAryBuf, 0x2F02, SubnetID, DeviceID, false, true, false, DeviceIP, this, true, bytLarge, bytSamll, gAryBuf[2], gAryBuf[3]))
                                             {
                                                 returnData = gAryBuf[29];//示意图上说是从第23个数据开始，但是要减22，也即是21，因此要改为gAryBuf[29];
                                                 byte viewReturnData = (byte)(returnData / 8);
@@ -461,7 +461,7 @@ namespace DeviceCommon
                                                     viewReturnData += 1;
                                                 btTargetsBuf = new byte[viewReturnData];
                                                 Array.Copy(gAryBuf, 30, btTargetsBuf, 0, btTargetsBuf.Length);
-                                                CommonFunction.TimeBetwnNext(50, (DeviceBasic)this);//为了做个延迟
+                                                CommonFunction.TimeBetwnNext(50, this);//为了做个延迟
                                             }
                                             else
                                                 return false;
@@ -471,7 +471,7 @@ namespace DeviceCommon
                                                 if (btTargetsBuf[(i - 1) / 8].GetBit((i - 1) % 8) == 1)
                                                 {
                                                     gAryBuf = new byte[2] { (byte)gButton.LoopID, i };
-                                                    if (HDLUDP.AddBufToSndList(ref gAryBuf, 0xE000, SubnetID, DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, (DeviceBasic)this, true, gAryBuf[0], gAryBuf[1]))
+                                                    if (HDLUDP.AddBufToSndList(ref gAryBuf, 0xE000, SubnetID, DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this, true, gAryBuf[0], gAryBuf[1]))
                                                     {
                                                         ControlTargets targets = new ControlTargets(ProjectGuid, gButton.FunctionGuid);
                                                         targets.ID = i;
@@ -528,7 +528,7 @@ namespace DeviceCommon
 
                                             gAryBuf = new byte[4] { 0x04, 0x01, (byte)gButton.LoopID, 0x07 };
                                             byte[] btTargetsBuf = null;
-                                            if (HDLUDP.AddBufToSndList(ref gAryBuf, 0x2F02, SubnetID, DeviceID, false, true, false, DeviceIP, (DeviceBasic)this, true, gAryBuf[0], gAryBuf[1], gAryBuf[2], gAryBuf[3]))
+                                            if (HDLUDP.AddBufToSndList(ref gAryBuf, 0x2F02, SubnetID, DeviceID, false, true, false, DeviceIP, this, true, gAryBuf[0], gAryBuf[1], gAryBuf[2], gAryBuf[3]))
                                             {
                                                 returnData = gAryBuf[29];//示意图上说是从第23个数据开始，但是要减22，也即是21，因此要改为gAryBuf[29];
                                                 byte viewReturnData = (byte)(returnData / 8);
@@ -536,7 +536,7 @@ namespace DeviceCommon
                                                     viewReturnData += 1;
                                                 btTargetsBuf = new byte[viewReturnData];
                                                 Array.Copy(gAryBuf, 30, btTargetsBuf, 0, btTargetsBuf.Length);
-                                                CommonFunction.TimeBetwnNext(50, (DeviceBasic)this);//为了做个延迟
+                                                CommonFunction.TimeBetwnNext(50, this);//为了做个延迟
                                             }
                                             else
                                                 return false;
@@ -546,7 +546,7 @@ namespace DeviceCommon
                                                 if (btTargetsBuf[(i - 1) / 8].GetBit((i - 1) % 8) == 1)
                                                 {
                                                     gAryBuf = new byte[2] { (byte)gButton.LoopID, i };
-                                                    if (HDLUDP.AddBufToSndList(ref gAryBuf, 0xE000, SubnetID, DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, (DeviceBasic)this, true, gAryBuf[0], gAryBuf[1]))
+                                                    if (HDLUDP.AddBufToSndList(ref gAryBuf, 0xE000, SubnetID, DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this, true, gAryBuf[0], gAryBuf[1]))
                                                     {
                                                         ControlTargets targets = new ControlTargets(ProjectGuid, gButton.FunctionGuid);
                                                         targets.ID = i;
@@ -576,7 +576,7 @@ namespace DeviceCommon
                                 for (byte j = 1; j <= ButtonCount; j++)//开关复合设备高位存储是情景灯光值
                                 {
                                     ButtonBasic gButton = new ButtonBasic(DeviceGuid, ProjectGuid);
-                                    gButton.LoopID = (byte)(j);
+                                    gButton.LoopID = j;
                                     myButtonList.Add(gButton);
                                     byte positionValue = bResult[(j - 1) / 8];//每组开关即第一组存储电灯第二组存储按键            
                                     gButton.FunctionEnable = positionValue.GetBit((j - 1) % 8);
@@ -594,7 +594,7 @@ namespace DeviceCommon
 
                                         gAryBuf = new byte[4] { bytLarge, bytSamll, (byte)gButton.LoopID, 0x07 };
                                         byte[] btTargetsBuf = null;
-                                        if (HDLUDP.AddBufToSndList(ref gAryBuf, 0x2F02, SubnetID, DeviceID, false, true, false, DeviceIP, (DeviceBasic)this, true, bytLarge, bytSamll, gAryBuf[2], gAryBuf[3]))
+                                        if (HDLUDP.AddBufToSndList(ref gAryBuf, 0x2F02, SubnetID, DeviceID, false, true, false, DeviceIP, this, true, bytLarge, bytSamll, gAryBuf[2], gAryBuf[3]))
                                         {
                                             returnData = gAryBuf[29];//示意图上说是从第23个数据开始，但是要减22，也即是21，因此要改为gAryBuf[29];
                                             byte viewReturnData = (byte)(returnData / 8);
@@ -602,7 +602,7 @@ namespace DeviceCommon
                                                 viewReturnData += 1;
                                             btTargetsBuf = new byte[viewReturnData];
                                             Array.Copy(gAryBuf, 30, btTargetsBuf, 0, btTargetsBuf.Length);
-                                            CommonFunction.TimeBetwnNext(50, (DeviceBasic)this);//为了做个延迟
+                                            CommonFunction.TimeBetwnNext(50, this);//为了做个延迟
                                         }
                                         else
                                             return false;
@@ -612,7 +612,7 @@ namespace DeviceCommon
                                             if (btTargetsBuf[(i - 1) / 8].GetBit((i - 1) % 8) == 1)
                                             {
                                                 gAryBuf = new byte[2] { (byte)gButton.LoopID, i };
-                                                if (HDLUDP.AddBufToSndList(ref gAryBuf, 0xE000, SubnetID, DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, (DeviceBasic)this, true, gAryBuf[0], gAryBuf[1]))
+                                                if (HDLUDP.AddBufToSndList(ref gAryBuf, 0xE000, SubnetID, DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this, true, gAryBuf[0], gAryBuf[1]))
                                                 {
                                                     ControlTargets targets = new ControlTargets(ProjectGuid, gButton.FunctionGuid);
                                                     targets.ID = i;

@@ -263,7 +263,7 @@ namespace DeviceCommon
                 #region 自动检查出是否被占用
                 FrmCheckGateWayPort frmCheck = new FrmCheckGateWayPort();
                 frmCheck.checkUDPPort();
-                if ((frmCheck.dgvPro as DataGridView).RowCount > 0)
+                if (frmCheck.dgvPro.RowCount > 0)
                 {
                     frmCheck.ShowDialog();
                 }

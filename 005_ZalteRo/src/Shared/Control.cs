@@ -246,7 +246,7 @@ namespace Shared
 				{
 					try
 					{
-						Control control = (Control)controlList[i];
+						Control control = controlList[i];
 						if (control.SendFlag == sendFlag)
 						{
 							control.LatestDateTime = DateTime.Now;

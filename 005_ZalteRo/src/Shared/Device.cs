@@ -114,7 +114,7 @@ namespace Shared
         /// Each subclass overwrites this after Sensor's constructor has run, so only plain Sensor
         /// instances keep this value.
         /// </summary>
-        public int SensorTypeTestID = (int)R.MyInternationalizationString.Sensor;
+        public int SensorTypeTestID = R.MyInternationalizationString.Sensor;
 
         public Sensor()
         {
@@ -140,8 +140,8 @@ namespace Shared
         public SensorMobileDetection()
         {
             Type = DeviceType.SensorMobileDetection;
-            DeviceTextID = (int)R.MyInternationalizationString.Sensor;
-            SensorTypeTestID = (int)R.MyInternationalizationString.SensorMobileDetection;
+            DeviceTextID = R.MyInternationalizationString.Sensor;
+            SensorTypeTestID = R.MyInternationalizationString.SensorMobileDetection;
         }
     }
 
@@ -158,8 +158,8 @@ namespace Shared
             Type = DeviceType.SensorTemperature;
             // The temperature, humidity, illumination, TVOC and CO2 sensors use the Environmental
             // label. The other sensors use the Sensor label.
-            DeviceTextID = (int)R.MyInternationalizationString.Environmental;
-            SensorTypeTestID = (int)R.MyInternationalizationString.SensorTemperature;
+            DeviceTextID = R.MyInternationalizationString.Environmental;
+            SensorTypeTestID = R.MyInternationalizationString.SensorTemperature;
         }
     }
 
@@ -175,8 +175,8 @@ namespace Shared
         public SensorHumidity()
         {
             Type = DeviceType.SensorHumidity;
-            DeviceTextID = (int)R.MyInternationalizationString.Environmental;
-            SensorTypeTestID = (int)R.MyInternationalizationString.SensorHumidity;
+            DeviceTextID = R.MyInternationalizationString.Environmental;
+            SensorTypeTestID = R.MyInternationalizationString.SensorHumidity;
         }
     }
 
@@ -192,8 +192,8 @@ namespace Shared
         public SensorIllumination()
         {
             Type = DeviceType.SensorIllumination;
-            DeviceTextID = (int)R.MyInternationalizationString.Environmental;
-            SensorTypeTestID = (int)R.MyInternationalizationString.SensorIllumination;
+            DeviceTextID = R.MyInternationalizationString.Environmental;
+            SensorTypeTestID = R.MyInternationalizationString.SensorIllumination;
         }
     }
 
@@ -209,8 +209,8 @@ namespace Shared
         public SensorTVOC()
         {
             Type = DeviceType.SensorTVOC;
-            DeviceTextID = (int)R.MyInternationalizationString.Environmental;
-            SensorTypeTestID = (int)R.MyInternationalizationString.SensorTVOC;
+            DeviceTextID = R.MyInternationalizationString.Environmental;
+            SensorTypeTestID = R.MyInternationalizationString.SensorTVOC;
         }
     }
 
@@ -226,8 +226,8 @@ namespace Shared
         public SensorPM25()
         {
             Type = DeviceType.SensorPM25;
-            DeviceTextID = (int)R.MyInternationalizationString.Sensor;
-            SensorTypeTestID = (int)R.MyInternationalizationString.SensorPM25;
+            DeviceTextID = R.MyInternationalizationString.Sensor;
+            SensorTypeTestID = R.MyInternationalizationString.SensorPM25;
         }
     }
 
@@ -243,8 +243,8 @@ namespace Shared
         public SensorCO2()
         {
             Type = DeviceType.SensorCO2;
-            DeviceTextID = (int)R.MyInternationalizationString.Environmental;
-            SensorTypeTestID = (int)R.MyInternationalizationString.SensorCO2;
+            DeviceTextID = R.MyInternationalizationString.Environmental;
+            SensorTypeTestID = R.MyInternationalizationString.SensorCO2;
         }
     }
 
@@ -260,8 +260,8 @@ namespace Shared
         public SensorLPG()
         {
             Type = DeviceType.SensorLPG;
-            DeviceTextID = (int)R.MyInternationalizationString.Sensor;
-            SensorTypeTestID = (int)R.MyInternationalizationString.SensorLPG;
+            DeviceTextID = R.MyInternationalizationString.Sensor;
+            SensorTypeTestID = R.MyInternationalizationString.SensorLPG;
         }
     }
 
@@ -277,8 +277,8 @@ namespace Shared
         public SensorCOH2()
         {
             Type = DeviceType.SensorCOH2;
-            DeviceTextID = (int)R.MyInternationalizationString.Sensor;
-            SensorTypeTestID = (int)R.MyInternationalizationString.SensorCOH2;
+            DeviceTextID = R.MyInternationalizationString.Sensor;
+            SensorTypeTestID = R.MyInternationalizationString.SensorCOH2;
         }
     }
 
@@ -294,8 +294,8 @@ namespace Shared
         public SensorCH4()
         {
             Type = DeviceType.SensorCH4;
-            DeviceTextID = (int)R.MyInternationalizationString.Sensor;
-            SensorTypeTestID = (int)R.MyInternationalizationString.SensorCH4;
+            DeviceTextID = R.MyInternationalizationString.Sensor;
+            SensorTypeTestID = R.MyInternationalizationString.SensorCH4;
         }
     }
 
@@ -312,8 +312,8 @@ namespace Shared
         public SensorSmoke()
         {
             Type = DeviceType.SensorSmoke;
-            DeviceTextID = (int)R.MyInternationalizationString.Sensor;
-            SensorTypeTestID = (int)R.MyInternationalizationString.SensorSmoke;
+            DeviceTextID = R.MyInternationalizationString.Sensor;
+            SensorTypeTestID = R.MyInternationalizationString.SensorSmoke;
         }
     }
 
@@ -330,8 +330,8 @@ namespace Shared
         public SensorWindSpeed()
         {
             Type = DeviceType.SensorWindSpeed;
-            DeviceTextID = (int)R.MyInternationalizationString.Sensor;
-            SensorTypeTestID = (int)R.MyInternationalizationString.SensorWindSpeed;
+            DeviceTextID = R.MyInternationalizationString.Sensor;
+            SensorTypeTestID = R.MyInternationalizationString.SensorWindSpeed;
         }
     }
 
@@ -348,8 +348,8 @@ namespace Shared
         public SensorWindPressure()
         {
             Type = DeviceType.SensorWindPressure;
-            DeviceTextID = (int)R.MyInternationalizationString.Sensor;
-            SensorTypeTestID = (int)R.MyInternationalizationString.SensorWindPressure;
+            DeviceTextID = R.MyInternationalizationString.Sensor;
+            SensorTypeTestID = R.MyInternationalizationString.SensorWindPressure;
         }
     }
 
@@ -368,8 +368,8 @@ namespace Shared
         public SensorLiquidFlow()
         {
             Type = DeviceType.SensorLiquidFlow;
-            DeviceTextID = (int)R.MyInternationalizationString.Sensor;
-            SensorTypeTestID = (int)R.MyInternationalizationString.SensorLiquidFlow;
+            DeviceTextID = R.MyInternationalizationString.Sensor;
+            SensorTypeTestID = R.MyInternationalizationString.SensorLiquidFlow;
         }
     }
 
@@ -386,8 +386,8 @@ namespace Shared
         public SensorLiquidPressure()
         {
             Type = DeviceType.SensorLiquidPressure;
-            DeviceTextID = (int)R.MyInternationalizationString.Sensor;
-            SensorTypeTestID = (int)R.MyInternationalizationString.SensorLiquidPressure;
+            DeviceTextID = R.MyInternationalizationString.Sensor;
+            SensorTypeTestID = R.MyInternationalizationString.SensorLiquidPressure;
         }
     }
 
@@ -404,8 +404,8 @@ namespace Shared
         public SensorLiquidDepth()
         {
             Type = DeviceType.SensorLiquidDepth;
-            DeviceTextID = (int)R.MyInternationalizationString.Sensor;
-            SensorTypeTestID = (int)R.MyInternationalizationString.SensorLiquidDepth;
+            DeviceTextID = R.MyInternationalizationString.Sensor;
+            SensorTypeTestID = R.MyInternationalizationString.SensorLiquidDepth;
         }
     }
 
@@ -421,8 +421,8 @@ namespace Shared
         public SensorRainfall()
         {
             Type = DeviceType.SensorRainfall;
-            DeviceTextID = (int)R.MyInternationalizationString.Sensor;
-            SensorTypeTestID = (int)R.MyInternationalizationString.SensorRainfall;
+            DeviceTextID = R.MyInternationalizationString.Sensor;
+            SensorTypeTestID = R.MyInternationalizationString.SensorRainfall;
         }
     }
 
@@ -439,8 +439,8 @@ namespace Shared
         public SensorWeight()
         {
             Type = DeviceType.SensorWeight;
-            DeviceTextID = (int)R.MyInternationalizationString.Sensor;
-            SensorTypeTestID = (int)R.MyInternationalizationString.SensorWeight;
+            DeviceTextID = R.MyInternationalizationString.Sensor;
+            SensorTypeTestID = R.MyInternationalizationString.SensorWeight;
         }
     }
 
@@ -456,8 +456,8 @@ namespace Shared
         public SensorHeightLength()
         {
             Type = DeviceType.SensorHeightLength;
-            DeviceTextID = (int)R.MyInternationalizationString.Sensor;
-            SensorTypeTestID = (int)R.MyInternationalizationString.SensorHeightLength;
+            DeviceTextID = R.MyInternationalizationString.Sensor;
+            SensorTypeTestID = R.MyInternationalizationString.SensorHeightLength;
         }
     }
 
@@ -477,8 +477,8 @@ namespace Shared
         public SensorVelocity()
         {
             Type = DeviceType.SensorVelocity;
-            DeviceTextID = (int)R.MyInternationalizationString.Sensor;
-            SensorTypeTestID = (int)R.MyInternationalizationString.SensorVelocity;
+            DeviceTextID = R.MyInternationalizationString.Sensor;
+            SensorTypeTestID = R.MyInternationalizationString.SensorVelocity;
         }
     }
 
@@ -495,8 +495,8 @@ namespace Shared
         public SensorVibration()
         {
             Type = DeviceType.SensorVibration;
-            DeviceTextID = (int)R.MyInternationalizationString.Sensor;
-            SensorTypeTestID = (int)R.MyInternationalizationString.SensorVibration;
+            DeviceTextID = R.MyInternationalizationString.Sensor;
+            SensorTypeTestID = R.MyInternationalizationString.SensorVibration;
         }
     }
 
@@ -514,8 +514,8 @@ namespace Shared
         public SensorVoltage()
         {
             Type = DeviceType.SensorVoltage;
-            DeviceTextID = (int)R.MyInternationalizationString.Sensor;
-            SensorTypeTestID = (int)R.MyInternationalizationString.SensorVoltage;
+            DeviceTextID = R.MyInternationalizationString.Sensor;
+            SensorTypeTestID = R.MyInternationalizationString.SensorVoltage;
         }
     }
 
@@ -536,8 +536,8 @@ namespace Shared
         public SensorCurrent()
         {
             Type = DeviceType.SensorCurrent;
-            DeviceTextID = (int)R.MyInternationalizationString.Sensor;
-            SensorTypeTestID = (int)R.MyInternationalizationString.SensorCurrent;
+            DeviceTextID = R.MyInternationalizationString.Sensor;
+            SensorTypeTestID = R.MyInternationalizationString.SensorCurrent;
         }
     }
 
@@ -554,8 +554,8 @@ namespace Shared
         public SensorPower()
         {
             Type = DeviceType.SensorPower;
-            DeviceTextID = (int)R.MyInternationalizationString.Sensor;
-            SensorTypeTestID = (int)R.MyInternationalizationString.SensorPower;
+            DeviceTextID = R.MyInternationalizationString.Sensor;
+            SensorTypeTestID = R.MyInternationalizationString.SensorPower;
         }
     }
 

@@ -19,7 +19,7 @@ namespace Shared
         public LongXiModule()
         {
             Type = DeviceType.LongXiAC;
-            DeviceTextID = (int)R.MyInternationalizationString.AC;
+            DeviceTextID = R.MyInternationalizationString.AC;
         }
 
         /// <summary>
@@ -94,7 +94,7 @@ namespace Shared
         public LongXiAC()
         {
             Type = DeviceType.LongXiAC;
-            DeviceTextID = (int)R.MyInternationalizationString.AC;
+            DeviceTextID = R.MyInternationalizationString.AC;
         }
         public string modeText
         {

@@ -569,7 +569,7 @@ namespace ZalteRo
                                         if (c >= paramObject.scene[j].Targets.Length || paramObject.scene[j].Targets[c] == null)
                                             continue;
                                         for (int i1 = 0; i1 < paramObject.scene[j].Targets[c].Count; i1++)
-                                            par.Targets[c].Add((UVCMD.ControlTargets)paramObject.scene[j].Targets[c][i1].Clone());
+                                            par.Targets[c].Add(paramObject.scene[j].Targets[c][i1].Clone());
                                     }
                                     paramObject2.scene.Add(par);
                                 }

@@ -278,9 +278,9 @@ namespace ZalteRo
         {
             byte[] tmpBuf = new byte[4];
             // Byte 0 is always 5 for every sensor-type request sent here.
-            tmpBuf[0] = (byte)5;
+            tmpBuf[0] = 5;
             tmpBuf[1] = bytSmallType;
-            tmpBuf[2] = (byte)1;
+            tmpBuf[2] = 1;
             // An unknown type leaves the interval byte as 0 and still sends it.
             if (bytSmallType == 2)
             {
@@ -345,7 +345,7 @@ namespace ZalteRo
         public bool SaveSensorInfo(byte bytSmallType)
         {
             byte[] tmpBuf = new byte[3];
-            tmpBuf[0] = (byte)5;
+            tmpBuf[0] = 5;
             tmpBuf[1] = bytSmallType;
             if (bytSmallType == 2)
             {
@@ -442,7 +442,7 @@ namespace ZalteRo
         public bool ReadSensorInfo(byte bytSmallType)
         {
             byte[] tmpBuf = new byte[2];
-            tmpBuf[0] = (byte)5;
+            tmpBuf[0] = 5;
             tmpBuf[1] = bytSmallType;
             CsConst.IsCheckParam2 = true;
             CsConst.bytParam1 = tmpBuf[0];
@@ -481,9 +481,9 @@ namespace ZalteRo
 
             // This is the second request, which reads the report interval for the same type.
             tmpBuf = new byte[3];
-            tmpBuf[0] = (byte)5;
+            tmpBuf[0] = 5;
             tmpBuf[1] = bytSmallType;
-            tmpBuf[2] = (byte)1;
+            tmpBuf[2] = 1;
             // This send does not set IsCheckParam2 again. It was already cleared after the first
             // request, yet the flag is still cleared afterwards.
             if (CsConst.mySends.AddBufToSndList(tmpBuf,

@@ -520,8 +520,8 @@ namespace ZalteRo
                             // zero-based channel. Id 461 becomes 1, 205. SelACNO must be at least
                             // 1, or Convert.ToByte throws on -1.
                             byte[] bytStartIdOption = new byte[3];
-                            bytStartIdOption[0] = Convert.ToByte((int)(StartId / 256));
-                            bytStartIdOption[1] = Convert.ToByte((int)(StartId % 256));
+                            bytStartIdOption[0] = Convert.ToByte(StartId / 256);
+                            bytStartIdOption[1] = Convert.ToByte(StartId % 256);
                             bytStartIdOption[2] = Convert.ToByte(SelACNO - 1);
 
 

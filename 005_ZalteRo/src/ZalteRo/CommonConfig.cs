@@ -480,8 +480,8 @@ namespace ZalteRo
                             Array.Copy(CsConst.myReceiveTmp.myRevBuf, 28, tmpEnable, 0, tmpEnable.Length);
                             for (byte j = 1; j <= this.ButtonCount; j++)
                             {
-                                if ((int)((j - 1) / 8) >= tmpEnable.Length) break;
-                                byte btEnableTemp = tmpEnable[(int)((j - 1) / 8)];
+                                if ((j - 1) / 8 >= tmpEnable.Length) break;
+                                byte btEnableTemp = tmpEnable[(j - 1) / 8];
                                 if (RENVETOSysPF.GetBit(btEnableTemp, (j - 1) % 8) == 1)
                                 {
                                     CommonButton btTemp = new CommonButton();

@@ -232,7 +232,7 @@ namespace ZalteRo
                         for(int intB =0;intB< ((GloableSceneList)CsConst.myGloableSceneList[intA]).BindedChannel.Count;intB++)
                         {
                             DeviceForProject deviceForProject = ((GloableSceneList)CsConst.myGloableSceneList[intA]).BindedChannel[intB];
-                            if((object)deviceForProject == objectT)
+                            if(deviceForProject == objectT)
                             {
                                 ((GloableSceneList)CsConst.myGloableSceneList[intA]).BindedChannel.Remove(deviceForProject);
                                 deviceForProject = null;

@@ -261,7 +261,7 @@ namespace ZalteRo
                 this.myHistory = new List<byte[]>();
             }
 
-            if (CsConst.MyEditMode == (ushort)0)
+            if (CsConst.MyEditMode == 0)
             {
                 int intDeviceType = 0;
                 for (int i = 0; i < CsConst.myOFFlineData.Count; i++)

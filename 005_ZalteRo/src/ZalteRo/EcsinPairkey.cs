@@ -24,15 +24,15 @@ namespace ZalteRo
         private static uint ECSIN_PublicKey(uint d, uint e, uint n)
         {
             uint tm_n = ntb[n % 32];
-            ulong result = ((ulong)d * (ulong)e) % ((ulong)tm_n);
+            ulong result = (d * (ulong)e) % tm_n;
             return (uint)result;
         }
 
         private static uint ECSIN_MakePublicKey(uint d, uint n)
         {
             uint tm_n = ntb[n % 32];
-            ulong resutl = (ulong)d * (ulong)pi;
-            resutl = resutl % ((ulong)tm_n);
+            ulong resutl = d * (ulong)pi;
+            resutl = resutl % tm_n;
             return (uint)resutl;
         }
 
@@ -40,7 +40,7 @@ namespace ZalteRo
         {
             byte[] buffer = new byte[4];
             rd.GetBytes(buffer);
-            return BitConverter.ToUInt32(buffer, 0) % (uint)Int32.MaxValue;
+            return BitConverter.ToUInt32(buffer, 0) % int.MaxValue;
         }
 
         public static void ECSIN_MakePairkey(ref uint e, ref uint n)

@@ -125,7 +125,7 @@ namespace ZalteRo
                             {//设备功能类型 MSB, LSB 发来的，
                                 // The source IP of the reply is stored with the new grid row.
                                 strReceiveIP = tempVal.IPAddress;
-                                MyintDeviceType = (int)arayTemp[19] * 256 + (int)arayTemp[20];
+                                MyintDeviceType = arayTemp[19] * 256 + arayTemp[20];
                                 Cursor.Current = Cursors.Default;
                                 bResult = true;
                                 break;

@@ -438,7 +438,7 @@ namespace ZalteRo
                 }
                 else
                 {
-                    oCurtain.arayChuangMingMotelParam[0] = (Byte)RENVETOSysPF.ClearBit(oCurtain.arayChuangMingMotelParam[0], 1);
+                    oCurtain.arayChuangMingMotelParam[0] = RENVETOSysPF.ClearBit(oCurtain.arayChuangMingMotelParam[0], 1);
                 }
             }
             else if (rb2.Checked)
@@ -449,7 +449,7 @@ namespace ZalteRo
                 }
                 else
                 {
-                    oCurtain.arayChuangMingMotelParam[0] = (Byte)RENVETOSysPF.SetBit(oCurtain.arayChuangMingMotelParam[0], 1);
+                    oCurtain.arayChuangMingMotelParam[0] = RENVETOSysPF.SetBit(oCurtain.arayChuangMingMotelParam[0], 1);
                 }
             }
             else if (rb3.Checked)
@@ -469,11 +469,11 @@ namespace ZalteRo
             {
                 // Bit 0 of arayChuangMingMotelParam[0] holds drag start, and it is sent with the
                 // next Save.
-                oCurtain.arayChuangMingMotelParam[0] = (Byte)RENVETOSysPF.SetBit(oCurtain.arayChuangMingMotelParam[0], 0);
+                oCurtain.arayChuangMingMotelParam[0] = RENVETOSysPF.SetBit(oCurtain.arayChuangMingMotelParam[0], 0);
             }
             else
             {
-                oCurtain.arayChuangMingMotelParam[0] = (Byte)RENVETOSysPF.ClearBit(oCurtain.arayChuangMingMotelParam[0], 0);
+                oCurtain.arayChuangMingMotelParam[0] = RENVETOSysPF.ClearBit(oCurtain.arayChuangMingMotelParam[0], 0);
             }
         }
 

@@ -43,7 +43,7 @@ namespace ZalteRo
                         // The address is reset every pass, so each row shows the base plus only
                         // its own slot's size, not a running total.
                         bytecount = 176160768;
-                        string str1 = CsConst.mstrINIDefault.IniReadValue("public", "02" + (int)(402 + i), "");
+                        string str1 = CsConst.mstrINIDefault.IniReadValue("public", "02" + (402 + i), "");
                         if(i==6)
                             str1 = CsConst.mstrINIDefault.IniReadValue("public", "02409", "");
                         // INI values are expected as "name-count". A value with no '-' makes Split
@@ -131,7 +131,7 @@ namespace ZalteRo
                     for (int i = 0; i < 1; i++)
                     {
                         bytecount = 176160768;
-                        string cc = CsConst.mstrINIDefault.IniReadValue("public", "02" + (int)(408 + i), "");
+                        string cc = CsConst.mstrINIDefault.IniReadValue("public", "02" + (408 + i), "");
                         string imgName = cc.Split('-')[0].ToString();
                         string imgCount = cc.Split('-')[1].ToString();
                         bytecount = Convert.ToInt64(bytecount + (imgListSrc.Images[i].Width * imgListSrc.Images[i].Height / 8) * Convert.ToInt32(imgCount));

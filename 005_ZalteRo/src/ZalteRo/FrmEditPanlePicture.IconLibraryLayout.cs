@@ -805,7 +805,7 @@ namespace ZalteRo
             // tsmU1
             // 
             this.tsmU1.Name = "tsmU1";
-            this.tsmU1.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.D | System.Windows.Forms.Keys.Control)));
+            this.tsmU1.ShortcutKeys = (System.Windows.Forms.Keys.D | System.Windows.Forms.Keys.Control);
             this.tsmU1.Size = new System.Drawing.Size(238, 22);
             this.tsmU1.Text = "Delete selected rows";
             this.tsmU1.Click += new System.EventHandler(this.tsmU1_Click);
@@ -925,7 +925,7 @@ namespace ZalteRo
             // toolStripMenuItem1
             // 
             this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-            this.toolStripMenuItem1.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.D | System.Windows.Forms.Keys.Control)));
+            this.toolStripMenuItem1.ShortcutKeys = (System.Windows.Forms.Keys.D | System.Windows.Forms.Keys.Control);
             this.toolStripMenuItem1.Size = new System.Drawing.Size(238, 22);
             this.toolStripMenuItem1.Text = "Delete selected rows";
             this.toolStripMenuItem1.Click += new System.EventHandler(this.toolStripMenuItem1_Click);

@@ -485,14 +485,14 @@ namespace ZalteRo
                 if (picBoxForWrite.Image != null)
                 {
                     PictureBox pbForColor = (this.Controls.Find("picTxtTmp" + ColorSelectedText.ToString(), true)[0] as PictureBox);
-                    pbForColor.DrawToBitmap((Bitmap)img, new Rectangle(0, 0, 80, 24));
+                    pbForColor.DrawToBitmap(img, new Rectangle(0, 0, 80, 24));
                 }
                 else  //如果没有内容,先给picBoxForWrite一张空白图片,再将背景保存到img中。
                 {
                     picBoxForWrite.Image = new Bitmap(80, 24); 
                     PictureBox pbForColor = (this.Controls.Find("picTxtTmp" + ColorSelectedText.ToString(), true)[0] as PictureBox);
                     pbForColor.Image = picBoxForWrite.Image;
-                    pbForColor.DrawToBitmap((Bitmap)img, new Rectangle(0, 0, 80, 24));
+                    pbForColor.DrawToBitmap(img, new Rectangle(0, 0, 80, 24));
                 }
                 Graphics g = Graphics.FromImage(img);//创建GDI+对象
 

@@ -176,7 +176,7 @@ namespace ZalteRo
                                     // arrayObj cannot be overwritten by the next row before this
                                     // one is added.
                                     arrayObj = TmpObj;
-                                    this.Invoke((Action) AddRow);
+                                    this.Invoke(AddRow);
                                 }
                                 else
                                 {
@@ -189,7 +189,7 @@ namespace ZalteRo
                                         myGloableScen[i].myGloableScenSceneLevele[j]
                                     };
                                     arrayObj = TmpObj;
-                                    this.Invoke((Action) AddRow);
+                                    this.Invoke(AddRow);
                                 }
                             }
                         }
@@ -197,7 +197,7 @@ namespace ZalteRo
                         // For example, i = 3 of 8 gives 0.375, which rounds to 0.38 and shows as
                         // 38. The loop never reaches Count, so 100 is set after it. An empty list
                         // skips the loop, so the division never runs with a zero count.
-                        ReportProgress((int) Convert.ToInt16((Math.Round(i/(decimal) myGloableScen.Count, 2))*100));
+                        ReportProgress(Convert.ToInt16((Math.Round(i / (decimal)myGloableScen.Count, 2)) * 100));
                     }
                     isLoadScene = false;
                     ReportProgress(100);
@@ -328,7 +328,7 @@ namespace ZalteRo
                                         }
                                         else if (OpenedDevices<DryContact>(DIndex).Count() > 0)
                                         {
-                                            DryContact myMs04 = OpenedDevices<DryContact>(DIndex).FirstOrDefault()as DryContact;
+                                            DryContact myMs04 = OpenedDevices<DryContact>(DIndex).FirstOrDefault();
                                             if (myMs04.myLightDimmerList == null ||
                                                 myMs04.myLightDimmerList.Count != NeedDeviceLoop ||
                                                 myMs04.TotalArea == 0)
@@ -348,7 +348,7 @@ namespace ZalteRo
                                 }
                             }
                         }
-                        ReportProgress((int) Convert.ToInt16((Math.Round(i/(decimal) myGloableScen.Count, 2))*100));
+                        ReportProgress(Convert.ToInt16((Math.Round(i / (decimal)myGloableScen.Count, 2)) * 100));
                     }
                     ReportProgress(100);
                     SetControlEnable(true);
@@ -553,7 +553,7 @@ namespace ZalteRo
         {
             if (this.InvokeRequired)
             {
-                this.Invoke((Action<int>)ReportProgress, val);
+                this.Invoke(ReportProgress, val);
                 return;
             }
             tsbar.Value = val;
@@ -661,7 +661,7 @@ namespace ZalteRo
                         }
                         
                         // Same rounding as the worker's progress; for example, 3 of 8 reports 38.
-                        progressRptr.Report((int)Convert.ToInt16((Math.Round(i / (decimal)myGloableScen.Count, 2)) * 100));
+                        progressRptr.Report(Convert.ToInt16((Math.Round(i / (decimal)myGloableScen.Count, 2)) * 100));
                     }
                     isLoadScene = false;
                     tsbar.Value = 100;
@@ -688,7 +688,7 @@ namespace ZalteRo
             {
                 if (this.InvokeRequired)
                 {
-                    this.Invoke((Action<bool>)SetControlEnable, isEnable);
+                    this.Invoke(SetControlEnable, isEnable);
                     return;
                 }
                 TimeTextTmp.Visible = false;
@@ -809,7 +809,7 @@ namespace ZalteRo
                                     }
                                     else if (OpenedDevices<DryContact>(DIndex).Count() > 0)
                                     {
-                                        DryContact myMs04 = OpenedDevices<DryContact>(DIndex).FirstOrDefault() as DryContact;
+                                        DryContact myMs04 = OpenedDevices<DryContact>(DIndex).FirstOrDefault();
                                         if (myMs04.myLightDimmerList == null ||
                                             myMs04.myLightDimmerList.Count != NeedDeviceLoop ||
                                             myMs04.TotalArea == 0)
@@ -828,7 +828,7 @@ namespace ZalteRo
                             }
                         }
                     }
-                    tsbar.Value = (int)Convert.ToInt16((Math.Round(i / (decimal)myGloableScen.Count, 2)) * 100);
+                    tsbar.Value = Convert.ToInt16((Math.Round(i / (decimal)myGloableScen.Count, 2)) * 100);
                 }
                 tsbar.Value = 100;
                 SetControlEnable(true);
@@ -945,7 +945,7 @@ namespace ZalteRo
                                         }
                                         else if (OpenedDevices<DryContact>(DIndex).Count() > 0)
                                         {
-                                            DryContact myMs04 = OpenedDevices<DryContact>(DIndex).FirstOrDefault() as DryContact;
+                                            DryContact myMs04 = OpenedDevices<DryContact>(DIndex).FirstOrDefault();
                                             if (myMs04.myLightDimmerList == null ||
                                                 myMs04.myLightDimmerList.Count != NeedDeviceLoop ||
                                                 myMs04.TotalArea == 0)
@@ -966,7 +966,7 @@ namespace ZalteRo
                         }
                         // Same rounding as the other progress reports, so the final 100 is set
                         // after the loop.
-                        progressRptr.Report((int)Convert.ToInt16((Math.Round(i / (decimal)myGloableScen.Count, 2)) * 100));
+                        progressRptr.Report(Convert.ToInt16((Math.Round(i / (decimal)myGloableScen.Count, 2)) * 100));
                     }
                     tsbar.Value = 100;
                     SetControlEnable(true);

@@ -106,7 +106,7 @@ namespace ZalteRo
                     {
                         // The as cast gives null when the entry is not a MixHotelModuleWithZone,
                         // and the next line then throws; only the add path checks for null.
-                        DryContact myDev = CsConst.myDrys.Where(P => P.DIndex == DIndex).FirstOrDefault() as DryContact;
+                        DryContact myDev = CsConst.myDrys.Where(P => P.DIndex == DIndex).FirstOrDefault();
 
                         if (myDev.Areas != null && myDev.Areas.Count > 0)
                         {
@@ -184,7 +184,7 @@ namespace ZalteRo
                         // leave Time unset. Other dimmers fill Time instead.
                         if (DimmerDeviceType.DALIDimmerDeviceTypeLists.Contains(myDev.intDeviceType))
                         {
-                            myModelGloableScenSceneLevele.DaLiTime = (byte)myDev.Areas.Where(P => P.ID == ZoneID).FirstOrDefault().Scen.Where(p => p.ID == CurSceneID).FirstOrDefault().DaLiTime;
+                            myModelGloableScenSceneLevele.DaLiTime = myDev.Areas.Where(P => P.ID == ZoneID).FirstOrDefault().Scen.Where(p => p.ID == CurSceneID).FirstOrDefault().DaLiTime;
                         }
                         else
                         {
@@ -295,7 +295,7 @@ namespace ZalteRo
                     }
                     else if (CsConst.myDrys.Where(P => P.DIndex == DIndex).Count() > 0)
                     {
-                        DryContact myDev = CsConst.myDrys.Where(P => P.DIndex == DIndex).FirstOrDefault() as DryContact;
+                        DryContact myDev = CsConst.myDrys.Where(P => P.DIndex == DIndex).FirstOrDefault();
                         // When this entry is not a MixHotelModuleWithZone, nothing is read or
                         // added and the method still returns true.
                         if (myDev != null)

@@ -131,7 +131,7 @@ namespace ZalteRo
             else if (CsConst.myDrys.Where(P => P.DIndex == DIndex).Count() > 0)
             {
                 // The "as" cast yields null when the entry is not a MixHotelModuleWithZone.
-                DryContact myMS04 = CsConst.myDrys.Where(P => P.DIndex == DIndex).FirstOrDefault() as DryContact;
+                DryContact myMS04 = CsConst.myDrys.Where(P => P.DIndex == DIndex).FirstOrDefault();
                 IndexList = myMS04.arayZoneChnInfo.ToList().Select((a, s) => new { a, s }).Where(b => b.a == this.GloableScenTmp.ZoneID).Select(c => c.s).ToList();
             }
             else if (CsConst.myRcuMixModules.Where(P => P.DIndex == DIndex).Count() > 0)
@@ -236,7 +236,7 @@ namespace ZalteRo
                 }
                 else if (CsConst.myDrys.Where(P => P.DIndex == DIndex).Count() > 0)
                 {
-                    DryContact myMS04 = CsConst.myDrys.Where(P => P.DIndex == DIndex).FirstOrDefault() as DryContact;
+                    DryContact myMS04 = CsConst.myDrys.Where(P => P.DIndex == DIndex).FirstOrDefault();
                     IndexList = myMS04.arayZoneChnInfo.ToList().Select((a, s) => new { a, s }).Where(b => b.a == this.GloableScenTmp.ZoneID).Select(c => c.s).ToList();
                 }
                 else if (CsConst.myRcuMixModules.Where(P => P.DIndex == DIndex).Count() > 0)
@@ -310,7 +310,7 @@ namespace ZalteRo
             }
             else if (CsConst.myDrys.Where(P => P.DIndex == DIndex).Count() > 0)
             {
-                DryContact myMS04 = CsConst.myDrys.Where(P => P.DIndex == DIndex).FirstOrDefault() as DryContact;
+                DryContact myMS04 = CsConst.myDrys.Where(P => P.DIndex == DIndex).FirstOrDefault();
                 IndexList = myMS04.arayZoneChnInfo.ToList().Select((a, s) => new { a, s }).Where(b => b.a == ZoneID).Select(c => c.s).ToList();
             }
             else if (CsConst.myRcuMixModules.Where(P => P.DIndex == DIndex).Count() > 0)

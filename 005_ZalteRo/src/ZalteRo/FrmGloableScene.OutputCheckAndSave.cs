@@ -107,9 +107,9 @@ namespace ZalteRo
                 byte[] bufTmp = new byte[4];
                 bufTmp[0] = (byte)ChannelID;
                 bufTmp[1] = bytLevel;
-                bufTmp[2] = (byte)0x00;
-                bufTmp[3] = (byte)0x00;
-                CsConst.mySends.AddBufToSndList(bufTmp, (byte)49, bytSubnetID, bytDeviceID, false, false, false, false, DevicestrIP, 0);
+                bufTmp[2] = 0x00;
+                bufTmp[3] = 0x00;
+                CsConst.mySends.AddBufToSndList(bufTmp, 49, bytSubnetID, bytDeviceID, false, false, false, false, DevicestrIP, 0);
             }
         }
 

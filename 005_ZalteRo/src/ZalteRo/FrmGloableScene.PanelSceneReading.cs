@@ -178,7 +178,7 @@ namespace ZalteRo
                         {
                             // Dry-contact entries are used through the zone-capable hotel module
                             // type. Their handling matches the other device kinds.
-                            DryContact myDevice = CsConst.myDrys.Where(P => P.DIndex == DIndex).FirstOrDefault() as DryContact;
+                            DryContact myDevice = CsConst.myDrys.Where(P => P.DIndex == DIndex).FirstOrDefault();
                             if (myDevice.Areas == null || myDevice.arayZoneChnInfo == null || (myDevice.arayZoneChnInfo != null && myDevice.arayZoneChnInfo.Length != bytMaxCount))
                                 myDevice.ReadZone(bytSub, bytDev, bytDevType);
                             if (myDevice.Areas.Count > 0 && myDevice.Areas.Where(P => P.ID == ZoneID).Count() > 0)
@@ -259,7 +259,7 @@ namespace ZalteRo
                         }
                         else if (CsConst.myDrys.Where(P => P.DIndex == DIndex).Count() > 0)
                         {
-                            DryContact myDevice = CsConst.myDrys.Where(P => P.DIndex == DIndex).FirstOrDefault() as DryContact;
+                            DryContact myDevice = CsConst.myDrys.Where(P => P.DIndex == DIndex).FirstOrDefault();
                             //有此區域ID在區域內，才讀取
                             if (myDevice.Areas != null && myDevice.Areas.Count > 0 && myDevice.Areas.Where(P => P.ID == ZoneID).Count() > 0)
                             {

@@ -21,7 +21,7 @@ namespace ZalteRo
                 Dimmer TmpDimmer = RenvetoDeviceBackupAndRestoreTmp as Dimmer;
                 // The channel count comes from the online entry whose index matches this device.
                 // FirstOrDefault assumes the device is in CsConst.myOnlines.
-                int MaxChannelCount0 = DeviceTypeList.GetMaxValueFromPublicModeGroup(CsConst.myOnlines.Where(P => ((P as DevOnLine).intDIndex == TmpDimmer.DIndex)).FirstOrDefault().DeviceType);
+                int MaxChannelCount0 = DeviceTypeList.GetMaxValueFromPublicModeGroup(CsConst.myOnlines.Where(P => (P.intDIndex == TmpDimmer.DIndex)).FirstOrDefault().DeviceType);
                 for (int aaa = 1; aaa <= MaxChannelCount0; aaa++)
                 {
                     //  == 0 说明还没有读取这个锚点的数据
@@ -35,7 +35,7 @@ namespace ZalteRo
             else if (RenvetoDeviceBackupAndRestoreTmp is Relay)//開關模塊
             {
                 Relay TmpRelay = RenvetoDeviceBackupAndRestoreTmp as Relay;
-                int MaxChannelCount1 = DeviceTypeList.GetMaxValueFromPublicModeGroup(CsConst.myOnlines.Where(P => ((P as DevOnLine).intDIndex == TmpRelay.DIndex)).FirstOrDefault().DeviceType);
+                int MaxChannelCount1 = DeviceTypeList.GetMaxValueFromPublicModeGroup(CsConst.myOnlines.Where(P => (P.intDIndex == TmpRelay.DIndex)).FirstOrDefault().DeviceType);
                 for (int aaa = 1; aaa <= MaxChannelCount1; aaa++)
                 {
                     if (TmpRelay.Chans.Where(P => P.ID == aaa).Count() > 0)
@@ -48,7 +48,7 @@ namespace ZalteRo
             else if (RenvetoDeviceBackupAndRestoreTmp is DMX)//RGBW模塊
             {
                 DMX TmpDMX = RenvetoDeviceBackupAndRestoreTmp as DMX;
-                int MaxChannelCount1 = DeviceTypeList.GetMaxValueFromPublicModeGroup(CsConst.myOnlines.Where(P => ((P as DevOnLine).intDIndex == TmpDMX.DIndex)).FirstOrDefault().DeviceType);
+                int MaxChannelCount1 = DeviceTypeList.GetMaxValueFromPublicModeGroup(CsConst.myOnlines.Where(P => (P.intDIndex == TmpDMX.DIndex)).FirstOrDefault().DeviceType);
                 for (int aaa = 1; aaa <= MaxChannelCount1; aaa++)
                 {
                     if (TmpDMX.Chans.Where(P => P.ID == aaa).Count() > 0)
@@ -80,7 +80,7 @@ namespace ZalteRo
                 // RCU modules default to 22 channels. The types in RENVETOMxRCUDevieTypeLists
                 // have 20.
                 int MaxChannelCount = 22;
-                int TmpDeviceType = CsConst.myOnlines.Where(P => ((P as DevOnLine).intDIndex == TmpMhrcu.DIndex)).FirstOrDefault().DeviceType;
+                int TmpDeviceType = CsConst.myOnlines.Where(P => (P.intDIndex == TmpMhrcu.DIndex)).FirstOrDefault().DeviceType;
                 if (HotelMixModuleDeviceType.RENVETOMxRCUDevieTypeLists.Contains(TmpDeviceType))
                     MaxChannelCount = 20;
                 for (int aaa = 1; aaa <= MaxChannelCount; aaa++)

@@ -131,7 +131,7 @@ namespace ZalteRo
                                 }
                                 else if (CsConst.myDrys.Where<DryContact>(P => P.DIndex == DIndex).Count() > 0)
                                 {
-                                    DryContact myDry = CsConst.myDrys.Where<DryContact>(P => P.DIndex == DIndex).FirstOrDefault() as DryContact;
+                                    DryContact myDry = CsConst.myDrys.Where<DryContact>(P => P.DIndex == DIndex).FirstOrDefault();
                                     if (!((myDry.arayZoneChnInfo != null && myDry.arayZoneChnInfo.Length == ChanALL) && myDry.Areas != null))
                                     {
                                         if (!myDry.ReadZone(bytSub, bytDev, deviceType)) return;
@@ -164,7 +164,7 @@ namespace ZalteRo
                             // IsCheckParam1 and bytParam1 are set before the send and cleared on
                             // both paths, so the channel number stays set only while this one
                             // 0xF010 request is pending.
-                            CsConst.bytParam1 = (byte)mysend[0];
+                            CsConst.bytParam1 = mysend[0];
                             if (CsConst.mySends.AddBufToSndList(mysend, 0xF010, (pnlTargetScene.Controls[k] as UserChannel).SubnetID, (pnlTargetScene.Controls[k] as UserChannel).DeviceID, false, true, true, CsConst.minAllWirelessDeviceType.Contains((pnlTargetScene.Controls[k] as UserChannel).DeviceType), (pnlTargetScene.Controls[k] as UserChannel).DevicestrIP))//是|否|分割
                             {
                                 ((pnlTargetScene.Controls[k] as UserChannel).Myobj as LightBasic).Remark = (pnlTargetScene.Controls[k] as UserChannel).txtRemark.Text;
@@ -189,7 +189,7 @@ namespace ZalteRo
                             if (Param.Length > 20) Array.Copy(Param, 0, mysend, 1, 20);
                             else Array.Copy(Param, 0, mysend, 1, Param.Length);
                             CsConst.IsCheckParam1 = true;
-                            CsConst.bytParam1 = (byte)mysend[0];
+                            CsConst.bytParam1 = mysend[0];
                             if (CsConst.mySends.AddBufToSndList(mysend, 0xF010, (pnlTargetScene.Controls[k] as UserChannel).SubnetID, (pnlTargetScene.Controls[k] as UserChannel).DeviceID, false, true, true, CsConst.minAllWirelessDeviceType.Contains((pnlTargetScene.Controls[k] as UserChannel).DeviceType), (pnlTargetScene.Controls[k] as UserChannel).DevicestrIP))//是|否|分割
                             {
                                 ((pnlTargetScene.Controls[k] as UserChannel).Myobj as LightBasic).Remark = (pnlTargetScene.Controls[k] as UserChannel).txtRemark.Text;
@@ -221,8 +221,8 @@ namespace ZalteRo
                                 // Both bytes of the channel are checked here through
                                 // IsCheckParam2, not IsCheckParam1.
                                 CsConst.IsCheckParam2 = true;
-                                CsConst.bytParam1 = (byte)mysend[0];
-                                CsConst.bytParam2 = (byte)mysend[1];
+                                CsConst.bytParam1 = mysend[0];
+                                CsConst.bytParam2 = mysend[1];
                                 if (CsConst.mySends.AddBufToSndList(mysend, 0xF010, (pnlTargetScene.Controls[k] as UserChannel).SubnetID, (pnlTargetScene.Controls[k] as UserChannel).DeviceID, false, true, true, CsConst.minAllWirelessDeviceType.Contains((pnlTargetScene.Controls[k] as UserChannel).DeviceType), (pnlTargetScene.Controls[k] as UserChannel).DevicestrIP))//是|否|分割
                                 {
                                     // Waits 20 before the next frame. Without this pause the next
@@ -245,7 +245,7 @@ namespace ZalteRo
                                 if (Param.Length > 20) Array.Copy(Param, 0, mysend, 1, 20);
                                 else Array.Copy(Param, 0, mysend, 1, Param.Length);
                                 CsConst.IsCheckParam1 = true;
-                                CsConst.bytParam1 = (byte)mysend[0];
+                                CsConst.bytParam1 = mysend[0];
                                 if (CsConst.mySends.AddBufToSndList(mysend, 0xF010, (pnlTargetScene.Controls[k] as UserChannel).SubnetID, (pnlTargetScene.Controls[k] as UserChannel).DeviceID, false, true, true, CsConst.minAllWirelessDeviceType.Contains((pnlTargetScene.Controls[k] as UserChannel).DeviceType), (pnlTargetScene.Controls[k] as UserChannel).DevicestrIP))//是|否|分割
                                 {
                                     ((pnlTargetScene.Controls[k] as UserChannel).Myobj as LightBasic).Remark = (pnlTargetScene.Controls[k] as UserChannel).txtRemark.Text;
@@ -269,7 +269,7 @@ namespace ZalteRo
                             if (Param.Length > 20) Array.Copy(Param, 0, mysend, 1, 20);
                             else Array.Copy(Param, 0, mysend, 1, Param.Length);
                             CsConst.IsCheckParam1 = true;
-                            CsConst.bytParam1 = (byte)mysend[0];
+                            CsConst.bytParam1 = mysend[0];
                             if (CsConst.mySends.AddBufToSndList(mysend, 0xF010, (pnlTargetScene.Controls[k] as UserChannel).SubnetID, (pnlTargetScene.Controls[k] as UserChannel).DeviceID, false, true, true, CsConst.minAllWirelessDeviceType.Contains((pnlTargetScene.Controls[k] as UserChannel).DeviceType), (pnlTargetScene.Controls[k] as UserChannel).DevicestrIP))//是|否|分割
                             {
                                 ((pnlTargetScene.Controls[k] as UserChannel).Myobj as LightBasic).Remark = (pnlTargetScene.Controls[k] as UserChannel).txtRemark.Text;
@@ -292,7 +292,7 @@ namespace ZalteRo
                             if (Param.Length > 20) Array.Copy(Param, 0, mysend, 1, 20);
                             else Array.Copy(Param, 0, mysend, 1, Param.Length);
                             CsConst.IsCheckParam1 = true;
-                            CsConst.bytParam1 = (byte)mysend[0];
+                            CsConst.bytParam1 = mysend[0];
                             if (CsConst.mySends.AddBufToSndList(mysend, 0xF010, (pnlTargetScene.Controls[k] as UserChannel).SubnetID, (pnlTargetScene.Controls[k] as UserChannel).DeviceID, false, true, true, CsConst.minAllWirelessDeviceType.Contains((pnlTargetScene.Controls[k] as UserChannel).DeviceType), (pnlTargetScene.Controls[k] as UserChannel).DevicestrIP))//是|否|分割
                             {
                                 ((pnlTargetScene.Controls[k] as UserChannel).Myobj as LightBasic).Remark = (pnlTargetScene.Controls[k] as UserChannel).txtRemark.Text;

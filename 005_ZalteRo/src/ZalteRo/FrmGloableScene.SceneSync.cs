@@ -104,7 +104,7 @@ namespace ZalteRo
                     {
                         // When the match is not a MixHotelModuleWithZone, the "as" cast gives
                         // null.
-                        var one = CsConst.myDrys.Where(P => P.DIndex == DIndex).FirstOrDefault() as DryContact;
+                        var one = CsConst.myDrys.Where(P => P.DIndex == DIndex).FirstOrDefault();
                         if (!one.SysSceneRemark(CurSubnetID, CurDeviceID, CurDeviceType,
                             GloableScenTmp.ZoneID, (byte)temp.SceneID, temp.SceneRemark)) return;
                     }
@@ -212,7 +212,7 @@ namespace ZalteRo
                                 // DMX takes the scene ID as an int; the other module types take a
                                 // byte cast.
                                 if (!dmxTemp.SysrunTime(temp.SubnetID, temp.DeviceID, temp.DeviceType,
-                                    temp.ZoneID, (int)(temp.SceneID), _GloableScenSceneLevele.LevelList, temp.SceneRuntime)) return;
+                                    temp.ZoneID, temp.SceneID, _GloableScenSceneLevele.LevelList, temp.SceneRuntime)) return;
                                 _GloableScenSceneLevele.Time = temp.SceneRuntime;
                             }
                             else if (CsConst.myRcuMixModules.Where(P => P.DIndex == DIndex).Count() > 0)
@@ -228,7 +228,7 @@ namespace ZalteRo
                             }
                             else if (CsConst.myDrys.Where(P => P.DIndex == DIndex).Count() > 0)
                             {
-                                DryContact tmp = CsConst.myDrys.Where(P => P.DIndex == DIndex).FirstOrDefault() as DryContact;
+                                DryContact tmp = CsConst.myDrys.Where(P => P.DIndex == DIndex).FirstOrDefault();
                                 if (tmp.arayZoneChnInfo == null || tmp.arayZoneChnInfo.Length != zoneChnCount || tmp.Areas == null)
                                 {
                                     if (!tmp.ReadZone(temp.SubnetID, temp.DeviceID, temp.DeviceType)) return;

@@ -431,7 +431,7 @@ namespace ZalteRo
                             // The as cast yields null when the entry found in myDrys is not a
                             // MixHotelModuleWithZone, and the ReadZone call below would then throw
                             // into the outer catch and the method would return true.
-                            DryContact myDimmer = CsConst.myDrys.Where(P => P.DIndex == temp.intDIndex).FirstOrDefault() as DryContact;
+                            DryContact myDimmer = CsConst.myDrys.Where(P => P.DIndex == temp.intDIndex).FirstOrDefault();
 
 
                             if (!myDimmer.ReadZone(temp.bytSub, temp.bytDev, temp.DeviceType))

@@ -582,13 +582,13 @@ namespace ZalteRo {
 			this.cmsScenes.Size = new System.Drawing.Size(392, 76);
 			this.tsmScenes.Font = new System.Drawing.Font("Calibri", 10F);
 			this.tsmScenes.Name = "tsmScenes";
-			this.tsmScenes.ShortcutKeys = (System.Windows.Forms.Keys)((System.Windows.Forms.Keys.C | System.Windows.Forms.Keys.Control));
+			this.tsmScenes.ShortcutKeys = (System.Windows.Forms.Keys.C | System.Windows.Forms.Keys.Control);
 			this.tsmScenes.Size = new System.Drawing.Size(391, 22);
 			this.tsmScenes.Text = "Copy current selected scene channel information";
 			this.tsmScenes.Click += new System.EventHandler(this.tsmScenes_Click);
 			this.tsmPasteScenes.Font = new System.Drawing.Font("Calibri", 10F);
 			this.tsmPasteScenes.Name = "tsmPasteScenes";
-			this.tsmPasteScenes.ShortcutKeys = (System.Windows.Forms.Keys)((System.Windows.Forms.Keys.V | System.Windows.Forms.Keys.Control));
+			this.tsmPasteScenes.ShortcutKeys = (System.Windows.Forms.Keys.V | System.Windows.Forms.Keys.Control);
 			this.tsmPasteScenes.Size = new System.Drawing.Size(391, 22);
 			this.tsmPasteScenes.Text = "Paste scene channel information";
 			this.tsmPasteScenes.Click += new System.EventHandler(this.tsmPasteScenes_Click);

@@ -160,7 +160,7 @@ namespace ZalteRo
         #region 连接(第 1 页)
         private void ShowConnection()
         {
-            sbVAdjust.Value = Math.Max(sbVAdjust.Minimum, Math.Min(sbVAdjust.Maximum, (int)myRCU.AdjustV));
+            sbVAdjust.Value = Math.Max(sbVAdjust.Minimum, Math.Min(sbVAdjust.Maximum, myRCU.AdjustV));
             lbVadjust.Text = myRCU.AdjustV.ToString();
             if (cbMode.Items.Count > myRCU.bytMode) cbMode.SelectedIndex = myRCU.bytMode;
             chbBroadcast.Checked = myRCU.arayBroadcastChannel != null && myRCU.arayBroadcastChannel.Length > 0 && myRCU.arayBroadcastChannel[0] == 1;

@@ -78,7 +78,7 @@ namespace ZalteRo
         {
             var isFind = false;
             foreach (Form form in Application.OpenForms)
-                if ((form as Form).Name == "FrmSearchRJ45")
+                if (form.Name == "FrmSearchRJ45")
                 {
                     if ((form as FrmSearchRJ45).isLoaDataFromProject)
                     {
@@ -639,7 +639,7 @@ namespace ZalteRo
                                 tempDataIndividual01[1 + i * 4] = 100;
                             }
 
-                            CsConst.mySends.AddBufToSndList(tempDataIndividual01, 0x2F08, (byte) 1, (byte) 1, false,
+                            CsConst.mySends.AddBufToSndList(tempDataIndividual01, 0x2F08, 1, 1, false,
                                 false,
                                 false, false, strIPa);
                             HDLUDP.TimeBetwnNext(20);
@@ -656,7 +656,7 @@ namespace ZalteRo
                                 tempDataIndividual02[1 + i * 4] = 100;
                             }
 
-                            CsConst.mySends.AddBufToSndList(tempDataIndividual02, 0x2F08, (byte) 1, (byte) 6, false,
+                            CsConst.mySends.AddBufToSndList(tempDataIndividual02, 0x2F08, 1, 6, false,
                                 false,
                                 false, false, strIPa);
                             HDLUDP.TimeBetwnNext(20);
@@ -673,7 +673,7 @@ namespace ZalteRo
                                 tempDataIndividual02Blind[1 + i * 4] = 100;
                             }
 
-                            CsConst.mySends.AddBufToSndList(tempDataIndividual02Blind, 0x2F08, (byte) 1, (byte) 5,
+                            CsConst.mySends.AddBufToSndList(tempDataIndividual02Blind, 0x2F08, 1, 5,
                                 false,
                                 false,
                                 false, false, strIPa);
@@ -692,7 +692,7 @@ namespace ZalteRo
                                 tempDataIndividual01[1 + i * 4] = 0;
                             }
 
-                            CsConst.mySends.AddBufToSndList(tempDataIndividual01, 0x2F08, (byte) 1, (byte) 1, false,
+                            CsConst.mySends.AddBufToSndList(tempDataIndividual01, 0x2F08, 1, 1, false,
                                 false,
                                 false, false, strIPa);
                             HDLUDP.TimeBetwnNext(20);
@@ -709,7 +709,7 @@ namespace ZalteRo
                                 tempDataIndividual02[1 + i * 4] = 0;
                             }
 
-                            CsConst.mySends.AddBufToSndList(tempDataIndividual02, 0x2F08, (byte) 1, (byte) 6, false,
+                            CsConst.mySends.AddBufToSndList(tempDataIndividual02, 0x2F08, 1, 6, false,
                                 false,
                                 false, false, strIPa);
                             HDLUDP.TimeBetwnNext(20);
@@ -726,7 +726,7 @@ namespace ZalteRo
                                 tempDataIndividual02Blind[1 + i * 4] = 0;
                             }
 
-                            CsConst.mySends.AddBufToSndList(tempDataIndividual02Blind, 0x2F08, (byte) 1, (byte) 5,
+                            CsConst.mySends.AddBufToSndList(tempDataIndividual02Blind, 0x2F08, 1, 5,
                                 false,
                                 false,
                                 false, false, strIPa);
@@ -856,7 +856,7 @@ namespace ZalteRo
 
         private void toolStripStatusLabelDeviceCountShow_Click(object sender, EventArgs e)
         {
-            EIBArrayGroupAddressConvertToString((byte)255, (byte)250);
+            EIBArrayGroupAddressConvertToString(255, 250);
         }
 
         private void 红外宝测试助手ToolStripMenuItem_Click(object sender, EventArgs e)

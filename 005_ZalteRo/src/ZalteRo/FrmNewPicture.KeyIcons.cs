@@ -4198,7 +4198,7 @@ namespace ZalteRo
                         byte[] bbb = ListPicData[j];
                         // Reads the first four bytes as a big-endian address. For example, bytes
                         // 00 01 02 03 give 66051.
-                        long Addrbbb = (long)(bbb[0] * 256 * 256 * 256 + bbb[1] * 256 * 256 + bbb[2] * 256 + bbb[3]);
+                        long Addrbbb = bbb[0] * 256 * 256 * 256 + bbb[1] * 256 * 256 + bbb[2] * 256 + bbb[3];
                         if (Addr == Addrbbb)
                         {
                             ListPicData.RemoveAt(j); ;

@@ -4029,7 +4029,7 @@ namespace ZalteRo {
                         // The first four bytes of each entry hold its address, most significant
                         // byte first. For example, bytes 00 1A 2B 3C decode as 0x1A*65536 +
                         // 0x2B*256 + 0x3C = 1715004 = 0x1A2B3C.
-                        long num2 = (long)((int)array2[0] * 256 * 256 * 256 + (int)array2[1] * 256 * 256 + (int)array2[2] * 256 + (int)array2[3]);
+                        long num2 = array2[0] * 256 * 256 * 256 + array2[1] * 256 * 256 + array2[2] * 256 + array2[3];
                         if (num == num2) {
                             // Removing inside the loop is fine only because the loop exits right
                             // after. Without the break, the next index would skip an element.

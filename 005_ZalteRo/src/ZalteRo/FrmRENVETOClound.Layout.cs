@@ -332,7 +332,7 @@ namespace ZalteRo
             // 
             // btnDeleteZone
             // 
-            this.btnDeleteZone.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnDeleteZone.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.btnDeleteZone.Location = new System.Drawing.Point(826, 5);
             this.btnDeleteZone.Name = "btnDeleteZone";
             this.btnDeleteZone.Size = new System.Drawing.Size(160, 23);
@@ -343,7 +343,7 @@ namespace ZalteRo
             // 
             // btnNewZone
             // 
-            this.btnNewZone.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnNewZone.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.btnNewZone.Location = new System.Drawing.Point(653, 4);
             this.btnNewZone.Name = "btnNewZone";
             this.btnNewZone.Size = new System.Drawing.Size(160, 23);
@@ -354,7 +354,7 @@ namespace ZalteRo
             // 
             // btnClear
             // 
-            this.btnClear.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnClear.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.btnClear.Location = new System.Drawing.Point(480, 4);
             this.btnClear.Name = "btnClear";
             this.btnClear.Size = new System.Drawing.Size(160, 23);
@@ -365,9 +365,9 @@ namespace ZalteRo
             // 
             // cbAccount
             // 
-            this.cbAccount.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            this.cbAccount.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
                         | System.Windows.Forms.AnchorStyles.Left)
-                        | System.Windows.Forms.AnchorStyles.Right)));
+                        | System.Windows.Forms.AnchorStyles.Right);
             this.cbAccount.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbAccount.FormattingEnabled = true;
             this.cbAccount.Location = new System.Drawing.Point(119, 4);
@@ -557,7 +557,7 @@ namespace ZalteRo
             // 
             // btnDeleteGateway
             // 
-            this.btnDeleteGateway.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnDeleteGateway.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.btnDeleteGateway.Location = new System.Drawing.Point(643, 5);
             this.btnDeleteGateway.Name = "btnDeleteGateway";
             this.btnDeleteGateway.Size = new System.Drawing.Size(160, 25);
@@ -568,7 +568,7 @@ namespace ZalteRo
             // 
             // btnGatewayDevice
             // 
-            this.btnGatewayDevice.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnGatewayDevice.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.btnGatewayDevice.Location = new System.Drawing.Point(470, 5);
             this.btnGatewayDevice.Name = "btnGatewayDevice";
             this.btnGatewayDevice.Size = new System.Drawing.Size(160, 25);
@@ -580,7 +580,7 @@ namespace ZalteRo
             // 
             // btnModifyPassword
             // 
-            this.btnModifyPassword.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnModifyPassword.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.btnModifyPassword.Location = new System.Drawing.Point(295, 5);
             this.btnModifyPassword.Name = "btnModifyPassword";
             this.btnModifyPassword.Size = new System.Drawing.Size(160, 25);
@@ -591,7 +591,7 @@ namespace ZalteRo
             // 
             // btnAddNewGateway
             // 
-            this.btnAddNewGateway.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnAddNewGateway.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.btnAddNewGateway.Location = new System.Drawing.Point(120, 5);
             this.btnAddNewGateway.Name = "btnAddNewGateway";
             this.btnAddNewGateway.Size = new System.Drawing.Size(160, 25);
@@ -645,7 +645,7 @@ namespace ZalteRo
             // 
             // btnCount5
             // 
-            this.btnCount5.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnCount5.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.btnCount5.Enabled = false;
             this.btnCount5.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnCount5.Location = new System.Drawing.Point(269, 190);
@@ -684,7 +684,7 @@ namespace ZalteRo
             // 
             // btnCount1
             // 
-            this.btnCount1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnCount1.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.btnCount1.Enabled = false;
             this.btnCount1.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnCount1.Location = new System.Drawing.Point(269, 190);
@@ -723,7 +723,7 @@ namespace ZalteRo
             // 
             // btnCount4
             // 
-            this.btnCount4.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnCount4.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.btnCount4.Enabled = false;
             this.btnCount4.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnCount4.Location = new System.Drawing.Point(269, 190);
@@ -762,7 +762,7 @@ namespace ZalteRo
             // 
             // btnCount3
             // 
-            this.btnCount3.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnCount3.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.btnCount3.Enabled = false;
             this.btnCount3.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnCount3.Location = new System.Drawing.Point(269, 190);
@@ -801,7 +801,7 @@ namespace ZalteRo
             // 
             // btnCount6
             // 
-            this.btnCount6.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnCount6.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.btnCount6.Enabled = false;
             this.btnCount6.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnCount6.Location = new System.Drawing.Point(269, 190);
@@ -840,7 +840,7 @@ namespace ZalteRo
             // 
             // btnCount2
             // 
-            this.btnCount2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnCount2.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.btnCount2.Enabled = false;
             this.btnCount2.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnCount2.Location = new System.Drawing.Point(269, 190);
@@ -950,7 +950,7 @@ namespace ZalteRo
             // 
             // btnModifyScene
             // 
-            this.btnModifyScene.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnModifyScene.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.btnModifyScene.Location = new System.Drawing.Point(610, 2);
             this.btnModifyScene.Name = "btnModifyScene";
             this.btnModifyScene.Size = new System.Drawing.Size(160, 23);
@@ -961,7 +961,7 @@ namespace ZalteRo
             // 
             // btnUnpinless
             // 
-            this.btnUnpinless.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnUnpinless.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.btnUnpinless.Location = new System.Drawing.Point(437, 2);
             this.btnUnpinless.Name = "btnUnpinless";
             this.btnUnpinless.Size = new System.Drawing.Size(160, 23);
@@ -972,7 +972,7 @@ namespace ZalteRo
             // 
             // btnAddDeviceToScene
             // 
-            this.btnAddDeviceToScene.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnAddDeviceToScene.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.btnAddDeviceToScene.Location = new System.Drawing.Point(264, 2);
             this.btnAddDeviceToScene.Name = "btnAddDeviceToScene";
             this.btnAddDeviceToScene.Size = new System.Drawing.Size(160, 23);
@@ -1095,7 +1095,7 @@ namespace ZalteRo
             // 
             // btnDeleteScene
             // 
-            this.btnDeleteScene.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnDeleteScene.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.btnDeleteScene.Location = new System.Drawing.Point(816, 4);
             this.btnDeleteScene.Name = "btnDeleteScene";
             this.btnDeleteScene.Size = new System.Drawing.Size(160, 23);
@@ -1106,7 +1106,7 @@ namespace ZalteRo
             // 
             // btnAddScene
             // 
-            this.btnAddScene.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnAddScene.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.btnAddScene.Location = new System.Drawing.Point(643, 4);
             this.btnAddScene.Name = "btnAddScene";
             this.btnAddScene.Size = new System.Drawing.Size(160, 23);
@@ -1117,7 +1117,7 @@ namespace ZalteRo
             // 
             // btnModifySence
             // 
-            this.btnModifySence.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnModifySence.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.btnModifySence.Location = new System.Drawing.Point(470, 4);
             this.btnModifySence.Name = "btnModifySence";
             this.btnModifySence.Size = new System.Drawing.Size(160, 23);
@@ -1128,9 +1128,9 @@ namespace ZalteRo
             // 
             // txtScene
             // 
-            this.txtScene.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            this.txtScene.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
                         | System.Windows.Forms.AnchorStyles.Left)
-                        | System.Windows.Forms.AnchorStyles.Right)));
+                        | System.Windows.Forms.AnchorStyles.Right);
             this.txtScene.Location = new System.Drawing.Point(109, 4);
             this.txtScene.MaxLength = 20;
             this.txtScene.Name = "txtScene";
@@ -1259,7 +1259,7 @@ namespace ZalteRo
             // 
             // btnUnpinlessDeviceInRoom
             // 
-            this.btnUnpinlessDeviceInRoom.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnUnpinlessDeviceInRoom.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.btnUnpinlessDeviceInRoom.Location = new System.Drawing.Point(430, 5);
             this.btnUnpinlessDeviceInRoom.Name = "btnUnpinlessDeviceInRoom";
             this.btnUnpinlessDeviceInRoom.Size = new System.Drawing.Size(160, 23);
@@ -1269,7 +1269,7 @@ namespace ZalteRo
             // 
             // btnBindDeviceToRoom
             // 
-            this.btnBindDeviceToRoom.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnBindDeviceToRoom.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.btnBindDeviceToRoom.Location = new System.Drawing.Point(257, 5);
             this.btnBindDeviceToRoom.Name = "btnBindDeviceToRoom";
             this.btnBindDeviceToRoom.Size = new System.Drawing.Size(160, 23);
@@ -1309,7 +1309,7 @@ namespace ZalteRo
             // 
             // btnUnpinlessSceneInRoom
             // 
-            this.btnUnpinlessSceneInRoom.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnUnpinlessSceneInRoom.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.btnUnpinlessSceneInRoom.Location = new System.Drawing.Point(430, 5);
             this.btnUnpinlessSceneInRoom.Name = "btnUnpinlessSceneInRoom";
             this.btnUnpinlessSceneInRoom.Size = new System.Drawing.Size(160, 23);
@@ -1319,7 +1319,7 @@ namespace ZalteRo
             // 
             // btnAddBindSceneToRoom
             // 
-            this.btnAddBindSceneToRoom.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnAddBindSceneToRoom.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.btnAddBindSceneToRoom.Location = new System.Drawing.Point(257, 5);
             this.btnAddBindSceneToRoom.Name = "btnAddBindSceneToRoom";
             this.btnAddBindSceneToRoom.Size = new System.Drawing.Size(160, 23);
@@ -1440,7 +1440,7 @@ namespace ZalteRo
             // 
             // btnDeleteRoom
             // 
-            this.btnDeleteRoom.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnDeleteRoom.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.btnDeleteRoom.Location = new System.Drawing.Point(816, 4);
             this.btnDeleteRoom.Name = "btnDeleteRoom";
             this.btnDeleteRoom.Size = new System.Drawing.Size(160, 23);
@@ -1451,7 +1451,7 @@ namespace ZalteRo
             // 
             // btnAddNewRoom
             // 
-            this.btnAddNewRoom.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnAddNewRoom.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.btnAddNewRoom.Location = new System.Drawing.Point(643, 4);
             this.btnAddNewRoom.Name = "btnAddNewRoom";
             this.btnAddNewRoom.Size = new System.Drawing.Size(160, 23);
@@ -1462,7 +1462,7 @@ namespace ZalteRo
             // 
             // btnModifyRoomName
             // 
-            this.btnModifyRoomName.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnModifyRoomName.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.btnModifyRoomName.Location = new System.Drawing.Point(470, 4);
             this.btnModifyRoomName.Name = "btnModifyRoomName";
             this.btnModifyRoomName.Size = new System.Drawing.Size(160, 23);
@@ -1473,9 +1473,9 @@ namespace ZalteRo
             // 
             // txtRoom
             // 
-            this.txtRoom.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            this.txtRoom.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
                         | System.Windows.Forms.AnchorStyles.Left)
-                        | System.Windows.Forms.AnchorStyles.Right)));
+                        | System.Windows.Forms.AnchorStyles.Right);
             this.txtRoom.Location = new System.Drawing.Point(109, 4);
             this.txtRoom.MaxLength = 20;
             this.txtRoom.Name = "txtRoom";

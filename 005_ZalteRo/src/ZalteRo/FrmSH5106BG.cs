@@ -503,12 +503,12 @@ namespace ZalteRo
         {
 
             if (e.RowIndex < 0) return;
-            FrmRS232BUS frmTmp = new FrmRS232BUS(myDevName, (object)oSH5106BG, mintDeviceType,
+            FrmRS232BUS frmTmp = new FrmRS232BUS(myDevName, oSH5106BG, mintDeviceType,
                 48, 1);
             #region SH5106BGDeviceType4537
             if (SH5106BGDeviceType.SH5106BGDeviceType4537.Contains(mintDeviceType))
             {
-                frmTmp = new FrmRS232BUS(myDevName, (object)oSH5106BG, mintDeviceType, 96, 1);
+                frmTmp = new FrmRS232BUS(myDevName, oSH5106BG, mintDeviceType, 96, 1);
             }
             #endregion
             // When the editor closes, showRs232ToBus reloads the entry list.
@@ -682,7 +682,7 @@ namespace ZalteRo
                 {
                     // The new editor takes the entry ID from the current row of the entry grid, 20
                     // slots, Type 1, and the target grid it can fill.
-                    FrmTmp = new FrmRS232BUSTargets(myDevName, (object)oSH5106BG, mintDeviceType,
+                    FrmTmp = new FrmRS232BUSTargets(myDevName, oSH5106BG, mintDeviceType,
                            Convert.ToInt32(dgv232ToBus[0, dgv232ToBus.CurrentRow.Index].Value.ToString()), minMax, 1, dgv232ToBusTarget);
                     FrmTmp.FormClosed += new FormClosedEventHandler(FrmRS232BUSTargets_FormClosed);
                     FrmTmp.ShowDialog();

@@ -122,7 +122,7 @@ namespace ZalteRo
 
                 for (int i = 0; i < myNetworkDeviceList.Count; i++) 
                 {
-                    DevOnLine dev = (DevOnLine)myNetworkDeviceList[iTmpMyDevicesSequence[i,2]];
+                    DevOnLine dev = myNetworkDeviceList[iTmpMyDevicesSequence[i, 2]];
                     System.Drawing.Image tmpImg = Properties.Resources.delete;
                     if (dev.isOnline) tmpImg = Properties.Resources.OK;
                     if (dev.DevName == "") return;
@@ -329,7 +329,7 @@ namespace ZalteRo
                
                 for (int i = 0; i < myNetworkDeviceList.Count; i++)
                 {
-                    DevOnLine dev = (DevOnLine)myNetworkDeviceList[i];
+                    DevOnLine dev = myNetworkDeviceList[i];
                     // Devices are matched by DIndex from hidden column 11, not by row position,
                     // because the grid order comes from the sort and not from list order.
                     if (dev.intDIndex == dindex)
@@ -394,7 +394,7 @@ namespace ZalteRo
                     int dindex = Convert.ToInt32(dgvResult[11, i].Value.ToString());
                     for (int j = 0; j < myNetworkDeviceList.Count; j++)
                     {
-                        DevOnLine dev = (DevOnLine)myNetworkDeviceList[j];
+                        DevOnLine dev = myNetworkDeviceList[j];
                         if (dev.intDIndex == dindex)
                         {
                             dgvResult[4, i].Value = dev.strIP.ToString();
@@ -423,7 +423,7 @@ namespace ZalteRo
                 dgvResult.Rows.Clear();
                 for (int i = 0; i < myNetworkDeviceList.Count; i++)
                 {
-                    DevOnLine dev = (DevOnLine)myNetworkDeviceList[i];
+                    DevOnLine dev = myNetworkDeviceList[i];
                     string[] strInfor = DeviceTypeList.GetDisplayInformationFromPublicModeGroup(dev.DeviceType);
                     string strTmpN = strInfor[0];
                     string strTmpD = strInfor[1];

@@ -826,11 +826,11 @@ namespace ZalteRo
             int TagId = Convert.ToInt32((sender as CheckBox).Tag.ToString());
             if ((sender as CheckBox).Checked)
             {
-                mySecurity.mySecurityArea[cmbArmingSettingSelectArea.SelectedIndex].mySecurityArmingModeParameters[TagId].Enable = (byte)1;
+                mySecurity.mySecurityArea[cmbArmingSettingSelectArea.SelectedIndex].mySecurityArmingModeParameters[TagId].Enable = 1;
             }
             else
             {
-                mySecurity.mySecurityArea[cmbArmingSettingSelectArea.SelectedIndex].mySecurityArmingModeParameters[TagId].Enable = (byte)0;
+                mySecurity.mySecurityArea[cmbArmingSettingSelectArea.SelectedIndex].mySecurityArmingModeParameters[TagId].Enable = 0;
             }
             mySecurity.mySecurityArea[cmbArmingSettingSelectArea.SelectedIndex].mySecurityArmingModeParameters[TagId].isSaveInfo = true;
         }

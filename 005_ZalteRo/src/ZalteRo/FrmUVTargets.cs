@@ -151,11 +151,11 @@ namespace ZalteRo
                 this.cbPage.Items.Clear();
                 if (this.Type == 1)
                 {
-                    for (int j = 0; j < (int)this.oEnviroPanel.TotalPages; j++)
+                    for (int j = 0; j < oEnviroPanel.TotalPages; j++)
                     {
                         for (int k = 0; k < this.oEnviroPanel.IconsInPage.Count; k++)
                         {
-                            if ((int)this.FrmMusic <= this.oEnviroPanel.IconsInPage[k].IconID && this.oEnviroPanel.IconsInPage[k].IconID <= (int)this.ToMusic && this.oEnviroPanel.IconsInPage[k].PageID == j + 1)
+                            if (FrmMusic <= this.oEnviroPanel.IconsInPage[k].IconID && this.oEnviroPanel.IconsInPage[k].IconID <= ToMusic && this.oEnviroPanel.IconsInPage[k].PageID == j + 1)
                             {
                                 if (this.cbPage.Items != null && this.cbPage.Items.Count > 0)
                                 {
@@ -165,12 +165,12 @@ namespace ZalteRo
                                     // new entry goes last, and an equal number lands after the
                                     // existing one. For example, inserting 4 into "2-..","5-.."
                                     // puts it at index 1.
-                                    byte b = Convert.ToByte(this.oEnviroPanel.IconsInPage[k].IconID - ((int)this.FrmMusic - 1));
+                                    byte b = Convert.ToByte(this.oEnviroPanel.IconsInPage[k].IconID - (FrmMusic - 1));
                                     byte index = 0;
                                     string item = b + "-(In Page-" + (j + 1) + ")";
                                     for (byte b2 = 0; b2 < (byte)this.cbPage.Items.Count; b2 += 1)
                                     {
-                                        string text2 = this.cbPage.Items[(int)b2].ToString();
+                                        string text2 = this.cbPage.Items[b2].ToString();
                                         byte b3 = Convert.ToByte(text2.Split(new char[]
                                         {
                                             '-'
@@ -182,11 +182,11 @@ namespace ZalteRo
                                         }
                                         index = Convert.ToByte(b2 + 1);
                                     }
-                                    this.cbPage.Items.Insert((int)index, item);
+                                    this.cbPage.Items.Insert(index, item);
                                 }
                                 else
                                 {
-                                    this.cbPage.Items.Add(this.oEnviroPanel.IconsInPage[k].IconID - ((int)this.FrmMusic - 1) + "-(In Page-" + (j + 1) + ")");
+                                    this.cbPage.Items.Add(this.oEnviroPanel.IconsInPage[k].IconID - (FrmMusic - 1) + "-(In Page-" + (j + 1) + ")");
                                 }
                             }
                         }
@@ -195,20 +195,20 @@ namespace ZalteRo
                 else if (this.Type == 2)
                 {
                     // Same listing as for music, using the heat icon range.
-                    for (int l = 0; l < (int)this.oEnviroPanel.TotalPages; l++)
+                    for (int l = 0; l < oEnviroPanel.TotalPages; l++)
                     {
                         for (int m = 0; m < this.oEnviroPanel.IconsInPage.Count; m++)
                         {
-                            if ((int)this.FrmHeat <= this.oEnviroPanel.IconsInPage[m].IconID && this.oEnviroPanel.IconsInPage[m].IconID <= (int)this.ToHeat && this.oEnviroPanel.IconsInPage[m].PageID == l + 1)
+                            if (FrmHeat <= this.oEnviroPanel.IconsInPage[m].IconID && this.oEnviroPanel.IconsInPage[m].IconID <= ToHeat && this.oEnviroPanel.IconsInPage[m].PageID == l + 1)
                             {
                                 if (this.cbPage.Items != null && this.cbPage.Items.Count > 0)
                                 {
-                                    byte b4 = Convert.ToByte(this.oEnviroPanel.IconsInPage[m].IconID - ((int)this.FrmHeat - 1));
+                                    byte b4 = Convert.ToByte(this.oEnviroPanel.IconsInPage[m].IconID - (FrmHeat - 1));
                                     byte index2 = 0;
                                     string item2 = b4 + "-(In Page-" + (l + 1) + ")";
                                     for (byte b5 = 0; b5 < (byte)this.cbPage.Items.Count; b5 += 1)
                                     {
-                                        string text3 = this.cbPage.Items[(int)b5].ToString();
+                                        string text3 = this.cbPage.Items[b5].ToString();
                                         byte b6 = Convert.ToByte(text3.Split(new char[]
                                         {
                                             '-'
@@ -220,11 +220,11 @@ namespace ZalteRo
                                         }
                                         index2 = Convert.ToByte(b5 + 1);
                                     }
-                                    this.cbPage.Items.Insert((int)index2, item2);
+                                    this.cbPage.Items.Insert(index2, item2);
                                 }
                                 else
                                 {
-                                    this.cbPage.Items.Add(this.oEnviroPanel.IconsInPage[m].IconID - ((int)this.FrmHeat - 1) + "-(In Page-" + (l + 1) + ")");
+                                    this.cbPage.Items.Add(this.oEnviroPanel.IconsInPage[m].IconID - (FrmHeat - 1) + "-(In Page-" + (l + 1) + ")");
                                 }
                             }
                         }
@@ -235,20 +235,20 @@ namespace ZalteRo
                     if (this.Type == 3)
                     {
                         // Same listing as for music, using the AC icon range.
-                        for (int n = 0; n < (int)this.oEnviroPanel.TotalPages; n++)
+                        for (int n = 0; n < oEnviroPanel.TotalPages; n++)
                         {
                             for (int num = 0; num < this.oEnviroPanel.IconsInPage.Count; num++)
                             {
-                                if ((int)this.FrmAC <= this.oEnviroPanel.IconsInPage[num].IconID && this.oEnviroPanel.IconsInPage[num].IconID <= (int)this.ToAC && this.oEnviroPanel.IconsInPage[num].PageID == n + 1)
+                                if (FrmAC <= this.oEnviroPanel.IconsInPage[num].IconID && this.oEnviroPanel.IconsInPage[num].IconID <= ToAC && this.oEnviroPanel.IconsInPage[num].PageID == n + 1)
                                 {
                                     if (this.cbPage.Items != null && this.cbPage.Items.Count > 0)
                                     {
-                                        byte b7 = Convert.ToByte(this.oEnviroPanel.IconsInPage[num].IconID - ((int)this.FrmAC - 1));
+                                        byte b7 = Convert.ToByte(this.oEnviroPanel.IconsInPage[num].IconID - (FrmAC - 1));
                                         byte index3 = 0;
                                         string item3 = b7 + "-(In Page-" + (n + 1) + ")";
                                         for (byte b8 = 0; b8 < (byte)this.cbPage.Items.Count; b8 += 1)
                                         {
-                                            string text4 = this.cbPage.Items[(int)b8].ToString();
+                                            string text4 = this.cbPage.Items[b8].ToString();
                                             byte b9 = Convert.ToByte(text4.Split(new char[]
                                             {
                                                 '-'
@@ -260,11 +260,11 @@ namespace ZalteRo
                                             }
                                             index3 = Convert.ToByte(b8 + 1);
                                         }
-                                        this.cbPage.Items.Insert((int)index3, item3);
+                                        this.cbPage.Items.Insert(index3, item3);
                                     }
                                     else
                                     {
-                                        this.cbPage.Items.Add(this.oEnviroPanel.IconsInPage[num].IconID - ((int)this.FrmAC - 1) + "-(In Page-" + (n + 1) + ")");
+                                        this.cbPage.Items.Add(this.oEnviroPanel.IconsInPage[num].IconID - (FrmAC - 1) + "-(In Page-" + (n + 1) + ")");
                                     }
                                 }
                             }
@@ -501,7 +501,7 @@ namespace ZalteRo
                                 // Param3 is the high byte and Param4 the low byte. For example, 1
                                 // and 44 give 300. The save path splits the value back the same
                                 // way.
-                                int time = controlTargets.Param3 * 256 + (int)controlTargets.Param4;
+                                int time = controlTargets.Param3 * 256 + controlTargets.Param4;
                                 param3 = HDLPF.GetStringFromTime(time, ":") + "(" + CsConst.WholeTextsList[1311].sDisplayName + ")";
                             }
                         }
@@ -1060,7 +1060,7 @@ namespace ZalteRo
                                         keyTargets[j].Param4 = data[7];
                                         break;
                                     }
-                                    UVCMD.ControlTargets target = keyTargets[(int)data[0]];
+                                    UVCMD.ControlTargets target = keyTargets[data[0]];
                                     target.ID = data[0];
                                     target.Type = data[1];
                                     target.SubnetID = data[2];
@@ -1830,7 +1830,7 @@ namespace ZalteRo
                                     {
                                         for (byte b2 = 0; b2 < (byte)enviroMusic.Targets.Count; b2 += 1)
                                         {
-                                            if (enviroMusic.Targets[(int)b2].ID == b)
+                                            if (enviroMusic.Targets[b2].ID == b)
                                             {
                                                 flag = false;
                                                 break;
@@ -1879,15 +1879,15 @@ namespace ZalteRo
                                     }
                                     for (byte b3 = 0; b3 <= 15; b3 += 1)
                                     {
-                                        enviroFH.AdvancedCommands[(int)b3] = new UVCMD.ControlTargets();
-                                        enviroFH.AdvancedCommands[(int)b3].ID = Convert.ToByte(100 + b3);
-                                        enviroFH.AdvancedCommands[(int)b3].Type = 0;
-                                        enviroFH.AdvancedCommands[(int)b3].SubnetID = 0;
-                                        enviroFH.AdvancedCommands[(int)b3].DeviceID = 0;
-                                        enviroFH.AdvancedCommands[(int)b3].Param1 = 0;
-                                        enviroFH.AdvancedCommands[(int)b3].Param2 = 0;
-                                        enviroFH.AdvancedCommands[(int)b3].Param3 = 0;
-                                        enviroFH.AdvancedCommands[(int)b3].Param4 = 0;
+                                        enviroFH.AdvancedCommands[b3] = new UVCMD.ControlTargets();
+                                        enviroFH.AdvancedCommands[b3].ID = Convert.ToByte(100 + b3);
+                                        enviroFH.AdvancedCommands[b3].Type = 0;
+                                        enviroFH.AdvancedCommands[b3].SubnetID = 0;
+                                        enviroFH.AdvancedCommands[b3].DeviceID = 0;
+                                        enviroFH.AdvancedCommands[b3].Param1 = 0;
+                                        enviroFH.AdvancedCommands[b3].Param2 = 0;
+                                        enviroFH.AdvancedCommands[b3].Param3 = 0;
+                                        enviroFH.AdvancedCommands[b3].Param4 = 0;
                                     }
                                 }
                             }
@@ -1917,7 +1917,7 @@ namespace ZalteRo
                                             bool flag = true;
                                             for (byte b4 = 0; b4 < (byte)enviroAc.addtionalTarget.Count; b4 += 1)
                                             {
-                                                if (enviroAc.addtionalTarget[(int)b4].ID == num)
+                                                if (enviroAc.addtionalTarget[b4].ID == num)
                                                 {
                                                     flag = false;
                                                     break;
@@ -1975,7 +1975,7 @@ namespace ZalteRo
                                         {
                                             for (byte b6 = 0; b6 < (byte)enviroMusic.Targets.Count; b6 += 1)
                                             {
-                                                if (enviroMusic.Targets[(int)b6].ID == b5)
+                                                if (enviroMusic.Targets[b6].ID == b5)
                                                 {
                                                     flag = false;
                                                     break;
@@ -2020,15 +2020,15 @@ namespace ZalteRo
                                         }
                                         for (byte b7 = 0; b7 <= 15; b7 += 1)
                                         {
-                                            enviroFH.AdvancedCommands[(int)b7] = new UVCMD.ControlTargets();
-                                            enviroFH.AdvancedCommands[(int)b7].ID = Convert.ToByte(100 + b7);
-                                            enviroFH.AdvancedCommands[(int)b7].Type = 0;
-                                            enviroFH.AdvancedCommands[(int)b7].SubnetID = 0;
-                                            enviroFH.AdvancedCommands[(int)b7].DeviceID = 0;
-                                            enviroFH.AdvancedCommands[(int)b7].Param1 = 0;
-                                            enviroFH.AdvancedCommands[(int)b7].Param2 = 0;
-                                            enviroFH.AdvancedCommands[(int)b7].Param3 = 0;
-                                            enviroFH.AdvancedCommands[(int)b7].Param4 = 0;
+                                            enviroFH.AdvancedCommands[b7] = new UVCMD.ControlTargets();
+                                            enviroFH.AdvancedCommands[b7].ID = Convert.ToByte(100 + b7);
+                                            enviroFH.AdvancedCommands[b7].Type = 0;
+                                            enviroFH.AdvancedCommands[b7].SubnetID = 0;
+                                            enviroFH.AdvancedCommands[b7].DeviceID = 0;
+                                            enviroFH.AdvancedCommands[b7].Param1 = 0;
+                                            enviroFH.AdvancedCommands[b7].Param2 = 0;
+                                            enviroFH.AdvancedCommands[b7].Param3 = 0;
+                                            enviroFH.AdvancedCommands[b7].Param4 = 0;
                                         }
                                     }
                                 }
@@ -2056,7 +2056,7 @@ namespace ZalteRo
                                                 bool flag = true;
                                                 for (byte b8 = 0; b8 < (byte)enviroAc.addtionalTarget.Count; b8 += 1)
                                                 {
-                                                    if (enviroAc.addtionalTarget[(int)b8].ID == num2)
+                                                    if (enviroAc.addtionalTarget[b8].ID == num2)
                                                     {
                                                         flag = false;
                                                         break;
@@ -2105,22 +2105,22 @@ namespace ZalteRo
                                         array2 = new UVCMD.ControlTargets[14];
                                     }
                                     byte b9 = 0;
-                                    while ((int)b9 < array2.Length)
+                                    while (b9 < array2.Length)
                                     {
-                                        if (array2[(int)b9] == null)
+                                        if (array2[b9] == null)
                                         {
-                                            array2[(int)b9] = new UVCMD.ControlTargets();
+                                            array2[b9] = new UVCMD.ControlTargets();
                                         }
-                                        array2[(int)b9].ID = b9;
+                                        array2[b9].ID = b9;
                                         if (b9 < 4 || b9 > 7)
                                         {
-                                            array2[(int)b9].Type = 0;
-                                            array2[(int)b9].SubnetID = 0;
-                                            array2[(int)b9].DeviceID = 0;
-                                            array2[(int)b9].Param1 = 0;
-                                            array2[(int)b9].Param2 = 0;
-                                            array2[(int)b9].Param3 = 0;
-                                            array2[(int)b9].Param4 = 0;
+                                            array2[b9].Type = 0;
+                                            array2[b9].SubnetID = 0;
+                                            array2[b9].DeviceID = 0;
+                                            array2[b9].Param1 = 0;
+                                            array2[b9].Param2 = 0;
+                                            array2[b9].Param3 = 0;
+                                            array2[b9].Param4 = 0;
                                         }
                                         b9 += 1;
                                     }

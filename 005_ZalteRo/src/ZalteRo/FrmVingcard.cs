@@ -131,7 +131,7 @@ namespace ZalteRo
                 dgvKey.Rows.Clear();
                 for (int i = 0; i < myVingcard.PanelKey.Count; i++)
                 {
-                    RENVETOButton keydata = (RENVETOButton)myVingcard.PanelKey[i];
+                    RENVETOButton keydata = myVingcard.PanelKey[i];
                     String strTest = CsConst.mstrInvalid;
 
                     // The mode text is looked up with the key "000" plus the mode as two digits,

@@ -84,8 +84,8 @@ namespace ZalteRo
             // is parsed but not used.
             string strIP = DevName.Split('\\')[1].Trim();
             DevName = DevName.Split('\\')[0].Trim();
-            byte num1Temp = (byte)byte.Parse(DevName.Split('-')[0].ToString());
-            byte num2Temp = (byte)byte.Parse(DevName.Split('-')[1].ToString());
+            byte num1Temp = byte.Parse(DevName.Split('-')[0].ToString());
+            byte num2Temp = byte.Parse(DevName.Split('-')[1].ToString());
 
             if (CsConst.isRestore)
             {
@@ -252,7 +252,7 @@ namespace ZalteRo
                         }
 
                         if (CsConst.calculationWorker != null && CsConst.calculationWorker.IsBusy)
-                            CsConst.calculationWorker.ReportProgress((int)(16 + temp.index / 3));
+                            CsConst.calculationWorker.ReportProgress(16 + temp.index / 3);
                     }
                 }
 
@@ -276,8 +276,8 @@ namespace ZalteRo
         {
             string strIP = DevName.Split('\\')[1].Trim();
             DevName = DevName.Split('\\')[0].Trim();
-            byte num1Temp = (byte)byte.Parse(DevName.Split('-')[0].ToString());
-            byte num2Temp = (byte)byte.Parse(DevName.Split('-')[1].ToString());
+            byte num1Temp = byte.Parse(DevName.Split('-')[0].ToString());
+            byte num2Temp = byte.Parse(DevName.Split('-')[1].ToString());
 
             if (CsConst.isBackUp)
             {
@@ -364,7 +364,7 @@ namespace ZalteRo
                     #endregion
 
                     if (CsConst.calculationWorker != null && CsConst.calculationWorker.IsBusy)
-                        CsConst.calculationWorker.ReportProgress((int)(index / 2), null);
+                        CsConst.calculationWorker.ReportProgress(index / 2, null);
                 }
                 if (CsConst.calculationWorker != null && CsConst.calculationWorker.IsBusy)
                     CsConst.calculationWorker.ReportProgress(50, null);
@@ -489,7 +489,7 @@ namespace ZalteRo
                         Groups.Add(oneObj);
 
                     if (CsConst.calculationWorker != null && CsConst.calculationWorker.IsBusy)
-                        CsConst.calculationWorker.ReportProgress((int)(50 + index / 6), null);
+                        CsConst.calculationWorker.ReportProgress(50 + index / 6, null);
                 }
                 MyRead2UpFlags[1] = true;
                 #endregion

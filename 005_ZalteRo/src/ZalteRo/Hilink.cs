@@ -86,7 +86,7 @@ namespace ZalteRo
 
                     // The length is split most significant byte first. For example, 70000
                     // (0x00011170) becomes 00 01 11 70.
-                    bytMsg[1] = Convert.ToByte((((long)nFileLength) & 0xff000000) >> 24);
+                    bytMsg[1] = Convert.ToByte((nFileLength & 0xff000000) >> 24);
                     bytMsg[2] = Convert.ToByte((((long)nFileLength) & 0x00ff0000) >> 16);
                     bytMsg[3] = Convert.ToByte((((long)nFileLength) & 0x0000ff00) >> 8);
                     bytMsg[4] = Convert.ToByte((((long)nFileLength) & 0x000000ff));

@@ -926,7 +926,7 @@ namespace ZalteRo
             bool bRel = true;
             try
             {
-                byte[] strBuff = { temp.ID, (byte)temp.bytACType, (byte)temp.bytControlACNum };
+                byte[] strBuff = { temp.ID, temp.bytACType, temp.bytControlACNum };
                 CsConst.IsCheckParam1 = true;
                 CsConst.bytParam1 = temp.ID;
                 if (CsConst.mySends.AddBufToSndList(strBuff, 0x2174, bSubNetId, bDeviceId, false, true, true, false, DevicestrIP, 0))

@@ -131,7 +131,7 @@ namespace ZalteRo
                     }
                     // The target index on the wire is zero-based. The ID stored on the item is
                     // one-based.
-                    packet[2] = Convert.ToByte((int) (i - 1));
+                    packet[2] = Convert.ToByte(i - 1);
                     // These parameters tell the receive side to accept only a reply whose first
                     // three bytes match this key, state and index. The flag is cleared again on
                     // every exit path, so a later unrelated read is not filtered by stale values.
@@ -255,7 +255,7 @@ namespace ZalteRo
         {
             for (int i = 0; i < this.Acs.Count; i++)
             {
-                if (CsConst.mySends.AddBufToSndList(new byte[] { 1, 1, Convert.ToByte((int) (i + 1)) }, 0x8012, this.bytSubID, this.bytDevID, false, true, true, CsConst.minAllWirelessDeviceType.Contains(this.iDeviceType), this.DevicestrIP, 0))
+                if (CsConst.mySends.AddBufToSndList(new byte[] { 1, 1, Convert.ToByte(i + 1) }, 0x8012, this.bytSubID, this.bytDevID, false, true, true, CsConst.minAllWirelessDeviceType.Contains(this.iDeviceType), this.DevicestrIP, 0))
                 {
                     this.Acs[i].iDeviceSmallType = CsConst.myReceiveTmp.myRevBuf[0x1a];
                     this.Acs[i].Enable = CsConst.myReceiveTmp.myRevBuf[0x1c] == 1;
@@ -355,7 +355,7 @@ namespace ZalteRo
         {
             for (int i = 0; i < this.Fhs.Count; i++)
             {
-                if (CsConst.mySends.AddBufToSndList(new byte[] { 10, 1, Convert.ToByte((int) (i + 1)) }, 0x8012, this.bytSubID, this.bytDevID, false, true, true, CsConst.minAllWirelessDeviceType.Contains(this.iDeviceType), this.DevicestrIP, 0))
+                if (CsConst.mySends.AddBufToSndList(new byte[] { 10, 1, Convert.ToByte(i + 1) }, 0x8012, this.bytSubID, this.bytDevID, false, true, true, CsConst.minAllWirelessDeviceType.Contains(this.iDeviceType), this.DevicestrIP, 0))
                 {
                     this.Fhs[i].iDeviceSmallType = CsConst.myReceiveTmp.myRevBuf[0x1a];
                     this.Fhs[i].Enable = CsConst.myReceiveTmp.myRevBuf[0x1c] == 1;
@@ -405,8 +405,8 @@ namespace ZalteRo
             {
                 CsConst.IsCheckParam1andParam3 = true;
                 CsConst.bytParam1 = 4;
-                CsConst.bytParam3 = Convert.ToByte((int) (i + 1));
-                if (CsConst.mySends.AddBufToSndList(new byte[] { 4, 1, Convert.ToByte((int) (i + 1)) }, 0x8012, this.bytSubID, this.bytDevID, false, true, true, CsConst.minAllWirelessDeviceType.Contains(this.iDeviceType), this.DevicestrIP, 0))
+                CsConst.bytParam3 = Convert.ToByte(i + 1);
+                if (CsConst.mySends.AddBufToSndList(new byte[] { 4, 1, Convert.ToByte(i + 1) }, 0x8012, this.bytSubID, this.bytDevID, false, true, true, CsConst.minAllWirelessDeviceType.Contains(this.iDeviceType), this.DevicestrIP, 0))
                 {
                     this.DimmersAndRelays[i].iDeviceSmallType = CsConst.myReceiveTmp.myRevBuf[0x1a];
                     this.DimmersAndRelays[i].Enable = CsConst.myReceiveTmp.myRevBuf[0x1c] == 1;
@@ -491,7 +491,7 @@ namespace ZalteRo
         {
             for (int i = 0; i < this.Fans.Count; i++)
             {
-                if (CsConst.mySends.AddBufToSndList(new byte[] { 2, 1, Convert.ToByte((int) (i + 1)) }, 0x8012, this.bytSubID, this.bytDevID, false, true, true, CsConst.minAllWirelessDeviceType.Contains(this.iDeviceType), this.DevicestrIP, 0))
+                if (CsConst.mySends.AddBufToSndList(new byte[] { 2, 1, Convert.ToByte(i + 1) }, 0x8012, this.bytSubID, this.bytDevID, false, true, true, CsConst.minAllWirelessDeviceType.Contains(this.iDeviceType), this.DevicestrIP, 0))
                 {
                     this.Fans[i].iDeviceSmallType = CsConst.myReceiveTmp.myRevBuf[0x1a];
                     this.Fans[i].Enable = CsConst.myReceiveTmp.myRevBuf[0x1c] == 1;
@@ -582,7 +582,7 @@ namespace ZalteRo
         {
             for (int i = 0; i < this.PIRSensors.Count; i++)
             {
-                if (CsConst.mySends.AddBufToSndList(new byte[] { 7, 1, Convert.ToByte((int) (i + 1)) }, 0x8012, this.bytSubID, this.bytDevID, false, true, true, CsConst.minAllWirelessDeviceType.Contains(this.iDeviceType), this.DevicestrIP, 0))
+                if (CsConst.mySends.AddBufToSndList(new byte[] { 7, 1, Convert.ToByte(i + 1) }, 0x8012, this.bytSubID, this.bytDevID, false, true, true, CsConst.minAllWirelessDeviceType.Contains(this.iDeviceType), this.DevicestrIP, 0))
                 {
                     this.PIRSensors[i].iDeviceSmallType = CsConst.myReceiveTmp.myRevBuf[0x1a];
                     this.PIRSensors[i].Enable = CsConst.myReceiveTmp.myRevBuf[0x1c] == 1;
@@ -620,7 +620,7 @@ namespace ZalteRo
         {
             for (int i = 0; i < this.Curtains.Count; i++)
             {
-                if (CsConst.mySends.AddBufToSndList(new byte[] { 3, 1, Convert.ToByte((int) (i + 1)) }, 0x8012, this.bytSubID, this.bytDevID, false, true, true, CsConst.minAllWirelessDeviceType.Contains(this.iDeviceType), this.DevicestrIP, 0))
+                if (CsConst.mySends.AddBufToSndList(new byte[] { 3, 1, Convert.ToByte(i + 1) }, 0x8012, this.bytSubID, this.bytDevID, false, true, true, CsConst.minAllWirelessDeviceType.Contains(this.iDeviceType), this.DevicestrIP, 0))
                 {
                     this.Curtains[i].iDeviceSmallType = CsConst.myReceiveTmp.myRevBuf[0x1a];
                     this.Curtains[i].Enable = CsConst.myReceiveTmp.myRevBuf[0x1c] == 1;

@@ -700,8 +700,8 @@ namespace ZalteRo
                 if (thirdPartConfig.myPanel == null || thirdPartConfig.myPanel.Count == 0) return true;
                 // Payload: group 2, panel index, address high byte, address low byte, port.
                 byte[] temp = new byte[5];
-                byte FatherID = (byte)2;
-                byte SubID = (byte)1;
+                byte FatherID = 2;
+                byte SubID = 1;
                 foreach (thirdPartModule ThridPartInfo in thirdPartConfig.myPanel)
                 {
                     temp[0] = FatherID;

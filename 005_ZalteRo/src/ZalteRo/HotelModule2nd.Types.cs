@@ -79,10 +79,10 @@ namespace ZalteRo
                     _Speeddelay = value;
                     // Values above 20 fall back to 3, not to 20, so 25 is stored as 3. Anything
                     // stored by this setter therefore lies in 3..20.
-                    if (_Speeddelay > (Byte)20) { _Speeddelay = (byte)3; }
+                    if (_Speeddelay > 20) { _Speeddelay = 3; }
                     // Values below 3, including 0, also become 3. This check runs after the upper
                     // one, and both land on 3, so their order does not change the result.
-                    if (_Speeddelay < (Byte)3) { _Speeddelay = (byte)3; }
+                    if (_Speeddelay < 3) { _Speeddelay = 3; }
                 }
             }
         }
@@ -136,10 +136,10 @@ namespace ZalteRo
                     _SwitchDelay = value;
                     // Out-of-range values above 20 reset to the lower bound 3 rather than clamping
                     // to 20. For example, 21 is stored as 3 and 20 stays 20.
-                    if (_SwitchDelay > (Byte)20) { _SwitchDelay = (byte)3; }
+                    if (_SwitchDelay > 20) { _SwitchDelay = 3; }
                     // Values of 0, 1 and 2 become 3, so the stored interval is always within 3..20
                     // after assignment.
-                    if (_SwitchDelay < (Byte)3) { _SwitchDelay = (byte)3; }
+                    if (_SwitchDelay < 3) { _SwitchDelay = 3; }
                 }
             }
             /// <summary>
@@ -157,9 +157,9 @@ namespace ZalteRo
                 {
                     _Speeddelay = value;
                     // The same rule as SwitchDelay applies: 21..255 becomes 3, not 20.
-                    if (_Speeddelay > (Byte)20) { _Speeddelay = (byte)3; }
+                    if (_Speeddelay > 20) { _Speeddelay = 3; }
                     // 0..2 becomes 3, so any assigned value ends up in 3..20.
-                    if (_Speeddelay < (Byte)3) { _Speeddelay = (byte)3; }
+                    if (_Speeddelay < 3) { _Speeddelay = 3; }
                 }
             }
         }
@@ -749,7 +749,7 @@ namespace ZalteRo
                     _SwitchDelay = value;
                     // Unlike the fan coil delays, values above 20 reset to 0 here, and there is no
                     // lower bound. The accepted range is 0..20, so 21 is stored as 0.
-                    if (_SwitchDelay > (Byte)20) { _SwitchDelay = (byte)0; }
+                    if (_SwitchDelay > 20) { _SwitchDelay = 0; }
                 }
             }
             /// <summary>
@@ -767,7 +767,7 @@ namespace ZalteRo
                     _Modedelay = value;
                     // This uses the same rule as SwitchDelay: 0..20 is kept and anything above
                     // becomes 0.
-                    if (_Modedelay > (Byte)20) { _Modedelay = (byte)0; }
+                    if (_Modedelay > 20) { _Modedelay = 0; }
                 }
             }
         }
@@ -1377,7 +1377,7 @@ namespace ZalteRo
                     _delayHour = value;
                     // Any value outside 1..3, including 0, is stored as 0xFF, and the logic is
                     // flagged for saving. A valid value of 1, 2 or 3 leaves isSaveLogic unchanged.
-                    if ((_delayHour > 3) || (_delayHour < 1)) { _delayHour = (byte)0xFF; isSaveLogic = true; }
+                    if ((_delayHour > 3) || (_delayHour < 1)) { _delayHour = 0xFF; isSaveLogic = true; }
                 }
             }
             /// <summary>

@@ -59,7 +59,7 @@ namespace ZalteRo
         public static bool ReadSeasonTemperatureSetting(SeasonTemperatureSetting tmpSeasonTemperatureSetting, byte bytSubID, byte bytDevID, string DevicestrIP)
         {
             byte[] bytBackupNum = new byte[1];
-            bytBackupNum[0] = (byte)0;
+            bytBackupNum[0] = 0;
             // IsCheckParam1 and bytParam1 are set before sending so that the reply is matched on
             // its first data byte, which here is 0.
             CsConst.IsCheckParam1 = true;
@@ -92,7 +92,7 @@ namespace ZalteRo
         public static bool ReadSeasonTemperatureSettingNew(SeasonTemperatureSetting tmpSeasonTemperatureSetting, byte bytSubID, byte bytDevID, string DevicestrIP)
         {
             byte[] bytBackupNum = new byte[1];
-            bytBackupNum[0] = (byte)0;
+            bytBackupNum[0] = 0;
             CsConst.IsCheckParam1 = true;
             CsConst.bytParam1 = bytBackupNum[0];
             if (CsConst.mySends.AddBufToSndList(bytBackupNum, 0x1A04, bytSubID, bytDevID, false, true, true, false, DevicestrIP, 0))
@@ -136,7 +136,7 @@ namespace ZalteRo
                 // three for winter. This mirrors reply offsets 26 to 32 read by
                 // ReadSeasonTemperatureSetting.
                 byte[] bytBackupNum = new byte[8];
-                bytBackupNum[0] = (byte)0;
+                bytBackupNum[0] = 0;
 
                 bytBackupNum[1] = Convert.ToByte(tmpSeasonTemperatureSetting.isEnable);
 
@@ -169,7 +169,7 @@ namespace ZalteRo
                 // The frame is 20 bytes, but only bytes 0 to 12 are filled; bytes 13 to 19 are
                 // always sent as 0.
                 byte[] bytBackupNum = new byte[20];
-                bytBackupNum[0] = (byte)0;
+                bytBackupNum[0] = 0;
 
                 // When restoring a backup taken from a device type not listed as supporting the
                 // newer mode and fan block, every mode byte is written as 3 and every fan byte as
@@ -237,7 +237,7 @@ namespace ZalteRo
             {
                 byte[] bytTempToSend = new byte[2];
                 bytTempToSend[0] = i;
-                bytTempToSend[1] = (byte)0;
+                bytTempToSend[1] = 0;
                 CsConst.IsCheckParam1 = true;
                 CsConst.bytParam1 = bytTempToSend[0];
                 if (CsConst.mySends.AddBufToSndList(bytTempToSend, 0x195A, bytSubID, bytDevID, false, true, true, false, DevicestrIP, 0))

@@ -509,7 +509,7 @@ namespace ZalteRo
                                             // 1-1-1, since 2305 >> 11 = 1, (2305 & 0x700) >> 8 = 1
                                             // and 2305 & 0xff = 1.
                                             byte value = Convert.ToByte((n >> 11).ToString());
-                                            byte group = Convert.ToByte((((int)n & (7 << 8)) >> 8).ToString());
+                                            byte group = Convert.ToByte(((n & (7 << 8)) >> 8).ToString());
                                             byte address = Convert.ToByte((n & 0xff).ToString());
                                             // Address becomes the raw number followed by the split
                                             // form in brackets, as "2305(1-1-1)".

@@ -292,7 +292,7 @@ namespace ZalteRo
             {
                 // 区域表：子网、设备、区域数，再一路一个区域号(回路 n 在 27 + n)
                 if ((reply = ReadFromDevice(null, 0x0004, bytSub, bytDev, deviceType)) == null) return false;
-                int areaCount = Math.Min((int)reply[27], chanCount);
+                int areaCount = Math.Min(reply[27], chanCount);
                 arayZoneChnInfo = new byte[chanCount];
                 Array.Copy(reply, 28, arayZoneChnInfo, 0, chanCount);
                 foreach (Channel tmpchn in ChnList.Where(p => p.ID <= chanCount)) tmpchn.intBelongs = arayZoneChnInfo[tmpchn.ID - 1];

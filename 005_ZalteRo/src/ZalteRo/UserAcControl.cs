@@ -182,23 +182,23 @@ namespace ZalteRo
                     }
                     if (sbL1.Minimum <= CommonACTmp.araLimit[0] && CommonACTmp.araLimit[0] <= sbL1.Maximum)
                     {
-                        sbL1.Value = (int)CommonACTmp.araLimit[0];
+                        sbL1.Value = CommonACTmp.araLimit[0];
                     }
                     else
                     {
                         // A stored limit outside the scrollbar range is replaced by the matching
                         // bound and flagged so it gets saved.
-                        sbL1.Value = (int)(byte)sbL1.Minimum;
+                        sbL1.Value = (byte)sbL1.Minimum;
                         CommonACTmp.araLimit[0] = (byte)sbL1.Minimum;
                         CommonACTmp.isSaveLimit = true;
                     }
                     if (sbH1.Minimum <= CommonACTmp.araLimit[1] && CommonACTmp.araLimit[1] <= sbH1.Maximum)
                     {
-                        sbH1.Value = (int)CommonACTmp.araLimit[1];
+                        sbH1.Value = CommonACTmp.araLimit[1];
                     }
                     else
                     {
-                        sbH1.Value = (int)(byte)sbH1.Maximum;
+                        sbH1.Value = (byte)sbH1.Maximum;
                         CommonACTmp.araLimit[1] = (byte)sbH1.Maximum;
                         CommonACTmp.isSaveLimit = true;
                     }
@@ -211,7 +211,7 @@ namespace ZalteRo
                 {
                     // bytCompensate has to lie within 92..108; any other value throws, and the
                     // catch below ends the filling early.
-                    sbCompensate.Value = (int)CommonACTmp.bytCompensate;
+                    sbCompensate.Value = CommonACTmp.bytCompensate;
                 }
                 if (CommonACTmp.isShowTemperatureSource)
                 {

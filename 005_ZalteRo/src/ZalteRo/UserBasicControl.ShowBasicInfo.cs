@@ -68,7 +68,7 @@ namespace ZalteRo
                 // only when CsConst.isRightPasswork is true.
                 if (FourCunTouchPanleDeviceType.TorrivioMutiFunctionDeviceWithVcom.Contains(DeviceType))
                 {
-                    this.numVcom.Value = (decimal)CommonBasicInfoTmp.VcomValue;
+                    this.numVcom.Value = CommonBasicInfoTmp.VcomValue;
 
                     if (CsConst.isRightPasswork)
                     {
@@ -256,7 +256,7 @@ namespace ZalteRo
                 if (this.pnlTemperatureAccuracy.Visible)
                 {
                     //精度
-                    this.cbTemperatureAccuracy.SelectedIndex = (int)CommonBasicInfoTmp.bytTemperatureAccuracy;
+                    this.cbTemperatureAccuracy.SelectedIndex = CommonBasicInfoTmp.bytTemperatureAccuracy;
                 }
                 if (this.pnlPage.Visible)
                 {
@@ -480,7 +480,7 @@ namespace ZalteRo
                 {
                     if (sbHumidityAdjust.Minimum <= this.CommonBasicInfoTmp.bytHumidity && this.CommonBasicInfoTmp.bytHumidity <= sbHumidityAdjust.Maximum)
                     {
-                        this.sbHumidityAdjust.Value = (int)this.CommonBasicInfoTmp.bytHumidity;
+                        this.sbHumidityAdjust.Value = CommonBasicInfoTmp.bytHumidity;
                     }
                     else
                     {
@@ -500,7 +500,7 @@ namespace ZalteRo
                     // An analog broadcast mode beyond the combo items is reset to 0 and flagged
                     // for saving.
                     if (CommonBasicInfoTmp.arayAnalogBroadcastInfo[2] < cbBroadcast.Items.Count)
-                        cbBroadcast.SelectedIndex = (int)CommonBasicInfoTmp.arayAnalogBroadcastInfo[2];
+                        cbBroadcast.SelectedIndex = CommonBasicInfoTmp.arayAnalogBroadcastInfo[2];
                     else
                     {
                         cbBroadcast.SelectedIndex = 0;

@@ -17,11 +17,11 @@ namespace ZalteRo
         /// <summary>
         /// 子网ID
         /// </summary>
-        private byte SubnetID = (byte)0;
+        private byte SubnetID = 0;
         /// <summary>
         /// 设备ID
         /// </summary>
-        private byte DeviceID = (byte)0;
+        private byte DeviceID = 0;
         public delegate void ButtonvalueChanged(object sender, CommonButton e);//声明类型
         /// <summary>
         /// 显示目标变化的委托
@@ -580,15 +580,15 @@ namespace ZalteRo
             }
             if (chbStatus.Visible)
             {
-                chbStatus.Checked = (CommonButtonTmp.StateLight == (byte)1);
+                chbStatus.Checked = (CommonButtonTmp.StateLight == 1);
             }
             if (chbDimming.Visible)
             {
-                chbDimming.Checked = (CommonButtonTmp.EnableDimmer == (byte)1);
+                chbDimming.Checked = (CommonButtonTmp.EnableDimmer == 1);
             }
             if (chbSaveDimming.Visible)
             {
-                chbSaveDimming.Checked = (CommonButtonTmp.SaveDimmer == (byte)1);
+                chbSaveDimming.Checked = (CommonButtonTmp.SaveDimmer == 1);
             }
             if (pnlColor.Visible)
             {
@@ -646,18 +646,18 @@ namespace ZalteRo
             }
             if (chbStatus.Visible)
             {
-                if (chbStatus.Checked) CommonButtonTmp.StateLight = (byte)1;
-                else CommonButtonTmp.StateLight = (byte)0;
+                if (chbStatus.Checked) CommonButtonTmp.StateLight = 1;
+                else CommonButtonTmp.StateLight = 0;
             }
             if (chbDimming.Visible)
             {
-                if (chbDimming.Checked) CommonButtonTmp.EnableDimmer = (byte)1;
-                else CommonButtonTmp.EnableDimmer = (byte)0;
+                if (chbDimming.Checked) CommonButtonTmp.EnableDimmer = 1;
+                else CommonButtonTmp.EnableDimmer = 0;
             }
             if (chbSaveDimming.Visible)
             {
-                if (chbSaveDimming.Checked) CommonButtonTmp.SaveDimmer = (byte)1;
-                else CommonButtonTmp.SaveDimmer = (byte)0;
+                if (chbSaveDimming.Checked) CommonButtonTmp.SaveDimmer = 1;
+                else CommonButtonTmp.SaveDimmer = 0;
             }
             if (pnlColor.Visible)
             {

@@ -147,7 +147,7 @@ namespace ZalteRo
                         MHRCU tmpRcu = null;
 
                         if (CsConst.myDrys.Where(P => P.DIndex == DIndex).Count() > 0)
-                            tmpMs04 = CsConst.myDrys.Where(P => P.DIndex == DIndex).FirstOrDefault() as DryContact;
+                            tmpMs04 = CsConst.myDrys.Where(P => P.DIndex == DIndex).FirstOrDefault();
                         else if (RENVETOSysPF.GetPublicDevice(DIndex) is MHRCU)
                             tmpRcu = RENVETOSysPF.GetPublicDevice(DIndex) as MHRCU;
 
@@ -194,9 +194,9 @@ namespace ZalteRo
                         // Environment panels and ordinary panels come from different global lists,
                         // chosen by DeviceType.
                         if (EnviroNewDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(DeviceType))
-                            tmpEnviroPanel = CsConst.myEnviroPanels.Where(P => P.DIndex == DIndex).FirstOrDefault() as EnviroPanel;
+                            tmpEnviroPanel = CsConst.myEnviroPanels.Where(P => P.DIndex == DIndex).FirstOrDefault();
                         else
-                            tmpPanel = CsConst.myPanels.Where(P => P.DIndex == DIndex).FirstOrDefault() as PanelBasic;
+                            tmpPanel = CsConst.myPanels.Where(P => P.DIndex == DIndex).FirstOrDefault();
 
 
                         if (tmpPanel != null)
@@ -2496,7 +2496,7 @@ namespace ZalteRo
                         if ( arayTarget != null)
                         {
                             string strTmp = "";
-                            strTmp = RENVETOSysPF.InquireKeyFunTypeStringFromDB((Int32)(arayTarget[1]));
+                            strTmp = RENVETOSysPF.InquireKeyFunTypeStringFromDB(arayTarget[1]);
 
                         if( Myobj is Logic.LogicBlock)
                                 strTmp = RENVETOSysPF.InquireKeyFunTypeStringFromDB(RENVETOSysPF.GetIDAccordinglyRightControlType(arayTarget[1]));
@@ -2687,7 +2687,7 @@ namespace ZalteRo
 
                 // The dialog runs frmMHRCU_TaskEvent4 with the page number, so keys or logic data
                 // are read before the grid is built.
-                FrmDownloadShow frmD = new FrmDownloadShow(SubnetID, DeviceID, (Byte)b, DeviceType);
+                FrmDownloadShow frmD = new FrmDownloadShow(SubnetID, DeviceID, b, DeviceType);
                 frmD.TaskEvent4 += new FrmDownloadShow.TaskDelegate4(frmMHRCU_TaskEvent4);
                 frmD.ShowDialog();
 
@@ -2782,7 +2782,7 @@ namespace ZalteRo
 
                 string strIP = tmp.DevicestrIP;
 
-                FrmDownloadShow frmD = new FrmDownloadShow(SubnetID, DeviceID, (Byte)b, DeviceType);
+                FrmDownloadShow frmD = new FrmDownloadShow(SubnetID, DeviceID, b, DeviceType);
                 frmD.TaskEvent4 += new FrmDownloadShow.TaskDelegate4(frmIOU_TaskEvent4);
                 frmD.ShowDialog();
 

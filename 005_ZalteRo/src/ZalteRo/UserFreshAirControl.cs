@@ -459,7 +459,7 @@ namespace ZalteRo
             // notifies the host.
             if ((sender as TextBox).TextLength > 0)
             {
-                CommonFreshAirTmp.myTargetChannelPropetie.SubnetID = Convert.ToByte(HDLPF.IsNumStringMode(txtFresh1.Text, (byte)0, (byte)255));
+                CommonFreshAirTmp.myTargetChannelPropetie.SubnetID = Convert.ToByte(HDLPF.IsNumStringMode(txtFresh1.Text, 0, 255));
             }
             CommonFreshAirTmp.isSavepropetie = true;
             if (UserControlChannged != null)
@@ -471,7 +471,7 @@ namespace ZalteRo
             if (isSetValue) return;
             if ((sender as TextBox).TextLength > 0)
             {
-                CommonFreshAirTmp.myTargetChannelPropetie.DeviceID = Convert.ToByte(HDLPF.IsNumStringMode(txtFresh2.Text, (byte)0, (byte)255));
+                CommonFreshAirTmp.myTargetChannelPropetie.DeviceID = Convert.ToByte(HDLPF.IsNumStringMode(txtFresh2.Text, 0, 255));
             }
             CommonFreshAirTmp.isSavepropetie = true;
             if (UserControlChannged != null)
@@ -483,7 +483,7 @@ namespace ZalteRo
             if (isSetValue) return;
             if ((sender as TextBox).TextLength > 0)
             {
-                CommonFreshAirTmp.myTargetChannelPropetie.Channel = Convert.ToByte(HDLPF.IsNumStringMode(txtFresh3.Text, (byte)0, (byte)255));
+                CommonFreshAirTmp.myTargetChannelPropetie.Channel = Convert.ToByte(HDLPF.IsNumStringMode(txtFresh3.Text, 0, 255));
             }
             CommonFreshAirTmp.isSavepropetie = true;
             if (UserControlChannged != null)
@@ -544,7 +544,7 @@ namespace ZalteRo
             if (isSetValue) return;
             if ((sender as TextBox).TextLength > 0)
             {
-                CommonFreshAirTmp.arayTemperatureSource[1] = Convert.ToByte(HDLPF.IsNumStringMode(txtTempSource1.Text, (byte)0, (byte)255));
+                CommonFreshAirTmp.arayTemperatureSource[1] = Convert.ToByte(HDLPF.IsNumStringMode(txtTempSource1.Text, 0, 255));
             }
             CommonFreshAirTmp.isSaveTemperatureSource = true;
             if (UserControlChannged != null)
@@ -556,7 +556,7 @@ namespace ZalteRo
             if (isSetValue) return;
             if ((sender as TextBox).TextLength > 0)
             {
-                CommonFreshAirTmp.arayTemperatureSource[2] = Convert.ToByte(HDLPF.IsNumStringMode(txtTempSource2.Text, (byte)0, (byte)255));
+                CommonFreshAirTmp.arayTemperatureSource[2] = Convert.ToByte(HDLPF.IsNumStringMode(txtTempSource2.Text, 0, 255));
             }
             CommonFreshAirTmp.isSaveTemperatureSource = true;
             if (UserControlChannged != null)
@@ -568,7 +568,7 @@ namespace ZalteRo
             if (isSetValue) return;
             if ((sender as TextBox).TextLength > 0)
             {
-                CommonFreshAirTmp.arayTemperatureSource[3] = Convert.ToByte(HDLPF.IsNumStringMode(txtTempSource3.Text, (byte)0, (byte)255));
+                CommonFreshAirTmp.arayTemperatureSource[3] = Convert.ToByte(HDLPF.IsNumStringMode(txtTempSource3.Text, 0, 255));
             }
             CommonFreshAirTmp.isSaveTemperatureSource = true;
             if (UserControlChannged != null)
@@ -744,7 +744,7 @@ namespace ZalteRo
             ComboBox tete = (ComboBox)sender;
             // The combo's Tag is the array slot, and SelectedIndex 0/1 is stored directly. This
             // matches the "== 1 selects the second item" rule used when loading.
-            CommonFreshAirTmp.arayEnvironmentalParametersSource[(int)Convert.ToInt16(tete.Tag)] = Convert.ToByte(tete.SelectedIndex);
+            CommonFreshAirTmp.arayEnvironmentalParametersSource[Convert.ToInt16(tete.Tag)] = Convert.ToByte(tete.SelectedIndex);
             CommonFreshAirTmp.isSaveEnvironmentalParametersSource  = true;
 
         }
@@ -757,7 +757,7 @@ namespace ZalteRo
             {
                 // The Tag selects slot 5, 6 or 7. Empty text leaves the slot unchanged but still
                 // sets the save flag.
-                CommonFreshAirTmp.arayEnvironmentalParametersSource[(int)Convert.ToInt16(tete.Tag)] = Convert.ToByte(HDLPF.IsNumStringMode(tete.Text, 0, 255));
+                CommonFreshAirTmp.arayEnvironmentalParametersSource[Convert.ToInt16(tete.Tag)] = Convert.ToByte(HDLPF.IsNumStringMode(tete.Text, 0, 255));
             }
             CommonFreshAirTmp.isSaveEnvironmentalParametersSource = true;
         }

@@ -1026,12 +1026,12 @@ namespace ZalteRo
                             // EnviroPanelHas60Buttons types.
                             arr[21] = 4;
                             arr[22] = 0;
-                            arr[23] = (byte)36;
+                            arr[23] = 36;
                             if (EnviroNewDeviceTypeList.EnviroPanelHas60Buttons.Contains(DeviceType))
                             {
                                 arr[21] = 8;
                                 arr[22] = 0;
-                                arr[23] = (byte)60;
+                                arr[23] = 60;
                             }
                         }
                         else

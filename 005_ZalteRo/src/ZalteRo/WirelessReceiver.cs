@@ -303,13 +303,13 @@ namespace ZalteRo
                                     UVCMD.ControlTargets myking = new UVCMD.ControlTargets();
                                     if (CsConst.mySends.AddBufToSndList(arrBytes, 0xE000, bySubnetId, byDeviceId, false, true, true, CsConst.minAllWirelessDeviceType.Contains(intDeviceType),DevicestrIP,0))
                                     {
-                                        myking.Type = (byte)CsConst.myReceiveTmp.myRevBuf[27];
-                                        myking.SubnetID = (byte)CsConst.myReceiveTmp.myRevBuf[28];
-                                        myking.DeviceID = (byte)CsConst.myReceiveTmp.myRevBuf[29];
-                                        myking.Param1 = (byte)CsConst.myReceiveTmp.myRevBuf[30];
-                                        myking.Param2 = (byte)CsConst.myReceiveTmp.myRevBuf[31];
-                                        myking.Param3 = (byte)CsConst.myReceiveTmp.myRevBuf[32];
-                                        myking.Param4 = (byte)CsConst.myReceiveTmp.myRevBuf[33];
+                                        myking.Type = CsConst.myReceiveTmp.myRevBuf[27];
+                                        myking.SubnetID = CsConst.myReceiveTmp.myRevBuf[28];
+                                        myking.DeviceID = CsConst.myReceiveTmp.myRevBuf[29];
+                                        myking.Param1 = CsConst.myReceiveTmp.myRevBuf[30];
+                                        myking.Param2 = CsConst.myReceiveTmp.myRevBuf[31];
+                                        myking.Param3 = CsConst.myReceiveTmp.myRevBuf[32];
+                                        myking.Param4 = CsConst.myReceiveTmp.myRevBuf[33];
                                         // The pause here is 1 ms instead of 20, because this loop
                                         // can run up to 15 times per key.
                                         HDLUDP.TimeBetwnNext(1);

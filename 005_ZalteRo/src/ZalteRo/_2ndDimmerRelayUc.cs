@@ -122,8 +122,8 @@ namespace ZalteRo
                             // included, shows the unbind entry.
                             if ((channel.iRelay.channelNo >= 1) && (channel.iRelay.channelNo <= 48))
                             {
-                                str3 = dgv.Rows[((int)channel.iRelay.channelNo - 1)].Cells[0].Value.ToString();
-                                dgv.Rows[((int)channel.iRelay.channelNo - 1)].Cells[0].Style.BackColor = Color.Gray;
+                                str3 = dgv.Rows[(channel.iRelay.channelNo - 1)].Cells[0].Value.ToString();
+                                dgv.Rows[(channel.iRelay.channelNo - 1)].Cells[0].Style.BackColor = Color.Gray;
                             }
                             else
                             {
@@ -170,8 +170,8 @@ namespace ZalteRo
                             string str3 = "";
                             if ((channel.iDimmer.channelNo >= 1) && (channel.iDimmer.channelNo <= 48))
                             {
-                                str3 = dgv.Rows[((int)channel.iDimmer.channelNo - 1)].Cells[0].Value.ToString();
-                                dgv.Rows[((int)channel.iDimmer.channelNo - 1)].Cells[0].Style.BackColor = Color.Gray;
+                                str3 = dgv.Rows[(channel.iDimmer.channelNo - 1)].Cells[0].Value.ToString();
+                                dgv.Rows[(channel.iDimmer.channelNo - 1)].Cells[0].Style.BackColor = Color.Gray;
                             }
                             else
                             {
@@ -1122,7 +1122,7 @@ namespace ZalteRo
                             data[1] = 0x64;
                         else
                             data[1] = 00;
-                        CsConst.mySends.AddBufToSndList(data, (byte)49, oHotelModule2nd.bytSubID, oHotelModule2nd.bytDevID, false, false, false, CsConst.minAllWirelessDeviceType.Contains(oHotelModule2nd.iDeviceType), oHotelModule2nd.DevicestrIP);
+                        CsConst.mySends.AddBufToSndList(data, 49, oHotelModule2nd.bytSubID, oHotelModule2nd.bytDevID, false, false, false, CsConst.minAllWirelessDeviceType.Contains(oHotelModule2nd.iDeviceType), oHotelModule2nd.DevicestrIP);
                         HDLUDP.TimeBetwnNext(20);
                     }
                 }

@@ -65,7 +65,7 @@ namespace ZalteRo
             }
             if (blnr)
             {
-                FrmTargetFor12In1 frmIRLearn = new FrmTargetFor12In1(myDevName, (object)mySensor, mySelectedLNo, mywdDevicerType, 0);
+                FrmTargetFor12In1 frmIRLearn = new FrmTargetFor12In1(myDevName, mySensor, mySelectedLNo, mywdDevicerType, 0);
                 frmIRLearn.Show();
             }
         }
@@ -90,7 +90,7 @@ namespace ZalteRo
             }
             if (blnr)
             {
-                FrmTargetFor12In1 frmIRLearn = new FrmTargetFor12In1(myDevName, (object)mySensor, mySelectedLNo, mywdDevicerType, 1);
+                FrmTargetFor12In1 frmIRLearn = new FrmTargetFor12In1(myDevName, mySensor, mySelectedLNo, mywdDevicerType, 1);
                 frmIRLearn.Show();
             }
         }

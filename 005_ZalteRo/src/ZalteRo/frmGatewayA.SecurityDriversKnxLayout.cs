@@ -40,10 +40,10 @@ namespace ZalteRo
             toolStripMenuItem1.Size = new Size(113, 22);
             toolStripMenuItem1.Text = "Delete";
             toolStripMenuItem1.Click += new EventHandler(toolStripMenuItem1_Click);
-            panel21.Controls.Add((Control)button10);
-            panel21.Controls.Add((Control)btnAddLogic);
-            panel21.Controls.Add((Control)btnLogic2);
-            panel21.Controls.Add((Control)btnLogic1);
+            panel21.Controls.Add(button10);
+            panel21.Controls.Add(btnAddLogic);
+            panel21.Controls.Add(btnLogic2);
+            panel21.Controls.Add(btnLogic1);
             panel21.Dock = DockStyle.Bottom;
             panel21.Location = new Point(0, 622);
             panel21.Name = "panel21";
@@ -93,8 +93,8 @@ namespace ZalteRo
             //TabSecurit
             //
             tabSecurity.BackColor = Color.White;
-            tabSecurity.Controls.Add((Control)PSecurity2);
-            tabSecurity.Controls.Add((Control)PSecurity1);
+            tabSecurity.Controls.Add(PSecurity2);
+            tabSecurity.Controls.Add(PSecurity1);
             tabSecurity.Location = new Point(4, 24);
             tabSecurity.Name = "tabSecurity";
             tabSecurity.Padding = new Padding(3);
@@ -105,7 +105,7 @@ namespace ZalteRo
             //PSecurity2
             //
             PSecurity2.AllowDrop = true;
-            PSecurity2.Controls.Add((Control)panel20);
+            PSecurity2.Controls.Add(panel20);
             PSecurity2.Dock = DockStyle.Fill;
             PSecurity2.Location = new Point(211, 3);
             PSecurity2.Name = "PSecurity2";
@@ -115,7 +115,7 @@ namespace ZalteRo
             // panel20
             //
             panel20.AutoScroll = true;
-            panel20.Controls.Add((Control)panel22);
+            panel20.Controls.Add(panel22);
             panel20.Dock = DockStyle.Fill;
             panel20.Location = new Point(0, 0);
             panel20.Name = "panel20";
@@ -125,8 +125,8 @@ namespace ZalteRo
             // panel22
             //
             panel22.AutoScroll = true;
-            panel22.Controls.Add((Control)plsilentoutput);
-            panel22.Controls.Add((Control)plsilentintput);
+            panel22.Controls.Add(plsilentoutput);
+            panel22.Controls.Add(plsilentintput);
             panel22.Dock = DockStyle.Fill;
             panel22.Location = new Point(0, 0);
             panel22.Name = "panel22";
@@ -137,7 +137,7 @@ namespace ZalteRo
             //
             plsilentoutput.BackColor = Color.White;
             plsilentoutput.BorderStyle = BorderStyle.FixedSingle;
-            plsilentoutput.Controls.Add((Control)tabSecurityOutputPage);
+            plsilentoutput.Controls.Add(tabSecurityOutputPage);
             plsilentoutput.Dock = DockStyle.Fill;
             plsilentoutput.Location = new Point(492, 0);
             plsilentoutput.Name = "plsilentoutput";
@@ -146,7 +146,7 @@ namespace ZalteRo
             //
             // tabSecurityOutputPage
             //
-            tabSecurityOutputPage.Controls.Add((Control)tabSecurityStart_output);
+            tabSecurityOutputPage.Controls.Add(tabSecurityStart_output);
             tabSecurityOutputPage.Dock = DockStyle.Fill;
             tabSecurityOutputPage.Location = new Point(0, 0);
             tabSecurityOutputPage.Name = "tabSecurityOutputPage";
@@ -156,7 +156,7 @@ namespace ZalteRo
             //
             // tabSecurityStart_output
             //
-            tabSecurityStart_output.Controls.Add((Control)dgvStartOutput);
+            tabSecurityStart_output.Controls.Add(dgvStartOutput);
             tabSecurityStart_output.Location = new Point(4, 24);
             tabSecurityStart_output.Name = "tabSecurityStart_output";
             tabSecurityStart_output.Padding = new Padding(3);
@@ -229,7 +229,7 @@ namespace ZalteRo
             //
             plsilentintput.BackColor = Color.White;
             plsilentintput.BorderStyle = BorderStyle.FixedSingle;
-            plsilentintput.Controls.Add((Control)tabSecurityInputPage);
+            plsilentintput.Controls.Add(tabSecurityInputPage);
             plsilentintput.Dock = DockStyle.Left;
             plsilentintput.Location = new Point(0, 0);
             plsilentintput.Name = "plsilentintput";
@@ -238,7 +238,7 @@ namespace ZalteRo
             //
             // tabSecurityInputPage
             //
-            tabSecurityInputPage.Controls.Add((Control)tabSecurityInput);
+            tabSecurityInputPage.Controls.Add(tabSecurityInput);
             tabSecurityInputPage.Dock = DockStyle.Fill;
             tabSecurityInputPage.Location = new Point(0, 0);
             tabSecurityInputPage.Name = "tabSecurityInputPage";
@@ -248,7 +248,7 @@ namespace ZalteRo
             //
             // tabSecurityInput
             //
-            tabSecurityInput.Controls.Add((Control)dgvInput);
+            tabSecurityInput.Controls.Add(dgvInput);
             tabSecurityInput.Location = new Point(4, 24);
             tabSecurityInput.Name = "tabSecurityInput";
             tabSecurityInput.Padding = new Padding(3);
@@ -324,8 +324,8 @@ namespace ZalteRo
             //
             //	PSecurity1
             //
-            PSecurity1.Controls.Add((Control)plAreaList);
-            PSecurity1.Controls.Add((Control)P1Title);
+            PSecurity1.Controls.Add(plAreaList);
+            PSecurity1.Controls.Add(P1Title);
             PSecurity1.Dock = DockStyle.Left;
             PSecurity1.Location = new Point(3, 3);
             PSecurity1.Name = "PSecurity1";
@@ -335,8 +335,8 @@ namespace ZalteRo
             //plAreaList
             //
             plAreaList.AutoScroll = true;
-            plAreaList.Controls.Add((Control)dgvSecurityList);
-            plAreaList.Controls.Add((Control)panel11);
+            plAreaList.Controls.Add(dgvSecurityList);
+            plAreaList.Controls.Add(panel11);
             plAreaList.Dock = DockStyle.Fill;
             plAreaList.Location = new Point(0, 35);
             plAreaList.Name = "plAreaList";
@@ -425,10 +425,10 @@ namespace ZalteRo
             //
             //panel11
             //
-            panel11.Controls.Add((Control)btnDeleteSecurity);
-            panel11.Controls.Add((Control)button2);
-            panel11.Controls.Add((Control)button6);
-            panel11.Controls.Add((Control)button8);
+            panel11.Controls.Add(btnDeleteSecurity);
+            panel11.Controls.Add(button2);
+            panel11.Controls.Add(button6);
+            panel11.Controls.Add(button8);
             panel11.Dock = DockStyle.Bottom;
             panel11.Location = new Point(0, 685);
             panel11.Name = "panel11";
@@ -481,8 +481,8 @@ namespace ZalteRo
             //P1Title
             //
             P1Title.BackColor = Color.Gray;
-            P1Title.Controls.Add((Control)btnAddArea);
-            P1Title.Controls.Add((Control)lblTitle);
+            P1Title.Controls.Add(btnAddArea);
+            P1Title.Controls.Add(lblTitle);
             P1Title.Dock = DockStyle.Top;
             P1Title.Location = new Point(0, 0);
             P1Title.Name = "P1Title";
@@ -518,7 +518,7 @@ namespace ZalteRo
             //
             //TabDriver
             //
-            tabDriver.Controls.Add((Control)gbDriverManager);
+            tabDriver.Controls.Add(gbDriverManager);
             tabDriver.Location = new Point(4, 24);
             tabDriver.Name = "tabDriver";
             tabDriver.Padding = new Padding(3);
@@ -529,7 +529,7 @@ namespace ZalteRo
             //
             //gbDriverManager
             //
-            gbDriverManager.Controls.Add((Control)PDriversManager2);
+            gbDriverManager.Controls.Add(PDriversManager2);
             gbDriverManager.Dock = DockStyle.Fill;
             gbDriverManager.Location = new Point(3, 3);
             gbDriverManager.Name = "gbDriverManager";
@@ -541,11 +541,11 @@ namespace ZalteRo
             //PDriversManager2
             //
             PDriversManager2.AutoScroll = true;
-            PDriversManager2.Controls.Add((Control)dgvDrivers);
-            PDriversManager2.Controls.Add((Control)plButton);
-            PDriversManager2.Controls.Add((Control)btnCreatDriverCode);
-            PDriversManager2.Controls.Add((Control)textBox2);
-            PDriversManager2.Controls.Add((Control)textBox1);
+            PDriversManager2.Controls.Add(dgvDrivers);
+            PDriversManager2.Controls.Add(plButton);
+            PDriversManager2.Controls.Add(btnCreatDriverCode);
+            PDriversManager2.Controls.Add(textBox2);
+            PDriversManager2.Controls.Add(textBox1);
             PDriversManager2.Dock = DockStyle.Fill;
             PDriversManager2.Location = new Point(3, 20);
             PDriversManager2.Name = "PDriversManager2";
@@ -669,11 +669,11 @@ namespace ZalteRo
             //
             //plButton
             //
-            plButton.Controls.Add((Control)btnGetDriverLicenseFromIot);
-            plButton.Controls.Add((Control)btnOTA);
-            plButton.Controls.Add((Control)btnUploadTuya);
-            plButton.Controls.Add((Control)btnUploadZiP);
-            plButton.Controls.Add((Control)btnRefreshDriverList);
+            plButton.Controls.Add(btnGetDriverLicenseFromIot);
+            plButton.Controls.Add(btnOTA);
+            plButton.Controls.Add(btnUploadTuya);
+            plButton.Controls.Add(btnUploadZiP);
+            plButton.Controls.Add(btnRefreshDriverList);
             plButton.Dock = DockStyle.Bottom;
             plButton.Location = new Point(0, 718);
             plButton.Name = "plButton";
@@ -791,7 +791,7 @@ namespace ZalteRo
             //
             //TabPage2
             //
-            tabPage2.Controls.Add((Control)groupBox1);
+            tabPage2.Controls.Add(groupBox1);
             tabPage2.Location = new Point(4, 24);
             tabPage2.Name = "tabPage2";
             tabPage2.Padding = new Padding(3);
@@ -802,7 +802,7 @@ namespace ZalteRo
             //
             //groupBox1
             //
-            groupBox1.Controls.Add((Control)panel3);
+            groupBox1.Controls.Add(panel3);
             groupBox1.Dock = DockStyle.Fill;
             groupBox1.Location = new Point(3, 3);
             groupBox1.Name = "groupBox1";
@@ -814,11 +814,11 @@ namespace ZalteRo
             //panel3
             //
             panel3.AutoScroll = true;
-            panel3.Controls.Add((Control)dgvSlave);
-            panel3.Controls.Add((Control)panel18);
-            panel3.Controls.Add((Control)button22);
-            panel3.Controls.Add((Control)textBox3);
-            panel3.Controls.Add((Control)textBox4);
+            panel3.Controls.Add(dgvSlave);
+            panel3.Controls.Add(panel18);
+            panel3.Controls.Add(button22);
+            panel3.Controls.Add(textBox3);
+            panel3.Controls.Add(textBox4);
             panel3.Dock = DockStyle.Fill;
             panel3.Location = new Point(3, 20);
             panel3.Name = "panel3";
@@ -984,11 +984,11 @@ namespace ZalteRo
             //
             //tabGW
             //
-            tabGW.Controls.Add((Control)tabBus);
-            tabGW.Controls.Add((Control)tabKnx);
-            tabGW.Controls.Add((Control)tabGWDevices);
-            tabGW.Controls.Add((Control)tabGWScenes);
-            tabGW.Controls.Add((Control)tabGWLogics);
+            tabGW.Controls.Add(tabBus);
+            tabGW.Controls.Add(tabKnx);
+            tabGW.Controls.Add(tabGWDevices);
+            tabGW.Controls.Add(tabGWScenes);
+            tabGW.Controls.Add(tabGWLogics);
             tabGW.Dock = DockStyle.Right;
             tabGW.Location = new Point(1199, 0);
             tabGW.Name = "tabGW";
@@ -999,7 +999,7 @@ namespace ZalteRo
             //
             // tabBus
             //
-            tabBus.Controls.Add((Control)pnOnline);
+            tabBus.Controls.Add(pnOnline);
             tabBus.Location = new Point(4, 24);
             tabBus.Name = "tabBus";
             tabBus.Padding = new Padding(3);
@@ -1010,8 +1010,8 @@ namespace ZalteRo
             //
             // pnOnline
             //
-            pnOnline.Controls.Add((Control)P10);
-            pnOnline.Controls.Add((Control)P9);
+            pnOnline.Controls.Add(P10);
+            pnOnline.Controls.Add(P9);
             pnOnline.Dock = DockStyle.Fill;
             pnOnline.Location = new Point(3, 3);
             pnOnline.Name = "pnOnline";
@@ -1021,7 +1021,7 @@ namespace ZalteRo
             // P10
             //
             P10.BorderStyle = BorderStyle.FixedSingle;
-            P10.Controls.Add((Control)tvDevices);
+            P10.Controls.Add(tvDevices);
             P10.Dock = DockStyle.Fill;
             P10.Location = new Point(0, 45);
             P10.Name = "P10";
@@ -1042,8 +1042,8 @@ namespace ZalteRo
             // P9
             //
             P9.BorderStyle = BorderStyle.FixedSingle;
-            P9.Controls.Add((Control)P9Item2);
-            P9.Controls.Add((Control)P9Item1);
+            P9.Controls.Add(P9Item2);
+            P9.Controls.Add(P9Item1);
             P9.Dock = DockStyle.Top;
             P9.Location = new Point(0, 0);
             P9.Name = "P9";
@@ -1075,7 +1075,7 @@ namespace ZalteRo
             //
             // tabKnx
             //
-            tabKnx.Controls.Add((Control)panel4);
+            tabKnx.Controls.Add(panel4);
             tabKnx.Location = new Point(4, 24);
             tabKnx.Name = "tabKnx";
             tabKnx.Padding = new Padding(3);
@@ -1086,12 +1086,12 @@ namespace ZalteRo
             //
             // panel4
             //
-            panel4.Controls.Add((Control)btnExportJSONs);
-            panel4.Controls.Add((Control)pnKnx);
-            panel4.Controls.Add((Control)btnEIB);
-            panel4.Controls.Add((Control)btnExportExcel);
-            panel4.Controls.Add((Control)btnExportJSON);
-            panel4.Controls.Add((Control)btnStatistical);
+            panel4.Controls.Add(btnExportJSONs);
+            panel4.Controls.Add(pnKnx);
+            panel4.Controls.Add(btnEIB);
+            panel4.Controls.Add(btnExportExcel);
+            panel4.Controls.Add(btnExportJSON);
+            panel4.Controls.Add(btnStatistical);
             panel4.Dock = DockStyle.Fill;
             panel4.Location = new Point(3, 3);
             panel4.Margin = new Padding(2);
@@ -1114,23 +1114,23 @@ namespace ZalteRo
             //
             //pnKNX
             //
-            pnKnx.Controls.Add((Control)label10);
-            pnKnx.Controls.Add((Control)label9);
-            pnKnx.Controls.Add((Control)tbKnxMachineID);
-            pnKnx.Controls.Add((Control)tbKnxDeviceName);
-            pnKnx.Controls.Add((Control)pnMeter);
-            pnKnx.Controls.Add((Control)pnLight);
-            pnKnx.Controls.Add((Control)chbModifyAll);
-            pnKnx.Controls.Add((Control)btnModify);
-            pnKnx.Controls.Add((Control)numMult);
-            pnKnx.Controls.Add((Control)lbSum);
-            pnKnx.Controls.Add((Control)lbFeedback);
-            pnKnx.Controls.Add((Control)lbControl);
-            pnKnx.Controls.Add((Control)btnAddDevices);
-            pnKnx.Controls.Add((Control)lbBigType);
-            pnKnx.Controls.Add((Control)cbFunction);
-            pnKnx.Controls.Add((Control)cbdataType);
-            pnKnx.Controls.Add((Control)chbHeartBeat);
+            pnKnx.Controls.Add(label10);
+            pnKnx.Controls.Add(label9);
+            pnKnx.Controls.Add(tbKnxMachineID);
+            pnKnx.Controls.Add(tbKnxDeviceName);
+            pnKnx.Controls.Add(pnMeter);
+            pnKnx.Controls.Add(pnLight);
+            pnKnx.Controls.Add(chbModifyAll);
+            pnKnx.Controls.Add(btnModify);
+            pnKnx.Controls.Add(numMult);
+            pnKnx.Controls.Add(lbSum);
+            pnKnx.Controls.Add(lbFeedback);
+            pnKnx.Controls.Add(lbControl);
+            pnKnx.Controls.Add(btnAddDevices);
+            pnKnx.Controls.Add(lbBigType);
+            pnKnx.Controls.Add(cbFunction);
+            pnKnx.Controls.Add(cbdataType);
+            pnKnx.Controls.Add(chbHeartBeat);
             pnKnx.Dock = DockStyle.Top;
             pnKnx.Location = new Point(0, 34);
             pnKnx.Name = "pnKnx";
@@ -1171,10 +1171,10 @@ namespace ZalteRo
             //
             // pnMeter
             //
-            pnMeter.Controls.Add((Control)lbMeterOn);
-            pnMeter.Controls.Add((Control)lbAllStatus);
-            pnMeter.Controls.Add((Control)lbView);
-            pnMeter.Controls.Add((Control)lbFactor);
+            pnMeter.Controls.Add(lbMeterOn);
+            pnMeter.Controls.Add(lbAllStatus);
+            pnMeter.Controls.Add(lbView);
+            pnMeter.Controls.Add(lbFactor);
             pnMeter.Location = new Point(3, 260);
             pnMeter.Name = "pnMeter";
             pnMeter.Size = new Size(308, 143);
@@ -1219,10 +1219,10 @@ namespace ZalteRo
             //
             // pnLight
             //
-            pnLight.Controls.Add((Control)cbdataType2);
-            pnLight.Controls.Add((Control)chbCurrent);
-            pnLight.Controls.Add((Control)lbCurrent);
-            pnLight.Controls.Add((Control)lbRunTime);
+            pnLight.Controls.Add(cbdataType2);
+            pnLight.Controls.Add(chbCurrent);
+            pnLight.Controls.Add(lbCurrent);
+            pnLight.Controls.Add(lbRunTime);
             pnLight.Location = new Point(2, 155);
             pnLight.Name = "pnLight";
             pnLight.Size = new Size(308, 99);

@@ -220,7 +220,7 @@ namespace ZalteRo {
 									// returns.
 									try { iChannelsCount = Convert.ToInt16(tbChannelsCount.Text); } catch { return; }
 
-									int iAddedDeviceType = (int)dInfo.DeviceType;
+									int iAddedDeviceType = dInfo.DeviceType;
 									// Only digital meters and energy modules get channels; other
 									// device types still get their module and set the update flag.
 									if (DigitalElectricMeterDeviceTypeList.RENVETODigitalElectricMeterDeviceTypeLists.Contains(iAddedDeviceType) || EnergyDeviceTypeList.AllEnergyDeviceTypeList.Contains(iAddedDeviceType)) {

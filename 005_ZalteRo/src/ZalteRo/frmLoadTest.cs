@@ -92,7 +92,7 @@ namespace ZalteRo
                         bytSend[1] = 0;
                         isMax = true;
                     }
-                    CsConst.mySends.AddBufToSndList(bytSend, (UInt16)49, CsConst.bytSubnetLoadTest, CsConst.bytDeviceLoadTest, false);
+                    CsConst.mySends.AddBufToSndList(bytSend, 49, CsConst.bytSubnetLoadTest, CsConst.bytDeviceLoadTest, false);
                     // The interval is in seconds and becomes milliseconds here. For example, 2
                     // gives 2000 and 60 gives 60000.
                     HDLUDP.TimeBetwnNext(1000 * CsConst.bytLoadTestInterval);
@@ -254,7 +254,7 @@ namespace ZalteRo
         {
             byte[] bytSend = new byte[1];
             bytSend[0] = CsConst.bytChnLoadTest;
-            if (CsConst.mySends.AddBufToSndList(bytSend, (UInt16)61454, CsConst.bytSubnetLoadTest, CsConst.bytDeviceLoadTest, false, true, true, false, "", 0))
+            if (CsConst.mySends.AddBufToSndList(bytSend, 61454, CsConst.bytSubnetLoadTest, CsConst.bytDeviceLoadTest, false, true, true, false, "", 0))
             {
                 byte[] bname = new byte[20];
                 for (int i = 0; i < 20; i++)
@@ -282,7 +282,7 @@ namespace ZalteRo
             byte[] bytremark = HDLUDP.StringToByte(strRemark);
             bytSend[0] = CsConst.bytChnLoadTest;
             if (bytremark != null) bytremark.CopyTo(bytSend, 1);
-            if (CsConst.mySends.AddBufToSndList(bytSend, (UInt16)61456, CsConst.bytSubnetLoadTest, CsConst.bytDeviceLoadTest, false))
+            if (CsConst.mySends.AddBufToSndList(bytSend, 61456, CsConst.bytSubnetLoadTest, CsConst.bytDeviceLoadTest, false))
             {
             }
             Cursor.Current = Cursors.Default;

@@ -718,7 +718,7 @@ namespace ZalteRo
                             // Maps a grid row to a room index on the current page, counting pages
                             // from one: row 4 on page 3 with 10 rows per page gives 4 + (3 - 1) *
                             // 10 = 24.
-                            int num = Convert.ToInt32((decimal)i + ((decimal)frmQCOTAUpgrade.iCurrenteRoomsPage - 1m) * this.numUpgradeCount.Value);
+                            int num = Convert.ToInt32(i + (iCurrenteRoomsPage - 1m) * this.numUpgradeCount.Value);
                             // iMaxDevicesCount grows to the largest device count among rooms on
                             // this page. button1_Click compares the device index against it to
                             // decide whether to step to the next device or the next page.

@@ -82,8 +82,8 @@ namespace ZalteRo
                                 dest[7] = Convert.ToByte(tmpRoom.sIp.Split(new char[] { '.' })[1]);
                                 dest[8] = Convert.ToByte(tmpRoom.sIp.Split(new char[] { '.' })[2]);
                                 dest[9] = Convert.ToByte(tmpRoom.sIp.Split(new char[] { '.' })[3]);
-                                dest[10] = Convert.ToByte((int) (((int) 0x1776) / 0x100));
-                                dest[11] = Convert.ToByte((int) (((int) 0x1776) % 0x100));
+                                dest[10] = Convert.ToByte(0x1776 / 0x100);
+                                dest[11] = Convert.ToByte(0x1776 % 0x100);
                                 if (!CsConst.myDestIps.Contains(tmpRoom.sIp))
                                 {
                                     CsConst.myDestIps.Add(tmpRoom.sIp);
@@ -636,7 +636,7 @@ namespace ZalteRo
                     }
                     FileStream myFileStream = new FileStream(this.MystrPath, FileMode.Open, FileAccess.Read);
                     this.source = new byte[myFileStream.Length];
-                    myFileStream.Read(this.source, 0, (int) this.source.Length);
+                    myFileStream.Read(this.source, 0, source.Length);
 
                     byte[] outPutData = RenvetoMqtt.AesDecryptByte(this.source, "");
                     source = outPutData;
@@ -644,18 +644,18 @@ namespace ZalteRo
                     myFileStream.Close();
                     byte[] bufSend = new byte[4];
                     int num16 = 0;
-                    if ((((int) this.source.Length) % 0x40) != 0)
+                    if ((source.Length % 0x40) != 0)
                     {
-                        num16 = Convert.ToInt32((double) ((((int) this.source.Length) / 0x40) + 1));
+                        num16 = Convert.ToInt32((double) ((source.Length / 0x40) + 1));
                     }
                     else
                     {
-                        num16 = Convert.ToInt32((double) (((int) this.source.Length) / 0x40));
+                        num16 = Convert.ToInt32((double) (source.Length / 0x40));
                     }
-                    bufSend[0] = Convert.ToByte((long) ((((long) num16) & 0xff000000L) >> 0x18));
+                    bufSend[0] = Convert.ToByte((num16 & 0xff000000L) >> 0x18);
                     bufSend[1] = Convert.ToByte(((long) (num16 & 0xff0000)) >> 0x10);
-                    bufSend[2] = Convert.ToByte((int) ((num16 & 0xff00) >> 8));
-                    bufSend[3] = Convert.ToByte((int) (num16 & 0xff));
+                    bufSend[2] = Convert.ToByte((num16 & 0xff00) >> 8);
+                    bufSend[3] = Convert.ToByte(num16 & 0xff);
                     HDLUDP.AddBufToSndListWithIPAndPot(bufSend, 0x35ff, sSubnetID, sDeviceID, false, str, num);
                 }
             }

@@ -212,7 +212,7 @@ namespace ZalteRo
                 bl = RENVETOSysPF.IsAlreadyOpenedForm("FrmPanelKeyTarget");
                 if (!bl)
                 {
-                    FrmPanelKeyTarget target = new FrmPanelKeyTarget(myDevName, myRENVETOZigbee, (byte)0, dgvKey.CurrentRow.Index, mywdDevicerType, 0);
+                    FrmPanelKeyTarget target = new FrmPanelKeyTarget(myDevName, myRENVETOZigbee, 0, dgvKey.CurrentRow.Index, mywdDevicerType, 0);
                     target.Show();
                 }
             }

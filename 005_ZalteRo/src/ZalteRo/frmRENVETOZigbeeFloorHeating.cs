@@ -315,7 +315,7 @@ namespace ZalteRo
                 }
                 // Bytes 29 to 32 are the Normal, Day, Night and Away setpoints. A value outside
                 // the bars' 5 to 30 range throws here.
-                sbHeatTemp1.Value = (int)CsConst.myReceiveTmp.myRevBuf[29];
+                sbHeatTemp1.Value = CsConst.myReceiveTmp.myRevBuf[29];
                 sbHeatTemp2.Value = CsConst.myReceiveTmp.myRevBuf[30];
                 sbHeatTemp3.Value = CsConst.myReceiveTmp.myRevBuf[31];
                 sbHeatTemp4.Value = CsConst.myReceiveTmp.myRevBuf[32];

@@ -77,7 +77,7 @@ namespace ZalteRo
                             hVAC.sumACChnnels.Add(aCChannel);
                         }
 
-                        roomInfo.DevicesList.Add((RenvetoDevice)hVAC);
+                        roomInfo.DevicesList.Add(hVAC);
                     }
 
                     #endregion Add a sence
@@ -444,7 +444,7 @@ namespace ZalteRo
                 // to the room.
                 if (Founded)
                 {
-                    myProjectList[0].RoomsList[iRoomID].DevicesList.Add((RenvetoDevice)universalDevice);
+                    myProjectList[0].RoomsList[iRoomID].DevicesList.Add(universalDevice);
                 }
 
                 #endregion Create an new sence
@@ -537,7 +537,7 @@ namespace ZalteRo
                         hSSModel.sumSecurityModels = new List<BasicRenvetoSimpleSecurityModel>();
                     }
 
-                    myProjectList[0].RoomsList[iRoomID].DevicesList.Add((RenvetoDevice)hSSModel);
+                    myProjectList[0].RoomsList[iRoomID].DevicesList.Add(hSSModel);
 
                     TreeNode newnode = new TreeNode();
                     newnode.Text = hSSModel.remark;
@@ -636,7 +636,7 @@ namespace ZalteRo
                     }
                 }
 
-                myProjectList[0].RoomsList[iRoomID].DevicesList.Add((RenvetoDevice)hFloorHeating);
+                myProjectList[0].RoomsList[iRoomID].DevicesList.Add(hFloorHeating);
                 #endregion Create RenvetoFloorHeating
 
                 tvAll.SelectedNode = node;
@@ -863,7 +863,7 @@ namespace ZalteRo
 
                 if (Founded)
                 {
-                    myProjectList[0].RoomsList[iRoomID].DevicesList.Add((RenvetoDevice)hAC);
+                    myProjectList[0].RoomsList[iRoomID].DevicesList.Add(hAC);
                 }
 
                 tvAll.SelectedNode = node;
@@ -1007,7 +1007,7 @@ namespace ZalteRo
                     }
                 }
 
-                myProjectList[0].RoomsList[iRoomID].DevicesList.Add((RenvetoDevice)specialDevice);
+                myProjectList[0].RoomsList[iRoomID].DevicesList.Add(specialDevice);
 
                 tvAll.SelectedNode = rootnode;
                 tvAll_AfterSelect(tvAll, new TreeViewEventArgs(rootnode));

@@ -434,15 +434,15 @@ namespace ZalteRo
 
                             // Only this branch fills the read-status subnet, device and loop. It
                             // also shows the dry-contact and delete columns.
-                            strSubNetID = ((RelayDoorLock)d as RelayDoorLock).sumChannel[i - 1].SubnetID.ToString();
-                            strDeviceID = ((RelayDoorLock)d as RelayDoorLock).sumChannel[i - 1].DeviceID.ToString();
-                            strChnMemo = ((RelayDoorLock)d as RelayDoorLock).sumChannel[i - 1].LoopID.ToString();
+                            strSubNetID = ((RelayDoorLock)d).sumChannel[i - 1].SubnetID.ToString();
+                            strDeviceID = ((RelayDoorLock)d).sumChannel[i - 1].DeviceID.ToString();
+                            strChnMemo = ((RelayDoorLock)d).sumChannel[i - 1].LoopID.ToString();
 
-                            strPressReadStatusSubnet = ((RelayDoorLock)d as RelayDoorLock).sumChannel[i - 1].ReadStatusSubnetID.ToString();
-                            strPressReadStatusDevice = ((RelayDoorLock)d as RelayDoorLock).sumChannel[i - 1].ReadStatusDeviceID.ToString();
-                            strPressReadStatusLoop = ((RelayDoorLock)d as RelayDoorLock).sumChannel[i - 1].ReadStatusLoopID.ToString();
+                            strPressReadStatusSubnet = ((RelayDoorLock)d).sumChannel[i - 1].ReadStatusSubnetID.ToString();
+                            strPressReadStatusDevice = ((RelayDoorLock)d).sumChannel[i - 1].ReadStatusDeviceID.ToString();
+                            strPressReadStatusLoop = ((RelayDoorLock)d).sumChannel[i - 1].ReadStatusLoopID.ToString();
 
-                            strRemark = ((RelayDoorLock)d as RelayDoorLock).sumChannel[i - 1].Name;
+                            strRemark = ((RelayDoorLock)d).sumChannel[i - 1].Name;
 
                             bChkRemember = true;
                         }
@@ -456,11 +456,11 @@ namespace ZalteRo
                             dgvtxtChn.HeaderText = CsConst.mstrINIDefault.IniReadValue("Public", "99964", "");
 
 
-                            strSubNetID = ((YaleDoorLock)d as YaleDoorLock).sumChannel[i - 1].SubnetID.ToString();
-                            strDeviceID = ((YaleDoorLock)d as YaleDoorLock).sumChannel[i - 1].DeviceID.ToString();
-                            strChnMemo = ((YaleDoorLock)d as YaleDoorLock).sumChannel[i - 1].PhysicsLoopID.ToString();
+                            strSubNetID = ((YaleDoorLock)d).sumChannel[i - 1].SubnetID.ToString();
+                            strDeviceID = ((YaleDoorLock)d).sumChannel[i - 1].DeviceID.ToString();
+                            strChnMemo = ((YaleDoorLock)d).sumChannel[i - 1].PhysicsLoopID.ToString();
 
-                            strRemark = ((YaleDoorLock)d as YaleDoorLock).sumChannel[i - 1].Name;
+                            strRemark = ((YaleDoorLock)d).sumChannel[i - 1].Name;
 
                             bChkRemember = true;
                         }
@@ -471,11 +471,11 @@ namespace ZalteRo
                             dgvchkDisplay.Visible = false;
 
 
-                            strSubNetID = ((HutlonDoorLock)d as HutlonDoorLock).sumChannel[i - 1].SubnetID.ToString();
-                            strDeviceID = ((HutlonDoorLock)d as HutlonDoorLock).sumChannel[i - 1].DeviceID.ToString();
-                            strChnMemo = ((HutlonDoorLock)d as HutlonDoorLock).sumChannel[i - 1].PhysicsLoopID.ToString();
+                            strSubNetID = ((HutlonDoorLock)d).sumChannel[i - 1].SubnetID.ToString();
+                            strDeviceID = ((HutlonDoorLock)d).sumChannel[i - 1].DeviceID.ToString();
+                            strChnMemo = ((HutlonDoorLock)d).sumChannel[i - 1].PhysicsLoopID.ToString();
 
-                            strRemark = ((HutlonDoorLock)d as HutlonDoorLock).sumChannel[i - 1].Name;
+                            strRemark = ((HutlonDoorLock)d).sumChannel[i - 1].Name;
 
                             bChkRemember = true;
                         }
@@ -490,12 +490,12 @@ namespace ZalteRo
 
                             // The STB device has one sumDevice. Every channel row shows the same
                             // address, loop and name.
-                            strSubNetID = ((RenvetoSimpleSTBDevice)d as RenvetoSimpleSTBDevice).sumDevice.SubnetID.ToString();
-                            strDeviceID = ((RenvetoSimpleSTBDevice)d as RenvetoSimpleSTBDevice).sumDevice.DeviceID.ToString();
-                            strChnMemo = ((RenvetoSimpleSTBDevice)d as RenvetoSimpleSTBDevice).sumDevice.LoopID.ToString();
-                            strRemark = ((RenvetoSimpleSTBDevice)d as RenvetoSimpleSTBDevice).sumDevice.Name;
+                            strSubNetID = ((RenvetoSimpleSTBDevice)d).sumDevice.SubnetID.ToString();
+                            strDeviceID = ((RenvetoSimpleSTBDevice)d).sumDevice.DeviceID.ToString();
+                            strChnMemo = ((RenvetoSimpleSTBDevice)d).sumDevice.LoopID.ToString();
+                            strRemark = ((RenvetoSimpleSTBDevice)d).sumDevice.Name;
 
-                            bChkRemember = ((RenvetoSimpleSTBDevice)d as RenvetoSimpleSTBDevice).curStatus[1] == 248;
+                            bChkRemember = ((RenvetoSimpleSTBDevice)d).curStatus[1] == 248;
                         }
 
                         else if (d is RenvetoSimpleSensors)
@@ -506,9 +506,9 @@ namespace ZalteRo
                             strStatus = "N/A";
                             imgSetting = System.Drawing.Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Icon", "iLife", "Device.png"));
 
-                            strSubNetID = ((RenvetoSimpleSensors)d as RenvetoSimpleSensors).sumSensors[i - 1].subnetID.ToString();
-                            strDeviceID = ((RenvetoSimpleSensors)d as RenvetoSimpleSensors).sumSensors[i - 1].deviceID.ToString();
-                            strRemark = ((RenvetoSimpleSensors)d as RenvetoSimpleSensors).sumSensors[i - 1].remark;
+                            strSubNetID = ((RenvetoSimpleSensors)d).sumSensors[i - 1].subnetID.ToString();
+                            strDeviceID = ((RenvetoSimpleSensors)d).sumSensors[i - 1].deviceID.ToString();
+                            strRemark = ((RenvetoSimpleSensors)d).sumSensors[i - 1].remark;
                         }
 
                         else if (d is RenvetoSimpleFan)
@@ -656,7 +656,7 @@ namespace ZalteRo
                                 // A SensorType beyond the combo's items falls back to the first
                                 // item.
                                 if (dryContact.myDryContact.SensorType < cbSecurity.Items.Count)
-                                strDiyType = cbSecurity.Items[(int)dryContact.myDryContact.SensorType].ToString();
+                                strDiyType = cbSecurity.Items[dryContact.myDryContact.SensorType].ToString();
 
                                 if (dryContact.curStatus == null || dryContact.curStatus.Length < 2)
                                     bChkRemember = false;

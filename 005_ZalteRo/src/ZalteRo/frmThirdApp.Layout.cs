@@ -1041,7 +1041,7 @@ namespace ZalteRo
             // 
             this.copy.Font = new System.Drawing.Font("Calibri", 10F);
             this.copy.Name = "copy";
-            this.copy.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.C)));
+            this.copy.ShortcutKeys = (System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.C);
             this.copy.Size = new System.Drawing.Size(149, 22);
             this.copy.Text = "Copy";
             this.copy.Click += new System.EventHandler(this.copy_Click);
@@ -1050,7 +1050,7 @@ namespace ZalteRo
             // 
             this.paste.Font = new System.Drawing.Font("Calibri", 10F);
             this.paste.Name = "paste";
-            this.paste.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.V)));
+            this.paste.ShortcutKeys = (System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.V);
             this.paste.Size = new System.Drawing.Size(149, 22);
             this.paste.Text = "Paste";
             this.paste.Click += new System.EventHandler(this.paste_Click);

@@ -1349,7 +1349,7 @@ namespace ZalteRo
             // 
             // btnSearch
             // 
-            this.btnSearch.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Right)));
+            this.btnSearch.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
             this.btnSearch.Location = new Point(556, 11);
             this.btnSearch.Margin = new Padding(3, 4, 3, 4);
             this.btnSearch.Name = "btnSearch";
