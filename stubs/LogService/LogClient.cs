@@ -112,7 +112,7 @@ namespace RENVETOFramework.LOG.Utility
     }
 }
 
-// Namespaces that 002_DeviceCommon imports from the same log service SDK; it calls none of
+// Namespaces that DeviceCommon imports from the same log service SDK; it calls none of
 // their members.
 namespace LogServiceSdk { internal static class NamespaceMarker { } }
 namespace LogService { internal static class NamespaceMarker { } }

@@ -1,5 +1,5 @@
 // Stand-in for the MQTTnet library: the adapter and serializer types the library's own files in
-// 005_ZalteRo/src/MQTTnet name (ReceivedMqttPacket, MqttServerAdapterClientAcceptedEventArgs).
+// ZalteRo/src/MQTTnet name (ReceivedMqttPacket, MqttServerAdapterClientAcceptedEventArgs).
 namespace MQTTnet.Adapter
 {
     /// <summary>The channel to one client a server accepted; this client-only stand-in has no server, so none is made.</summary>

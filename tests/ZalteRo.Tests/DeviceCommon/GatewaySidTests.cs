@@ -7,8 +7,8 @@ using Xunit;
 namespace ZalteRo.Tests.DeviceCommon
 {
     /// <summary>
-    /// Rules of the gateway and cloud protocol in 002's gateway/cloud classes (held out of the test
-    /// build until 002's gateway, cloud and device files join the build together).
+    /// Rules of the gateway and cloud protocol in DeviceCommon's gateway/cloud classes (held out of the test
+    /// build until DeviceCommon's gateway, cloud and device files join the build together).
     /// </summary>
     public class GatewaySidTests
     {

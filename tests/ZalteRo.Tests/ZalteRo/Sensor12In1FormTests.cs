@@ -10,7 +10,7 @@ namespace ZalteRo.Tests.ZalteRo
 {
     /// <summary>
     /// A 12-in-1 sensor (321) opened as the main window's double-click opens it (RENVETOSysPF's type
-    /// dispatch -> frm12in1 on 002's Sensor_12In1) against the bus device stand-in on 127.0.0.1: the
+    /// dispatch -> frm12in1 on DeviceCommon's Sensor_12In1) against the bus device stand-in on 127.0.0.1: the
     /// form reads the sensor through FrmDownloadShow (its IR codes, power-on delay and logic
     /// targets); a delay typed in the form is written by its save button (0x16A0) and a true-target
     /// row changed in FrmTargetFor12In1 by that window's save button (0x1656); opened again, the

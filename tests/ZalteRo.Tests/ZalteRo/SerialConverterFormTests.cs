@@ -8,11 +8,11 @@ namespace ZalteRo.Tests.ZalteRo
 {
     /// <summary>
     /// A serial converter (SH5106BG family, 4534) opened as the main window's double-click opens it
-    /// (RENVETOSysPF's type dispatch -> FrmSH5106BG on 002's SH5106BG) against the bus device stand-in
+    /// (RENVETOSysPF's type dispatch -> FrmSH5106BG on DeviceCommon's SH5106BG) against the bus device stand-in
     /// on 127.0.0.1: the RS485 port 7 page reads its list through FrmDownloadShow, a bus ID changed in
     /// the grid is written by the save button and a new read of the port gives it back; the targets of
     /// an RS232->bus command are read by FrmRS232BUSTargets through FrmDownloadShow's target read
-    /// (command number in two bytes, then the target number) into the converter's command. On 002's
+    /// (command number in two bytes, then the target number) into the converter's command. On DeviceCommon's
     /// RS232 base: a curtain module's channel saved with a name keeps its 14 configuration bytes, and
     /// the RS485->bus list read in mode 1 with an entry left from an earlier read completes.
     /// </summary>

@@ -10,7 +10,7 @@ namespace ZalteRo.Tests.ZalteRo
 {
     /// <summary>
     /// A Zigbee converter (1162) opened as the main window's double-click opens it (RENVETOSysPF's
-    /// type dispatch -> frmRENVETOZigbee on 002's ZigbeeToBusproConverter) against the bus device
+    /// type dispatch -> frmRENVETOZigbee on DeviceCommon's ZigbeeToBusproConverter) against the bus device
     /// stand-in on 127.0.0.1: the form reads the converter through FrmDownloadShow, a channel changed
     /// in the form is written by its change button and device access switched by its join/leave
     /// button; a refresh (which also sends the status and battery requests) and a new read of the
