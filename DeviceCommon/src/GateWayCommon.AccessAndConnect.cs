@@ -514,8 +514,8 @@ namespace DeviceCommon
                     //判断是否存在 ssl连接，没有才进行创建
                     if (tcpClientSsl == null || !tcpClientSsl.Connected)
                     {
-                        // The CA certificate is added to the machine root store before the
-                        // handshake, so the gateway's chain can be validated against it.
+                        // The CA certificate is loaded before the handshake, so the gateway's
+                        // chain can be validated against it.
                         InstallCertificate();
 
                         if (tcpClientSsl != null)
@@ -669,14 +669,16 @@ namespace DeviceCommon
         }
 
         /// <summary>
-        /// Loads the CA certificate from the encrypted file and adds it to the LocalMachine Root
-        /// store. Writing to that store needs administrator rights. Any load error is rethrown as a
-        /// general exception.
+        /// The gateway CA that InstallCertificate loaded; only ValidateServerCertificate trusts it.
+        /// </summary>
+        private static X509Certificate2 gatewayCa;
+
+        /// <summary>
+        /// Loads the CA certificate from the encrypted file for ValidateServerCertificate. It is
+        /// not added to any certificate store. Any load error is rethrown as a general exception.
         /// </summary>
         public static void InstallCertificate()
         {
-            X509Store store = new X509Store(StoreName.Root, StoreLocation.LocalMachine);
-            store.Open(OpenFlags.ReadWrite);
             X509Certificate2 cert;
             try
             {
@@ -700,12 +702,12 @@ namespace DeviceCommon
             {
                 throw new Exception("Error loading SSL certificate file.");
             }
-            store.Add(cert);
-            store.Close();
+            gatewayCa = cert;
         }
 
         /// <summary>
-        /// Accepts the server only when the chain and the name check report no policy errors.
+        /// Accepts the server only when the chain and the name check report no policy errors, or
+        /// when the only error is the chain and it ends at the gateway CA.
         /// </summary>
         public static bool ValidateServerCertificate(
               object sender,
@@ -715,6 +717,15 @@ namespace DeviceCommon
         {
             if (sslPolicyErrors == SslPolicyErrors.None)
                 return true;
+            if (sslPolicyErrors == SslPolicyErrors.RemoteCertificateChainErrors && gatewayCa != null)
+            {
+                chain.ChainPolicy.ExtraStore.Add(gatewayCa);
+                chain.ChainPolicy.VerificationFlags = X509VerificationFlags.AllowUnknownCertificateAuthority;
+                chain.ChainPolicy.RevocationMode = X509RevocationMode.NoCheck;
+                if (chain.Build(new X509Certificate2(certificate))
+                    && chain.ChainElements[chain.ChainElements.Count - 1].Certificate.Thumbprint == gatewayCa.Thumbprint)
+                    return true;
+            }
 
             Console.WriteLine("Certificate error: {0}", sslPolicyErrors);
             // Do not allow this client to communicate with unauthenticated servers.
