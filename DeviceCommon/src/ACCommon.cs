@@ -1410,11 +1410,14 @@ namespace DeviceCommon
                 cmd = (int)CommonCMD.SaveACCurrentStatus2;
             byte[] temp = new byte[] { Power, CoolTemperature, ModeAndSpeed, ACLock, HeatTemperature, AutoTemperature, ChuShiTemperature, ShaoFanMode };
 
-            if (EnviroPanelDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(device.DeviceType))
+            if (EnviroPanelDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(device.DeviceType) || DLPPanelDeviceTypeList.mintDLPwithAcControlHighPrecision.Contains(device.DeviceType))
             {
                 if (device is PanelBasic)
                 {
                     temp = new byte[] { (byte)LoopID, Power, CoolTemperature, HeatTemperature, AutoTemperature, ChuShiTemperature, EnviroACMode, EnviroACFanSpeed, ShaoFanMode, (device as PanelBasic).TemperatureUnit };
+                    // High-precision DLP panels take channel 0, as in ReadCurrentStatus.
+                    if (DLPPanelDeviceTypeList.mintDLPwithAcControlHighPrecision.Contains(device.DeviceType))
+                        temp[0] = 0X00;
                 }
             }
             else if (HVACDeviceTypeList.HDLHVACModuleDeviceTypeLists.Contains(device.DeviceType) || IRACCDeviceTypeList.HDLIRACCDeviceTypeLists.Contains(device.DeviceType) || DLPPanelDeviceTypeList.mintDLPWithContSeconeStep.Contains(device.DeviceType))

@@ -89,6 +89,23 @@ namespace ZalteRo.Tests.BusDevice
         }
 
         [Fact]
+        public void AirConditionerStatus_OfAHighPrecisionDlpPanel_ReadsBackAsSaved()
+        {
+            // the status read 0x19AE with channel 0: the channel, then power, the four set points,
+            // mode, fan speed and low airflow, the unit and the panel's working values
+            server.Add(1, 7, 2191, "DLP 1").Keep(0x19AE, new byte[] { 0 }, new byte[20]);
+            DLPPanel dlp = new DLPPanel { SubnetID = 1, DeviceID = 7, DeviceType = 2191, DeviceIP = "" };
+            PanelAC saved = new PanelAC { Power = 1, CoolTemperature = 24, HeatTemperature = 20, AutoTemperature = 22,
+                ChuShiTemperature = 25, EnviroACMode = 1, EnviroACFanSpeed = 2 };
+            PanelAC read = new PanelAC();
+
+            Assert.True(saved.SaveCurrentStatus(dlp));
+            Assert.True(read.ReadCurrentStatus(dlp));
+            Assert.Equal(new byte[] { 1, 24, 20, 22, 25, 1, 2 }, new[] { read.Power, read.CoolTemperature, read.HeatTemperature,
+                read.AutoTemperature, read.ChuShiTemperature, read.EnviroACMode, read.EnviroACFanSpeed });
+        }
+
+        [Fact]
         public void ButtonColours_OfAnIndoorUnit_AreReadToAnEnd()
         {
             server.Add(1, 6, 241, "Indoor unit 1");
