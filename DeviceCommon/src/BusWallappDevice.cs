@@ -277,7 +277,8 @@ namespace DeviceCommon
 
         /// <summary>
         /// Fetches the list of global scene names, then one request per name. A scene that fails to
-        /// parse is skipped rather than aborting the read. Scenes are appended to myGloadbleScene.
+        /// parse is skipped rather than aborting the read. Once the list arrives, myGloadbleScene is
+        /// emptied and refilled with the scenes read.
         /// </summary>
         private Boolean DownloadScenesSettingFromApp()
         {
@@ -290,6 +291,7 @@ namespace DeviceCommon
                     // The response is treated as a flat JSON array of strings and split on commas,
                     // so a scene name containing a comma would be split into two entries.
                     string[] _readstr = RemoveCharaterAndGetStringList(_him);
+                    myGloadbleScene.Clear();
                     int iCurrFrm = 0;
                     foreach (var oReadstr in _readstr.ToList())
                     {
