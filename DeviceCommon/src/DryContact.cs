@@ -2499,10 +2499,7 @@ namespace DeviceCommon
                         else return false;
                     }
                     OnProcess(38);
-                    // The OFF delay write is keyed on isSaveForwardRunTime, which is already
-                    // cleared by the run time write above. On a partial save it is therefore
-                    // skipped.
-                    if ((PageIndex == 0) || (ccbyt.isSaveForwardRunTime))
+                    if ((PageIndex == 0) || (ccbyt.isSaveForwardOFFDelay))
                     {
                         // Write ONLY FORWARD Off Delay
                         byttmp = new byte[3];
@@ -2512,7 +2509,7 @@ namespace DeviceCommon
                         if (HDLUDP.AddBufToSndList(ref byttmp, (int)OperationCode.WriteCurtainFwdOffDelay, SubnetID, DeviceID, false,
                             true, CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this))
                         {
-                            ccbyt.isSaveForwardRunTime = false;
+                            ccbyt.isSaveForwardOFFDelay = false;
                             CommonFunction.TimeBetwnNext(DelayTime * 2, this);
                         }
                         else return false;

@@ -106,6 +106,19 @@ namespace ZalteRo.Tests.BusDevice
         }
 
         [Fact]
+        public void CurtainOffDelay_ChangedAlone_IsWrittenOnAPageSave()
+        {
+            server.Add(1, 8, 516, "Dry contact 1");
+            DryContact dryContact = new DryContact { SubnetID = 1, DeviceID = 8, DeviceType = 516, DeviceIP = "" };
+            dryContact.myCurtainChannel.Add(new CurtainChannel { LoopID = 1, ForwardOFFDelay = 300, isSaveForwardOFFDelay = true });
+
+            Assert.True(dryContact.SaveDeviceConfig(DeviceBasic.DeviceReadPageDefine.DryContactPage));
+            byte[] read = new byte[] { 1 };
+            Assert.True(HDLUDP.AddBufToSndList(ref read, (int)OperationCode.ReadCurtainFwdOffDelay, 1, 8, false, true, false, "", dryContact));
+            Assert.Equal(300, read[26] * 256 + read[27]);
+        }
+
+        [Fact]
         public void ButtonColours_OfAnIndoorUnit_AreReadToAnEnd()
         {
             server.Add(1, 6, 241, "Indoor unit 1");
