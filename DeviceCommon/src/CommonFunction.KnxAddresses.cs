@@ -624,10 +624,9 @@ namespace DeviceCommon
             else if (AddDeviceDBKNXObjectsTmp.spk.StartsWith("sensor"))
             {
                 #region sensor
-                // The sensor sub-branches test the spk parameter, not AddDeviceDBKNXObjectsTmp.spk
-                // like every other branch. If a caller leaves spk at its default, none of the
-                // tests below match and a sensor device gets no addresses at all, even though its
-                // own spk starts with "sensor".
+                // The sensor sub-branches test the spk parameter; a caller that leaves it at its
+                // default gets the entry's own spk, which starts with "sensor".
+                if (spk == "") spk = AddDeviceDBKNXObjectsTmp.spk;
                 if (spk == "sensor.megahealth.zg")
                 {
                     // sensor.megahealth.zg gets only these three addresses. It is not in the
