@@ -2096,13 +2096,21 @@ namespace ZalteRo
                                     {
                                         array2 = this.oPanel.NormalPanelMusic.KeyTargets;
                                     }
-                                    // A null array, or one whose length is not 14, is replaced by
-                                    // a new array of 14. Every slot gets its index as its ID.
-                                    // Slots 4..7 keep their other fields, and all other slots are
-                                    // zeroed.
+                                    // A null array, or one whose length is not 14, is replaced in
+                                    // the panel by a new array of 14. Every slot gets its index as
+                                    // its ID. Slots 4..7 keep their other fields, and all other
+                                    // slots are zeroed.
                                     if (array2 == null || array2.Length != 14)
                                     {
                                         array2 = new UVCMD.ControlTargets[14];
+                                        if (this.oPanel is DLPPanel)
+                                        {
+                                            (this.oPanel as DLPPanel).DLPMusic.KeyTargets = array2;
+                                        }
+                                        else
+                                        {
+                                            this.oPanel.NormalPanelMusic.KeyTargets = array2;
+                                        }
                                     }
                                     byte b9 = 0;
                                     while (b9 < array2.Length)
