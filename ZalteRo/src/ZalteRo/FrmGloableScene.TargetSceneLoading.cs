@@ -68,20 +68,17 @@ namespace ZalteRo
 
                             int DIndex = MyOnlineTmp.intDIndex;
                             bool returnResult = readZoneInfo(MyOnlineTmp.bytSub, MyOnlineTmp.bytDev);//读取lzone信息
-                            // A failed zone read skips the row before it is recorded in
-                            // myCurrentSceneInfo, so that device's stored levels for this zone and
-                            // scene will be removed at the end.
-                            if (!returnResult) continue;
 
                             SceneInfo tmp = new SceneInfo();
                             tmp.bytsub = bytSubnetID;
                             tmp.bytdev = bytDeviceID;
                             tmp.bytzone = ZoneID;
                             tmp.bytscene = SceneID;
-                            // The scene is recorded before it is read, so a failed
+                            // The scene is recorded before it is read, so a failed zone read or
                             // ReadOneSceneInfo still keeps this scene's levels from being cleared
                             // by ClearInvalidScene.
                             myCurrentSceneInfo.Add(tmp);
+                            if (!returnResult) continue;
                             returnResult = ReadOneSceneInfo(bytSubnetID, bytDeviceID, MyOnlineTmp.DeviceType, max, MyOnlineTmp.strIP, ZoneID, SceneID);//读取一个场景的信息   
                             if (!returnResult) continue;
 

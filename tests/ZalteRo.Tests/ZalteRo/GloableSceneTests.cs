@@ -82,5 +82,42 @@ namespace ZalteRo.Tests.ZalteRo
             Assert.Equal(300, read.SceneRunTime);
             Assert.Equal(new byte[] { 100, 50, 0, 25 }, read.SceneBrightnessList.Take(4).ToArray());
         }
+
+        /// <summary>
+        /// Loading a target's scene levels (the global scenes window's scene target rows) for an
+        /// online dimmer whose zones fail to read (1-2, not on the bus) keeps the levels stored for
+        /// that dimmer's zone and scene.
+        /// </summary>
+        [Fact]
+        public void SceneLoad_ZoneReadFails_KeepsTheDevicesStoredLevels()
+        {
+            const int silentDIndex = 9102;
+            DevOnLine silent = new DevOnLine { bytSub = 1, bytDev = 2, DeviceType = 606, intDIndex = silentDIndex, DevName = "1-2\\Dimmer 2", strIP = "" };
+            Dimmer dimmer = Dimmer();
+            dimmer.DeviceID = 2;
+            RENVETOSysPF.AddBackupsBufferToPublicDevices(dimmer, silent.DevName, silentDIndex, true, false, false, 606);
+            CsConst.myOnlines.Add(silent);
+            GloableScenSceneLevele level = new GloableScenSceneLevele { SubnetID = 1, DeviceID = 2, DeviceType = 606, ZoneID = 1, SceneID = 1 };
+            GloableScen scene = new GloableScen { ZoneID = 1 };
+            scene.myGloableScenSceneLevele.Add(level);
+            CsConst.myGloableScene.Add(scene);
+            try
+            {
+                using (FrmGloableScene frm = new FrmGloableScene())
+                using (DataGridView dgv = new DataGridView { ColumnCount = 6, AllowUserToAddRows = false })
+                {
+                    dgv.Rows.Add("", "1", "2", CsConst.mstrINIDefault.IniReadValue("TargetType", "00001"), "1", "1");
+                    typeof(FrmGloableScene).GetMethod("frmloadSceneLevelTmp_TaskEvent3", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(frm, new object[] { dgv });
+                }
+                Assert.Contains(level, scene.myGloableScenSceneLevele);
+            }
+            finally
+            {
+                CsConst.myGloableScene.Remove(scene);
+                CsConst.myOnlines.Remove(silent);
+                RENVETOSysPF.myPublicDevices.Remove(silentDIndex);
+            }
+        }
     }
 }
