@@ -100,11 +100,10 @@ namespace ZalteRo
                         byte[] data = new byte[] { Port, 0 };
                         if (CsConst.mySends.AddBufToSndList(data, 0x1380, SubNetID, DeviceID, false, true, true, CsConst.minAllWirelessDeviceType.Contains(DeviceType), strIP))
                         {
-                              // Combines two bytes into a 16-bit count and then casts to byte, so
-                              // only the low byte is kept: 0x01,0x2C gives 300, which is stored as
-                              // 44.
-                              bPortFlowInteger = (byte)(CsConst.myReceiveTmp.myRevBuf[27] * 256 + CsConst.myReceiveTmp.myRevBuf[28]);
-                              bPortFlowDouble = (byte)(CsConst.myReceiveTmp.myRevBuf[29] * 256 + CsConst.myReceiveTmp.myRevBuf[30]);
+                              // Each part is a 16-bit count, high byte first: 0x01,0x2C gives
+                              // 300.
+                              bPortFlowInteger = CsConst.myReceiveTmp.myRevBuf[27] * 256 + CsConst.myReceiveTmp.myRevBuf[28];
+                              bPortFlowDouble = CsConst.myReceiveTmp.myRevBuf[29] * 256 + CsConst.myReceiveTmp.myRevBuf[30];
                               // Waits longer here than after the other reads before the next
                               // request.
                               HDLPF.InitialBufferAndWait300Mseconds();
@@ -121,8 +120,8 @@ namespace ZalteRo
 
             public byte bPortEnable = 0;
             public byte bFilterEnable = 0;
-            public byte bPortFlowInteger = 0;
-            public byte bPortFlowDouble = 0;
+            public int bPortFlowInteger = 0;
+            public int bPortFlowDouble = 0;
 
             /// <summary>
             /// Stays null until a page 2 read fills it; upload skips ports where it is null or
