@@ -879,9 +879,8 @@ namespace ZalteRo
                 if (txtNetSubID.Text.Length > 0)
                 {
                     String sTemp = txtNetSubID.Text;
-                    // The box is rewritten through IsNumStringMode with bounds 0 and 254. An empty
-                    // box changes nothing. If the typed text is not a byte, Convert.ToByte below
-                    // throws; the box keeps its rewritten text and the device is left unchanged.
+                    // The box is rewritten through IsNumStringMode with bounds 0 and 254, and the
+                    // device takes the rewritten value. An empty box changes nothing.
                     txtNetSubID.Text = HDLPF.IsNumStringMode(sTemp, 0, 254);
                     // Replacing Text moves the caret to the start, so it is put back at the end.
                     txtNetSubID.SelectionStart = txtNetSubID.TextLength;
@@ -889,7 +888,7 @@ namespace ZalteRo
                     if (CurrentDevice.bigType == 254)
                     {
                         RenvetoSimpleIPModel hIP = (RenvetoSimpleIPModel)CurrentDevice;
-                        hIP.subnetID = Convert.ToByte(sTemp);
+                        hIP.subnetID = Convert.ToByte(txtNetSubID.Text);
                     }
                 }
             }
@@ -905,15 +904,14 @@ namespace ZalteRo
                 if (txtNetDeviceID.Text.Length > 0)
                 {
                     String sTemp = txtNetDeviceID.Text;
-                    // Same rule as the subnet box. An empty box is ignored, and text that does not
-                    // convert to a byte leaves the device's deviceID unchanged.
+                    // Same rule as the subnet box. An empty box is ignored.
                     txtNetDeviceID.Text = HDLPF.IsNumStringMode(sTemp, 0, 254);
                     txtNetDeviceID.SelectionStart = txtNetDeviceID.TextLength;
 
                     if (CurrentDevice.bigType == 254)
                     {
                         RenvetoSimpleIPModel hIP = (RenvetoSimpleIPModel)CurrentDevice;
-                        hIP.deviceID = Convert.ToByte(sTemp);
+                        hIP.deviceID = Convert.ToByte(txtNetDeviceID.Text);
                     }
                 }
             }

@@ -142,5 +142,47 @@ namespace ZalteRo.Tests.ZalteRo
                 CsConst.myOnlines.Clear();
             }
         }
+
+        /// <summary>
+        /// A new project's room and bus network module (Device > OneIP > OnePortBus), saved and opened again,
+        /// its node selected: 255 typed into the subnet box is set back to 254, and the module keeps
+        /// the 254 the box shows.
+        /// </summary>
+        [Fact]
+        public void NetworkModuleSubnet255_TheBoxAndTheModuleBothKeep254()
+        {
+            CsConst.mstrINIDefault = new global::CommonUserControl.IniFile(Path.GetTempFileName());
+            string folder = Application.StartupPath + "\\iLifeData\\";
+            frmThirdApp app = OpenFromTheList(l => ((DataGridView)l.Controls.Find("dgvProjectList", true).Single()).ContextMenuStrip.Items["newProjectToolStripMenuItem"].PerformClick());
+            string name = ProjectName(app);
+            try
+            {
+                Find<Button>(app, "btnAddRoom").PerformClick();
+                ToolStripMenuItem device = (ToolStripMenuItem)Find<MenuStrip>(app, "menuStripDevice").Items["deviceToolStripMenuItem"];
+                ((ToolStripMenuItem)device.DropDownItems["onePortToolStripMenuItem"]).DropDownItems["onePortBusToolStripMenuItem"].PerformClick();
+                Find<ToolStrip>(app, "toolStripXiaobai").Items["toolStripButtonSave"].PerformClick();
+                app.Close();
+
+                frmThirdApp reopened = OpenFromTheList(l =>
+                {
+                    DataGridView grid = (DataGridView)l.Controls.Find("dgvProjectList", true).Single();
+                    grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[2].Value == name).Cells[2];
+                    grid.ContextMenuStrip.Items["runProjectToolStripMenuItem"].PerformClick();
+                });
+                TreeView tvAll = Find<TreeView>(reopened, "tvAll");
+                tvAll.SelectedNode = tvAll.Nodes[1].Nodes[0];
+                TextBox subnet = Find<TextBox>(reopened, "txtNetSubID");
+                subnet.Text = "255";
+
+                RenvetoDevice module = reopened.myProjectList[0].RoomsList[1].DevicesList.Single();
+                Assert.Equal("254 254", subnet.Text + " " + module.subnetID);
+            }
+            finally
+            {
+                foreach (frmThirdApp open in Application.OpenForms.OfType<frmThirdApp>().ToList())
+                    open.Close();
+                File.Delete(folder + name + ".dat");
+            }
+        }
     }
 }
