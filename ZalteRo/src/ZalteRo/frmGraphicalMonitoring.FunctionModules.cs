@@ -117,7 +117,7 @@ namespace ZalteRo
 								bool flag7 = CurtainDeviceTypeList.RENVETOCurtainModuleDeviceType.Contains(tmpDevice.DeviceType) || Rs232DeviceTypeList.RS232DeviceListHasCurtain.Contains(tmpDevice.DeviceType);
 								if (flag7)
 								{
-									moduleInfo2.ModuleType = EnumDeviceBigClass.renveto_dimmer_;
+									moduleInfo2.ModuleType = EnumDeviceBigClass.renveto_motor__0D_14__A_11_8_;
 								}
 								else
 								{

@@ -79,6 +79,57 @@ namespace ZalteRo.Tests.ZalteRo
         }
 
         /// <summary>
+        /// An online curtain module's channels ticked in the device tree and added, then Synchronous
+        /// Data: the server has its bus module in the motor (curtain) class.
+        /// </summary>
+        [Fact]
+        public void CurtainFunctionsAdded_TheirModuleIsOfTheMotorClass()
+        {
+            var server = new global::GvpServer.GvpService(global::ZalteRo.UserHelper.AesKey, new Dictionary<string, string>());
+            server.Start("http://127.0.0.1:18098/");
+            var boxes = new Timer { Interval = 50 };
+            boxes.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    box.Close();
+            };
+            boxes.Start();
+            try
+            {
+                global::ZalteRo.UserHelper.Http_Url = "127.0.0.1:18098";
+                CsConst.mstrINIDefault = new global::CommonUserControl.IniFile(System.IO.Path.GetTempFileName());
+                CsConst.myOnlines = new List<DevOnLine> { new DevOnLine { intDIndex = 1, bytSub = 1, bytDev = 7, DeviceType = 700, DevName = "Curtain", MAC = "01-02-03-04-05-06-07-09", strIP = "127.0.0.1" } };
+                ShippedCatalogue.Load();
+                string project;
+                using (var form = new global::ZalteRo.frmGraphicalMonitoring())
+                {
+                    form.Show();
+                    Find<TextBox>(form, "textBox1").Text = "Plant";
+                    Find<Button>(form, "btnAddParamName").PerformClick();
+                    project = Find<TreeView>(form, "tvArea").SelectedNode.Name;
+                    Find<Button>(form, "btnAddZone").PerformClick();
+                    TabControl tabs = Find<TabControl>(form, "tabControl3");
+                    tabs.SelectedTab = tabs.TabPages["tabBus"];
+                    TreeView devices = Find<TreeView>(form, "tvDevices");
+                    devices.Nodes[0].Checked = true;
+                    devices.ContextMenuStrip.Items["tsmAdd"].PerformClick();
+                    Find<Button>(form, "btnUpload").PerformClick();
+                }
+
+                var back = new global::ZalteRo.GvpProjectInformation();
+                back.ReadAllAreaInformation(project);
+                Assert.True(back.ReadAllModuleListFromServer());
+                var module = Assert.Single(back.responeObjBackModules);
+                Assert.Equal("1-7 renveto_motor__0D_14__A_11_8_", module.ModuleSubnet + "-" + module.ModuleDeviceNumber + " " + module.ModuleType);
+            }
+            finally
+            {
+                boxes.Dispose();
+                server.Stop();
+            }
+        }
+
+        /// <summary>
         /// A module added in the window, then Delete all on the device tab with its row selected,
         /// answered Cancel: the module stays, and Synchronous Data uploads it.
         /// </summary>
