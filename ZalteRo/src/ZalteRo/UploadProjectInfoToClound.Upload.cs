@@ -52,7 +52,7 @@ namespace DeviceCommon
         /// </summary>
         public static long CurrentSelectHomeID = 0;         /***当前选择的HomeID***/
         /// <summary>
-        /// Registers the project as a new cloud home when its Id meets the condition below. On
+        /// Registers the project as a new cloud home when its Id is empty or not a number. On
         /// success the server's homeIdStr is written back into ProjectStructTmp.Id, so later calls
         /// treat the project as already registered. When the branch is not taken, nothing is sent
         /// and the method returns true.
@@ -61,7 +61,7 @@ namespace DeviceCommon
 		{
             string strSendCmd = "";
             DateTime nowTime = System.DateTime.Now;
-            if ((ProjectStructTmp.Id == "") && (RENVETOSysPF.IsNumeric(ProjectStructTmp.Id) == true))
+            if ((ProjectStructTmp.Id == "") || (RENVETOSysPF.IsNumeric(ProjectStructTmp.Id) == false))
             {
                 AddProjectStruct AddProjectStructTmp = new AddProjectStruct();
                 AddProjectStructTmp.homeId = 0;
