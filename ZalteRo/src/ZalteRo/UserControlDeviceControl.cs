@@ -717,6 +717,7 @@ namespace ZalteRo
                     // different mode byte.
                     if (this.Myobj is ButtonBasic || this.Myobj is DryContactKey)
                     {
+                        string strPrevModeText = strCurModeText;
                         strCurModeText = cbMode.Text;
                         bool isNeedSendF5 = false;
 
@@ -743,6 +744,7 @@ namespace ZalteRo
                         {
                             if (!SetKeyMode())
                             {
+                                strCurModeText = strPrevModeText;
                                 cbMode.SelectedIndex = cbMode.Items.IndexOf(strCurModeText);
 
                                 if (this.Myobj is ButtonBasic)
