@@ -13,14 +13,14 @@ namespace DeviceCommon
         #region BUS下设备配置
         /// <summary>
         /// Builds and sends the bus driver's device list from myAddDeviceDBToGWDriverBus, SidLists
-        /// and OidLists. Returns false only when the send fails. An empty
-        /// myAddDeviceDBToGWDriverBus sends nothing and returns true, so the loop below that adds
-        /// bus functions from SidLists never runs for a gateway with no bus entries yet.
+        /// and OidLists. Returns false only when the send fails. A gateway with no bus entries yet
+        /// gets them from the bus functions in SidLists; when both lists are empty nothing is sent
+        /// and the result is true.
         /// </summary>
         public bool AddDeviceDBToGWDriverBus(DeviceBasic.DeviceReadPageDefine PageIndex)
         {
             {
-                if (myAddDeviceDBToGWDriverBus.objects.Count > 0)
+                if (myAddDeviceDBToGWDriverBus.objects.Count > 0 || SidLists.objects.Count > 0)
                 {
                     // Pruning and channel normalising run only for pages other than Default. A
                     // Default read keeps every existing entry as it is.
