@@ -67,9 +67,10 @@ namespace ZalteRo
                         byte[] strTo = HDLUDP.StringToByte(myGloableSceneList[intI].SceneRemark);
                         byte[] buf = new byte[22];
                         // Normal frame layout is zone, one-byte scene number, then 20 remark
-                        // bytes.
+                        // bytes. A large DMX controller's scene above 255 is sent in its own
+                        // frame below.
                         buf[0] = temp.ZoneID;
-                        buf[1] = Convert.ToByte(myGloableSceneList[intI].SceneID);
+                        buf[1] = (byte)myGloableSceneList[intI].SceneID;
                         // Remarks are cut to 20 bytes. Shorter ones leave the rest of the frame as
                         // zeros.
                         if (strTo.Length <= 20)

@@ -119,5 +119,33 @@ namespace ZalteRo.Tests.ZalteRo
                 RENVETOSysPF.myPublicDevices.Remove(silentDIndex);
             }
         }
+
+        /// <summary>
+        /// The scene remarks of a large DMX controller (type 21, two-byte scene numbers): scene 300
+        /// and the scene after it reach the device, each under its own number.
+        /// </summary>
+        [Fact]
+        public void SceneRemarks_OfALargeDmxController_SceneAbove255AndTheNextReachIt()
+        {
+            var dmx = server.Add(1, 2, 21, "DMX");
+            GloableScen scene = new GloableScen { ZoneID = 1 };
+            scene.myGloableSceneList.Add(new GloableSceneList { SubnetID = 1, DeviceID = 2, DeviceType = 21, ZoneID = 1, SceneID = 300, SceneRemark = "Stage" });
+            scene.myGloableSceneList.Add(new GloableSceneList { SubnetID = 1, DeviceID = 2, DeviceType = 21, ZoneID = 1, SceneID = 301, SceneRemark = "Bar" });
+
+            scene.SysSceneRemarkInzone(new GloableScenChannelList { SubnetID = 1, DeviceID = 2, DeviceType = 21, ZoneID = 1 });
+
+            WaitFor(() => SceneRemark(dmx, 301) == "Bar");
+            Assert.Equal("Stage", SceneRemark(dmx, 300));
+            Assert.Equal("Bar", SceneRemark(dmx, 301));
+        }
+
+        /// <summary>The remark the stand-in answers to the scene remark read (0xF024) of zone 1, scene number high byte first.</summary>
+        static string SceneRemark(global::BusDevice.StandInDevice device, int sceneID)
+        {
+            byte[] key = { 1, (byte)(sceneID / 256), (byte)(sceneID % 256) };
+            var read = new global::BusDevice.BusFrame { Command = 0xF024, TargetSubnetID = 1, TargetDeviceID = 2, Payload = key };
+            byte[] remark = device.Answer(read).Payload.Skip(key.Length).Take(20).TakeWhile(b => b != 0).ToArray();
+            return System.Text.Encoding.Default.GetString(remark);
+        }
     }
 }
