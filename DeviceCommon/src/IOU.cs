@@ -668,7 +668,7 @@ namespace DeviceCommon
                         {
                             arayTmp = new byte[1];
                             arayTmp[0] = i;
-                            if (HDLUDP.AddBufToSndList(ref arayTmp, 0xE800, SubnetID, DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this))
+                            if (HDLUDP.AddBufToSndList(ref arayTmp, 0xE805, SubnetID, DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this))
                             {
                                 temp1.ForwardOnDelay = arayTmp[26] * 0x100 + arayTmp[27];
                                 temp1.isSaveForwardRunTime = false;

@@ -8,7 +8,7 @@ namespace ZalteRo
     /// <summary>
     /// 混合酒店中控(MHRCU)上传用到的其余成员和从设备读取(下载)。
     /// 读用上传所写命令的读命令(写 X 的读是 X - 2，0xF018/0xF016 那样)；窗帘的读和 DeviceCommon 的 IOU(BusRCU)一样：
-    /// 使能 0x1F08，开延时 0xE800，关延时 0xE809，运行时间 0xE804。
+    /// 使能 0x1F08，开延时 0xE805，关延时 0xE809，运行时间 0xE804。
     /// </summary>
     public partial class MHRCU
     {
@@ -352,7 +352,7 @@ namespace ZalteRo
                 {
                     Curtain tmpCurtain = new Curtain();
                     tmpCurtain.Enable = reply[24 + i] == 1;
-                    byte[] delay = ReadFromDevice(new byte[] { i }, 0xE800, bytSub, bytDev, deviceType);
+                    byte[] delay = ReadFromDevice(new byte[] { i }, 0xE805, bytSub, bytDev, deviceType);
                     if (delay == null) return false;
                     tmpCurtain.StartDelay = delay[26] * 256 + delay[27];
                     if ((delay = ReadFromDevice(new byte[] { i }, 0xE809, bytSub, bytDev, deviceType)) == null) return false;
