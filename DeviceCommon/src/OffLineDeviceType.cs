@@ -112,16 +112,16 @@ namespace DeviceCommon
         public string strDeviceType { get; set; }
         public string strDeviceTypeEng { get; set; }
         /// <summary>
-        /// LanguageID 0 returns strDeviceType and 1 returns strDeviceTypeEng, the reverse of the
-        /// Model and Describe pairing; callers rely on the mapping as written.
+        /// LanguageID 0 returns strDeviceTypeEng and 1 returns strDeviceType, as Model and
+        /// Describe pair their English and Chinese texts.
         /// </summary>
         public string strDeviceFunction
         {
             get
             {
                 string str = "";
-                if (ControlCommonCscont.LanguageID == 0) str = strDeviceType;
-                else if (ControlCommonCscont.LanguageID == 1) str = strDeviceTypeEng;
+                if (ControlCommonCscont.LanguageID == 0) str = strDeviceTypeEng;
+                else if (ControlCommonCscont.LanguageID == 1) str = strDeviceType;
                 return str;
             }
         }
