@@ -356,7 +356,7 @@ namespace ZalteRo
                     if (delay == null) return false;
                     tmpCurtain.StartDelay = delay[26] * 256 + delay[27];
                     if ((delay = ReadFromDevice(new byte[] { i }, 0xE809, bytSub, bytDev, deviceType)) == null) return false;
-                    tmpCurtain.CloseDelay = delay[25] * 256 + delay[26];
+                    tmpCurtain.CloseDelay = delay[26] * 256 + delay[27];
                     if ((delay = ReadFromDevice(new byte[] { i }, 0xE804, bytSub, bytDev, deviceType)) == null) return false;
                     tmpCurtain.Runtime = delay[26] * 256 + delay[27];
                     Curtains.Add(tmpCurtain);

@@ -75,20 +75,23 @@ namespace ZalteRo.Tests.ZalteRo
 
         /// <summary>
         /// The curtain page's read: curtain 1 (of the four the enable read 0x1F08 gives) takes its
-        /// on-delay from the device's on-delay (the read of the 0xE807 write), not its run time.
+        /// on-delay from the device's on-delay (the read of the 0xE807 write), not its run time,
+        /// and its off-delay from the value after the curtain number.
         /// </summary>
         [Fact]
-        public void CurtainOnDelay_ReadFromTheDevice_IsItsOnDelay()
+        public void CurtainDelays_ReadFromTheDevice_AreItsOnAndOffDelays()
         {
             server.Devices[0].Keep(0x1F08, new byte[0], new byte[] { 1, 0, 0, 0 });
             server.Devices[0].Keep(0xE800, new byte[] { 1 }, new byte[] { 0, 30 });
             server.Devices[0].Keep(0xE805, new byte[] { 1 }, new byte[] { 0, 5 });
+            server.Devices[0].Keep(0xE809, new byte[] { 1 }, new byte[] { 0, 7 });
 
             var rcu = new global::ZalteRo.MHRCU();
             rcu.ReadDefaultInfo();
             Assert.True(rcu.DownloadMHRCUInforsFrmDevice("1-70\\", 3501, 5, 0, 0));
             Assert.True(rcu.Curtains[0].Enable);
             Assert.Equal(5, rcu.Curtains[0].StartDelay);
+            Assert.Equal(7, rcu.Curtains[0].CloseDelay);
         }
     }
 }
