@@ -32,8 +32,8 @@ namespace DeviceCommon
                         {
                             var temp = myAddDeviceDBToGWDriverBus.objects[i];
                             // Entries without attrs get attrs copied from their top-level
-                            // channel/net_id/dev_id. The later steps read attrs.channel, which
-                            // assumes attrs is set here or when the entry is built.
+                            // channel/net_id/dev_id. The later steps read attrs.channel; on a
+                            // Default call, which skips this loop, the loop below fills attrs.
                             if (temp.attrs == null)
                             {
                                 temp.attrs = new BusDriverObjectattrs();
@@ -121,6 +121,8 @@ namespace DeviceCommon
                     // sid's Channel.
                     foreach (var temp in myAddDeviceDBToGWDriverBus.objects)
                     {
+                        if (temp.attrs == null)
+                            temp.attrs = new BusDriverObjectattrs { channel = temp.channel, net_id = temp.net_id, dev_id = temp.dev_id };
                         var tmp = SidLists.objects.Where(p => p.sid == temp.sid).FirstOrDefault();
                         if (tmp != null)
                         {
