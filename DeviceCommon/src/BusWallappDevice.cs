@@ -331,9 +331,9 @@ namespace DeviceCommon
                                     oControlTargets.Param2 = sceneTmp.GlobalSceneDeviceList[i].obj3;
                                     oControlTargets.Param3 = sceneTmp.GlobalSceneDeviceList[i].obj4;
                                     oControlTargets.Param4 = sceneTmp.GlobalSceneDeviceList[i].obj5;
-                                    // This adjustment is applied only to global scenes on
-                                    // download, only when Type is 92 and Param1 is 17. Room scenes
-                                    // and the upload paths copy Param2 unchanged. If Param2 + 3
+                                    // This adjustment is applied only to global scenes, only when
+                                    // Type is 92 and Param1 is 17; the global scene upload takes the
+                                    // 3 off again. Room scenes copy Param2 unchanged. If Param2 + 3
                                     // exceeds 255, Convert.ToByte throws and the scene is skipped.
                                     if (oControlTargets.Type == 92)
                                     {
@@ -1131,6 +1131,11 @@ namespace DeviceCommon
                     newDeviceTargetInfoItem.DeviceID = item.DeviceID;
                     newDeviceTargetInfoItem.obj2 = item.Param1;
                     newDeviceTargetInfoItem.obj3 = item.Param2;
+                    if (item.Type == 92)
+                    {
+                        if (item.Param1 == 17)
+                            newDeviceTargetInfoItem.obj3 = Convert.ToByte(item.Param2 - 3);
+                    }
                     newDeviceTargetInfoItem.obj4 = item.Param3;
                     newDeviceTargetInfoItem.obj5 = item.Param4;
                     iLifeGlobalSceneInfo.GlobalSceneDeviceList.Add(newDeviceTargetInfoItem);
