@@ -807,16 +807,17 @@ namespace DeviceCommon
                             {
                                 ControlTargetsTmp.FunctionID = 0;
                                 // For IR and temperature-linkage targets on MS04 IO modules, mode
-                                // 1 maps to FunctionID 0 and every other mode maps to 1.
+                                // 1 maps to FunctionID 1 and every other mode maps to 0, as the
+                                // lookup above matches them.
                                 if (ControlTargetsTmp.Type == (int)CommonEnum.ButtonMode.IR || ControlTargetsTmp.Type == (int)CommonEnum.ButtonMode.TempLinkage)
                                 {
                                     if (TargetModeType == 1)
                                     {
-                                        ControlTargetsTmp.FunctionID = 0;
+                                        ControlTargetsTmp.FunctionID = 1;
                                     }
                                     else
                                     {
-                                        ControlTargetsTmp.FunctionID = 1;
+                                        ControlTargetsTmp.FunctionID = 0;
                                     }
                                 }
                             }
