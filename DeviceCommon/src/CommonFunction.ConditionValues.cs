@@ -114,14 +114,15 @@ namespace DeviceCommon
                     if (isSetParam)
                     {
                         // Uses the same packed layout as the rgb key: red in the low byte, green
-                        // in the next, blue in the third.
-                        int r, g, b;
+                        // in the next, blue in the third, and white in the top byte.
+                        int r, g, b, w;
                         r = 0x000000ff & bytParam;
                         g = 0x0000ff00 & bytParam;
                         g >>= 8;
                         b = 0x00ff0000 & bytParam;
                         b >>= 16;
-                        statusObj.value = r.ToString() + "," + g.ToString() + "," + b.ToString();
+                        w = (bytParam >> 24) & 0x000000ff;
+                        statusObj.value = r.ToString() + "," + g.ToString() + "," + b.ToString() + "," + w.ToString();
                     }
                     else
                     {

@@ -124,8 +124,8 @@ namespace DeviceCommon
                 }
                 else if (key == "rgbw")
                 {
-                    // This unpacks the same three bytes as "rgb", so the value has three parts
-                    // even though the default below has four.
+                    // This unpacks the same three bytes as "rgb" and the white part from the top
+                    // byte, so the value has four parts as the default below has.
                     if (isSetParam)
                     {
                         int bB = 0x000000FF & bytParam;
@@ -133,7 +133,8 @@ namespace DeviceCommon
                         bG >>= 8;
                         int bR = 0x00FF0000 & bytParam;
                         bR >>= 16;
-                        statusObj.value = bB.ToString() + "," + bG.ToString() + "," + bR.ToString();
+                        int bW = (bytParam >> 24) & 0x000000FF;
+                        statusObj.value = bB.ToString() + "," + bG.ToString() + "," + bR.ToString() + "," + bW.ToString();
                     }
                     else
                     {
