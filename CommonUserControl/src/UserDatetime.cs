@@ -11,7 +11,7 @@ namespace CommonUserControl
     public partial class UserDatetime : CustomUserControl
     {
         /// <summary>
-        /// Starts as the time the control is created; Load replaces it with the time of loading.
+        /// Starts as the time the control is created; Load shows it, or the value a caller set before.
         /// </summary>
         private DateTime _CurrentDateTime = DateTime.Now;
         private bool isLoad = false;
@@ -127,7 +127,7 @@ namespace CommonUserControl
         private void UserDatetimePicker_Load(object sender, EventArgs e)
         {
             isLoad = true;
-            CurrentDateTime = DateTime.Now;
+            CurrentDateTime = _CurrentDateTime;
             isLoad = false;
         }
         #endregion
