@@ -258,28 +258,28 @@ namespace CommonUserControl
         public Color NormalColor1A
         {
             get { return _NormalColor1A; }
-            set { _NormalColor1A = value; }
+            set { _NormalColor1A = value; SetButtonRectangle(); Invalidate(); }
         }
 
         [Category("LinearGradientBrush"), Description("Normal top")]
         public Color NormalColor1B
         {
             get { return _NormalColor1B; }
-            set { _NormalColor1B = value; }
+            set { _NormalColor1B = value; SetButtonRectangle(); Invalidate(); }
         }
 
         [Category("LinearGradientBrush"), Description("Normal bottom")]
         public Color NormalColor2A
         {
             get { return _NormalColor2A; }
-            set { _NormalColor2A = value; }
+            set { _NormalColor2A = value; SetButtonRectangle(); Invalidate(); }
         }
 
         [Category("LinearGradientBrush"), Description("Normal bottom")]
         public Color NormalColor2B
         {
             get { return _NormalColor2B; }
-            set { _NormalColor2B = value; }
+            set { _NormalColor2B = value; SetButtonRectangle(); Invalidate(); }
         }
 
 
@@ -287,56 +287,56 @@ namespace CommonUserControl
         public Color HotColor1A
         {
             get { return _HotColor1A; }
-            set { _HotColor1A = value; }
+            set { _HotColor1A = value; SetButtonRectangle(); Invalidate(); }
         }
 
         [Category("LinearGradientBrush"), Description("Hover top")]
         public Color HotColor1B
         {
             get { return _HotColor1B; }
-            set { _HotColor1B = value; }
+            set { _HotColor1B = value; SetButtonRectangle(); Invalidate(); }
         }
 
         [Category("LinearGradientBrush"), Description("Hover bottom")]
         public Color HotColor2A
         {
             get { return _HotColor2A; }
-            set { _HotColor2A = value; }
+            set { _HotColor2A = value; SetButtonRectangle(); Invalidate(); }
         }
 
         [Category("LinearGradientBrush"), Description("Hover bottom")]
         public Color HotColor2B
         {
             get { return _HotColor2B; }
-            set { _HotColor2B = value; }
+            set { _HotColor2B = value; SetButtonRectangle(); Invalidate(); }
         }
 
         [Category("LinearGradientBrush"), Description("Presss top")]
         public Color PressedColor1A
         {
             get { return _PressedColor1A; }
-            set { _PressedColor1A = value; }
+            set { _PressedColor1A = value; SetButtonRectangle(); Invalidate(); }
         }
 
         [Category("LinearGradientBrush"), Description("Presss top")]
         public Color PressedColor1B
         {
             get { return _PressedColor1B; }
-            set { _PressedColor1B = value; }
+            set { _PressedColor1B = value; SetButtonRectangle(); Invalidate(); }
         }
 
         [Category("LinearGradientBrush"), Description("Presss bottom")]
         public Color PressedColor2A
         {
             get { return _PressedColor2A; }
-            set { _PressedColor2A = value; }
+            set { _PressedColor2A = value; SetButtonRectangle(); Invalidate(); }
         }
 
         [Category("LinearGradientBrush"), Description("Presss bottom")]
         public Color PressedColor2B
         {
             get { return _PressedColor2B; }
-            set { _PressedColor2B = value; }
+            set { _PressedColor2B = value; SetButtonRectangle(); Invalidate(); }
         }
 
 
@@ -544,8 +544,8 @@ namespace CommonUserControl
                 _buttonRect2 = new Rectangle(0, ClientRectangle.Height / 2,
                                     ClientRectangle.Width, ClientRectangle.Height / 2 + 2);
 
-            // The brushes copy the colour properties at this moment. Changing a colour takes
-            // effect only the next time this method runs.
+            // The brushes copy the colour properties at this moment; each colour setter runs this
+            // method again.
             _normalBrush1 = new LinearGradientBrush(_buttonRect1, NormalColor1A, NormalColor1B, LinearGradientMode.Vertical);
             _normalBrush2 = new LinearGradientBrush(_buttonRect2, NormalColor2A, NormalColor2B, LinearGradientMode.Vertical);
             _hotBrush1 = new LinearGradientBrush(_buttonRect1, HotColor1A, HotColor1B, LinearGradientMode.Vertical);
