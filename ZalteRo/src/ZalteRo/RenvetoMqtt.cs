@@ -1190,7 +1190,7 @@ namespace ZalteRo
                     System.Web.Script.Serialization.JavaScriptSerializer receiveJson = new System.Web.Script.Serialization.JavaScriptSerializer();
                     NewMqttResponce tmpReceiveData = new NewMqttResponce();
                     tmpReceiveData = receiveJson.Deserialize<NewMqttResponce>(sReceiveValue);
-                    if (tmpReceiveData != null && tmpReceiveData.stateCode.ToUpper() == "SUCCESS")
+                    if (tmpReceiveData != null && Convert.ToInt16(jsonobject["code"]) == 200)
                     {
                         bRet = true;
                     }
@@ -1207,9 +1207,9 @@ namespace ZalteRo
                     {
                         if (tmpFeedbackType == FeedbackType.isGetGateway)
                         {
-                            if (tmpReceiveData.responseData != null)
+                            if (jsonobject["data"] != null)
                             {
-                                sReceiveValue = Newtonsoft.Json.JsonConvert.SerializeObject(tmpReceiveData.responseData);
+                                sReceiveValue = jsonobject["data"].ToString();
                                 ResponseData tmp = receiveJson.Deserialize<ResponseData>(sReceiveValue);
                                 if (tmp != null)
                                 {
