@@ -843,9 +843,9 @@ namespace ZalteRo
                 myTagetsView.setAllControlVisible(false);
                 // Each row becomes a 9-byte record: [0] 1-based command (left 0 for LF and Modbus
                 // types), [1] target number, [2] control type id, [3] subnet, [4] device, [5..8]
-                // Param1-4. Any conversion that throws ends the loop in the empty catch. No save
-                // request is then sent, and the cleared list keeps only the rows converted before
-                // it.
+                // Param1-4. Any conversion that throws ends the loop in the catch, which shows its
+                // message. No save request is then sent, and the cleared list keeps only the rows
+                // converted before it.
                 for (int i = 0; i < myTagetsView.dgvTarget.RowCount; i++)
                 {
                     byte[] arayTmp = new byte[9];
@@ -1367,7 +1367,7 @@ namespace ZalteRo
                 }
                 BackGroundSaveTargets();
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
             btnSave.Enabled = true;
             Cursor.Current = Cursors.Default;
         }

@@ -83,6 +83,26 @@ namespace ZalteRo.Tests.ZalteRo
         }
 
         [Fact]
+        public void TargetsForm_SaveOfARowThatDoesNotConvert_IsReported()
+        {
+            global::ZalteRo.RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-70\\Converter", 4534, 9624);
+            var converter = (SH5106BG)global::ZalteRo.RENVETOSysPF.GetPublicDevice(9624);
+            var rows = new DataGridView { ColumnCount = 7 };
+            rows.Rows.Add("1", "300", "2", "", "0", "0", "0");
+            var frm = new global::ZalteRo.FrmRS232BUSTargets("1-70\\Converter", converter, 4534, 1, 20, 1, rows);
+            var boxes = new System.Collections.Generic.List<string>();
+            frm.Shown += (s, e) =>
+            {
+                using (global::ZalteRo.Tests.Ui.AnswerDialogs("", boxes))
+                    ((Button)frm.Controls.Find("btnSave", true).Single()).PerformClick();
+                frm.Close();
+            };
+            Application.Run(frm);
+
+            Assert.Single(boxes);
+        }
+
+        [Fact]
         public void CurtainChannel_SavedWithAName_KeepsItsFourteenConfigurationBytes()
         {
             var module = new RS232 { SubnetID = 1, DeviceID = 71, DeviceType = 1114, DeviceIP = "" };
