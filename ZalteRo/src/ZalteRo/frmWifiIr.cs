@@ -723,6 +723,7 @@ namespace ZalteRo
             try
             {
                 isError = false;
+                isAddKeySuccess = 0;
                 btnTest.Enabled = false;
 
                 if (CsConst.myIpaddressWithGatewayIds == null)
