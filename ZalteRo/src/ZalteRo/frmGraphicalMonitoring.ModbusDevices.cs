@@ -189,13 +189,14 @@ namespace ZalteRo
                                 tempC.NewAddOrNeedDelete = 2;
                                 myGvpProject.responeObjBackFunction.Add(tempC);
                                 AddFunctionToDataGridview(tempC, myGvpProject.responeObjBackFunction.Count);
+                                myGvpProject.bIsNeedUpdate[4] = true;
                                 for (int i = 0; i < dgvModbusA.Rows.Count; i++)
                                 {
                                     string sTempStart = dgvModbusA.Rows[i].Cells[clModbusStartAddress.Index].Value.ToString();
                                     string sTempNum = dgvModbusA.Rows[i].Cells[clModbusDataNum.Index].Value.ToString();
                                     // An empty start address or data count stops the add at this
                                     // row. Devices and registers added before this point stay in
-                                    // the project.
+                                    // the project, flagged for upload.
                                     if (sTempStart == "" || sTempNum == "")
                                     {
                                         MessageBox.Show(CsConst.mstrINIDefault.IniReadValue("GVP", "00033", ""));
@@ -302,6 +303,7 @@ namespace ZalteRo
                                 myTemp.NewAddOrNeedDelete = 2;
                                 myGvpProject.responeObjBackFunction.Add(myTemp);
                                 AddFunctionToDataGridview(myTemp, myGvpProject.responeObjBackFunction.Count);
+                                myGvpProject.bIsNeedUpdate[4] = true;
                                 for (int i = 0; i < dgvModbusA.Rows.Count; i++)
                                 {
                                     string sTempStart = dgvModbusA.Rows[i].Cells[clModbusStartAddress.Index].Value.ToString();
