@@ -150,7 +150,7 @@ namespace ZalteRo
             {
                 tbDeviceName.Text = DeviceTemp.name;
                 ipAddressNew1.Text = DeviceTemp.remote_address;
-                tbMACMask.Text = DeviceTemp.mac;
+                tbMACMask.Text = DeviceTemp.mac ?? "";
                 tbSubID.Text = DeviceTemp.subnet.ToString();
                 tbDevID.Text = DeviceTemp.devid.ToString();
                 if (DeviceTemp.deviceService == null)
