@@ -142,8 +142,10 @@ namespace ZalteRo
         {
             if (e.RowIndex < 0) return;
             // Finds the device by name, subnet and device ID; with duplicates the first match
-            // wins, and with none the detail fields stay as they were.
-            DeviceTemp = HilinkTemp.devices.objects.Where(p => p.name == dgvDevices.Rows[e.RowIndex].Cells[1].Value.ToString()
+            // wins, and with none the detail fields stay as they were. Empty cells count as a
+            // new device's unset name and IDs ("" and 0), so a row clicked before it is filled
+            // in finds the device added with it.
+            DeviceTemp = HilinkTemp.devices.objects.Where(p => (p.name ?? "") == Convert.ToString(dgvDevices.Rows[e.RowIndex].Cells[1].Value)
              && p.subnet == Convert.ToInt16(dgvDevices.Rows[e.RowIndex].Cells[2].Value)
              && p.devid == Convert.ToInt16(dgvDevices.Rows[e.RowIndex].Cells[3].Value)).FirstOrDefault();
             if (DeviceTemp != null)

@@ -74,6 +74,45 @@ namespace ZalteRo.Tests.ZalteRo
         }
 
         [Fact]
+        public void SmartHomeBridge_NewRowClickedBeforeItsName_MacTypedGoesToThatDevice()
+        {
+            var bridge = new global::HilinkBridge.BridgeServer("http://127.0.0.1:8000/");
+            bridge.Start();
+            try
+            {
+                Form frm = global::ZalteRo.RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-71\\Bridge", 61423, 9702);
+                frm.Shown += (s, e) =>
+                {
+                    try
+                    {
+                        Find<Button>(frm, "btnAddDeviceType").PerformClick();
+                        DataGridView dgv = Find<DataGridView>(frm, "dgvDevices");
+                        // the new row's name cell clicked while still empty
+                        typeof(global::ZalteRo.frmHilink).GetMethod("dgvDevices_CellClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                            .Invoke(frm, new object[] { dgv, new DataGridViewCellEventArgs(1, 0) });
+                        dgv[1, 0].Value = "Lamp";
+                        dgv[2, 0].Value = "1";
+                        dgv[3, 0].Value = "80";
+                        Find<MaskedTextBox>(frm, "tbMACMask").Text = "0011223344556677";
+                        Find<Button>(frm, "btnDownload").PerformClick();
+                    }
+                    finally
+                    {
+                        frm.Close();
+                    }
+                };
+                Application.Run(frm);
+            }
+            finally
+            {
+                bridge.Stop();
+            }
+
+            JToken device = JObject.Parse(bridge.Config)["devices"]["objects"].Single();
+            Assert.Equal("Lamp 00.11.22.33.44.55.66.77", (string)device["name"] + " " + (string)device["mac"]);
+        }
+
+        [Fact]
         public void ModbusBacnetGateway_NetworkPartReadWhenOpened_AddressSavedAndReadBack()
         {
             Form frm = global::ZalteRo.RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-70\\BACnet", 4529, 9701);
