@@ -286,8 +286,8 @@ namespace ZalteRo
                 // Tag starts as the string "0" and later holds the int 1 or 0. Going through
                 // ToString handles both.
                 byte bFlag = Convert.ToByte(btnAuto.Tag.ToString());
-                // The worker loop reads this flag. Stopping only clears it and disposes the
-                // worker; the loop then ends at its next check.
+                // The worker loops read this flag. Stopping clears it and cancels the worker; its
+                // loops end at their next check, so a worker started again runs alone.
                 bIsAutoModify = (bFlag == 0);
                 if (bFlag == 0)
                 {
@@ -307,7 +307,10 @@ namespace ZalteRo
                 else
                 {
                     if(AutoModifyAddress != null)
+                    {
+                        AutoModifyAddress.CancelAsync();
                         AutoModifyAddress.Dispose();
+                    }
                     btnAuto.Text = ControlCommonCscont.WholeTextsList[1316].sDisplayName;
                     btnAuto.Tag = 0x00;
                 }
@@ -353,9 +356,10 @@ namespace ZalteRo
         }
         private void calculationWorker_DoWork(object sender, DoWorkEventArgs e)
         {
+            BackgroundWorker worker = (BackgroundWorker)sender;
             try
             {
-                while (bIsAutoModify)
+                while (bIsAutoModify && !worker.CancellationPending)
                 {
                     bool b1 = false;
                     b1 = ReadDeviceAddressWhenPressedItsButton();
@@ -373,12 +377,12 @@ namespace ZalteRo
                     // and the next 11. The byte counter wraps from 255 back to 0.
                     numDev.Value = bAutoDeviceStartFrom;
                     bAutoDeviceStartFrom++;
-                    while (true)
+                    // A device that does not confirm is tried again until it does or auto mode
+                    // stops; a stop leaves it uncounted.
+                    bool b2 = false;
+                    while (bIsAutoModify && !worker.CancellationPending)
                     {
-                        // This inner loop never looks at bIsAutoModify. Stopping only takes effect
-                        // once this device has been modified and control is back at the outer
-                        // check.
-                        bool b2 = ModifyAddressWhenItsPressedMode();
+                        b2 = ModifyAddressWhenItsPressedMode();
                         if (b2)
                             break;
                         else
@@ -387,6 +391,8 @@ namespace ZalteRo
                             HDLUDP.TimeBetwnNext(1000);
                         }
                     }
+                    if (!b2)
+                        break;
                     bAutoSum++;
                     AutoModifyAddress.ReportProgress(1, ControlCommonCscont.WholeTextsList[1560].sDisplayName);
                 }
