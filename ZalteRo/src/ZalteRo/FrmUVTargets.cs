@@ -1813,6 +1813,13 @@ namespace ZalteRo
                                     break;
                                 }
                             }
+                            // A page with no entry yet gets one (its ID the page byte), so the
+                            // placeholders below are kept and the reload finds them, as for heat and AC.
+                            if (enviroMusic == null)
+                            {
+                                enviroMusic = new EnviroMusic { ID = pageFlag };
+                                this.oColorDLP.MyMusic.Add(enviroMusic);
+                            }
                             // Adds a zeroed entry for each missing music ID among 0..3 and 8..11,
                             // and never adds IDs 4..7. Entries already present are kept, and new
                             // ones go at the end of the list.
@@ -1867,6 +1874,11 @@ namespace ZalteRo
                                         break;
                                     }
                                 }
+                                if (enviroFH == null)
+                                {
+                                    enviroFH = new EnviroFH { ID = pageFlag };
+                                    this.oColorDLP.MyHeat.Add(enviroFH);
+                                }
                                 // Unlike music and AC, which only add the IDs that are missing,
                                 // this resets all sixteen heat slots to ID 100 plus the index with
                                 // every field zero. Any heat targets already stored for this page
@@ -1903,6 +1915,11 @@ namespace ZalteRo
                                             enviroAc = this.oColorDLP.MyAC[k];
                                             break;
                                         }
+                                    }
+                                    if (enviroAc == null)
+                                    {
+                                        enviroAc = new EnviroAc { ID = pageFlag };
+                                        this.oColorDLP.MyAC.Add(enviroAc);
                                     }
                                     if (enviroAc != null)
                                     {
@@ -1961,6 +1978,11 @@ namespace ZalteRo
                                         break;
                                     }
                                 }
+                                if (enviroMusic == null)
+                                {
+                                    enviroMusic = new EnviroMusic { ID = pageFlag };
+                                    this.oEnviroPanel.MyMusic.Add(enviroMusic);
+                                }
                                 if (enviroMusic != null)
                                 {
                                     if (enviroMusic.Targets == null)
@@ -2012,6 +2034,11 @@ namespace ZalteRo
                                             break;
                                         }
                                     }
+                                    if (enviroFH == null)
+                                    {
+                                        enviroFH = new EnviroFH { ID = pageFlag };
+                                        this.oEnviroPanel.MyHeat.Add(enviroFH);
+                                    }
                                     if (enviroFH != null)
                                     {
                                         if (enviroFH.AdvancedCommands == null || enviroFH.AdvancedCommands.Length != 16)
@@ -2044,6 +2071,11 @@ namespace ZalteRo
                                                 enviroAc = this.oEnviroPanel.MyAC[n];
                                                 break;
                                             }
+                                        }
+                                        if (enviroAc == null)
+                                        {
+                                            enviroAc = new EnviroAc { ID = pageFlag };
+                                            this.oEnviroPanel.MyAC.Add(enviroAc);
                                         }
                                         if (enviroAc != null)
                                         {
