@@ -844,14 +844,16 @@ namespace ZalteRo
                                 byte[] data = this.GetTargetDataFromView(l);
                                 if (data != null)
                                 {
-                                    // In the ColorDLP heat branch, a row whose ID already appears
-                                    // anywhere in the sixteen slots leaves that slot unchanged;
-                                    // only absent IDs are written. The EnviroPanel heat branch
-                                    // below writes the slot every time.
+                                    // In the ColorDLP heat branch, a row that a slot already
+                                    // holds as it is (same ID and fields) is skipped; any other
+                                    // row is written to the slot of its ID, as the EnviroPanel
+                                    // heat branch below writes it every time.
                                     bool isNew = true;
                                     foreach (UVCMD.ControlTargets command in enviroFH.AdvancedCommands)
                                     {
-                                        if (command != null && data[0] == command.ID)
+                                        if (command != null && data[0] == command.ID && data[1] == command.Type && data[2] == command.SubnetID
+                                            && data[3] == command.DeviceID && data[4] == command.Param1 && data[5] == command.Param2
+                                            && data[6] == command.Param3 && data[7] == command.Param4)
                                         {
                                             isNew = false;
                                             break;
