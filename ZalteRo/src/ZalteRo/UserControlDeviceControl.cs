@@ -112,8 +112,8 @@ namespace ZalteRo
                 }
                 else if (myDeviceObj is Logic)
                 {
-                    // Logic rows index myLogicBlock directly by row number.
-                    Myobj = (myDeviceObj as Logic).myLogicBlock[dgvButton.CurrentRow.Index];
+                    // A logic device's rows are the rows of the block chosen in cbBlock.
+                    Myobj = (myDeviceObj as Logic).myLogicBlock[cbBlock.SelectedIndex];
                 }
 
                 #endregion
