@@ -176,12 +176,11 @@ namespace Shared
 						sendFlag = sendFlag ?? "";
 						break;
 					case Command.ControlMusicModel2ACK:
-						// Reads usefulBytes[i + 1], so if no byte 44 comes before the end, the
-						// last pass indexes past the array; the outer catch absorbs this and no
-						// waiter is released.
+						// Stops before an index whose next byte is 44, or at the last byte, as
+						// the request side does.
 						for (int i = 1; i < usefulBytes.Length; i++)
 						{
-							if (usefulBytes[i + 1] == 44)
+							if (i + 1 >= usefulBytes.Length || usefulBytes[i + 1] == 44)
 							{
 								break;
 							}
