@@ -29,7 +29,7 @@ namespace ZalteRo
         Hilink.HilinkJson HilinkTemp = new Hilink.HilinkJson();
         /// <summary>
         /// The device that grid edits, the MAC box and the service button write to: the one last
-        /// added or last clicked.
+        /// added, clicked or edited in the grid.
         /// </summary>
         Hilink.DeviceItem DeviceTemp = new Hilink.DeviceItem();
         Hilink.DeviceServiceItem ServiceItemTemp = new Hilink.DeviceServiceItem();
@@ -102,10 +102,12 @@ namespace ZalteRo
         }
 
         /// <summary>
-        /// Edits are written to DeviceTemp, not looked up from the edited row.
+        /// Edits are written to the edited row's device, which becomes DeviceTemp; the row's No.
+        /// is its device's place in devices.objects.
         /// </summary>
         private void dgvDevices_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.ColumnIndex > 0) DeviceTemp = HilinkTemp.devices.objects[Convert.ToInt32(dgvDevices.Rows[e.RowIndex].Cells[0].Value) - 1];
             if (e.ColumnIndex == 1)
             {
                 DeviceTemp.name = dgvDevices.Rows[e.RowIndex].Cells[1].Value.ToString();

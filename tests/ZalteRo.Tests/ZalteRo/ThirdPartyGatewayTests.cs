@@ -113,6 +113,44 @@ namespace ZalteRo.Tests.ZalteRo
         }
 
         [Fact]
+        public void SmartHomeBridge_FirstRowEditedAfterSecondAdded_EditGoesToFirstDevice()
+        {
+            var bridge = new global::HilinkBridge.BridgeServer("http://127.0.0.1:8000/");
+            bridge.Start();
+            try
+            {
+                Form frm = global::ZalteRo.RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-71\\Bridge", 61423, 9702);
+                frm.Shown += (s, e) =>
+                {
+                    try
+                    {
+                        DataGridView dgv = Find<DataGridView>(frm, "dgvDevices");
+                        Find<Button>(frm, "btnAddDeviceType").PerformClick();
+                        dgv[2, 0].Value = "1";
+                        dgv[3, 0].Value = "80";
+                        Find<Button>(frm, "btnAddDeviceType").PerformClick();
+                        // back to the first row without clicking it, and its name typed
+                        dgv.CurrentCell = dgv[1, 0];
+                        dgv[1, 0].Value = "Lamp";
+                        Find<Button>(frm, "btnDownload").PerformClick();
+                    }
+                    finally
+                    {
+                        frm.Close();
+                    }
+                };
+                Application.Run(frm);
+            }
+            finally
+            {
+                bridge.Stop();
+            }
+
+            var devices = JObject.Parse(bridge.Config)["devices"]["objects"].Select(d => (string)d["name"] + " " + (int)d["devid"]);
+            Assert.Equal(new[] { "Lamp 80", " 0" }, devices);
+        }
+
+        [Fact]
         public void ModbusBacnetGateway_NetworkPartReadWhenOpened_AddressSavedAndReadBack()
         {
             Form frm = global::ZalteRo.RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-70\\BACnet", 4529, 9701);
