@@ -157,15 +157,15 @@ namespace ZalteRo
                 tbMACMask.Text = DeviceTemp.mac ?? "";
                 tbSubID.Text = DeviceTemp.subnet.ToString();
                 tbDevID.Text = DeviceTemp.devid.ToString();
+                // Removes the service controls of the previously shown device, also when this
+                // one has no service list yet, before this one's list is rebuilt.
+                RENVETOSysPF.DisposePanel(pFill);
                 if (DeviceTemp.deviceService == null)
                 {
                     DeviceTemp.deviceService = new List<Hilink.DeviceServiceItem>();
                 }
                 else
                 {
-                    // Removes the service controls of the previously shown device before this
-                    // one's list is rebuilt.
-                    RENVETOSysPF.DisposePanel(pFill);
                     for (int i = 0; i < DeviceTemp.deviceService.Count; i++)
                     {
                         ServiceDeviceUc uc = new ServiceDeviceUc(DeviceTemp, DeviceTemp.deviceService[i]);

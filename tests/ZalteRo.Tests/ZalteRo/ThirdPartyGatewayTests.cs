@@ -113,6 +113,36 @@ namespace ZalteRo.Tests.ZalteRo
         }
 
         [Fact]
+        public void SmartHomeBridge_DeviceWithoutServicesClicked_NoServicesShown()
+        {
+            Form frm = global::ZalteRo.RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-71\\Bridge", 61423, 9702);
+            int shown = -1;
+            frm.Shown += (s, e) =>
+            {
+                try
+                {
+                    DataGridView dgv = Find<DataGridView>(frm, "dgvDevices");
+                    Find<Button>(frm, "btnAddDeviceType").PerformClick();
+                    dgv[2, 0].Value = "1";
+                    dgv[3, 0].Value = "80";
+                    Find<Button>(frm, "btnAddDeviceService").PerformClick();
+                    Find<Button>(frm, "btnAddDeviceType").PerformClick();
+                    // the second device's row clicked: it has no services yet
+                    typeof(global::ZalteRo.frmHilink).GetMethod("dgvDevices_CellClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(frm, new object[] { dgv, new DataGridViewCellEventArgs(1, 1) });
+                    shown = Find<Panel>(frm, "pFill").Controls.OfType<global::ZalteRo.ServiceDeviceUc>().Count();
+                }
+                finally
+                {
+                    frm.Close();
+                }
+            };
+            Application.Run(frm);
+
+            Assert.Equal(0, shown);
+        }
+
+        [Fact]
         public void SmartHomeBridge_FirstRowEditedAfterSecondAdded_EditGoesToFirstDevice()
         {
             var bridge = new global::HilinkBridge.BridgeServer("http://127.0.0.1:8000/");
