@@ -592,6 +592,8 @@ namespace ZalteRo
                             JObject jsonBack = JObject.Parse(redBack.ReplyObject.ToString());
                         }
                     }
+                    if (redBack == null || !redBack.ReplyCode.ToUpper().Equals("SUCCESS"))
+                        return false;
                     bIsSuccess = true;
                 }
                 catch (Exception ex)

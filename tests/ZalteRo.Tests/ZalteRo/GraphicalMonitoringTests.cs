@@ -188,5 +188,27 @@ namespace ZalteRo.Tests.ZalteRo
                 server.Stop();
             }
         }
+
+        /// <summary>
+        /// Add project while not signed in to a server with accounts: the server refuses it (Not
+        /// logged in), and the creation is not taken as done.
+        /// </summary>
+        [Fact]
+        public void AddProjectRefusedByTheServer_IsNotTakenAsDone()
+        {
+            var server = new global::GvpServer.GvpService(global::ZalteRo.UserHelper.AesKey, new Dictionary<string, string> { { "admin", "admin" } });
+            server.Start("http://127.0.0.1:18098/");
+            try
+            {
+                global::ZalteRo.UserHelper.Http_Url = "127.0.0.1:18098";
+                var gvp = new global::ZalteRo.GvpProjectInformation();
+                gvp.responeProject = new List<global::ZalteRo.GvpProject> { new global::ZalteRo.GvpProject { ZoneGuid = System.Guid.NewGuid().ToString(), ZoneName = "Plant" } };
+                Assert.False(gvp.CreateNewProject());
+            }
+            finally
+            {
+                server.Stop();
+            }
+        }
     }
 }
