@@ -631,6 +631,8 @@ namespace ZalteRo
                             bIsNeedUpdate[2] = false;
                         }
                     }
+                    if (redBack == null || !redBack.ReplyCode.ToUpper().Equals("SUCCESS"))
+                        return false;
                     bIsSuccess = true;
                 }
                 catch (Exception ex)
