@@ -878,7 +878,7 @@ namespace DeviceCommon
                 DeviceType != 1159)
             {
                 SendBuf = new byte[] { bytLuogelangAddress };
-                if (HDLUDP.AddBufToSndList(ref SendBuf, 12576, SubnetID, DeviceID, false, true, false, DeviceIP, this))
+                if (HDLUDP.AddBufToSndList(ref SendBuf, 0x310A, SubnetID, DeviceID, false, true, false, DeviceIP, this))
                 {
                     CommonFunction.TimeBetwnNext(20, this);
                 }
