@@ -1284,7 +1284,7 @@ namespace DeviceCommon
             }
             catch (Exception ee)
             {
-                return ee.Message.ToString();
+                return string.Empty;
             }
         }
 
