@@ -2920,6 +2920,16 @@ namespace ZalteRo
         public String sReceiveJson;
 
         /// <summary>
+        /// A gateway reply reports success: its code is "200" or "0".
+        /// </summary>
+        static bool IsReplySuccess(string sJson)
+        {
+            Dictionary<string, object> reply = new JavaScriptSerializer().Deserialize<Dictionary<string, object>>(sJson);
+            string code = reply != null && reply.ContainsKey("code") ? Convert.ToString(reply["code"]) : "";
+            return code == "200" || code == "0";
+        }
+
+        /// <summary>
         /// 处理网关返回的数据并提供给外界
         /// </summary>
         public void Gateway_receiveEvent(Byte[] sReceiveTmp,int length)
@@ -3355,7 +3365,7 @@ namespace ZalteRo
                         if (isWaitForAddResponseSuccess)
                         {
                             isWaitForAddResponseSuccess = false;
-                            if (sJson.Contains("200") || sJson.Contains("0"))
+                            if (IsReplySuccess(sJson))
                             {
                                 WYR_GatewayDelegateEvent.AddResponseEvent(true);
 
@@ -3369,7 +3379,7 @@ namespace ZalteRo
                     }
                     else if (sHeader.Contains("/custom/gateway/mac/edit_reply"))
                     {
-                        if (sJson.Contains("200") || sJson.Contains("0"))
+                        if (IsReplySuccess(sJson))
                         {
                             CsConst.isModifyMacSuccess = true;
                             if (isNeedShowEditSuccess)
@@ -3418,7 +3428,7 @@ namespace ZalteRo
                     }
                     else if (sHeader.Contains(editGatewayRemoteResponseTopic.Replace("gw_id", sTopicId)))
                     {
-                        if (sJson.Contains("200") || sJson.Contains("0"))
+                        if (IsReplySuccess(sJson))
                         {
                             MessageBox.Show(CsConst.mstrINIDefault.IniReadValue("HDLLINKGateway", "00015", ""));
                         }
@@ -3484,7 +3494,7 @@ namespace ZalteRo
                     }
                     else if (sHeader.Contains("custom/wifi/set_reply"))
                     {
-                        if (sJson.Contains("200") || sJson.Contains("0"))
+                        if (IsReplySuccess(sJson))
                         {
                             MessageBox.Show("wifi设置成功");
                         }
@@ -3501,7 +3511,7 @@ namespace ZalteRo
 
                         if (sHeader.Contains(addFunctionAttributeResponseTopic.Replace("gw_id", sTopicId)))
                         {
-                            if (sJson.Contains("200") || sJson.Contains("0"))
+                            if (IsReplySuccess(sJson))
                             {
                                 isWaitForAddResponseSuccess = false;
                                 WYR_GatewayDelegateEvent.AddResponseEvent(true);
@@ -3517,7 +3527,7 @@ namespace ZalteRo
                         }
                         else if (sHeader.Contains(addRoomBindCoverResponseTopic.Replace("gw_id", sTopicId)))
                         {
-                            if (sJson.Contains("200") || sJson.Contains("0"))
+                            if (IsReplySuccess(sJson))
                             {
                                 isWaitForAddResponseSuccess = false;
                             }
@@ -4307,7 +4317,7 @@ namespace ZalteRo
                             if (isWaitForAddResponseSuccess)
                             {
                                 isWaitForAddResponseSuccess = false;
-                                if (sJson.Contains("200") || sJson.Contains("0"))
+                                if (IsReplySuccess(sJson))
                                 {
                                     WYR_GatewayDelegateEvent.AddResponseEvent(true);
 
@@ -4321,7 +4331,7 @@ namespace ZalteRo
                         }
                         else if (sHeader.Contains("/custom/gateway/mac/edit_reply"))
                         {
-                            if (sJson.Contains("200") || sJson.Contains("0"))
+                            if (IsReplySuccess(sJson))
                             {
                                 MessageBox.Show("Mac" + CsConst.mstrINIDefault.IniReadValue("public", "99453", ""));
 
@@ -4339,7 +4349,7 @@ namespace ZalteRo
                         }
                         else if (sHeader.Contains(editGatewayRemoteResponseTopic.Replace("gw_id", sTopicId)))
                         {
-                            if (sJson.Contains("200") || sJson.Contains("0"))
+                            if (IsReplySuccess(sJson))
                             {
                                 MessageBox.Show(CsConst.mstrINIDefault.IniReadValue("HDLLINKGateway", "00015", ""));
                             }
@@ -4377,7 +4387,7 @@ namespace ZalteRo
 
                         if (sHeader.Contains(addFunctionAttributeResponseTopic.Replace("gw_id", sTopicId)))
                         {
-                            if (sJson.Contains("200") || sJson.Contains("0"))
+                            if (IsReplySuccess(sJson))
                             {
                                 isWaitForAddResponseSuccess = false;
                                 WYR_GatewayDelegateEvent.AddResponseEvent(true);
@@ -4392,7 +4402,7 @@ namespace ZalteRo
                         }
                         else if (sHeader.Contains(addRoomBindCoverResponseTopic.Replace("gw_id", sTopicId)))
                         {
-                            if (sJson.Contains("200") || sJson.Contains("0"))
+                            if (IsReplySuccess(sJson))
                             {
                                 isWaitForAddResponseSuccess = false;
                             }

@@ -329,6 +329,51 @@ namespace ZalteRo.Tests.ZalteRo
             Assert.Equal(new[] { 0, 0 }, noCycle);  // once, no days
         }
 
+        /// <summary>
+        /// The logic page's Read and Save, then the gateway's logic/edit_reply (taken in by the
+        /// gateway's receive) with an error code: the page says the save failed.
+        /// </summary>
+        [Fact]
+        public void ARuleSaveTheGatewayRefuses_IsShownAsFailed()
+        {
+            var list = new global::ZalteRo.frmGateWayAList();
+            var border = new global::ZalteRo.FrmBorder(list);
+            var boxes = new List<string>();
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            int ticks = 0;
+            timer.Tick += (s, e) =>
+            {
+                var grid = (DataGridView)list.Controls.Find("dgvGatewayAList", true).Single();
+                if (grid.Rows.Count == 0 && ++ticks < 50) return;
+                timer.Stop();
+                try
+                {
+                    grid.CurrentCell = grid.Rows[0].Cells[0];
+                    typeof(global::ZalteRo.frmGateWayAList).GetMethod("dgvGatewayAList_CellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(list, new object[] { grid, new DataGridViewCellEventArgs(0, 0) });
+                    var form = Application.OpenForms.Cast<Form>().SelectMany(f => new Control[] { f }.Concat(f.Controls.Find("frmGatewayA", true)))
+                        .OfType<global::ZalteRo.frmGatewayA>().First();
+                    var myGateway = (global::ZalteRo.GateWay)typeof(global::ZalteRo.frmGatewayA).GetField("myGateway", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                    foreach (string button in new[] { "btnLogic1_Click", "btnLogic2_Click" }) // Read (the stand-in keeps no rules), then Save
+                        typeof(global::ZalteRo.frmGatewayA).GetMethod(button, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                    string json = "{\"id\":\"1001\",\"time_stamp\":\"1700000000000\",\"code\":\"100\"}";
+                    byte[] reply = System.Text.Encoding.UTF8.GetBytes("Topic:/user/A1B2C3D4E5F6/custom/logic/edit_reply\r\nLength:" + json.Length + "\r\n\r\n" + json);
+                    using (AnswerDialogs(null, boxes))
+                        myGateway.Gateway_receiveEvent(reply, reply.Length);
+                }
+                finally
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().SelectMany(f => f.Controls.Find("frmGatewayA", true)).OfType<global::ZalteRo.frmGatewayA>().ToList())
+                        f.Close();
+                    list.Close();
+                }
+            };
+            border.Shown += (s, e) => timer.Start();
+            Application.Run(border);
+
+            Assert.Equal(new[] { "Saving failed" }, boxes);
+        }
+
         /// <summary>Waits without pumping: the page's reply handlers fill its controls on the socket's thread.</summary>
         static void WaitUnpumped(Func<bool> done)
         {
