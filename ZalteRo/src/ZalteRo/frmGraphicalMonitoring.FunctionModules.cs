@@ -345,7 +345,7 @@ namespace ZalteRo
 							}
 						}
 						// Unlike the bus and Modbus branches, this branch leaves the IP and
-						// connection columns empty and does not set the module-list update flag.
+						// connection columns empty.
 						this.isLoadDgvBusOtherModule = true;
 						int num2 = this.dgvBusOtherModule.Rows.Add();
 						myGvpProject.responeObjBackModules.Add(moduleInfo2);
@@ -362,6 +362,7 @@ namespace ZalteRo
 						this.dgvBusOtherModule.Rows[num2].Cells[8].Value = moduleInfo2.ModuleVersionInfo;
 						result = moduleInfo2.ModuleGuid;
 						this.isLoadDgvBusOtherModule = false;
+						myGvpProject.bIsNeedUpdate[3] = true;
 					}
 					else
 					{

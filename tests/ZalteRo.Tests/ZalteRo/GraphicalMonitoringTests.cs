@@ -210,5 +210,55 @@ namespace ZalteRo.Tests.ZalteRo
                 server.Stop();
             }
         }
+
+        /// <summary>
+        /// A KNX relay added on the KNX tab (its module with it), then Synchronous Data: the server
+        /// has the KNX module.
+        /// </summary>
+        [Fact]
+        public void KnxFunctionAdded_ItsModuleIsUploaded()
+        {
+            var server = new global::GvpServer.GvpService(global::ZalteRo.UserHelper.AesKey, new Dictionary<string, string>());
+            server.Start("http://127.0.0.1:18098/");
+            var boxes = new Timer { Interval = 50 };
+            boxes.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    box.Close();
+            };
+            boxes.Start();
+            try
+            {
+                global::ZalteRo.UserHelper.Http_Url = "127.0.0.1:18098";
+                CsConst.mstrINIDefault = new global::CommonUserControl.IniFile(System.IO.Path.GetTempFileName());
+                CsConst.myOnlines = new List<DevOnLine>();
+                ShippedCatalogue.Load();
+                string project;
+                using (var form = new global::ZalteRo.frmGraphicalMonitoring())
+                {
+                    form.Show();
+                    Find<TextBox>(form, "textBox1").Text = "Plant";
+                    Find<Button>(form, "btnAddParamName").PerformClick();
+                    project = Find<TreeView>(form, "tvArea").SelectedNode.Name;
+                    Find<Button>(form, "btnAddZone").PerformClick();
+                    TabControl tabs = Find<TabControl>(form, "tabControl3");
+                    tabs.SelectedTab = tabs.TabPages["tabKnx"];
+                    Find<ComboBox>(form, "cbFunction").SelectedIndex = 2;
+                    Find<Button>(form, "btnAddDevices").PerformClick();
+                    Find<Button>(form, "btnUpload").PerformClick();
+                }
+
+                var back = new global::ZalteRo.GvpProjectInformation();
+                back.ReadAllAreaInformation(project);
+                Assert.True(back.ReadAllModuleListFromServer());
+                var module = Assert.Single(back.responeObjBackModules);
+                Assert.Equal("KNX_ renveto_relay_", module.ProtocolStyle + " " + module.ModuleType);
+            }
+            finally
+            {
+                boxes.Dispose();
+                server.Stop();
+            }
+        }
     }
 }
