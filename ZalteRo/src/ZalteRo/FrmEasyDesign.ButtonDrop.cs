@@ -365,10 +365,9 @@ namespace ZalteRo
                                 if (is4ButtonPanel)
                                 {
                                     // The user picks which group of this button to fill, and the
-                                    // choice comes back in CsConst.bl1 to bl4. Only tempPanel is
-                                    // used here, so a grouped mode on an Enviro panel, where
-                                    // tempPanel is null, throws and is caught.
-                                    FrmChooseKeyTargetType f = new FrmChooseKeyTargetType(tempPanel.myButtonList[mintChannelNum - 1]);
+                                    // choice comes back in CsConst.bl1 to bl4. The button is the
+                                    // Enviro panel's when there is no tempPanel.
+                                    FrmChooseKeyTargetType f = new FrmChooseKeyTargetType((tempPanel != null ? tempPanel : tempEnviroPanel).myButtonList[mintChannelNum - 1]);
                                     f.ShowDialog();
 
                                     // Mode 10 with the first group acts like a single-target

@@ -18,6 +18,7 @@ namespace ZalteRo.Tests.ZalteRo
     public class EasyDesignTests : StandInBus
     {
         readonly DevOnLine online = new DevOnLine { bytSub = 1, bytDev = 1, DeviceType = 606, intDIndex = 9001, DevName = "1-1\\Dimmer 1", strIP = "" };
+        readonly DevOnLine enviro = new DevOnLine { bytSub = 1, bytDev = 3, DeviceType = 9102, intDIndex = 9003, DevName = "1-3\\Enviro 1", strIP = "" };
 
         public EasyDesignTests()
             : base(new[]
@@ -27,6 +28,7 @@ namespace ZalteRo.Tests.ZalteRo
                 // button 2 target 1 of the panel 1-2, empty
                 "--device", "1,2,panel,Panel 1",
                 "--data", "1,2,E000 02 01=00 00 00 00 00 00 00",
+                "--device", "1,3,9102,Enviro 1",
             })
         {
             ShippedCatalogue.Load();
@@ -40,6 +42,8 @@ namespace ZalteRo.Tests.ZalteRo
         public override void Dispose()
         {
             CsConst.myOnlines.Remove(online);
+            CsConst.myOnlines.Remove(enviro);
+            RENVETOSysPF.myPublicDevices.Remove(enviro.intDIndex);
             base.Dispose();
         }
 
@@ -109,6 +113,36 @@ namespace ZalteRo.Tests.ZalteRo
             }
             Assert.True(CsConst.mySends.AddBufToSndList(new byte[] { 2, 1 }, 0xE000, 1, 2, false, false, true, false, "", 0));
             Assert.Equal(new byte[] { 2, 1, 0x59, 1, 1, 3, 100 }, CsConst.myReceiveTmp.myRevBuf.Skip(25).Take(7).ToArray());
+        }
+
+        [Fact]
+        public void ChannelDroppedOnAGroupedEnviroPanelButton_IsWrittenToThePanel()
+        {
+            // button 1 of the opened Enviro panel 1-3 has the two-group mode 9
+            CsConst.myOnlines.Add(enviro);
+            EnviroPanel panel = new EnviroPanel { SubnetID = 1, DeviceID = 3, DeviceType = 9102, DeviceIP = "" };
+            panel.myButtonList.Add(new ButtonBasic { LoopID = 1, Mode = 9 });
+            RENVETOSysPF.AddBackupsBufferToPublicDevices(panel, enviro.DevName, enviro.intDIndex, true, false, false, 9102);
+            using (FrmEasyDesign frm = new FrmEasyDesign())
+            using (Timer answer = new Timer { Interval = 100 })
+            {
+                // the group dialog keeps group 1, the hints are cancelled (no read of the button's targets)
+                answer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                        if (f is FrmChooseKeyTargetType) f.DialogResult = DialogResult.OK;
+                        else if (f is global::CommonUserControl.FrmHint) f.DialogResult = DialogResult.Cancel;
+                };
+                answer.Start();
+                frm.Show();
+                int row = Enumerable.Range(0, frm.dgvButton.RowCount).First(r => frm.dgvButton[1, r].Value.ToString() == "1" && frm.dgvButton[2, r].Value.ToString() == "3");
+                System.Drawing.Rectangle cell = frm.dgvButton.GetCellDisplayRectangle(0, row, false);
+                System.Drawing.Point at = frm.dgvButton.PointToScreen(new System.Drawing.Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2));
+                typeof(Control).GetMethod("OnDragDrop", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(frm.dgvButton,
+                    new object[] { new DragEventArgs(new DataObject(frm.dgvLighting), 0, at.X, at.Y, DragDropEffects.Copy, DragDropEffects.Copy) });
+            }
+            Assert.True(CsConst.mySends.AddBufToSndList(new byte[] { 1, 1 }, 0xE000, 1, 3, false, false, true, false, "", 0));
+            Assert.Equal(new byte[] { 1, 1, 0x59, 1, 1, 1 }, CsConst.myReceiveTmp.myRevBuf.Skip(25).Take(6).ToArray());
         }
     }
 }
