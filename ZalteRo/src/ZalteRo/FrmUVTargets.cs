@@ -548,7 +548,7 @@ namespace ZalteRo
                 }
                 string text = this.myTagetsView.dgvTarget[0, rowIndex].Value.ToString();
                 // The music ID is recovered by matching the name cell against the INI texts
-                // "00160".."00171". A name that matches none of them leaves the ID at 0.
+                // "00160".."00173". A name that matches none of them leaves the ID at 0.
                 if (this.Type == 1)
                 {
                     if (text == CsConst.mstrINIDefault.IniReadValue("Public", "00160", ""))
@@ -620,6 +620,20 @@ namespace ZalteRo
                                                                 if (text == CsConst.mstrINIDefault.IniReadValue("Public", "00171", ""))
                                                                 {
                                                                     array[0] = 11;
+                                                                }
+                                                                else
+                                                                {
+                                                                    if (text == CsConst.mstrINIDefault.IniReadValue("Public", "00172", ""))
+                                                                    {
+                                                                        array[0] = 12;
+                                                                    }
+                                                                    else
+                                                                    {
+                                                                        if (text == CsConst.mstrINIDefault.IniReadValue("Public", "00173", ""))
+                                                                        {
+                                                                            array[0] = 13;
+                                                                        }
+                                                                    }
                                                                 }
                                                             }
                                                         }
