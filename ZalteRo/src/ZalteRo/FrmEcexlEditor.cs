@@ -66,17 +66,21 @@ namespace ZalteRo
                 string str = Application.StartupPath + "\\ProjectData\\" + CsConst.strProjectName + "\\GloableOfflineDevice.dat";
                 if (File.Exists(str))
                 {
-                    // If Deserialize throws, the stream is never closed and the exception leaves
-                    // the Load handler.
-                    FileStream fileStream = new FileStream(str, FileMode.Open);
-                    BinaryFormatter binFormat = new BinaryFormatter();//创建 BinaryFormatter 对象
-                    binFormat.Binder = new OfflineDeviceBinder();
-                    // The "as" cast yields null when the stream holds some other allowed type; the
-                    // null check below then replaces it with an empty collection.
-                    CsConst.myGloableOfflineDevice = binFormat.Deserialize(fileStream)
-                        as System.Collections.ObjectModel.ObservableCollection<DeviceForProject>; //反序列化、
-
-                    fileStream.Close();//流关闭
+                    // If Deserialize throws (a corrupt file, or a type the binder rejects), the
+                    // stream is still closed and the list stays null, so it starts empty below.
+                    try
+                    {
+                        using (FileStream fileStream = new FileStream(str, FileMode.Open))
+                        {
+                            BinaryFormatter binFormat = new BinaryFormatter();//创建 BinaryFormatter 对象
+                            binFormat.Binder = new OfflineDeviceBinder();
+                            // The "as" cast yields null when the stream holds some other allowed type; the
+                            // null check below then replaces it with an empty collection.
+                            CsConst.myGloableOfflineDevice = binFormat.Deserialize(fileStream)
+                                as System.Collections.ObjectModel.ObservableCollection<DeviceForProject>; //反序列化、
+                        }
+                    }
+                    catch { }
                 }
             }
             // Guarantees a non-null collection from here on, whether the file was missing, empty
