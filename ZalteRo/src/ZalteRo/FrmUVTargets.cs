@@ -1054,9 +1054,23 @@ namespace ZalteRo
                         {
                             keyTargets = this.oPanel.NormalPanelMusic.KeyTargets;
                         }
+                        // A missing array is made as the offline read makes it (each slot's ID
+                        // its index) and kept in the panel, so each row finds the slot of its ID.
                         if (keyTargets == null)
                         {
                             keyTargets = new UVCMD.ControlTargets[14];
+                            for (byte j = 0; j < keyTargets.Length; j++)
+                            {
+                                keyTargets[j] = new UVCMD.ControlTargets { ID = j };
+                            }
+                            if (this.oPanel is DLPPanel)
+                            {
+                                (this.oPanel as DLPPanel).DLPMusic.KeyTargets = keyTargets;
+                            }
+                            else
+                            {
+                                this.oPanel.NormalPanelMusic.KeyTargets = keyTargets;
+                            }
                         }
                         for (int i = 0; i < this.myTagetsView.dgvTarget.RowCount; i++)
                         {
