@@ -5,6 +5,9 @@
 # them) a later class's first HTTP request to its newly started stand-in was seen to wait out its
 # 100 s timeout: the stand-in had closed the connection and the client never saw the close.
 # Arguments (e.g. -class NAME) go to one run of the xunit runner as given.
+# A run that dies of a signal or outlasts 900 s runs once more: a CI run once aborted in libgdiplus
+# (a double free in GdipDeleteFont, under Mono 6.8) and Mono's crash report then hung until the
+# CI's time ran out. A run that reports failed tests isn't repeated.
 set -eo pipefail
 cd "$(dirname "$0")/.."
 dotnet build ZalteRo.slnx -c Release -nologo -v q
@@ -34,7 +37,10 @@ set +e
 # meanwhile) each time a run's last window goes.
 export runner dll
 MONO_IOMAP=all xvfb-run -a -s "-screen 0 1280x1024x24 -noreset" bash -c \
-  'rc=0; for r in "$@"; do mono "$runner" "$dll" -noappdomain -parallel none $r || rc=1; done; exit $rc' \
+  'rc=0; for r in "$@"; do for try in 1 2; do
+     timeout -k 30 900 mono "$runner" "$dll" -noappdomain -parallel none $r; s=$?
+     [ $s -lt 124 ] && break; echo "The run of $r ended with status $s (try $try of 2)."
+   done; [ $s -eq 0 ] || rc=1; done; exit $rc' \
   runs "${runs[@]}" | tee "$out"
 rc=${PIPESTATUS[0]}
 set -e
